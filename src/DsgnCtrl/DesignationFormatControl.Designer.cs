@@ -1,6 +1,6 @@
 namespace DsgnCtrl
 {
-   partial class DesignationFormatControl
+   partial class _c11a_
    {
       /// <summary> 
       /// Erforderliche Designervariable.

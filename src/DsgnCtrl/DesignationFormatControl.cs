@@ -10,7 +10,7 @@ namespace DsgnCtrl
    /// <summary>
    /// Steuerelement zur Eingabe von Kennzeichnungs-Formatvorschriften.
    /// </summary>
-   public partial class DesignationFormatControl : UserControl
+   public partial class _c11a_ : UserControl
    {
       private class DesignationItem
       {
@@ -44,7 +44,7 @@ namespace DsgnCtrl
       /// <summary>
       /// Initialisiert ein neues Steuerelement.
       /// </summary>
-      public DesignationFormatControl()
+      public _c11a_()
       {
          InitializeComponent();
 
@@ -181,7 +181,7 @@ namespace DsgnCtrl
       /// Kennzeichnungs-Formatvorschriften und Optionen zur automatischen Anzeige übernehmen.
       /// </summary>
       /// <param name="fmt">Kennzeichnungs-Formatvorschriften</param>
-      public void ShowDesignationFormat(DesignationFormat fmt)
+      public void _f2130_(DesignationFormat fmt)
       {
          // A null format object leaves all rows and options unchanged.
          if (fmt != null)
@@ -235,7 +235,7 @@ namespace DsgnCtrl
       /// <summary>
       /// fluidische Kennzeichnungs-Formatvorschriften automatisch anzeigen
       /// </summary>
-      public bool FluidicAutomatic
+      public bool _f2133_
       {
          get { return this.checkBoxFluidicAutomatic.Checked; }
          set { this.checkBoxFluidicAutomatic.Checked = value; }
@@ -243,7 +243,7 @@ namespace DsgnCtrl
       /// <summary>
       /// elektrische Kennzeichnungs-Formatvorschriften automatisch anzeigen
       /// </summary>
-      public bool ElectricAutomatic
+      public bool _f2134_
       {
          get { return this.checkBoxElectricAutomatic.Checked; }
          set { this.checkBoxElectricAutomatic.Checked = value; }
@@ -251,7 +251,7 @@ namespace DsgnCtrl
       /// <summary>
       /// benutzerdefinierte Kennzeichnungs-Formatvorschriften automatisch anzeigen
       /// </summary>
-      public bool UserAutomatic
+      public bool _f2135_
       {
          get { return this.checkBoxUserAutomatic.Checked; }
          set { this.checkBoxUserAutomatic.Checked = value; }
@@ -259,13 +259,52 @@ namespace DsgnCtrl
       /// <summary>
       /// Kennzeichnung für freie Eingaben automatisch anzeigen
       /// </summary>
-      public bool FreeAutomatic
+      public bool _f2136_
       {
          get { return this.checkBoxFreeAutomatic.Checked; }
          set { this.checkBoxFreeAutomatic.Checked = value; }
       }
+      /// <summary>
+      /// Reads one group of four rows back into a format; a row whose field is empty gives no
+      /// block. For example prefix "-", field %CM% and no suffix give "[-%CM%]".
+      /// </summary>
+      private string readFormat(TextBox pre1, ComboBox cb1, TextBox post1,
+                   TextBox pre2, ComboBox cb2, TextBox post2,
+                   TextBox pre3, ComboBox cb3, TextBox post3,
+                   TextBox pre4, ComboBox cb4, TextBox post4)
+      {
+         return readBlock(pre1,cb1,post1) + readBlock(pre2,cb2,post2) + readBlock(pre3,cb3,post3) + readBlock(pre4,cb4,post4);
+      }
+      private string readBlock(TextBox pre, ComboBox comboBox, TextBox post)
+      {
+         DesignationItem item = comboBox.SelectedItem as DesignationItem;
+         if (item == null || string.IsNullOrEmpty(item.var)) return "";
+         return "[" + pre.Text + item.var + post.Text + "]";
+      }
+      /// <summary>
+      /// Shows the format of the tab in view, filled with the example identifiers.
+      /// </summary>
       private void constraint()
       {
+         if (textBoxExample == null || tabControl == null) return;
+         string format;
+         if (tabControl.SelectedTab == tabPageFluidic) format = readFormat(
+                              textBoxFluidicPre1,comboBoxFluidic1,textBoxFluidicPost1,
+                              textBoxFluidicPre2,comboBoxFluidic2,textBoxFluidicPost2,
+                              textBoxFluidicPre3,comboBoxFluidic3,textBoxFluidicPost3,
+                              textBoxFluidicPre4,comboBoxFluidic4,textBoxFluidicPost4);
+         else if (tabControl.SelectedTab == tabPageElectrical) format = readFormat(
+                              textBoxElectricPre1,comboBoxElectric1,textBoxElectricPost1,
+                              textBoxElectricPre2,comboBoxElectric2,textBoxElectricPost2,
+                              textBoxElectricPre3,comboBoxElectric3,textBoxElectricPost3,
+                              textBoxElectricPre4,comboBoxElectric4,textBoxElectricPost4);
+         else format = readFormat(
+                              textBoxUserPre1,comboBoxUser1,textBoxUserPost1,
+                              textBoxUserPre2,comboBoxUser2,textBoxUserPost2,
+                              textBoxUserPre3,comboBoxUser3,textBoxUserPost3,
+                              textBoxUserPre4,comboBoxUser4,textBoxUserPost4);
+         textBoxExample.Text = GalriVia.FTComponent._c98_._f17f0_(format, exampleInstallation, exampleCircuit, null,
+                              "\0", exampleComponent, "\0", exampleLocation, exampleConnector);
       }
       private void reset(object sender, EventArgs e)
       {

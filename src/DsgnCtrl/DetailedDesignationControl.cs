@@ -5,14 +5,23 @@ using System.ComponentModel;
 using Microsoft.Win32;
 
 using FTDomainTools;
-using FTNetwork;
-using ucSearchCTRL;
-using FTClientCore;
-using FolderItems;
 using GalriVia;
 
 namespace DsgnCtrl
 {
+    /// <summary>
+    /// Receives the full identification each time the preview is rebuilt.
+    /// </summary>
+    public delegate void UpdateFullComponentIDPreviewDelegate(string full_id);
+    /// <summary>
+    /// Opens the designation options from the form that holds the control.
+    /// </summary>
+    public delegate void OpenDesgOptsCallBackDelegate(Form owner);
+    /// <summary>
+    /// Told the designation system chosen in the combo box.
+    /// </summary>
+    public delegate void DesignationSystemChangedCallbackDelegate(GalriVia.FTComponent._f17e5_ system);
+
     public class DetailedDesignationControl : System.Windows.Forms.UserControl
     {
         private GalriVia._ce9_ prj;
@@ -27,7 +36,7 @@ namespace DsgnCtrl
         public TextBox DesignationTextBox;
         private string forcedInheritText;
 
-        public string ForcedInheritText
+        public string _f2172_
         {
             set
             {
@@ -178,6 +187,36 @@ namespace DsgnCtrl
             this.UpdateControlStates();
 
             this.UpdatePreview();
+        }
+
+        /// <summary>
+        /// The edited designation as the fields show it: the edited copy taken in Setup with the
+        /// system, parts, inherit options, prefix and suffix written back. Inherited prefix and
+        /// suffix are stored as "\0", as Setup reads them.
+        /// </summary>
+        public GalriVia.FTComponent._c98_ Designation
+        {
+            get
+            {
+                if (componentDesignation == null) return null;
+                GalriVia.FTComponent._c98_ d = componentDesignation.Clone();
+                d._f17ef_ = this.comboBoxDesignationSystem.SelectedIndex > 0;
+                d._f17e9_ = this.DesignationTextBox.Text;
+                d._f11a0_ = this.textBoxInstallation.Text;
+                d._f11a2_ = this.textBoxCircuit.Text;
+                d._f11a1_ = this.textBoxLocation.Text;
+                d._f17eb_ = this.checkBoxInheritInstallation.Checked;
+                d._f17ed_ = this.checkBoxInheritCircuit.Checked;
+                d._f17ec_ = this.checkBoxInheritLocation.Checked;
+                d._f13b0_ = this.checkBoxSuppressInherited.Checked;
+                if (this.checkBoxInheritPrefixPostfix.Checked) d._f17e8_ = d._f17ea_ = "\0";
+                else
+                {
+                    d._f17e8_ = this.textBoxPrefix.Text;
+                    d._f17ea_ = this.textBoxSuffix.Text;
+                }
+                return d;
+            }
         }
 
         private void buttonDesignationOptions_Click(object sender, EventArgs e)

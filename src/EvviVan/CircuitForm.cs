@@ -19,7 +19,7 @@ namespace EvviVan
 /// <summary>
 /// Zusammenfassung für CircuitForm.
 /// </summary>
-public partial class CircuitForm: System.Windows.Forms.Form
+public partial class _c8_: System.Windows.Forms.Form
 {
   /// <summary>
   /// Zoom factors outside this range are never applied; ZoomIn, ZoomOut, SetZoom and FitToPanel all
@@ -39,44 +39,44 @@ public partial class CircuitForm: System.Windows.Forms.Form
     return zoom_factor;
   }
 
-  private Rectangle start_rect = new Rectangle(0,0,0,0);
+  private Rectangle _fa6_ = new Rectangle(0,0,0,0);
   private Rectangle invalid_rect = new Rectangle(0,0,0,0);
-  private FT._s18_ selection_rect = new FT._s18_(0,0,0,0);
-  private ArrayList sel_items = new ArrayList();
-  private ArrayList move_items = new ArrayList();
+  private FT._s18_ _fa8_ = new FT._s18_(0,0,0,0);
+  private ArrayList _fa9_ = new ArrayList();
+  private ArrayList _faa_ = new ArrayList();
   
   private FT._c5f_._c60_<FT.FTComponent> paste_list;
 
   //-------------------------------------
   private bool mouse_action_pending = false;
   private EditMode edit_mode;
-  private bool edit_flag = false;
-  public FT._c8a_._f1578_ fluid_type = FT._c8a_._f1578_.Pneumatic;
+  private bool _fac_ = false;
+  public FT._c8a_._f1578_ _fae_ = FT._c8a_._f1578_.Pneumatic;
 
   //-------------------------------------
-  private FT.PointD draw_point = new FT.PointD(0,0);
-  private List<FT.PointD> poly_points = new List<FT.PointD>();
+  private FT.PointD _faf_ = new FT.PointD(0,0);
+  private List<FT.PointD> _fb0_ = new List<FT.PointD>();
   private _fad_ edit_sub_mode;
   public _fb2_ view_mode;
   private FT.PointD draw_point2 = new FT.PointD(0,0);
   private FT.PointD draw_point3 = new FT.PointD(0,0);               
   private FT.PointD draw_point4 = new FT.PointD(0,0);
-  private FT._ca3_ sel_connector = null;
-  private FT._ca3_ end_connector = null;
-  private FT._ca3_ hover_connector = null;
-  private FT._c86_ sel_line = null;
-  private int sel_line_segment = -1;
-  private int segment_index2 = -1;
-  private int segment_index3 = -1;
+  private FT._ca3_ _fb4_ = null;
+  private FT._ca3_ _fb5_ = null;
+  private FT._ca3_ _fb6_ = null;
+  private FT._c86_ _fb7_ = null;
+  private int _fb8_ = -1;
+  private int _fb9_ = -1;
+  private int _fba_ = -1;
   private FT._c86_ auto_move_sel_line = null;
-  private int hover_index = -1;
-  private int hover_index2 = -1;
-  private FT.FTComponent hover_component = null;
-  private FT.FTComponent sel_component = null;
-  private FT.FTComponent size_component = null;
-  private _f1ba_ edge_type;
-  private FT.FTComponent line_part1 = null;
-  private FT.FTComponent line_part2 = null;
+  private int _fbf_ = -1;
+  private int _fc0_ = -1;
+  private FT.FTComponent _fbb_ = null;
+  private FT.FTComponent _fbc_ = null;
+  private FT.FTComponent _fbd_ = null;
+  private _f1ba_ _fbe_;
+  private FT.FTComponent _fc1_ = null;
+  private FT.FTComponent _fc2_ = null;
 
   //---------------------------------------------
   // Cursor object creation
@@ -124,7 +124,7 @@ public partial class CircuitForm: System.Windows.Forms.Form
   private int page_index;
   private double page_offset_x;
   private double page_offset_y;
-  private FT._cab_ page_layout = new FT._cab_();
+  private FT._cab_ _f131_ = new FT._cab_();
   private string page_text;
   private string page_number_text = "1";
   private bool show_page_list = true;
@@ -136,8 +136,8 @@ public partial class CircuitForm: System.Windows.Forms.Form
   private FT.PointD context_menu_pos = default(FT.PointD);
 
   //---------------------------------------------
-  private System.ComponentModel.IContainer components;
-  private System.Windows.Forms.ToolTip toolTip;
+  private System.ComponentModel.IContainer _f10_;
+  private System.Windows.Forms.ToolTip _f372_;
   private System.Windows.Forms.ContextMenuStrip contextMenuComponent;
   private System.Windows.Forms.ToolStripMenuItem ContextMenuCut;
   private System.Windows.Forms.ToolStripMenuItem ContextMenuCopy;
@@ -191,7 +191,7 @@ public partial class CircuitForm: System.Windows.Forms.Form
   private System.Windows.Forms.ToolStripMenuItem ContextMenuItemInsertCrossReference;
   //---------------------------------------------
 
-  public CircuitForm(_c2d_ parent, FT._c5f_ Circuit)
+  public _c8_(_c2d_ parent, FT._c5f_ Circuit)
   {
     _f11_();
     this.MdiParent = parent;
@@ -538,7 +538,7 @@ public partial class CircuitForm: System.Windows.Forms.Form
     }
     return false;
   }
-  private void CircuitForm_Load(object sender, System.EventArgs e)
+  private void _f123_(object sender, System.EventArgs e)
   {
     this.AutoScroll = false;
     this.RulerH.Visible = false;
@@ -596,13 +596,13 @@ public partial class CircuitForm: System.Windows.Forms.Form
     MainForm._fb16_();
   }
 
-  private void SetCursor(Cursor cur)
+  private void _f126_(Cursor cur)
   {
     if(this.Cursor != cur)
       this.Cursor = cur;
   }
 
-  private void SetCursor(_f1ba_ edge_type)
+  private void _f126_(_f1ba_ edge_type)
   {
     Cursor cur = Cursors.Default;
 
@@ -722,32 +722,32 @@ public partial class CircuitForm: System.Windows.Forms.Form
       mouse_action_pending = true;
       // The paste offset is given in source units and is converted to this circuit's units by
       // multiplying by the circuit unit.
-      start_rect = new Rectangle((int)(offset.X * circuit._f1190_), (int)(offset.Y * circuit._f1190_), 0,0);
+      _fa6_ = new Rectangle((int)(offset.X * circuit._f1190_), (int)(offset.Y * circuit._f1190_), 0,0);
     }
 
     public void StartConnectorEdit(EditMode em, _fad_ emm, FT._ca3_ con, FT._ca3_ end, FT.FTComponent lp1, FT.FTComponent lp2, FT.PointD pos, Point offset)
     {
       edit_mode = em;
       edit_sub_mode = emm;
-      sel_connector = con;
-      end_connector = end;
-      line_part1 = lp1;
-      line_part2 = lp2;
-      draw_point = pos;
+      _fb4_ = con;
+      _fb5_ = end;
+      _fc1_ = lp1;
+      _fc2_ = lp2;
+      _faf_ = pos;
       mouse_action_pending = true;
-      start_rect = new Rectangle(offset.X, offset.Y, 0,0);
+      _fa6_ = new Rectangle(offset.X, offset.Y, 0,0);
     }
 
     public void StartLineEdit(EditMode em, _fad_ emm, FT._c86_ hl, int segment, FT.FTComponent lp1, FT.FTComponent lp2, Point offset)
     {
       edit_mode = em;
       edit_sub_mode = emm;
-      sel_line = hl;
-      sel_line_segment = segment;
-      line_part1 = lp1;
-      line_part2 = lp2;
+      _fb7_ = hl;
+      _fb8_ = segment;
+      _fc1_ = lp1;
+      _fc2_ = lp2;
       mouse_action_pending = true;
-      start_rect = new Rectangle(offset.X, offset.Y, 0,0);
+      _fa6_ = new Rectangle(offset.X, offset.Y, 0,0);
     }
 
     public void RefreshView(bool force_refresh)

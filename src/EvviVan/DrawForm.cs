@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using EvviVan.GalriVia;
+using GalriVia;
 
 namespace EvviVan
 {
-	public partial class DrawForm : Form
+	public partial class _c8_ : Form
     {		
         public enum _eViewMode { _SinglePage, _SideBySide, _OverUnder };
 
@@ -15,7 +15,7 @@ namespace EvviVan
         /// </summary>
         public void SetViewMode()
         {
-            if(_fb3_ != _eViewMode._SinglePage)
+            if(_fb3_ != _fb2_._e2c_)
             {
                 RulerH.Visible = false;
                 RulerV.Visible = false;
@@ -92,20 +92,35 @@ namespace EvviVan
             }
         }
 
-        void buttonFirst_Click(object sender, EventArgs e)
+        void _f12f_(object sender, EventArgs e)
         {
+            ShowPage(0);
         }
 
-        void buttonPrev_Click(object sender, EventArgs e)
+        void _f12c_(object sender, EventArgs e)
         {
+            ShowPage(_f9f_._f1211_ - 1);
         }
 
-        void buttonNext_Click(object sender, EventArgs e)
+        void _f12d_(object sender, EventArgs e)
         {
+            ShowPage(_f9f_._f1211_ + 1);
         }
 
-        void buttonLast_Click(object sender, EventArgs e)
+        void _f130_(object sender, EventArgs e)
         {
+            ShowPage(_f9f_._f11aa_());
+        }
+
+        /// <summary>
+        /// Shows the given page of lists and tables, kept within 0 and the page count, and
+        /// redraws the window.
+        /// </summary>
+        void ShowPage(int page)
+        {
+            _f9f_._f1211_ = Math.Max(0, Math.Min(page, _f9f_._f11aa_()));
+            UpdatePageSelectionButtons();
+            _ffe_(false);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -115,7 +130,7 @@ namespace EvviVan
             DrawPanel_Paint(null, e);
         }
 
-        public void _DelayInvalidate(bool delay)
+        public void _f14b_(bool delay)
         {
             // A non-delayed call primes the counter above 10 so queued notifications are cleared
             // at once; Invalidate runs only on delayed calls, after more than ten calls with items

@@ -10,7 +10,7 @@ namespace EvviVan
     using System.Windows.Forms;
     using System.Xml.Serialization;
 
-    public partial class FT_ApplicationMainForm : Form
+    public partial class _c8_ : Form
     {
         /// <summary>
         ///  Mouse down, when selecting, drawing, moving, etc.

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace EvviVan
 {
-	public partial class FluidDraw5 : Form
+	public partial class _c2d_ : Form
 	{
 		public struct ProjectData {
 			public _c8_ ComObject;									// the COM object
@@ -44,7 +44,7 @@ namespace EvviVan
 			}
 		}
 
-		public class ToolStripLocationComparer : System.Collections.IComparer
+		public class _c33_ : System.Collections.IComparer
 		{
 			int System.Collections.IComparer.Compare(object x, object y) {
 				ToolStrip i1 = (ToolStrip) x;
@@ -83,7 +83,7 @@ namespace EvviVan
 		/// file_name is passed by ref so the loader can hand back a different name. converted
 		/// reports whether the file was turned into the current format on load.
 		/// </summary>
-		private delegate GalriVia._c5f_ LoadFileDelegate(ref string file_name, out System.Collections.Generic.List<FluidDraw5.PartEntry> parts, out bool converted);
+		private delegate GalriVia._c5f_ LoadFileDelegate(ref string file_name, out System.Collections.Generic.List<_s6_> parts, out bool converted);
 
 		// Called when Updater Service finds an available update. auto_download indicates if we want the update to be downloaded automatically or if we should ask the user if he/she wants to download the update.
 		public delegate bool CheckForUpdateDelegate(bool auto_download, bool @async);
@@ -94,7 +94,7 @@ namespace EvviVan
 
 		public delegate void SetProgressBarValueDelegate(int value);
 
-		public enum MarkerStyle
+		public enum _f9c0_
 		{
 			Point,
             Cross,
@@ -107,7 +107,7 @@ namespace EvviVan
 			Redo
 		}
 
-		private struct PartEntry
+		private struct _s6_
 		{
 			public string part_nr;
 			public string sym_name;			// used for annotation symbols
@@ -116,13 +116,15 @@ namespace EvviVan
 			public uint count;
 			public bool is_annotation;
 			public System.Collections.Generic.List<GalriVia.FTComponent._c97_> attribs;
+			public bool _fc26_;
+			public string _fc24_, _fc25_;
 		}
 
-		private enum ImportFormat
+		private enum _fb7d_
 		{
 			CIRC,
 			DXF,
-			SHP,
+			_e3f_,
 			BITMAP,
 			CT
 		}

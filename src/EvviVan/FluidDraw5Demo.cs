@@ -9,9 +9,9 @@ using FTDomainTools;
 
 namespace EvviVan
 {
-    public partial class FluidDraw5Demo : Form
+    public partial class _c2d_ : Form
     {
-        private void bwMainBrowserGoto_DoWork(object sender, DoWorkEventArgs e)
+        private void _fc4f_(object sender, DoWorkEventArgs e)
         {
             // Args carries the work delegate at index 0 and its arguments after it. The same array
             // is handed back as the result, with index 0 replaced by what the delegate returned.
@@ -67,7 +67,7 @@ namespace EvviVan
         /// This closes the wait dialog from OpenCursorWaitActiveFile. Its DialogResult mirrors
         /// whether the worker was cancelled, and that decides the return value there.
         /// </summary>
-        private void bwMainBrowserGoto_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void _fc54_(object sender, RunWorkerCompletedEventArgs e)
         {
             // _f9aa_ is null once the dialog has returned, so a late completion does nothing.
             if (_f9aa_ != null)
@@ -86,7 +86,7 @@ namespace EvviVan
         /// Args[0] (the loaded circuit or the project flag) on OK, and null on cancel or any other
         /// close.
         /// </summary>
-        private object OpenCursorWaitActiveFile(object[] Args, bool cancel_button, string messageKey)
+        private object _fc55_(object[] Args, bool cancel_button, string messageKey)
         {
             lock (_fa9c_)
             {
@@ -268,7 +268,7 @@ namespace EvviVan
         /// article lines from _f1161_ on the same file; the user picks lines in _c25_, and those
         /// lines are inserted into the active circuit.
         /// </summary>
-        private void MenuItemToolsProjectBakset_Click(object sender, EventArgs e)
+        private void _fc6d_(object sender, EventArgs e)
         {
             _c5d_ basketLib = new _c5d_();
             ArrayList sessions = null;

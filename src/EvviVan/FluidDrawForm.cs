@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace EvviVan
 {
-	public partial class FluidDrawForm
+	public partial class _c8_ : Form
 	{
 
 		#region form functions

@@ -5,8 +5,9 @@ namespace EvviVan
     using System.Drawing;
     using System.Windows.Forms;
     using GalriVia;
+    using Form1 = _c8_;
 
-	public partial class Form1 : System.Windows.Forms.Form
+	public partial class _c8_ : System.Windows.Forms.Form
   {
     /// <summary>
     /// Adds hidden reference labels and identifier labels to the connection points in the list.
@@ -141,7 +142,7 @@ namespace EvviVan
       }
     }
 
-    public void HandleKeyPress(object sender, KeyPressEventArgs e)
+    public void _f2c8_(object sender, KeyPressEventArgs e)
     {
       // Upper-casing lets lower-case letters trigger the same commands; 27 is the Escape
       // character.
@@ -263,14 +264,15 @@ namespace EvviVan
       }
     }
 
-    private void EmptyHandler1(object sender, System.EventArgs e) {
+    private void _f2cc_(object sender, System.EventArgs e) {
+      UpdateCircuitDisplay(sender, e);
     }
 
     /// <summary>
     /// Each step is guarded so a partial reset never throws. Every exception is swallowed, and any
     /// fields after the failing step keep their old values.
     /// </summary>
-    public void ResetEditState() {
+    public void _f2d0_() {
       try {
         this. _fac_=false;
         this. _fe2_=false;
@@ -308,14 +310,14 @@ namespace EvviVan
       }
     }
 
-    private void UpdateStatusWhenIdle(object sender,System.EventArgs e) {
+    private void _f2d1_(object sender,System.EventArgs e) {
       if(!_fa5_) _ff8_._fac3_();
     }
 
     /// <summary>
     /// Deletes the selected objects when the Delete key is pressed.
     /// </summary>
-    public void HandleKeyDown(object sender, KeyEventArgs e)
+    public void _f2d2_(object sender, KeyEventArgs e)
     {
       // Runs only when there is a selection; other keys fall through untouched.
       if (e.KeyCode == Keys.Delete && _f9f_ != null && _f9f_._f143c_().Count > 0) {
@@ -338,7 +340,7 @@ namespace EvviVan
     /// <summary>
     /// Opens the property dialog of the object under the mouse.
     /// </summary>
-    private void mouse_up_handler(object sender,MouseEventArgs e)
+    private void _f2d3_(object sender,MouseEventArgs e)
     {
       if(_f9f_!=null&&_f9f_._f336_!=null) {
         foreach(FTComponent component in _f9f_._f336_) 
@@ -409,7 +411,7 @@ namespace EvviVan
     /// <summary>
     /// Opens the property dialog for the selected objects, or only checks whether there are any.
     /// </summary>
-    public bool EditSelectedObjects(bool just_check)
+    public bool _f2d4_(bool just_check)
     {
       try {
         int count = 0;
@@ -489,7 +491,7 @@ namespace EvviVan
     /// <summary>
     /// Brings the window that shows the given circuit to the front, opening it if needed.
     /// </summary>
-    public void ShowCircuitWindow(_c5f_ circ)
+    public void _f2db_(_c5f_ circ)
     {
       // An existing window that already shows this circuit in the default view is reused.
       foreach (Form1 form in _ff8_._f99f_) {
@@ -520,7 +522,7 @@ namespace EvviVan
     /// <summary>
     /// Aligns the selected objects, or only checks whether more than one visible object is selected.
     /// </summary>
-    public bool AlignObjects(_f2de_ type)
+    public bool _f2df_(_f2de_ type)
     {
       if (_f9f_ != null) {
         _f9f_._f143d_();
@@ -610,7 +612,7 @@ namespace EvviVan
     /// <summary>
     /// Groups the selected objects, optionally as a macro or a cross reference.
     /// </summary>
-    public bool GroupObjects(bool only_check, bool create_macro, bool cross_reference)
+    public bool _f2e1_(bool only_check, bool create_macro, bool cross_reference)
     {
       if (_f9f_ != null) {
         _c5f_._c60_<FTComponent> selection = _f9f_._f143c_();
@@ -650,7 +652,7 @@ namespace EvviVan
     /// <summary>
     /// Dissolves the selected groups.
     /// </summary>
-    public bool UngroupObjects(bool only_check)
+    public bool _f2e2_(bool only_check)
     {
       if (_f9f_ != null) {
         List<FTComponent> selection = _f9f_._f143e_();
@@ -785,7 +787,7 @@ namespace EvviVan
     /// <summary>
     /// Mirrors the selected objects about their centres.
     /// </summary>
-    public bool MirrorObjects(double scale_x, double scale_y)
+    public bool _f2e9_(double scale_x, double scale_y)
     {
       if (_f9f_ != null) {
         _f9f_._f143d_();
@@ -824,7 +826,7 @@ namespace EvviVan
       return false;
     }
 
-    private void RunDefaultCommand(object sender, System.EventArgs e)
+    private void _f2ea_(object sender, System.EventArgs e)
     {
       _f2f0_(false);
     }

@@ -19,8 +19,6 @@ namespace EvviVan
     /// Product names. The demo name is AppName followed by " Demo", so a change to one usually has
     /// to be mirrored in the other.
     /// </summary>
-    public const string AppName = "FluidDraw";
-    public const string AppNameDemo = "FluidDraw Demo";
 
     #region Constants
 
@@ -29,33 +27,17 @@ namespace EvviVan
     /// next start. Renaming a value string orphans positions already saved; the constant names can
     /// change freely.
     /// </summary>
-    internal const string KeyToolStripFileEditX = "ToolStripFileEditX";
-    internal const string KeyToolStripFileEditY = "ToolStripFileEditY";
 
     /// <summary>
     /// Starts with a lower-case letter, unlike its neighbours. Windows registry value names are
     /// compared without regard to case, so this still matches values written under either spelling.
     /// </summary>
-    internal const string KeyToolStripAlignTransformX = "toolStripAlignTransformX";
-    internal const string KeyToolStripAlignTransformY = "toolStripAlignTransformY";
 
-    internal const string KeyToolStripViewX = "ToolStripViewX";
-    internal const string KeyToolStripViewY = "ToolStripViewY";
 
-    internal const string KeyToolStripHelpX = "ToolStripHelpX";
-    internal const string KeyToolStripHelpY = "ToolStripHelpY";
 
-    internal const string KeyToolStripDrawX = "ToolStripDrawX";
-    internal const string KeyToolStripDrawY = "ToolStripDrawY";
 
-    internal const string KeyToolStripPenBrushX = "ToolStripPenBrushX";
-    internal const string KeyToolStripPenBrushY = "ToolStripPenBrushY";
 
-    internal const string KeyToolStripSnapX = "ToolStripSnapX";
-    internal const string KeyToolStripSnapY = "ToolStripSnapY";
 
-    internal const string KeyToolStripDimensionX = "ToolStripDimensionX";
-    internal const string KeyToolStripDimensionY = "ToolStripDimensionY";
 
     /// <summary>
     /// Switches read at startup to decide whether update checks and add-ons are enabled.
@@ -83,35 +65,23 @@ namespace EvviVan
     internal const string KeyFrameElectricDesignationText = "FrameElectricDesignationText";
     internal const string KeyFrameUserDefinedDesignationText = "FrameUserDefinedDesignationText";
 
-    internal const string KeyFrameDesignationText = "FrameDesignationText";
 
     /// <summary>
     /// The program UI, the parts list, the product catalogue and a custom set each keep their own
     /// language value, so they can be chosen independently.
     /// </summary>
-    internal const string KeyLanguageProgram = "LanguageProgram";
     internal const string KeyLanguagePartsList = "LanguagePartsList";
-    internal const string KeyLanguageProductCatalogue = "LanguageProductCatalogue";
     internal const string KeyLanguageCustom = "LanguageCustom";
 
     internal const string KeyTranslationTable = "TranslationTable";
 
-    internal const string KeyRenderMode = "RenderMode";
     internal const string KeyShowRulers = "ShowRulers";
     internal const string KeyShowPageSplitters = "ShowPageSplitters";
-    internal const string KeyShowConnectorSnap = "ShowConnectorSnap";
-    internal const string KeyPasteStickToMouse = "PasteStickToMouse";
-    internal const string KeyShowPageBorders = "ShowPageBorders";
 
     /// <summary>
     /// Grid and snap switches. Each snap mode is stored separately, matching the separate snap
     /// buttons on the snap tool strip.
     /// </summary>
-    internal const string KeySnapToGrid = "SnapToGrid";
-    internal const string KeyGridWidth = "GridWidth";
-    internal const string KeyShowGrid = "ShowGrid";
-    internal const string KeyGridStyle = "GridStyle";
-    internal const string KeyGridUnit = "GridUnit";
     internal const string KeySnapToEndPoint = "SnapToEndPoint";
     internal const string KeySnapToMidPoint = "SnapToMidPoint";
     internal const string KeySnapToCenter = "SnapToCenter";
@@ -121,114 +91,48 @@ namespace EvviVan
     /// <summary>
     /// Default folders offered in the file dialogs, one per kind of file.
     /// </summary>
-    internal const string KeyFolderLocationCircuits = "FolderLocationCircuits";
-    internal const string KeyFolderLocationProjects = "FolderLocationProjects";
-    internal const string KeyFolderLocationLibraries = "FolderLocationLibraries";
-    internal const string KeyFolderLocationDrawingFrames = "FolderLocationDrawingFrames";
     internal const string KeyFolderLocationCustomDataBases = "FolderLocationCustomDataBases";
     internal const string KeyFolderLocationCustomTranslationTables = "FolderLocationCustomTranslationTables";
 
-    internal const string KeyCompressFiles = "CompressFiles";
-    internal const string KeyCreateBackupFiles = "CreateBackupFiles";
-    internal const string KeySaveNewProjectAsSingleFile = "SaveNewProjectAsSingleFile";
-    internal const string KeyCreateFolderForNewProjects = "CreateFolderForNewProjects";
 
     /// <summary>
     /// Main window placement. The maximized flag is kept apart from the bounds so that the
     /// normal-size bounds can be restored after the window is un-maximized.
     /// </summary>
-    internal const string KeyWindowMaximized = "WindowMaximized";
-    internal const string KeyWindowX = "WindowX";
-    internal const string KeyWindowY = "WindowY";
-    internal const string KeyWindowWidth = "WindowWidth";
-    internal const string KeyWindowHeight = "WindowHeight";
 
-    internal const string KeyFuzzySearch = "FuzzySearch";
 
     /// <summary>
     /// The stored string differs in spelling from the constant name. Values already saved were
     /// written under this exact string, so it must stay as it is for them to be read back.
     /// </summary>
-    internal const string KeyInsertBoxSearchColumn = "InsertBoxSearchColmn";
 
     /// <summary>
     /// Window placement and list column layout for the insert box, its shopping basket and the
     /// search box. Each column group stores header, width and display index so that the column
     /// order can be restored as well as the sizes.
     /// </summary>
-    internal const string KeyInsertBoxMaximized = "InsertBoxMaximized";
-    internal const string KeyInsertBoxX = "InsertBoxX";
-    internal const string KeyInsertBoxY = "InsertBoxY";
-    internal const string KeyInsertBoxWidth = "InsertBoxWidth";
-    internal const string KeyInsertBoxHeight = "InsertBoxHeight";
 
-    internal const string KeyInsertBoxListColumnHeader = "InsertBoxListColumnHeader";
-    internal const string KeyInsertBoxListColumnWidth = "InsertBoxListColumnWidth";
-    internal const string KeyInsertBoxListColumnIndex = "InsertBoxListColumnIndex";
 
-    internal const string KeyInsertBoxSelectionColumnHeader = "InsertBoxSelectionColumnHeader";
-    internal const string KeyInsertBoxSelectionColumnWidth = "InsertBoxSelectionColumnWidth";
-    internal const string KeyInsertBoxSelectionColumnIndex = "InsertBoxSelectionColumnIndex";
 
-    internal const string KeyInsertBoxShoppingBasketMaximized = "InsertBoxShoppingBasketMaximized";
-    internal const string KeyInsertBoxShoppingBasketX = "InsertBoxShoppingBasketX";
-    internal const string KeyInsertBoxShoppingBasketY = "InsertBoxShoppingBasketY";
-    internal const string KeyInsertBoxShoppingBasketWidth = "InsertBoxShoppingBasketWidth";
-    internal const string KeyInsertBoxShoppingBasketHeight = "InsertBoxShoppingBasketHeight";
 
-    internal const string KeyInsertBoxShoppingBasketColumnHeader = "InsertBoxShoppingBasketColumnHeader";
-    internal const string KeyInsertBoxShoppingBasketColumnWidth = "InsertBoxShoppingBasketColumnWidth";
-    internal const string KeyInsertBoxShoppingBasketColumnIndex = "InsertBoxShoppingBasketColumnIndex";
 
-    internal const string KeySearchBoxMaximized = "SearchBoxMaximized";
-    internal const string KeySearchBoxX = "SearchBoxX";
-    internal const string KeySearchBoxY = "SearchBoxY";
-    internal const string KeySearchBoxWidth = "SearchBoxWidth";
-    internal const string KeySearchBoxHeight = "SearchBoxHeight";
 
     /// <summary>
     /// Floating bounds and dock side for the component library and the project tree. The left and
     /// right dock widths and active tabs below belong to the dock panels that host them.
     /// </summary>
-    internal const string KeyComponentLibraryX = "ComponentLibraryX";
-    internal const string KeyComponentLibraryY = "ComponentLibraryY";
-    internal const string KeyComponentLibraryWidth = "ComponentLibraryWidth";
-    internal const string KeyComponentLibraryHeight = "ComponentLibraryHeight";
-    internal const string KeyComponentLibraryDock = "ComponentLibraryDock";
-    internal const string KeyComponentLibrarySymbolSize = "ComponentLibrarySymbolSize";
 
-    internal const string KeyProjectTreeX = "ProjectTreeX";
-    internal const string KeyProjectTreeY = "ProjectTreeY";
-    internal const string KeyProjectTreeWidth = "ProjectTreeWidth";
-    internal const string KeyProjectTreeHeight = "ProjectTreeHeight";
-    internal const string KeyProjectTreeDock = "ProjectTreeDock";
 
-    internal const string KeyLeftDockWidth = "LeftDockWidth";
-    internal const string KeyRightDockWidth = "RightDockWidth";
-    internal const string KeyLeftDockActiveTab = "LeftDockActiveTab";
-    internal const string KeyRightDockActiveTab = "RightDockActiveTab";
 
-    internal const string KeyAutoInsertTypeString = "AutoInsertTypeString";
-    internal const string KeyAutoInsertFontSize = "AutoInsertFontSize";
-    internal const string KeyAutoInsertMaxCount = "AutoInsertMaxCount";
-    internal const string KeyAutoInsertAttribute = "AutoInsertAttribute";
-    internal const string KeyProductSubSet = "ProductSubSet";
 
     /// <summary>
     /// Printer margins, stored as four separate values.
     /// </summary>
-    internal const string KeyPrinterMarginLeft = "PrinterMarginLeft";
-    internal const string KeyPrinterMarginTop = "PrinterMarginTop";
-    internal const string KeyPrinterMarginRight = "PrinterMarginRight";
-    internal const string KeyPrinterMarginBottom = "PrinterMarginBottom";
 
     /// <summary>
     /// Parts-list export options: whether a header row is written, how values are quoted, and which
     /// delimiter separates fields.
     /// </summary>
-    internal const string KeyPartsListExportHeader = "PartsListExportHeader";
-    internal const string KeyPartsListExportQuotation = "PartsListExportQuotation";
-    internal const string KeyPartsListExportDelimiter = "PartsListExportDelimiter";
 
     internal const string KeyShowDimensionUnit = "ShowDimensionUnit";
     internal const string KeyAutoDimensioning = "AutoDimensioning";
@@ -271,53 +175,32 @@ namespace EvviVan
     /// Value names written inside the recent-file, open-file and recover subkeys, not directly
     /// under the root.
     /// </summary>
-    internal const string KeyFileName = "FileName";
-    internal const string KeyFolder = "Folder";
-    internal const string KeySelectedTab = "SelectedTab";
 
-    internal const string KeyShowAllSymbols = "ShowAllSymbols";
-    internal const string KeyProject = "Project";
-    internal const string KeyWindow = "Window";
     internal const string KeyServerPath = "ServerPath";
-    internal const string KeyFile = "File";
 
     /// <summary>
     /// The stored name is "ZoomKey", not "Zoom". Only this string decides which saved value is
     /// read.
     /// </summary>
-    internal const string KeyZoom = "ZoomKey";
 
     /// <summary>
     /// Root key for every stored setting. All other registry paths below repeat this prefix
     /// literally, so moving the root means changing each of them as well, or older values will no
     /// longer be found.
     /// </summary>
-    internal const string RegistryRoot = @"SOFTWARE\ValdeVan\FluidDraw";
     internal const string RegistryLru = @"SOFTWARE\ValdeVan\FluidDraw\LRU";
     internal const string RegistryLruProject = @"SOFTWARE\ValdeVan\FluidDraw\LRUPRJ";
-    internal const string RegistryOpen = @"SOFTWARE\ValdeVan\FluidDraw\Open";
     /// <summary>
     /// Settings are split into subkeys by area, so an area can be reset by deleting its subkey
     /// alone.
     /// </summary>
-    internal const string RegistrySettingsDefault = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Default";
-    internal const string RegistrySettingsProfessional = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Professional";
-    internal const string RegistrySettingsComponentLibrary = @"SOFTWARE\ValdeVan\FluidDraw\Settings\ComponentLibrary";
-    internal const string RegistrySettingsDataBase = @"SOFTWARE\ValdeVan\FluidDraw\Settings\DataBase";
     internal const string RegistrySettingsExport = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Export";
-    internal const string RegistrySettingsImport = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Import";
-    internal const string RegistryRecover = @"SOFTWARE\ValdeVan\FluidDraw\Recover";
 
-    internal const string KeyTab = "Tab";
-    internal const string KeyDb = "Db";
-    internal const string KeyTrans = "Trans";
     /// <summary>
     /// Holds a backslash, so when it is combined with a key path it names a nested subkey rather
     /// than a single value.
     /// </summary>
-    internal const string KeyFoldersExpanded = "Folders\\Expanded";
 
-    internal const string RegistrySettingsWindowLayout = @"SOFTWARE\ValdeVan\FluidDraw\Settings\WindowLayout";
     internal const string RegistrySettingsCustom = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Custom";
 
     /// <summary>
@@ -333,7 +216,6 @@ namespace EvviVan
     /// with REINSTALLMODE=vamus reinstalls every feature and rewrites files and registry entries
     /// even when versions match.
     /// </summary>
-    internal const string MsiReinstallArguments = @"/i ""{0}"" /qb REINSTALL=ALL REINSTALLMODE=vamus LAUNCH=1";
     internal const string UpdateInfoQueryUrl = @"http://updates.example/f_draw/update5/get_fluiddraw5_update_info.pl?lang=%LANG%&prod=S&version={0}.{1}.{2}.{3}";
 
     /// <summary>
@@ -348,8 +230,6 @@ namespace EvviVan
     /// Shared defaults used when no stored value exists. The two sizes are pixel dimensions and
     /// differ in scale by a factor of 2.5.
     /// </summary>
-    internal const int DefaultCount = 10;
-    internal const int DefaultSmallSize = 64;
     internal const int DefaultLargeSize = 160;
 
     /// <summary>
@@ -537,88 +417,32 @@ namespace EvviVan
     /// rename must be done there too.
     /// </summary>
     private System.Windows.Forms.OpenFileDialog openFileDialog;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemFile;
     private System.Windows.Forms.ToolStripSeparator separator1;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemSaveFile;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemSaveFileAs;
-    private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemPrintFile;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemPagePreview;
-    private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemQuit;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemEdit;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemUndo;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemRedo;
-    private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCut;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCopy;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemPaste;
-    private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemSelectAll;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemTools;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCustomize;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemOptions;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemHelp;
     private System.Windows.Forms.ToolStripMenuItem menuItem1;
     private System.Windows.Forms.ToolStripMenuItem menuItem2;
     private System.Windows.Forms.ToolStripMenuItem menuItem3;
     private System.Windows.Forms.ToolStripSeparator separator2;
     private System.Windows.Forms.ToolStripMenuItem menuItem4;
-    private System.Windows.Forms.MenuStrip menuStrip1;
-    private System.Windows.Forms.StatusStrip statusStrip1;
     private System.Windows.Forms.ToolStripStatusLabel statusLabel1;
     private System.Windows.Forms.ToolStripStatusLabel statusLabel2;
     private System.Windows.Forms.ToolStripMenuItem menuItem5;
     private System.Windows.Forms.ToolStripMenuItem menuItem6;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemWindow;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemNewWindow;
     private System.Windows.Forms.ToolStripMenuItem menuItem7;
     private System.Windows.Forms.ToolStripMenuItem menuItem8;
     private System.Windows.Forms.ToolStripSeparator separator3;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemStop;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonNew;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonOpen;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonSave;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonPrint;
-    private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonCopy;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonPaste;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonZoomIn;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonZoomOut;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonStop;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonExecute;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonPause;
     private System.Windows.Forms.ToolStripSeparator separator4;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonHelp;
     private System.Windows.Forms.ToolStrip toolStrip1;
     private System.ComponentModel.BackgroundWorker backgroundWorker1;
     private System.ComponentModel.BackgroundWorker backgroundWorker2;
     private System.Windows.Forms.ToolStripSeparator separator5;
-    private System.Windows.Forms.ToolStripSplitButton ToolStripSplitButtonUndo;
-    private System.Windows.Forms.ToolStripSplitButton ToolStripSplitButtonRedo;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonCut;
     private System.Windows.Forms.ToolStripMenuItem menuItem9;
     private System.Windows.Forms.ToolStripMenuItem menuItem10;
     private System.Windows.Forms.ToolStripSeparator separator6;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonStateChange;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonRewind;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonForward;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonStep;
     private System.Windows.Forms.ToolStripSeparator separator7;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonAlignRight;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonAlignLeft;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonAlignHCenter;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonAlignTop;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonAlignVCenter;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonAlignBottom;
     private System.Windows.Forms.ToolStrip toolStrip2;
-    private System.Windows.Forms.ToolStripButton CompLibTab1;
-    private System.Windows.Forms.ToolStripButton DrawingToolsTab1;
     private System.Windows.Forms.ToolStripSeparator separator8;
     private System.Windows.Forms.ToolStripSeparator separator9;
     private System.Windows.Forms.ToolStripSeparator separator10;
-    private System.Windows.Forms.TabPage tabPage2;
-    private System.Windows.Forms.TabPage tabPage1;
     private System.Windows.Forms.TabControl tabControl1;
     /// <summary>
     /// Dock panels are public so that panels hosted in them can be added and laid out from outside
@@ -627,20 +451,10 @@ namespace EvviVan
     public System.Windows.Forms.Panel DockPanel1;
     private System.Windows.Forms.Button button1;
     private System.Windows.Forms.SaveFileDialog saveFileDialog;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDelete;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemProject;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAddActiveWindowToProject;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemRemoveActiveWindowFromProject;
     private System.Windows.Forms.ToolStripSeparator separator11;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemProjectProps;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemView;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewProject;
     private System.Windows.Forms.ToolStripMenuItem menuItem11;
     private System.Windows.Forms.ToolStripMenuItem menuItem12;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCircuitProps;
     private System.Windows.Forms.ToolStripMenuItem menuItem13;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonLastView;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonFitToWindow;
     private System.Windows.Forms.ToolStripSeparator separator12;
     private System.Windows.Forms.ToolTip toolTip;
     private System.Windows.Forms.ToolStripSeparator separator13;
@@ -648,64 +462,35 @@ namespace EvviVan
 
     #region Menu Member Variables
 
-    private System.Windows.Forms.ToolStripMenuItem MenuItemUngroup;
     private System.Windows.Forms.ToolStripSeparator separator14;
     private System.Windows.Forms.ToolStripMenuItem menuItem15;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAlignLeft;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAlignHCenter;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAlignRight;
     private System.Windows.Forms.ToolStripSeparator separator15;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAlignTop;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAlignVCenter;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAlignBottom;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemTransform;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemProperties;
     private System.Windows.Forms.ToolStripSeparator separator16;
     private System.Windows.Forms.ToolStripSeparator separator17;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonHMirror;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonVMirror;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonRotate;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonEnableRotate;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonEnableScale;
     private System.Windows.Forms.ToolStripSeparator separator18;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewPartsList;
-    private System.Windows.Forms.PrintPreviewDialog printPreview;
     private System.Drawing.Printing.PrintDocument printDocument;
     private System.Windows.Forms.PrintDialog printDialog;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemPageSetup;
     private System.Windows.Forms.PageSetupDialog pageSetupDialog;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewNoZoom;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewZoomIn;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewZoomOut;
     private System.Windows.Forms.ToolStripMenuItem menuItem16;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewPreviousView;
     private System.Windows.Forms.ToolStripSeparator separator19;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemPaperSize;
     private System.Windows.Forms.ToolStripMenuItem menuItem17;
     private System.Windows.Forms.ToolStripMenuItem menuItem18;
     private System.Windows.Forms.ToolStripMenuItem menuItem19;
     private System.Windows.Forms.ToolStripMenuItem menuItem20;
     private System.Windows.Forms.ToolStripMenuItem menuItem21;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemPartsListProps;
     private System.Windows.Forms.ToolStripSeparator separator20;
     private System.Windows.Forms.ToolStripMenuItem menuItem22;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemRotate;
     private System.Windows.Forms.ToolStripMenuItem menuItem23;
     private System.Windows.Forms.ToolStripMenuItem menuItem24;
     private System.Windows.Forms.ToolStripMenuItem menuItem25;
-    private System.Windows.Forms.ToolStripContainer toolStripContainer1;
     private System.Windows.Forms.ToolStrip toolStrip3;
-    private System.Windows.Forms.ToolStripButton toolStripButton4;
     private System.Windows.Forms.ToolStrip toolStrip4;
     private System.Windows.Forms.ToolStrip toolStrip5;
     private System.Windows.Forms.ToolStrip toolStrip6;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewCompLib;
     private System.Windows.Forms.ToolStripSeparator separator21;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCascadeWindows;
     private System.Windows.Forms.ToolStripMenuItem menuItem26;
     private System.Windows.Forms.ToolStripMenuItem menuItem27;
     private System.Windows.Forms.ToolStripSeparator separator22;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemInsertObjects;
     private System.Windows.Forms.ToolStripMenuItem menuItem28;
     private System.Windows.Forms.ToolStripMenuItem menuItem29;
     private System.Windows.Forms.ToolStripMenuItem menuItem30;
@@ -715,47 +500,24 @@ namespace EvviVan
     private System.Windows.Forms.ToolStripSeparator separator23;
     private System.Windows.Forms.ToolStripSeparator separator24;
     private System.Windows.Forms.ToolStripSeparator separator25;
-    private System.Windows.Forms.ToolStripButton CompLibTab2;
     private System.Windows.Forms.ToolStripSeparator separator26;
-    private System.Windows.Forms.ToolStripButton DrawingToolsTab2;
     private System.Windows.Forms.ToolStripSeparator separator27;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCheckDrawing;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCircuitLanguage;
     private System.Windows.Forms.ToolStripMenuItem menuItem31;
     private System.Windows.Forms.ToolStripMenuItem menuItem32;
     private System.Windows.Forms.ToolStripSeparator separator28;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemImportDXF;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemExportCircuit;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDraw;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawLine;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawConductionLine;
     private System.Windows.Forms.ToolStripSeparator separator29;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawRectangle;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawCircle;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawEllipse;
     private System.Windows.Forms.ToolStrip toolStrip8;
     private System.Windows.Forms.ToolStripButton toolStripButton1;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawLine;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawRectangle;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawCircle;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawEllipse;
     private System.Windows.Forms.ToolStrip toolStrip9;
-    private System.Windows.Forms.ToolStripDropDownButton toolStripPenStyle;
     private System.Windows.Forms.ToolStripMenuItem menuItem33;
     private System.Windows.Forms.ToolStripMenuItem menuItem34;
     private System.Windows.Forms.ToolStripMenuItem menuItem35;
     private System.Windows.Forms.ToolStripMenuItem menuItem36;
-    private System.Windows.Forms.ToolStripDropDownButton toolStripPenWidth;
     private System.Windows.Forms.ToolStripMenuItem menuItem37;
     private System.Windows.Forms.ToolStripSeparator separator30;
-    private System.Windows.Forms.ToolStripDropDownButton toolStripPenColor;
     private System.Windows.Forms.ToolStripMenuItem menuItem38;
     private System.Windows.Forms.ToolStripSeparator separator31;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonNoZoom;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewCircuitDiagram;
-    private System.Windows.Forms.ToolStripDropDownButton toolStripLineEnd;
     private System.Windows.Forms.ToolStripMenuItem menuItem39;
-    private System.Windows.Forms.ToolStripDropDownButton toolStripLineStart;
     private System.Windows.Forms.ToolStripMenuItem menuItem40;
     private System.Windows.Forms.ToolStripMenuItem menuItem41;
     private System.Windows.Forms.ToolStripMenuItem menuItem42;
@@ -771,41 +533,18 @@ namespace EvviVan
     private System.Windows.Forms.ToolStripMenuItem menuItem52;
     private System.Windows.Forms.ToolStripSeparator separator32;
     private System.Windows.Forms.ToolStripSeparator separator33;
-    private System.Windows.Forms.ToolStripButton toolStripButtonEditMode;
     private System.Windows.Forms.ToolStripSeparator separator34;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawText;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawImage;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawText;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawImage;
     private System.Windows.Forms.ToolStripSeparator separator35;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemRestoreDefaults;
     private System.Windows.Forms.ToolStripMenuItem menuItem53;
     private System.Windows.Forms.ToolStripSeparator separator36;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonCheck;
     private System.Windows.Forms.ToolStripSeparator separator37;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemShowPageBorders;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemShowGrid;
     private System.Windows.Forms.ToolStripSeparator separator38;
     private System.Windows.Forms.ToolStripSeparator separator39;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonViewGrid;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonViewPageBorders;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemFindProduct;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemLibrary;
     private System.Windows.Forms.ToolStripMenuItem menuItem54;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemRemoveActiveLibrary;
     private System.Windows.Forms.ToolStripMenuItem menuItem55;
     private System.Windows.Forms.ToolStripSeparator separator40;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemRenameActiveLibrary;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemAddExistingSymbolFolder;
     private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonZoomRect;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemViewZoomRect;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemMirror;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemMirrorHorizontally;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemMirrorVertically;
     private System.Windows.Forms.ToolStripMenuItem menuItem56;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemEnableScale;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemEnableRotate;
     private System.Windows.Forms.ToolStripSeparator separator41;
     private System.Windows.Forms.ToolStripSeparator separator42;
     /// <summary>
@@ -817,53 +556,22 @@ namespace EvviVan
     private System.Windows.Forms.ToolStripMenuItem menuItem58;
     private System.Windows.Forms.ToolStripSeparator separator44;
     private System.Windows.Forms.ToolStrip toolStrip10;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDimH;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDimV;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDimD;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDimA;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDimF;
     private System.Windows.Forms.ToolStripSeparator separator45;
     private System.Windows.Forms.ToolStripMenuItem menuItem59;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDimH;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDimV;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDimD;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDimA;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDimF;
     private System.Windows.Forms.ToolStrip toolStrip11;
-    private System.Windows.Forms.ToolStripButton toolStripButtonSnapGrid;
-    private System.Windows.Forms.ToolStripButton toolStripButtonSnapEndPoint;
-    private System.Windows.Forms.ToolStripButton toolStripButtonSnapCenter;
-    private System.Windows.Forms.ToolStripButton toolStripButtonSnapMidPoint;
-    private System.Windows.Forms.ToolStripButton toolStripButtonSnapIntersection;
-    private System.Windows.Forms.ToolStripButton toolStripButtonSnapConnector;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawPartsList;
 
     #endregion Menu Member Variables
 
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawPartsList;
     private System.Windows.Forms.ToolStripSeparator separator46;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawPolyLine;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawPolyLine;
     private System.Windows.Forms.ToolStripMenuItem menuItem60;
-    private System.Windows.Forms.ToolStripSplitButton toolStripSplitButtonCodeMeter;
     private System.Windows.Forms.ToolStripMenuItem menuItem61;
     private System.Windows.Forms.ToolStripMenuItem menuItem62;
     private System.Windows.Forms.ToolStripSeparator separator47;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawTerm;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawSingleTerminal;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawMultipleTerminals;
     private System.Windows.Forms.ToolStripSeparator separator48;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawTerms;
     private System.Windows.Forms.ToolStripSeparator separator49;
     private System.Windows.Forms.ToolStripMenuItem menuItem63;
     private System.Windows.Forms.ToolStripMenuItem menuItem64;
     private System.Windows.Forms.ToolStripSeparator separator50;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawTerminalAssignmentDiagram;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawListOrTable;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemShowRulers;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemShowPageDividers;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonViewRulers;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonViewPageDividers;
     private System.Windows.Forms.ToolStripMenuItem menuItem65;
     private System.Windows.Forms.ToolStripMenuItem menuItem66;
     /// <summary>
@@ -871,40 +579,19 @@ namespace EvviVan
     /// </summary>
     public System.Windows.Forms.ToolStripButton ProjectFilesTab2;
     public System.Windows.Forms.ToolStripButton ProjectFilesTab1;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemTranslationTable;
     private System.Windows.Forms.ToolStripMenuItem menuItem67;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemEditPolyline;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemManageCrossReferences;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonEditPolyLine;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDisplaySwitchingElementsTable;
     private System.Windows.Forms.ToolStripSeparator separator51;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawCable;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonDrawCable;
     private System.Windows.Forms.ToolStripProgressBar progressBar;
     private System.Windows.Forms.ToolStripStatusLabel statusLabel3;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawCableList;
     private System.Windows.Forms.ToolStripSeparator separator52;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemInsertFromCustomDB;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDrawCableMap;
     private System.Windows.Forms.ToolStripSeparator separator53;
-    private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
     private System.Windows.Forms.ToolStripSeparator separator54;
     private System.Windows.Forms.ToolStripDropDownButton dropDownButton1;
     private System.Windows.Forms.ToolStripSeparator separator55;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDisplayConnectorDescriptions;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDisplayConnectorDescriptionsAll;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDisplayConnectorDescriptionsIndividual;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDisplayConnectorDescriptionsNone;
     private System.Windows.Forms.ToolStripMenuItem menuItem68;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemOpenFile;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemOpenProject;
     private System.Windows.Forms.ToolStripMenuItem menuItem69;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemNew;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemProjectNew;
     private System.Windows.Forms.ToolStripMenuItem menuItem70;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCloseFile;
     private System.Windows.Forms.ToolStripMenuItem menuItem71;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemProjectSave;
     private System.Windows.Forms.ToolStripSeparator separator56;
     private System.Windows.Forms.ToolStripMenuItem menuItem72;
     private System.Windows.Forms.ToolStripSeparator separator57;
@@ -913,20 +600,14 @@ namespace EvviVan
     private System.Windows.Forms.ToolStripMenuItem menuItem75;
     private System.Windows.Forms.ToolStripMenuItem menuItem76;
     private System.Windows.Forms.ToolStripSeparator separator58;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemSaveProjectAsComponentLibrary;
 
     private System.Windows.Forms.ToolStripMenuItem menuItem77;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemDisplayTerminalDirections;
     private System.Windows.Forms.ToolStripMenuItem menuItem78;
     private System.Windows.Forms.ToolStripMenuItem menuItem79;
     private System.Windows.Forms.ToolStripMenuItem menuItem80;
     private System.Windows.Forms.ToolStripMenuItem menuItem81;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemManageCables;
     private System.Windows.Forms.ToolStripMenuItem menuItem82;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemCheckForUpdates;
     private System.Windows.Forms.ToolStripSeparator separator59;
-    private System.Windows.Forms.ToolStripButton ToolStripButtonConnectAutomatically;
-    private System.Windows.Forms.ToolStripMenuItem MenuItemConnectAutomatically;
     private System.Windows.Forms.ToolStripMenuItem menuItem83;
   }
 }

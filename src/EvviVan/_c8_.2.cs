@@ -10,7 +10,7 @@ namespace EvviVan
 {
     public partial class _c8_ : Form
     {
-        private static void AddSignalMarker(GalriVia.FTComponent c, double signal, int l, double x, double y)
+        private static void _f1b3_(GalriVia.FTComponent c, double signal, int l, double x, double y)
         {
             // This builds a marker: a circle of radius 6 that is filled and thick when the signal
             // is positive, plus a green cross. It is added to the shape's graphics at layer l.
@@ -61,7 +61,7 @@ namespace EvviVan
             c._f1539_._f16f5_(shape._f16f1_, l++);
         }
 
-        private void ApplyLinePicture(FTComponent c, int layer, string line_pic, double factor)
+        private void _f1b5_(FTComponent c, int layer, string line_pic, double factor)
         {
             try
             {
@@ -93,7 +93,7 @@ namespace EvviVan
             }
         }
 
-        private Point DrawCrosshair(Graphics g, Point origin, PointD draw_point)
+        private Point _f1b9_(Graphics g, Point origin, PointD draw_point)
         {
             try
             {
@@ -132,7 +132,7 @@ namespace EvviVan
                 }
             }
         }
-        private FTComponent FindComponentAt(double px, double py, double zoom, out _f1ba_ edge_type, out int polyline_point_index, out int polyline_line_index, bool selectGroups, bool find_macro_members, bool find_text_boxes)
+        private FTComponent _f1bc_(double px, double py, double zoom, out _f1ba_ edge_type, out int polyline_point_index, out int polyline_line_index, bool selectGroups, bool find_macro_members, bool find_text_boxes)
         {
             FTComponent find = null;
             edge_type = _f1ba_._e2e_;
@@ -335,7 +335,7 @@ namespace EvviVan
                 y = rotatedY;
             }
         }
-        private _c86_ FindLineAt(double x, double y, out int segmentIndex, bool exclude_selected, _c86_ exclude_line, _c8a_._f1578_ type)
+        private _c86_ _f1c6_(double x, double y, out int segmentIndex, bool exclude_selected, _c86_ exclude_line, _c8a_._f1578_ type)
         {
             bool filterByType = _ff8_._fa5f_._f151_;
             foreach (FTComponent c in _f9f_._f336_)
@@ -390,7 +390,7 @@ namespace EvviVan
             segmentIndex = -1;
             return null;
         }
-        private _ca3_ FindPortAt(double x, double y, bool exclude_selected, bool find_triconnector, _c8a_._f1578_ type)
+        private _ca3_ _f1cb_(double x, double y, bool exclude_selected, bool find_triconnector, _c8a_._f1578_ type)
         {
             _ca3_ find = null;
             bool filterByType = _ff8_._fa5f_._f151_;
@@ -437,7 +437,7 @@ namespace EvviVan
             return find;
         }
 
-        private FTComponent FindTextBoxAt(double x, double y)
+        private FTComponent _f1cc_(double x, double y)
         {
             double margin = 4;
             foreach (FTComponent c in _f9f_._f336_)
@@ -459,7 +459,7 @@ namespace EvviVan
             }
             return null;
         }
-        public void RunDiagramCommand()
+        public void _f1cd_()
         {
             _f9f_._f1cd_();
         }
@@ -488,7 +488,7 @@ namespace EvviVan
             }
         }
 
-        private FTComponent CreateTempComponent(ref FTComponent comp, double x, double y)
+        private FTComponent _f1cf_(ref FTComponent comp, double x, double y)
         {
             comp = new FTComponent(_c8a_._f1577_.NA);
             comp._f1539_._f15d0_("default");
@@ -509,7 +509,7 @@ namespace EvviVan
             _f9f_._f336_.Add(comp);
             return comp;
         }
-        private void RemoveTempComponent(ref FTComponent comp)
+        private void _f1d0_(ref FTComponent comp)
         {
             // Both sides of the link are cleared, along with the partner's line, before removal,
             // so no live port still points at the discarded shape.
@@ -522,7 +522,7 @@ namespace EvviVan
             _f9f_._f336_.Remove(comp);
             comp = null;
         }
-        private void FormClosingHandler(object sender, FormClosingEventArgs e)
+        private void _f1d1_(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
             {
@@ -535,7 +535,7 @@ namespace EvviVan
                 _f9f_ = null;
             }
         }
-        private void FormClosedHandler(object sender, FormClosedEventArgs e)
+        private void _f1d2_(object sender, FormClosedEventArgs e)
         {
             _ff8_._f99f_.Remove(this);
             _ff8_._fb16_();
@@ -551,7 +551,7 @@ namespace EvviVan
             }
         }
 
-        public void RemoveFlaggedComponents()
+        public void _f1d3_()
         {
             GalriVia._c5f_._c60_<FTComponent> flagged = new GalriVia._c5f_._c60_<FTComponent>();
             foreach (FTComponent c in _f9f_._f336_)

@@ -14,7 +14,7 @@ namespace EvviVan
 		/// divided by _fa0_ before use. Any exception thrown anywhere in here is swallowed by the
 		/// outer catch.
 		/// </summary>
-		void DrawPanel_MouseUp(object sender, MouseEventArgs e) {
+		void _f1d4_(object sender, MouseEventArgs e) {
 			// sx and sy are offsets from _ff3_, not panel coordinates. Rectangle code later adds
 			// pt0 back to get panel coordinates.
 			Point pt0 = _ff3_;

@@ -686,20 +686,28 @@ namespace EvviVan
 
         private void _f343_(object sender, System.EventArgs e) => _f2d0_();
 
+        /// <summary>
+        /// The page count of the circuit changed: the panels are laid out again and redrawn.
+        /// </summary>
         public void _f344_() {
+            SetViewMode();
+            Invalidate();
         }
 
+        /// <summary>
+        /// The view moved or was repainted: the rulers follow it.
+        /// </summary>
         public void _f345_() {
+            if(RulerH.Visible) RulerH.Invalidate();
+            if(RulerV.Visible) RulerV.Invalidate();
         }
         private void _f346_(object sender, System.Windows.Forms.PaintEventArgs e) => _f348_();
 
         private void _f347_(object sender, System.Windows.Forms.PaintEventArgs e) => _f358_();
 
-        private void _f348_() {
-        }
+        private void _f348_() => PaintRuler(RulerH, true);
 
-        private void _f358_() {
-        }
+        private void _f358_() => PaintRuler(RulerV, false);
         private void _f364_(object sender, System.Windows.Forms.ScrollEventArgs e) => _f345_();
         private void _f365_(object sender, System.Windows.Forms.KeyPressEventArgs e) => _f2c8_(sender, e);
 
@@ -709,11 +717,26 @@ namespace EvviVan
 
         private void _f368_(object sender, System.Windows.Forms.KeyEventArgs e) => _f2d2_(sender, e);
 
+        /// <summary>
+        /// A divider bar's stops were moved: they are stored as the circuit's page dividers
+        /// (horizontal bar: columns, vertical bar: rows) and the drawing is redrawn.
+        /// </summary>
         private void _f369_(object sender, double[] tab_stops) {
+            if(_f9f_ == null) return;
+            if(sender == pageSplitterH) _f9f_._f1248_._f14e6_ = tab_stops;
+            else if(sender == pageSplitterV) _f9f_._f1248_._f14e4_ = tab_stops;
+            _ffe_(false);
         }
         private void _f36f_(object sender, System.EventArgs e) => _f370_();
 
+        /// <summary>
+        /// Opens the circuit properties on the page divider tab, then lays out the divider bars
+        /// again.
+        /// </summary>
         private void _f370_() {
+            _ff8_._fbb2_(_f9f_, _c58_._f109c_._e44_);
+            SetViewMode();
+            _ffe_(false);
         }
         private void _f371_(object sender, System.EventArgs e) {
             _f278_();

@@ -8,6 +8,7 @@ using System.Data.OleDb;
 using System.Drawing.Drawing2D;
 using FTControls;
 using GalriVia;
+using OS = GalriVia.OS;
 using ucSearchCTRL;
 namespace EvviVan
 {

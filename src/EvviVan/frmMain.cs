@@ -8,19 +8,21 @@ using System.Threading;
 using System.IO;
 using GalriVia;
 using GalriVia.Controls;
+using FluidDraw = EvviVan._c8_;
+using Object_for_calculations = EvviVan._c2d_._s5_;
 
 namespace EvviVan
 {
     //
     // Main form
-    public partial class frmMain : Form
+    public partial class _c2d_ : Form
     {
         /// <summary>
         /// Load project
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OpenPrj(object sender, EventArgs e)
+        private void _fb28_(object sender, EventArgs e)
         {
             GalriVia._cf4_ fileLib = new GalriVia._cf4_(this._f4fd_);
             GalriVia._cb7_ DlgOpen = new GalriVia._cb7_(new GalriVia._cf4_.GetBitmapFromFileDelegate(fileLib._f196f_), false);
@@ -63,7 +65,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void PreviousClass(object sender, EventArgs e)
+        public void _fb29_(object sender, EventArgs e)
         {
             FluidDraw fluidDraw = _fa75_;
             if (fluidDraw != null)
@@ -75,7 +77,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void NextClass(object sender, EventArgs e)
+        public void _fb2a_(object sender, EventArgs e)
         {
             FluidDraw fluidDraw = _fa75_;
             if (fluidDraw != null)
@@ -87,7 +89,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void ZoomAll(object sender, EventArgs e)
+        public void _fb2b_(object sender, EventArgs e)
         {
             FluidDraw fluidDraw = _fa75_;
             if (fluidDraw != null)
@@ -99,7 +101,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        public void SelectModule(object sender, EventArgs e)
+        public void _fb2c_(object sender, EventArgs e)
         {
             FluidDraw fluidDraw = _fa75_;
             if (fluidDraw != null)
@@ -170,7 +172,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="zoom"></param>
         /// <returns></returns>
-        public bool ShowZoom(double zoom)
+        public bool _fb2e_(double zoom)
         {
             // The factor is truncated, not rounded: 1.505 gives "150 %". The format matches what
             // ZoomComboChange parses.
@@ -192,7 +194,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ZoomCombo_SelectedIndexChanged(object sender, EventArgs e)
+        private void _fb30_(object sender, EventArgs e)
         {
             ZoomComboChange();
         }
@@ -202,7 +204,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ZoomCombo_KeyPress(object sender, KeyPressEventArgs e)
+        private void _fb31_(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {
@@ -216,7 +218,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ZoomCombo_TextChanged(object sender, EventArgs e)
+        private void _fb32_(object sender, EventArgs e)
         {
             // Red marks input that was rejected; any new typing clears it until the next check.
             _fd9c_.ForeColor = System.Windows.Forms.Control.DefaultForeColor;
@@ -227,7 +229,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void LoadAllWindows(object sender, EventArgs e)
+        private void _fb33_(object sender, EventArgs e)
         {
             FluidDraw fp = _fa75_;
             if (fp != null && fp._f9f_ != null)
@@ -297,7 +299,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="state"></param>
         /// <param name="myEventArgs"></param>
-        public void ArrowCursorFormTick(object state, EventArgs myEventArgs)
+        public void _f63_(object state, EventArgs myEventArgs)
         {
 
         }
@@ -330,7 +332,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="state"></param>
         /// <param name="myEventArgs"></param>
-        public void DrawFormTick(object state, EventArgs myEventArgs)
+        public void _fb37_(object state, EventArgs myEventArgs)
         {
             // A stale background calculation is cancelled here as well, so it does not run on
             // while the windows are redrawn.
@@ -364,7 +366,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="state"></param>
         /// <param name="myEventArgs"></param>
-        public void CalculationFormTick(object state, EventArgs myEventArgs)
+        public void _fb38_(object state, EventArgs myEventArgs)
         {
             // A pending one-time request is handled first and this tick does nothing else.
             if (_f9b3_ == true)
@@ -544,7 +546,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void bw1_1_DoWork(object sender, DoWorkEventArgs e)
+        private void _fb3f_(object sender, DoWorkEventArgs e)
         {
             // Runs on a worker thread with a snapshot prepared by the timer; it must not touch the
             // window or its live circuit, only the cloned component list in the argument. Every
@@ -889,7 +891,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void bw1_1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void _fb41_(object sender, RunWorkerCompletedEventArgs e)
         {
             // Runs on the UI thread. It applies a worker's result only when the window still
             // exists and has not been edited since the snapshot was taken; otherwise the result is
@@ -1142,7 +1144,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void EditUndoItem_Click(object sender, EventArgs e)
+        private void _f5ae_(object sender, EventArgs e)
         {
             try
             {
@@ -1160,7 +1162,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void EditRedoItem_Click(object sender, EventArgs e)
+        private void _f5af_(object sender, EventArgs e)
         {
             try
             {
@@ -1178,7 +1180,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void EditUndoSubItem_Click(object sender, EventArgs e)
+        private void _fb49_(object sender, EventArgs e)
         {
             try
             {
@@ -1199,7 +1201,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void EditRedoSubItem_Click(object sender, EventArgs e)
+        private void _fb4a_(object sender, EventArgs e)
         {
             try
             {
@@ -1218,7 +1220,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PrjBrwser_KeyPress(object sender, KeyPressEventArgs e)
+        private void _fb4b_(object sender, KeyPressEventArgs e)
         {
             if (_fa75_ != null)
             {
@@ -1237,7 +1239,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PrjWndTreeView_KeyPress(object sender, KeyPressEventArgs e)
+        private void _fb4c_(object sender, KeyPressEventArgs e)
         {
             if (_fa75_ != null)
             {
@@ -1256,7 +1258,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void PropertyBar_KeyPress(object sender, KeyPressEventArgs e)
+        private void _f4ba_(object sender, KeyPressEventArgs e)
         {
             if (_fa75_ != null)
             {
@@ -1275,7 +1277,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="width"></param>
         /// <param name="panel"></param>
-        private void ExpandPanel(int width, Panel panel)
+        private void _fb4e_(int width, Panel panel)
         {
             int pstWid = 0;
             if (panel == this._f4eb_)
@@ -1398,7 +1400,7 @@ namespace EvviVan
         /// <param name="prefix"></param>
         /// <param name="folder"></param>
         /// <returns></returns>
-        public string GetUniqueFileName(String prefix, string folder)
+        public string _fb50_(String prefix, string folder)
         {
             return GetUniqueFileName(prefix, folder, new List<string>());
         }
@@ -1409,7 +1411,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TileHorizontalToolStripMenuItem_Click(object sender, EventArgs e)
+        private void _fb52_(object sender, EventArgs e)
         {
             this.LayoutMdi(MdiLayout.TileHorizontal);
         }
@@ -1419,7 +1421,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TileVerticalToolStripMenuItem_Click(object sender, EventArgs e)
+        private void _fb53_(object sender, EventArgs e)
         {
             this.LayoutMdi(MdiLayout.TileVertical);
         }
@@ -1429,7 +1431,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CascadeToolStripMenuItem_Click(object sender, EventArgs e)
+        private void _fb54_(object sender, EventArgs e)
         {
             this.LayoutMdi(MdiLayout.Cascade);
         }
@@ -1439,7 +1441,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void NewWindowToolStripMenuItem_Click(object sender, EventArgs e)
+        private void _fb55_(object sender, EventArgs e)
         {
             DialogResult ret = DialogResult.No;
             // The question is asked only when a project is loaded; without a project a new circuit
@@ -1454,7 +1456,7 @@ namespace EvviVan
                 this._fbba_(sender, e);
                 return;
             }
-            NewCircuit(null);
+            _fb56_(null);
         }
 
         /// <summary>
@@ -1462,7 +1464,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="node"></param>
         /// <returns></returns>
-        public _c5f_ NewCircuit(_ce6_ node)
+        public _c5f_ _fb56_(_ce6_ node)
         {
             try
             {
@@ -1485,7 +1487,7 @@ namespace EvviVan
                     {
                     }
 
-                    child._f9f_.file_name = GetUniqueFileName("noname", prj_path);
+                    child._f9f_.file_name = _fb50_("noname", prj_path);
                     if(node != null)
                         child._f9f_._f1247_._f14f8_ = true;
                     child._fee_();
@@ -1525,7 +1527,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Splitter_MouseMove(object sender, MouseEventArgs e)
+        private void _fb58_(object sender, MouseEventArgs e)
         {
             if (_fa5_ == true)
             {
@@ -1556,7 +1558,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Splitter_MouseDown(object sender, MouseEventArgs e)
+        private void _fb59_(object sender, MouseEventArgs e)
         {
             _fa5_ = true;
         }
@@ -1566,7 +1568,7 @@ namespace EvviVan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Splitter_MouseUp(object sender, MouseEventArgs e)
+        private void _fb5a_(object sender, MouseEventArgs e)
         {
             _fa5_ = false;
         }

@@ -6,6 +6,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using FTControls;
+using _cfb_ = WellaZa._cfb_;
+using _c101_ = WellaZa._cfb_.TextShape;
 
 namespace FTControls
 {

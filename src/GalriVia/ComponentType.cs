@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using GalriVia;
+using ComponentType = GalriVia._c8a_;
+using ComponentKind = GalriVia._c8a_._f1577_;
+using ConnectionType = GalriVia._c8a_._f1578_;
+using Bounds = GalriVia._s18_;
 
 namespace GalriVia
 {
@@ -10,7 +14,7 @@ namespace GalriVia
     /// It contains essential data and methods.
     /// </summary>
     /// 
-    public class ComponentType
+    public class _c8a_
     {
         public long ID; // ID generated uniquely for each graphic element.
         public ComponentType Parent;
@@ -24,7 +28,7 @@ namespace GalriVia
         /// <summary>
         /// This type identifies the type of this graphic element.
         /// </summary>
-        public enum ComponentKind
+        public enum _f1577_
         {
             /// <summary>
             /// NA is 0, so a new element's Kind2 starts here until set.
@@ -37,21 +41,33 @@ namespace GalriVia
             Port, Node, Dimension, StartMarker, EndMarker, Hatch, Frame,
             Bitmap, Pin, Symbol,
             Table,
+            // the names the reader and the drawing code use (a multi-pin symbol reads as _e67_)
+            None = NA, Composite = Group, _e67_ = MultiPin,
+            _e53_ = Table + 1, _e68_, _e69_, _e6a_, _e6b_, _e6c_, _e6d_, _e6e_, _e6f_, _e70_, _e71_, _e72_, _c117_,
         };
         /// <summary>
         /// Until assigned, this stays NA (0), so IsEndpoint is false.
         /// </summary>
         public ComponentKind Kind2;
 
-        public enum ConnectionType
+        public enum _f1578_
         {
             /// <summary>
             /// NA is 0, so an unassigned connection type has no multi-pin type name.
             /// </summary>
             NA = 0, // default, to be assigned
             Pneumatic, Hydraulic, Electric, Digital, Mechanical,
-            Optical, Radio, Kinematic, Thermal
+            Optical, Radio, Kinematic, Thermal,
+            // electric-label, prop-electric-label and mechanical-label (_cf4_) and the rest callers name
+            _e65_, _e75_, _e77_, _e78_, Unspecified
         };
+        public _f1577_ _f1579_ { get { return Kind2; } set { Kind2 = value; } }
+        public static string _f157c_(_f1577_ kind, _f1578_ con_type) { return GetMultiPinTypeName(kind, con_type); }
+        public static _f1577_ _f157d_(string name) { return ParseMultiPinKind(name); }
+        public static double _f157e_(int which, double angle, double x, double y) { return RotateCoord(which, angle, x, y); }
+        public static PointD _f1580_(double angle, PointD p) { return RotatePoint(angle, p); }
+        public static PointD[] _f1581_(Bounds rect, double angle) { return GetRotatedCorners(rect, angle); }
+        public static Point[] _f1581_(Rectangle rect, double angle) { return GetRotatedCorners(rect, angle); }
 
         /// <summary>
         /// This is true only for the StartMarker and EndMarker kinds.
@@ -104,11 +120,11 @@ namespace GalriVia
             return ComponentKind.Other;
         }
 
-        public class ShapeTag
+        public class _c8b_
         {
             public long Id;
             public string text;
-            public ShapeTag(long id, string txt)
+            public _c8b_(long id, string txt)
             { Id = id; text = txt; }
             public override string ToString()
             {
@@ -116,26 +132,26 @@ namespace GalriVia
             }
         };
 
-        public class MultiValueTable : System.Collections.Hashtable
+        public class _c8c_ : System.Collections.Hashtable
         {
             public override void Add(object key, object value)
             {
                 // A key can hold many tags. The first Add for a key stores a new list, and later
                 // Adds append to it instead of throwing on a duplicate key. Reading this[key]
                 // returns that list, not a single tag.
-                List<ComponentType.ShapeTag> nodes = (List<ComponentType.ShapeTag>)this[key];
+                List<_c8b_> nodes = (List<_c8b_>)this[key];
                 if (nodes == null)
                 {
-                    nodes = new List<ComponentType.ShapeTag>();
+                    nodes = new List<_c8b_>();
                     base.Add(key, nodes);
                 }
                 // Any value that is not a ShapeTag throws InvalidCastException here.
-                nodes.Add((ComponentType.ShapeTag)value);
+                nodes.Add((_c8b_)value);
             }
 
             public override bool ContainsKey(object key)
             {
-                Log.Error("ContainsKey");
+                _cd5_.Error("ContainsKey");
                 return false;
             }
         };
@@ -326,12 +342,12 @@ namespace GalriVia
             return GetRotatedCorners(rect, rect, angle);
         }
 
-        public ComponentType()
+        public _c8a_()
         {
-            ID = ResourceStrings.NextId;
+            ID = _c81_._f14c5_;
         }
 
-        ~ComponentType() { }
+        ~_c8a_() { }
     };
 
     // class ComponentType

@@ -3,12 +3,16 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using FTDLL;
+using Connector = GalriVia._ca3_;
+using ConnectorProps = GalriVia._ca3_._ca5_;
+using ActuationInfo = GalriVia._ca3_._ca4_;
+using Termination = GalriVia._ca3_._f1855_;
 namespace GalriVia
 {
-	public class Connector : _c8a_
+	public class _ca3_ : _c8a_
 	{
 		public const double Tolerance=1;
-		public Connector(_c8a_._f1578_ type)
+		public _ca3_(_c8a_._f1578_ type)
 		{
 			base._f1579_=_c8a_._f1577_.Connector;
 			medium=type;
@@ -16,8 +20,8 @@ namespace GalriVia
 		}
 		public _c8a_._f1578_ medium;
 		
-		public Connector.ConnectorProps props=new ConnectorProps();	
-		public Connector.ActuationInfo actuation;
+		public ConnectorProps props=new ConnectorProps();	
+		public ActuationInfo actuation;
 	
 		public _c86_ line = null;
 		public Connector connection = null;
@@ -25,7 +29,9 @@ namespace GalriVia
 		public FTComponent component = null;
 		public FTComponent linkedComponent;
 		
-		public Connector.Termination termination;
+		public Termination termination;
+		public Termination _f1856_ { get { return termination; } set { termination = value; } }
+		public ConnectorProps _f1539_ { get { return props; } set { props = value; } }
 		public FTComponent._c8e_._c90_ layer = null;
 		public string name = null;
 		public string label = null;
@@ -79,7 +85,7 @@ namespace GalriVia
 		}
 		public void Select()
 		{
-			props.state=Connector.ConnectorProps.State.Selected;
+			props.state=ConnectorProps.State.Selected;
 		}
 
 		/// <summary>
@@ -197,13 +203,14 @@ namespace GalriVia
 			return (_cd2_._f1b0a_(this.Origin,c_con.Origin)<1);
 		}
 		
-		public enum Termination
+		public enum _f1855_
 		{
 			None=0,
 			Plug=1,
 			Cap=2,
 			Exhaust=3,
-			Silencer=4
+			Silencer=4,
+			_e9c_=Exhaust, _e9d_=Cap, _e9e_=Plug
 		}
 
 		/// <summary>
@@ -1410,7 +1417,7 @@ namespace GalriVia
         	e.DrawRectangles(pen,rf);
         }
 
-		public class ActuationInfo
+		public class _ca4_
         {
 			public string target;
 			public string description;
@@ -1428,7 +1435,7 @@ namespace GalriVia
 			}
 		}
 		
-		public class ConnectorProps
+		public class _ca5_
 		{
 			public PointD position;
 			public _s17_ extent;
@@ -1436,22 +1443,22 @@ namespace GalriVia
 			public ConnectorProps.State state;
 			public ConnectorProps.State previousState;
 			private int flags;
-			public bool HasFlag(ConnectorProps.Mark state)
+			public bool HasFlag(ConnectorProps._f152a_ state)
 			{
 				return ((this.flags&(int)state)==(int)state);
 			}
-			public bool HasFlag(ConnectorProps.Mark[] states)
+			public bool HasFlag(ConnectorProps._f152a_[] states)
 			{
-				foreach (ConnectorProps.Mark state in states)
+				foreach (ConnectorProps._f152a_ state in states)
 					if (this.HasFlag(state))
 					return true;
 				return false;
 			}
-			public void SetFlag(ConnectorProps.Mark state)
+			public void SetFlag(ConnectorProps._f152a_ state)
 			{
 				this.flags|=(int)state;
 			}
-			public void ClearFlag(ConnectorProps.Mark state)
+			public void ClearFlag(ConnectorProps._f152a_ state)
 			{
 				this.flags&=~(int)state;
 			}
@@ -1468,7 +1475,7 @@ namespace GalriVia
 			{
 				return (ConnectorProps)this.MemberwiseClone();
 			}
-			public enum Mark
+			public enum _f152a_
 			{
 				None=0,
 				OpenPneumatic=1,

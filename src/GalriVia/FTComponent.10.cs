@@ -1,16 +1,18 @@
+using Entity = GalriVia.FTComponent._c8e_._c90_._s20_;
+using Command = GalriVia.FTComponent._c8e_._c90_;
 using System.Collections;
 using System.Drawing;
 using System.Collections.Generic;
 
 namespace GalriVia
 {
-    public partial class FTComponent : FTBasicObject, IEnumerable
+    public partial class FTComponent : _c8a_, IEnumerable
     {
-        public partial class Model
+        public partial class _c8e_
         {
-            public partial class Command
+            public partial class _c90_
             {
-                public partial struct Entity
+                public partial struct _s20_
                 {
                     /// <summary>
                     /// Returns the nearest end point of a line or polyline segment, or the nearest

@@ -1,3 +1,4 @@
+using Primitive = GalriVia.FTComponent._c8e_._c90_._s20_;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -6,9 +7,9 @@ namespace GalriVia
 {
 	public partial class FTComponent : _c8a_, IEnumerable
 	{
-		public partial class Component
+		public partial class _c8e_
 		{
-			public partial class PrimitiveGroup
+			public partial class _c90_
 			{
 				private _cab_ cache = _c81_._f1475_ ? new _cab_() : null;
 				public bool visible = true;
@@ -19,7 +20,7 @@ namespace GalriVia
 
 				public static _c91_ DefaultOptions = new _c91_(true, true, true, true, true, true, false);
 
-				public PrimitiveGroup()
+				public _c90_()
 				{
 				}
 
@@ -768,7 +769,7 @@ namespace GalriVia
 					return true;
 				}
 
-				public partial struct Primitive
+				public partial struct _s20_
 				{
 					private double f1;
 					private double f2;
@@ -785,8 +786,8 @@ namespace GalriVia
 					public LineStyle style;
 					public _f1a25_ pattern;
 					public _f1a25_ bg_pattern;
-					public FTComponent.Component._f15b8_ h_align;
-					public FTComponent.Component._f15b9_ v_align;
+					public FTComponent._c8e_._f15b8_ h_align;
+					public FTComponent._c8e_._f15b9_ v_align;
 					public string[] texts;
 					public double[] values;
 					public string font_name;

@@ -5,7 +5,7 @@ namespace GalriVia
     /// Every member returns without doing anything. Calls to Error elsewhere only mark the path,
     /// and execution continues with the caller's fallback value.
     /// </summary>
-    public static class FTMessageBox
+    public static partial class _cd5_
     {
         public static void Assert(bool cond) { return; }
         public static void Verify(bool cond) { return; }

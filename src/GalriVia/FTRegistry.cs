@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace GalriVia
 {
-    public static class FTRegistry
+    public static class _cd8_
     {
         /// <summary>
         /// Looks under HKEY_CURRENT_USER first. Only names ending in "default" or "professional"

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using DrawingAreaUnit = GalriVia._f14f9_;
+using AngleUnit = GalriVia._f14fa_;
+using DrawingAreaUnitSquare = GalriVia._f14fb_;
+using FTMessageBox = GalriVia._cd5_;
 
 namespace GalriVia
 {
@@ -9,7 +13,7 @@ namespace GalriVia
     /// units are reported through FTMessageBox.Error, and a fallback is returned instead of
     /// throwing.
     /// </summary>
-    public static class FTUnit
+    public static partial class _cd4_
     {
         public const double LimitMin = -0.999;
 

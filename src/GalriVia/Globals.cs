@@ -8,10 +8,17 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using SymbolSpec = GalriVia._ccd_;
+using Defaults = GalriVia._cd0_;
+using Helpers = GalriVia._cd2_;
+using Messages = GalriVia._cd5_;
+using CacheRenderer = GalriVia._cab_;
+using Translation = GalriVia._c81_._c82_;
+using TempFile = GalriVia._c81_._c83_;
 
 namespace GalriVia {
 
-public static class Globals {
+public static partial class _c81_ {
   public const double UnitScale = 1.0;
   public const double TextHeightFactor = 1.64;
   public const double TextWidthFactor = 1.31;
@@ -756,7 +763,7 @@ public static class Globals {
   /// <summary>
   /// HasText treats a null or empty translation as missing, so the original text is kept.
   /// </summary>
-  public class Translation : Dictionary<string, string> {
+  public class _c82_ : Dictionary<string, string> {
     public bool HasText(string key) {
       return ContainsKey(key) && base[key]!=null && base[key].Length>0;
     }
@@ -777,17 +784,17 @@ public static class Globals {
     }
   }
 
-  public class TempFile {
+  public class _c83_ {
     public string file_name;
 
-    public TempFile(string file) { file_name=file; }
+    public _c83_(string file) { file_name=file; }
 
     /// <summary>
     /// The finalizer deletes the file only when it lies under the user's temp folder. Files
     /// elsewhere are reported and left in place. All errors are ignored because exceptions must not
     /// escape a finalizer.
     /// </summary>
-    ~TempFile() {
+    ~_c83_() {
       try {
         tempFiles.Remove(this);
         if (File.Exists(file_name)) {
@@ -805,8 +812,8 @@ public static class Globals {
     public int x;
     public int y;
     public Color color;
-    public FTComponent.Label.HAlign hAlign;
-    public FTComponent.Label.VAlign vAlign;
+    public FTComponent._f15b8_ hAlign;
+    public FTComponent._f15b9_ vAlign;
   }
 
   private struct FontCacheEntry {

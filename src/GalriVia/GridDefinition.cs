@@ -1,12 +1,14 @@
 using System;
 using System.Text.RegularExpressions;
+using GridDefinition = GalriVia._c84_;
+using LabelMode = GalriVia._c84_._f14e3_;
 
 namespace GalriVia {
     /// <summary>
     /// Sheet grid: column and row boundary positions plus the labels between them; each default has
     /// one more position than labels.
     /// </summary>
-    public class GridDefinition {
+    public class _c84_ {
         public bool FrameOnly = false;
         /// <summary>
         /// Copies the four arrays so the clone's grid can be edited without changing this one;
@@ -43,7 +45,7 @@ namespace GalriVia {
         public bool ColumnLabelsDescending {
             get { return IsDescending(ColumnLabels); }
         }
-        public enum LabelMode {
+        public enum _f14e3_ {
             Number = 0,
             UpperCase = 1,
             LowerCase = 2,

@@ -2,7 +2,7 @@ using System.IO;	// for FileStream
 
 namespace GalriVia
 {
-	public static class LabelKeys
+	public static partial class _cd0_
 	{
 		public static string Zallevia = "Zallevia";
 		public static string SeparatorToken = "^#";

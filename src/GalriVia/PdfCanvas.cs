@@ -10,6 +10,10 @@ using System.Management;
 
 using System.Collections;
 using System.Collections.Generic;
+// The drawing globals, the numeric helpers and the rectangle type under the names this file uses.
+using Workspace = GalriVia._c81_;
+using MathUtil = GalriVia._cd2_;
+using Bounds = GalriVia._s18_;
 
 namespace GalriVia
 {
@@ -936,6 +940,13 @@ namespace GalriVia
 
 		[DllImport("pdf.dll",CallingConvention=CallingConvention.Cdecl)]
 		static extern void FTPDFwriteText(IntPtr pdf, double x, double y, [MarshalAs(UnmanagedType.LPWStr)] string text, int valign, int halign);
+
+		// Opening and closing the document that Workspace.PDF holds while a drawing is exported:
+		// the page is width x height points, one drawing unit per point; closing writes the file.
+		[DllImport("pdf.dll",CallingConvention=CallingConvention.Cdecl)]
+		public static extern IntPtr FTPDFcreate([MarshalAs(UnmanagedType.LPWStr)] string filename, double width, double height);
+		[DllImport("pdf.dll",CallingConvention=CallingConvention.Cdecl)]
+		public static extern int FTPDFclose(IntPtr pdf);
 
 		/// <summary>
 		/// Only DashStyle.Custom is translated. Any other style returns 0 and leaves the PDF dash

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using GalriVia.Capabilities;
 
 namespace GalriVia
 {

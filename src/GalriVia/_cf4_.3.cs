@@ -1140,6 +1140,170 @@ namespace GalriVia
         return null;
     }
 
+        #region Names used by the component reader above
+
+        // The component reader names its elements and attributes after their role; each name is
+        // the constant the component writer (_f1f4f_ and the writers it calls) uses for it.
+        private const string ns4_symbolinstance = _f1d21_;
+        private const string ns4_symbolPart = _f1d25_;
+        private const string ns4_conEx = _f1d26_;
+        private const string ns4_conExout = _f1dc2_;
+        private const string ns4_conText = _f1d24_;
+        private const string ns4_text = _f1dc0_;
+        private const string ns4_table = _f1dc1_;
+        private const string ns4_terminalDef = _f1dc6_;
+        private const string ns4_terminalDef_id = _f1dc7_;
+        private const string ns4_component = _f1dca_;
+        private const string ns4_conductordefinition = _f1dcc_;
+        private const string ns4_cableDef = _f1d5a_;
+        private const string ns4_cableDefcable_id = _f1dce_;
+        private const string ns4_symbolgraphicdefinition = _f1dc5_;
+        private const string ns4_symbolgraphic = _f1dc4_;
+
+        private const string ns4_primitiveid = _f1d62_;
+        private const string ns4_primitiveX = _f1cfa_;
+        private const string ns4_primitiveY = _f1cfb_;
+        private const string ns4_primitivewidth = _f1d05_;
+        private const string ns4_primitiveheight = _f1d06_;
+        private const string ns4_primitiverotation = _f1d15_;
+        private const string ns4_primitivelayer = _f1db0_;
+        private const string ns4_primitivevisible_att = _f1db2_;
+        private const string ns4_primitivestate_selected = _f1db3_;
+        private const string ns4_primitivecolor = _f1cff_;
+        private const string ns4_primitiveScalable = _f1e0b_;
+        private const string ns4_primitivereference = _f1d5e_;
+        private const string ns4_primitivereferenceID = _f1d5f_;
+        private const string ns4_primitiveMO = _f1e12_;
+        private const string ns4_conIn = _f1e13_;
+        private const string ns4_implicit_uniq_name = _f1e14_;
+        private const string ns4_primitivename = _f1d65_;
+        private const string ns4_primitivegraphic = _f1d3f_;
+        private const string ns4_primitivenamed_color = _f1da3_;
+        private const string ns4_tableOrderedLinkages = _f1d41_;
+        private const string ns4_primitivevalue = _f1d72_;
+        private const string ns4_primitiveitalic = _f1da6_;
+        private const string ns4_primitiveitalic_wanted = _f1dfc_;
+        private const string ns4_textunderline = _f1dfd_;
+        private const string ns4_namedefinition_ref = _f1e18_;
+        private const string ns4_primitivehalign = _f1d01_;
+        private const string ns4_primitiveurl = _f1d67_;
+        private const string ns4_primitivevaluetype = _f1dfa_;
+        private const string ns4_primitivewire_cnt = _f1dd3_;
+        private const string ns4_primitive_can_move = _f1e42_;
+
+        // symbol graphics
+        private const string ns4_graphic = _f1d3d_;
+        private const string ns4_graphic_default = _f1d36_;
+        private const string ns4_graphicreference_x = _f1d37_;
+        private const string ns4_graphicreference_y = _f1d38_;
+        private const string ns4_graphicscale_x = _f1d39_;
+        private const string ns4_graphicscale_y = _f1d3a_;
+
+        // connectors of a component
+        private const string ns4_primitivegroup = _f1d20_;
+        private const string ns4_conEx_des = _f1d94_;
+        private const string ns4_source_terminal = _f1cdb_;
+        private const string ns4_primitivepin_start = _f1cde_;
+        private const string ns4_primitivepin_default = _f1cdc_;
+        private const string ns4_conex_des_editable = _f1db1_;
+        private const string ns4_conex_use_symdes = _f1d95_;
+        private const string ns4_conex_des_style = _f1e3c_;
+        private const string ns4_syle_matching_children = _f1e3d_;
+
+        // tables
+        private const string ns4_symbolletter = _f1d4a_;
+        private const string ns4_subtype = _f1d27_;
+        private const string ns4_subtype_letter = _f1dbc_;
+        private const string ns4_subtype_switching = _f1dbe_;
+        private const string ns4_subtype_ordered = _f1dbd_;
+        private const string ns4_subtype_unordered = _f1dd0_;
+        private const string ns4_subtype_topology = _f1dd1_;
+
+        // parameters: the element is named after the parameter's data type
+        private const string ns4_terminal = _f1d6e_;
+        private const string ns4_terminal_com_def = _f1d6f_;
+        private const string ns4_conductordefinition_pin = _f1d78_;
+        private const string ns4_cable_pin_definition = "VAR";
+
+        // classification
+        private const string ns4_visible = _f1d8f_;
+        private const string ns4_visible_textsVisible = _f1d90_;
+        private const string ns4_visible_partVisible = _f1d91_;
+
+        // part data
+        private const string ns4_cpt_def_part = _f1d80_;
+        private const string ns4_compnentdef_sym6 = _f1d81_;
+        private const string ns4_symbolgraphicdefinition_sym7 = _f1dc9_;
+        private const string ns4_componentdefinition_sym1 = _f1dcb_;
+        private const string ns4_conductordefinition_sym2 = _f1dcd_;
+        private const string ns4_conductordefinition_str = _f1dcf_;
+        private const string ns4_conducterDefwire = _f1dd2_;
+        private const string ns4_conducterDefwire_id = _f1dd4_;
+        private const string ns4_componentpart_nr = _f1d82_;
+        private const string ns4_componentsym_name = _f1d83_;
+        private const string ns4_componentinfo = _f1d5b_;
+        private const string ns4_componentdesignation = _f1d84_;
+        private const string ns4_componentdescription = _f1d96_;
+        private const string ns4_componentmanufacturer = _f1e3a_;
+        private const string ns4_componentsupplier = _f1e3b_;
+        private const string ns4_componentstandard_product = _f1e3e_;
+        private const string ns4_componentelectric_connection = _f1e3f_;
+        private const string ns4_componentreference = _f1d5c_;
+        private const string ns4_style_id = _f1d66_;
+        private const string ns4_designationvisible = _f1d87_;
+        private const string ns4_designationeditable = _f1d86_;
+        private const string ns4_designationx = _f1d88_;
+        private const string ns4_designationy = _f1d89_;
+        private const string ns4_designationcharacteristic = _f1d8a_;
+        private const string ns4_designationprefix = _f1d8d_;
+        private const string ns4_designationpostfix = _f1d8e_;
+        private const string ns4_designationboxed = _f1d8b_;
+        private const string ns4_designationrotate = _f1d8c_;
+        private const string ns4_designationID = _f1d5d_;
+        private const string ns4_stylestyle = _f1d70_;
+        private const string ns4_styleMO = _f1d7c_;
+        private const string ns4_styleP0_id = _f1da7_;
+        private const string ns4_styleuse_symname2 = _f1d64_;
+        private const string ns4_styleuse_global = _f1da8_;
+        private const string ns4_styleIDref = _f1d63_;
+        private const string ns4_pingroup = _f1d1a_;
+        private const string ns4_pingroupnames = _f1d19_;
+        private const string ns4_signaldirection = _f1e03_;
+
+        // event handlers
+        private const string ns4_boundary_sym3 = _f1de0_;
+        private const string ns4_boundary = _f1de1_;
+        private const string ns4_primitivewl_type = _f1df0_;
+        private const string ns4_boundarytype = _f1dee_;
+        private const string ns4_graf_basic = _f1de2_;
+        private const string ns4_graf_reference = _f1de3_;
+        private const string ns4_graf_aligned = _f1de4_;
+        private const string ns4_graf_parallel = _f1de5_;
+        private const string ns4_graf_pin_parallel = _f1de6_;
+        private const string ns4_conwl_type__none = _f1de7_;
+        private const string ns4_conwl_type__arc = _f1de8_;
+        private const string ns4_conwl_type__gate = _f1de9_;
+        private const string ns4_conwl_type__spoke = _f1dea_;
+        private const string ns4_conwl_type__gate_reverse = _f1deb_;
+
+        private const string ns4_comment = _f1df1_;
+
+        // The attribute readers under the names the component reader uses.
+        private string readAttributes(string name, string default_value = null) { return _f1e88_(name, default_value); }
+        private double ReadDoubleAttr(string name, double default_value = 0) { return _f1e82_(name, default_value); }
+        private double ReadScaleAttr(string name, double default_value) { return _f1e83_(name, default_value); }
+        private bool ReadBoolAttr(string name, bool default_value = false) { return _f1e98_(name, default_value); }
+        private int ReadIntAttr(string name, int default_value = 0) { return _f1e93_(name, default_value); }
+        private long ReadIDRef(string name, long default_value) { return _f1e95_(name, default_value); }
+        private long[] ReadIDsRef(string name) { return _f1e96_(name, null); }
+        private Color ReadColorAttr(string name, Color default_value) { return _f1e99_(name, default_value); }
+        private FTComponent._c8e_._f15ba_ ReadScalable(string name, FTComponent._c8e_._f15ba_ default_value) { return _f1e92_(name, default_value); }
+        private FTComponent._c8e_._f15bc_ ReadHorizontalAlign(string name, FTComponent._c8e_._f15bc_ default_value) { return _f1e8e_(name, default_value); }
+        private FTComponent._f17e5_ ReadDesignationrotate(string name, FTComponent._f17e5_ default_value) { return _f1e8b_(name, default_value); }
+        private void XMLElementUnknown() { _f1f2c_(); }
+
+        #endregion
+
      }
 
  }

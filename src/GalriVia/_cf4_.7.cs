@@ -241,6 +241,9 @@ namespace GalriVia
 
     private void _f1eb4_(_c85_ frame)
     {
+      // The frame element carries its settings as attributes only (read by the caller); any
+      // content inside it is passed over whole.
+      _f1f2c_();
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data.OleDb;
 using System.Collections;
 using System.Collections.Generic;
-using GalriVia.XrmData;
 
 
 

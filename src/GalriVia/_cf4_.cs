@@ -524,7 +524,6 @@ namespace GalriVia
 		public bool _f1e4b_ = false;  // true = add terminators to connectors without connection
 
 
-		public delegate string AskForPasswordDelegate(bool bMayUseStoredPassword, string sMainText, string sDetailText, string sCaption);
 		public AskForPasswordDelegate _f1e4c_ = null; // optional function called on non-matching password to open file
 
 		#endregion External protperties

@@ -4,15 +4,25 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using GalriVia;
+using LineStyleCtrl = LineCtrls._c10a_;
 
 namespace LineCtrls
 {
+    /// <summary>
+    /// Raised with the colour picked in the colour dialog.
+    /// </summary>
+    public delegate void ColorCallBackDelegate(Color color);
+    /// <summary>
+    /// Raised with true before the colour dialog opens and with false after it closes.
+    /// </summary>
+    public delegate void ActivateCallBackDelegate(bool do_lock);
+
     // -------------------------------------------------------------------------------------
 
-    public class ColorLineCtrl : UserControl
+    public class _c108_ : UserControl
     {
 
-        public ColorLineCtrl()
+        public _c108_()
         {
             InitializeComponent();
 			}
@@ -25,6 +35,8 @@ namespace LineCtrls
         public ColorCallBackDelegate colorCallBack = null;
         // true = color dialog is open, false otherwise:
         public ActivateCallBackDelegate activateCallBack = null;
+        public ColorCallBackDelegate _f2066_ { get { return colorCallBack; } set { colorCallBack = value; } }
+        public ActivateCallBackDelegate _f2067_ { get { return activateCallBack; } set { activateCallBack = value; } }
         
         /// <summary>
         /// A disabled control shows a transparent swatch but keeps the stored colour, which returns
@@ -176,10 +188,10 @@ namespace LineCtrls
 
     // -------------------------------------------- Arrow and cap drawing ------------------------
 
-    public class LineCapCtrl : UserControl
+    public class _c109_ : UserControl
     {
 
-        public LineCapCtrl()
+        public _c109_()
         {
             InitializeComponent();
         }
@@ -358,10 +370,10 @@ namespace LineCtrls
 
     // ---------------------------------------- control for changing line styles ---------------------------------------
 
-    public class LineStyleCtrl : UserControl
+    public class _c10a_ : UserControl
     {
 
-        public LineStyleCtrl()
+        public _c10a_()
         {
             InitializeComponent();
         }
@@ -372,6 +384,7 @@ namespace LineCtrls
         
         
         public LineStyleCtrl.StyleCallBackDelegate styleCallBack = null;
+        public StyleCallBackDelegate _f2074_ { get { return styleCallBack; } set { styleCallBack = value; } }
         /// <summary>
         /// Setting the value only moves the selection; styleCallBack is raised by the combo change
         /// that follows.

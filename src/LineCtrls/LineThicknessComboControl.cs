@@ -10,7 +10,7 @@ namespace LineCtrls
     /// Drop-down of line widths that previews each width and reports the chosen one through
     /// ThicknessCallbackPtr.
     /// </summary>
-    public class LineThicknessComboControl : System.Windows.Forms.UserControl
+    public class _c10b_ : System.Windows.Forms.UserControl
     {
         private IContainer components;
         private System.Windows.Forms.ComboBox LineThicknessBox;
@@ -36,9 +36,11 @@ namespace LineCtrls
         }
         public delegate void WidthCallBackDelegate(double thickness);
         public WidthCallBackDelegate ThicknessCallbackPtr;
+        public WidthCallBackDelegate _f207a_ { get { return ThicknessCallbackPtr; } set { ThicknessCallbackPtr = value; } }
+        public double[] _f207b_ { get { return LineThicknessArray; } set { LineThicknessArray = value; } }
         public double _thickness;
 
-        public LineThicknessComboControl()
+        public _c10b_()
         {
             this.InitializeComponent();
         }

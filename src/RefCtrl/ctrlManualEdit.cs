@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace RefCtrl
 {
-    public class ctrlManualEdit : UserControl
+    public class _c134_ : UserControl
     {
         /// <summary>
         /// Matches one bracketed field: prefix, a two-character id between percent signs, then
@@ -42,7 +42,7 @@ namespace RefCtrl
         private string DN = "3";
         private string SC = "C";
 
-        public ctrlManualEdit()
+        public _c134_()
         {
             InitializeComponent();
             // The same entries are shared by all four combos. The first, empty entry marks a field
@@ -79,7 +79,7 @@ namespace RefCtrl
                 if (i.OBJ == obj) return i;
 
             // An unknown id is logged and returns null, which leaves that combo with no selection.
-            GalriVia.CDebugLog.Error("HelperGetLabelEntryWithThisOBJ");
+            GalriVia._cd5_.Error("HelperGetLabelEntryWithThisOBJ");
             return null;
         }
 
@@ -172,14 +172,14 @@ namespace RefCtrl
         private void UpdateControls()
         {
             string format_designation = GetFormatDesignationFromControls();
-            tbResult.Text = GalriVia.CFormat.ProcessFormatDesignator(format_designation, ID, PG, PL, DN, SC);
+            tbResult.Text = GalriVia._c5f_._f13a5_(format_designation, ID, PG, PL, DN, SC);
         }
 
         /// <summary>
         /// Loads the default format into the fields; the preview then updates through their change
         /// handlers.
         /// </summary>
-        private void on_btnDefault(object sender, EventArgs e) { SetFormatDesignation(GalriVia.CCsvdmHandler.rfc1066_rdsdefault); }
+        private void on_btnDefault(object sender, EventArgs e) { SetFormatDesignation(GalriVia._cd0_._f1adf_); }
         private void SetFormatDesignation(string format_designation) { UpdateControlsWithThisFormatDesignation(format_designation); }
         private void on_cbLayer_change(object sender, EventArgs e) { UpdateControls(); }
         private void on_Prefix_Or_Postfix_change(object sender, EventArgs e) { UpdateControls(); }
@@ -375,7 +375,7 @@ namespace RefCtrl
 
             public LabelEntry(string t, string v)
             {
-                text = GalriVia.CTranslate.GetText(t);
+                text = GalriVia._c81_._f14bb_(t);
                 OBJ = v;
             }
 

@@ -5,15 +5,17 @@ using System.Drawing; // Color...
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Xml; // XmlWriter
+using StructuralObject = WellaZa._cfb_;
+using Position = WellaZa._cfb_._f1fba_;
 
 namespace WellaZa {
 
-public class StructuralObject {
+public class _cfb_ {
 
 	/// <summary>
 	/// The Reserved modes have no behaviour in this class.
 	/// </summary>
-	public enum Mode { Default, RubberBand, Reserved2, Reserved3 }
+	public enum Mode { Default, RubberBand, Reserved2, Reserved3, _ebf_ = RubberBand, _ec1_ = Reserved3 }
 	protected static Mode s_mode;
 	public static Mode CurrentMode {
 		get { return s_mode; }
@@ -25,6 +27,7 @@ public class StructuralObject {
 			if (s_mode != Mode.RubberBand) s_rubberX = s_rubberY = s_rubberWidth = s_rubberHeight = 0;
 		}
 	}
+	public static Mode _f1fc8_ { get { return CurrentMode; } set { CurrentMode = value; } }
 	protected StructuralObject Pre
 		{ get { return m_pre; } set { m_pre = value; } }
 	private StructuralObject m_pre;
@@ -44,13 +47,15 @@ public class StructuralObject {
 
 	public bool Hidden { get { return m_hidden; } set { m_hidden = value; } }
 	protected bool m_hidden = false;
+	public bool _f1fcb_ { get { return Hidden; } set { Hidden = value; } }
 	public bool Marked { get { return m_marked; } set { m_marked = value; } }
 	protected bool m_marked = false;
+	public bool _f1fcc_ { get { return Marked; } set { Marked = value; } }
 	protected bool RubberMarked { get { return m_rubberMarked; } set { m_rubberMarked = value; } }
 	protected bool m_rubberMarked = false;
-	protected static bool GlobalFlag { get { return s_globalFlag; } set { s_globalFlag = value; } }
+	protected static bool _f1fcd_ { get { return s_globalFlag; } set { s_globalFlag = value; } }
 	protected static bool s_globalFlag = false;
-	public static bool GlobalOption;
+	public static bool _f2009_;
 
 	protected double m_boundingBoxTolerance = 3;
 
@@ -98,7 +103,7 @@ public class StructuralObject {
 	static protected double s_dragX, s_dragY;
 	static protected StructuralObject s_draggedObject;
 	static protected Position s_dragPosition;
-	[Flags] public enum Position { Left=1, Right=2, Top=4, Bottom=8, Inside=16, TopLeft=5, TopRight=6, BottomLeft=9, BottomRight=10 }
+	[Flags] public enum _f1fba_ { Left=1, Right=2, Top=4, Bottom=8, Inside=16, TopLeft=5, TopRight=6, BottomLeft=9, BottomRight=10 }
 
 	/// <summary>
 	/// Returns the drag start point in this object's local frame, because StartDrag stored it in
@@ -114,11 +119,11 @@ public class StructuralObject {
 		}
 		return s_draggedObject;
 	}
-	public static bool IsDragging() { return s_draggedObject != null; }
-	public static void ResetDrag() {
+	public static bool _f1fd2_() { return s_draggedObject != null; }
+	public static void _f1fd3_() {
 		s_draggedObject = null; s_dragX = s_dragY = 0.0; s_dragPosition = (Position)0;
 	}
-	public void StartDrag(double x, double y, Position pos) {
+	public void _f1fd4_(double x, double y, Position pos) {
 		// The start point is stored as absolute so any object in the tree can convert it back into
 		// its own frame.
 		s_draggedObject = this; ToAbsolute(ref x, ref y);
@@ -160,16 +165,17 @@ public class StructuralObject {
 
 /*** scan ***/
 
-	public virtual void UpdateMarking() {
+	public void UpdateMarking() { _f2015_(); }
+	public virtual void _f2015_() {
 		foreach (StructuralObject obj in Succs) obj.UpdateMarking();
 	}
-	public void ClearShapes() {
+	public void _f1fd9_() {
 		m_shapes.Clear();
 	}
-	public void AddLine(double x1, double y1, double x2, double y2, double penWidth, DashStyle style, Color color, int symbolLayer) {
+	public void _f1fda_(double x1, double y1, double x2, double y2, double penWidth, DashStyle style, Color color, int symbolLayer) {
 		m_shapes.Add(new LineShape(x1, y1, x2, y2, penWidth, style, color, symbolLayer));
 	}
-	public void AddRectangle(double x, double y, double width, double height, DashStyle style, Color color, Color fillColor, int symbolLayer) {
+	public void _f1fdb_(double x, double y, double width, double height, DashStyle style, Color color, Color fillColor, int symbolLayer) {
 		m_shapes.Add(new RectangleShape(x, y, width, height, style, color, fillColor, symbolLayer));
 	}
 	public void AddEllipse(double cx, double cy, double rx, double ry, DashStyle style, Color color, Color fillingColor, int symbolLayer) {
@@ -178,7 +184,7 @@ public class StructuralObject {
 	public void AddText(TextShape box) {
 		m_shapes.Add(box);
 	}
-	public void AddText(double x, double y, double width, double height, string txt, string fontName, double fontHeight, FontStyle style, TextShape.Alignment alignment, bool wrap, Color fontColor, Color fillColor, int symbolLayer, bool autoSize)
+	public void _f1fdd_(double x, double y, double width, double height, string txt, string fontName, double fontHeight, FontStyle style, TextShape.Alignment alignment, bool wrap, Color fontColor, Color fillColor, int symbolLayer, bool autoSize)
 		{ m_shapes.Add(new TextShape(x, y, width, height, txt, fontName, fontHeight, style, alignment, wrap, fontColor, fillColor, symbolLayer, autoSize)); }
 
 	public class Shape {
@@ -539,20 +545,20 @@ public class StructuralObject {
 		if (Hidden) return ev;
 		foreach (StructuralObject obj in Succs)
 			if (!obj.Hidden) {
-				int ev2 = obj.OnKeyPress_(e, ref handled);
+				int ev2 = obj._f2030_(e, ref handled);
 				if (ev2 != 0) ev = ev2;
 				if (handled) break;
 			}
 		return ev;
 	}
-	public virtual int OnKeyPress_(KeyPressEventArgs e, ref bool handled) { return OnKeyPressSuccs(e, ref handled); }
+	public virtual int _f2030_(KeyPressEventArgs e, ref bool handled) { return OnKeyPressSuccs(e, ref handled); }
 
 	protected void OnAbortSuccs() {
 		if (Hidden) return;
 		foreach (StructuralObject obj in Succs)
-			if (!obj.Hidden) obj.OnAbort_();
+			if (!obj.Hidden) obj._f202d_();
 	}
-	public virtual void OnAbort_() { OnAbortSuccs(); }
+	public virtual void _f202d_() { OnAbortSuccs(); }
 
 	public static ToolStripStatusLabel StatusLabel;
 	/// <summary>
@@ -571,7 +577,7 @@ public class StructuralObject {
 	/// Compares the rubber rectangle with this object's absolute box and returns 1 only when
 	/// RubberMarked flips, so callers can tell whether a redraw is needed.
 	/// </summary>
-	public int UpdateRubberMark() {
+	public int _f2011_() {
 		double relativeX = 0.0, relativeY = 0.0;
 		ToAbsolute(ref relativeX, ref relativeY);
 		System.Drawing.RectangleF isect = RectangleF.Intersect(new RectangleF((float)s_rubberX, (float)s_rubberY, (float)s_rubberWidth, (float)s_rubberHeight), new RectangleF((float)relativeX, (float)relativeY, (float)Width, (float)Height));
@@ -585,7 +591,7 @@ public class StructuralObject {
 	/// <summary>
 	/// Only an exact match counts: Ctrl+Shift returns false for both checks.
 	/// </summary>
-	public static bool IsControlPressed() { if (Control.ModifierKeys != Keys.Control) return false; else return true; }
+	public static bool _f2013_() { if (Control.ModifierKeys != Keys.Control) return false; else return true; }
 	public static bool IsShiftPressed() { if (Control.ModifierKeys != Keys.Shift) return false; else return true; }
 
 	/// <summary>
@@ -609,12 +615,13 @@ public class StructuralObject {
 		return 0;
 	}
 
+	public StructuralObject _f1fde_() { return GetRoot(); }
 	public StructuralObject GetRoot() {
 		StructuralObject obj = this;
 		while (obj.Pre != null) obj = obj.Pre;
 		return obj;
 	}
-	public int UnmarkTree() {
+	public int _f1fdf_() {
 		return GetRoot().Unmark();
 	}
 	/// <summary>
@@ -631,7 +638,7 @@ public class StructuralObject {
 	/// <summary>
 	/// Reading always uses the root's library, while setting stores the value on this object.
 	/// </summary>
-	public _c104_ Library { get { return GetRoot().m_library; } set { m_library = value; } }
+	public _c104_ _f200c_ { get { return GetRoot().m_library; } set { m_library = value; } }
 
 }
 }

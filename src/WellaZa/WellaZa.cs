@@ -200,7 +200,7 @@ namespace WellaZa
         /// Uses the same en-US format as String2Double, so written values read back unchanged on
         /// any locale.
         /// </summary>
-        public static string Double2String(double d) => d.ToString(WellaZa.Tools.NUMBER_FORMAT);
+        public static string _f2017_(double d) => d.ToString(WellaZa.Tools.NUMBER_FORMAT);
 
         /// <summary>
         /// int.MinValue stands for "no value"; a stored int.MinValue cannot be told apart from a
@@ -244,7 +244,7 @@ namespace WellaZa
 
         // Returns a string that describes the font style
 
-        public static string FontStyle2String(FontStyle style)
+        public static string _f201a_(FontStyle style)
         {
             // Returns null, not "", for Regular; the comma-joined output reads back through
             // String2FontStyle.
@@ -302,7 +302,7 @@ namespace WellaZa
 
         // Turns a drawing color into a string
 
-        public static string Color2String(Color color)
+        public static string _f201c_(Color color)
         {
             // Always eight hex digits, alpha first, so String2Color rebuilds the same ARGB value.
             return String.Format("#{0:X8}", color.ToArgb());
@@ -314,7 +314,7 @@ namespace WellaZa
 
         // Returns a string describing the dash style
 
-        public static string DashStyle2String(DashStyle style)
+        public static string _f201d_(DashStyle style)
         {
             if (style == DashStyle.Dash)
                 return "dash";
@@ -533,7 +533,7 @@ namespace WellaZa
 namespace WellaZa
 {
     // ---------------------------- a drawing surface that holds some drawing objects -----------------
-    public class DrawingPanel : System.Windows.Forms.Panel
+    public class _c104_ : System.Windows.Forms.Panel
     {
         // a list of pictures handled by that surface
         protected List<_cfb_> m_gobjects;
@@ -541,7 +541,7 @@ namespace WellaZa
         /// <summary>
         /// Each added shape gets a back link to this panel, so it can reach the panel for repaints.
         /// </summary>
-        public void AddObject(_cfb_ obj)
+        public void _f2029_(_cfb_ obj)
         {
             // add another picture to the drawing area
             if (m_gobjects == null)
@@ -559,7 +559,7 @@ namespace WellaZa
             m_gobjects = null;
         }
 
-        ~DrawingPanel()
+        ~_c104_()
         {
             if (m_buffer != null)
                 m_buffer.Dispose();
@@ -647,7 +647,7 @@ namespace WellaZa
 
 
 
-        public void UpdateObjects()
+        public void _f2015_()
         {
             if (m_gobjects == null) return;
             foreach (_cfb_ pic in m_gobjects)
@@ -655,7 +655,7 @@ namespace WellaZa
                     pic._f2015_();
         }
 
-        public void ResetObjects()
+        public void _f202d_()
         {
             if (m_gobjects == null) return;
             foreach (_cfb_ pic in m_gobjects)
@@ -746,7 +746,7 @@ namespace WellaZa
         /// <summary>
         /// Lets a host form pass its key presses on when this panel does not have focus.
         /// </summary>
-        public void RaiseKeyPress(KeyPressEventArgs e) => OnKeyPress(e);
+        public void _f2030_(KeyPressEventArgs e) => OnKeyPress(e);
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
