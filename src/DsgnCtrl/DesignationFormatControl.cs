@@ -82,7 +82,7 @@ namespace DsgnCtrl
       /// <summary>
       /// Beispielkennzeichen festlegen.
       /// </summary>
-      public void SetExampleIdentifiers(string installation, string location, string component, string circuit, string cn_id)
+      public void _f2128_(string installation, string circuit, string component, string location, string cn_id)
       {
          // A null argument keeps the previous example value, so callers can update single
          // identifiers.

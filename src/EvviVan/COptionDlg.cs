@@ -1,3 +1,4 @@
+using COptionDlg = EvviVan._c3a_;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,7 +11,7 @@ namespace EvviVan
 	/// <summary>
 	/// Dialog for the global program options
 	/// </summary>
-	public class COptionDlg : System.Windows.Forms.Form
+	public class _c3a_ : System.Windows.Forms.Form
 	{
 		public int _fe3b_=0;
 
@@ -31,7 +32,7 @@ namespace EvviVan
 		/// </summary>
 		public static System.Globalization.NumberFormatInfo _f40_=new System.Globalization.CultureInfo("en-US",false).NumberFormat;
 
-		public COptionDlg(_c2d_._c2e_ opts, _c2d_.CheckForUpdateDelegate ftupd, GalriVia._c5d_._sc_[] plangs, GalriVia._c5d_._sc_[] dlangs, string[] trans_files)
+		public _c3a_(_c2d_._c2e_ opts, _c2d_.CheckForUpdateDelegate ftupd, GalriVia._c5d_._sc_[] plangs, GalriVia._c5d_._sc_[] dlangs, string[] trans_files)
 		{
 			InitializeComponent();
 			GalriVia._c81_._fdd0_(this);

@@ -12,7 +12,6 @@ using System.Security.Cryptography;
 using FT= GalriVia;
 using FC= PartsListCtrl;
 
-using ucSearchCTRL;
 
 namespace EvviVan
 {

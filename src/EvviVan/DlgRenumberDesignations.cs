@@ -123,8 +123,22 @@ namespace EvviVan
       RenderPreview(c);
     }
 
+    /// <summary>
+    /// Applies the designation shown in the suggested-ID box, with the edited designation parts,
+    /// to the component. An empty designation keeps the dialog open.
+    /// </summary>
     void ValidateInput(object sender)
     {
+      if (!DesignationControl.Visible) return;
+      if (string.IsNullOrEmpty(TextSuggestedObjectID.Text))
+      {
+        MessageBox.Show(GalriVia._c81_._f14bb_("~ErrorInvalidInput"), "FluidDraw Demo", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        DialogResult = DialogResult.None;
+        return;
+      }
+      c._f17f6_ = DesignationControl.Designation;
+      c.designation = TextSuggestedObjectID.Text;
+      circ._f1281_ = true;
     }
 
     private void ButtonNext_Click(object sender, System.EventArgs e)

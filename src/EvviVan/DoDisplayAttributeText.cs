@@ -1,6 +1,6 @@
 namespace EvviVan
 {
-    public class DoDisplayAttributeText : System.Windows.Forms.Form
+    public class _c1a_ : System.Windows.Forms.Form
     {
         /// <summary>
         /// error is never read or written in this class.
@@ -11,7 +11,7 @@ namespace EvviVan
         /// This gives the ID of the element this dialog edits; it is fixed when the dialog is
         /// constructed.
         /// </summary>
-        public long ID {
+        public long _f48_ {
             // IDcircuit
             get {return componentId;}
         }
@@ -23,7 +23,7 @@ namespace EvviVan
         /// The dialog adds itself to the parent's _f9bd_ list, and FormClosed removes it again, so
         /// each open dialog is in that list exactly once.
         /// </summary>
-        public DoDisplayAttributeText (GalriVia._c5f_ circuit, long id, _c2d_ parent_wnd) {
+        public _c1a_ (GalriVia._c5f_ circuit, long id, _c2d_ parent_wnd) {
             InitializeComponent ();
             GalriVia._c81_._fdd0_ (this);
             this.parentWindow = parent_wnd;
@@ -79,7 +79,7 @@ namespace EvviVan
 #endregion
         }
 
-        public void UpdateDialog ()
+        public void _f5c_ ()
         {
 #region void update()
             GalriVia.FTComponent component = this.circ._f1bc_ (this.componentId);
@@ -284,7 +284,7 @@ namespace EvviVan
                 // overwrite what the user is picking.
                 if (!this.dialogOpen)
                 {
-                    this.UpdateDialog ();
+                    this._f5c_ ();
                 }
                 this.circ._f1cd_ ();
                 component._f153d_ ();
@@ -308,7 +308,7 @@ namespace EvviVan
 
         private void InitializeComponent ()
         {
-            var resources = new System.ComponentModel.ComponentResourceManager (typeof(DoDisplayAttributeText));
+            var resources = new System.ComponentModel.ComponentResourceManager (typeof(_c1a_));
             this.GroupBoxText = new System.Windows.Forms.GroupBox ();
             this.CheckBoxFrame = new System.Windows.Forms.CheckBox ();
             this.ButtonColor = new System.Windows.Forms.Button ();

@@ -82,6 +82,17 @@ namespace EvviVan
 
         public ExportDataBase()
         {
+            InitializeComponent();
+            _c81_._fdd0_(this);
+        }
+
+        /// <summary>
+        /// Export of a product database or translation table; the columns come from data_table.
+        /// </summary>
+        public ExportDataBase(DataTable data_table, bool is_trans_table) : this()
+        {
+            table = data_table;
+            isTranslationTable = is_trans_table;
         }
 
         protected override void Dispose(bool disposing)
@@ -95,11 +106,76 @@ namespace EvviVan
 
         private void UpdatePreview()
         {
+            TextPreview.Text = GetExportText(20);
         }
 
+        /// <summary>
+        /// The table as text with the chosen columns in the chosen order, delimiter, text
+        /// qualifier and header line; at most max_rows data rows (all when max_rows is negative).
+        /// </summary>
+        public string GetExportText(int max_rows)
+        {
+            if (table == null) return "";
+            string delim = "\t";
+            if (OptionDelimiterSemicolon.Checked) delim = ";";
+            else if (OptionDelimiterComma.Checked) delim = ",";
+            else if (OptionDelimiterOther.Checked && TextDelimiterOther.Text.Length > 0) delim = TextDelimiterOther.Text.Substring(0, 1);
+            string quote = "";
+            if (OptionDoubleQuote.Checked) quote = "\"";
+            else if (OptionSingleQuote.Checked) quote = "'";
+
+            List<string> columns = new List<string>();
+            foreach (DataGridViewRow row in GridColumns.Rows)
+                if (row.Cells[1].Value is bool && (bool)row.Cells[1].Value)
+                    columns.Add((string)row.Tag);
+            ColumnNames = columns.ToArray();
+
+            StringBuilder text = new StringBuilder();
+            if (CheckExportColumnHeader.Checked)
+            {
+                List<string> header = new List<string>();
+                foreach (string c in columns) header.Add(quote + _c81_._f14bb_(c) + quote);
+                text.Append(string.Join(delim, header.ToArray())).Append("\r\n");
+            }
+            int count = 0;
+            foreach (DataRow data_row in table.Rows)
+            {
+                if (max_rows >= 0 && count++ >= max_rows) break;
+                List<string> fields = new List<string>();
+                foreach (string c in columns)
+                {
+                    object value = data_row[c];
+                    string field = value == null || value == DBNull.Value ? "" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
+                    fields.Add(value is string ? quote + field + quote : field);
+                }
+                text.Append(string.Join(delim, fields.ToArray())).Append("\r\n");
+            }
+            return text.ToString();
+        }
 
         private void ExportDataBase_Load(object sender, EventArgs e)
         {
+            isUpdating = true;
+            foreach (EncodingInfo encoding_info in Encoding.GetEncodings())
+            {
+                string item = encoding_info.CodePage.ToString() + " " + encoding_info.DisplayName;
+                ComboCharacterCode.Items.Add(item);
+                if (encoding_info.CodePage == SelectedEncoding.CodePage) ComboCharacterCode.SelectedItem = item;
+            }
+            if (ComboCharacterCode.SelectedIndex < 0 && ComboCharacterCode.Items.Count > 0) ComboCharacterCode.SelectedIndex = 0;
+
+            GridColumns.Rows.Clear();
+            if (table != null)
+                foreach (DataColumn column in table.Columns)
+                {
+                    int index = GridColumns.Rows.Add(new object[] { _c81_._f14bb_(column.ColumnName), true });
+                    GridColumns.Rows[index].Tag = column.ColumnName;
+                }
+            ScrollColumnOrder.Minimum = 0;
+            ScrollColumnOrder.Maximum = Math.Max(0, GridColumns.Rows.Count - 1);
+            ScrollColumnOrder.LargeChange = 1;
+            isUpdating = false;
+            UpdatePreview();
         }
 
 
@@ -593,9 +669,20 @@ namespace EvviVan
                 UpdatePreview();
         }
 
+        /// <summary>
+        /// Moves the current column up or down in the export order.
+        /// </summary>
         private void ScrollColumnOrder_Scroll(object sender, ScrollEventArgs e)
         {
-
+            if (isUpdating || GridColumns.CurrentRow == null) return;
+            currentRow = GridColumns.CurrentRow.Index;
+            currentIndex = Math.Max(0, Math.Min(GridColumns.Rows.Count - 1, currentRow + e.NewValue - e.OldValue));
+            if (currentIndex == currentRow) return;
+            DataGridViewRow row = GridColumns.Rows[currentRow];
+            GridColumns.Rows.RemoveAt(currentRow);
+            GridColumns.Rows.Insert(currentIndex, row);
+            GridColumns.CurrentCell = row.Cells[0];
+            UpdatePreview();
         }
 
         /// <summary>

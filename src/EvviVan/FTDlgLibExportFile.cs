@@ -8,16 +8,17 @@ namespace EvviVan
 	/// Dialog for a library symbol's description. The caller reads the public text box after an OK
 	/// result.
 	/// </summary>
-	public class FTDlgLibExportFile : Form
+	public class _c2b_ : Form
 	{
 		private Label labelDescription;
 		public Button ButtonCancel;
 		public Button ButtonOK;
 		public TextBox textBoxDescription;
+		public TextBox _f94_ { get { return textBoxDescription; } }
 
 		private IContainer components;
 
-		public FTDlgLibExportFile()
+		public _c2b_()
 		{
 			InitializeComponent();
 			GalriVia._c81_._fdd0_(this);

@@ -10,10 +10,11 @@ namespace EvviVan
 	/// Dialog for a new terminal strip or cable. On OK the public fields hold the entered
 	/// designation and count.
 	/// </summary>
-	public class FTDlgNewTerminalStrip : Form
+	public class _c39_ : Form
 	{
 		public string designation;
 		public int numberOfTerminals;
+		public int _f388_ { get { return numberOfTerminals; } }
 		private Hashtable existingDesignations;
 		private string circuitName;
 		private bool isCable;
@@ -32,7 +33,7 @@ namespace EvviVan
 		private GroupBox groupBoxCircuit;
 		private TextBox textBoxCircuit;
 
-		public FTDlgNewTerminalStrip(string dsg, Hashtable existing_dsgs, int number_of_terms, string circ_name, int max, bool is_cbl)
+		public _c39_(string dsg, Hashtable existing_dsgs, int number_of_terms, string circ_name, int max, bool is_cbl)
 		{
 			InitializeComponent();
 			GalriVia._c81_._fdd0_(this);

@@ -8,10 +8,11 @@ namespace EvviVan
 	/// Floating overview of the drawing. The thumbnail is scaled to fit the client area with a
 	/// 2-pixel margin, and the visible part of the main view is drawn on it as a filled rectangle.
 	/// </summary>
-	public class FTNavigationPane : Form
+	public class _c37_ : Form
 	{
 		private _c2d_ mainWindow;
 		public bool refreshThumbnail = true;
+		public bool _fe22_ { get { return refreshThumbnail; } set { refreshThumbnail = value; } }
 		private Bitmap thumbnail;
 		/// <summary>
 		/// Drawing-space offset of the thumbnail origin. Thumbnail pixel p maps to drawing
@@ -34,7 +35,7 @@ namespace EvviVan
 		private bool dragging;
 		private System.ComponentModel.IContainer components;
 
-		public FTNavigationPane(_c2d_ wnd)
+		public _c37_(_c2d_ wnd)
 		{
 			InitializeComponent();
 			GalriVia._c81_._fdd0_(this);

@@ -19,9 +19,9 @@ namespace EvviVan
         {
             // Clears the per-press marks on every shape before any branch runs, so marks from the
             // previous press never remain.
-            if ((_f9f_ != null) && (_f9f_.shapes != null))
+            if ((_f9f_ != null) && (_f9f_._f336_ != null))
             {
-                foreach (GalriVia.FTComponent shape in _f9f_.shapes)
+                foreach (GalriVia.FTComponent shape in _f9f_._f336_)
                 {
                     shape._f1539_._f1531_();
                 }
@@ -42,7 +42,7 @@ namespace EvviVan
                 // placement modes below return only after DeselectAll.
                 _fa5_ = true;
                 _fe2_ = false;
-                _f9f_.DeselectAll();
+                _f9f_._f12c7_();
 
                 if (_fab_ == EditMode.PlaceTextBox) { return; }
                 if ((_fab_ == EditMode._ed_) || (_fab_ == EditMode._ee_)) { return; }
@@ -93,7 +93,7 @@ namespace EvviVan
                             _fb1_ = _fad_._e27_;
                             _f9f_._f12c8_();
                             _f9f_._f12c6_();
-                            GalriVia.FTConnector connector = _f1cb_((offsetX * 1) / _fa0_, (offsetY * 1) / _fa0_,
+                            GalriVia._ca3_ connector = _f1cb_((offsetX * 1) / _fa0_, (offsetY * 1) / _fa0_,
                                                                   true,
                                                                   true, _fae_);
                             // When no connector is under the press, the line under it is split at
@@ -101,7 +101,7 @@ namespace EvviVan
                             if (connector == null)
                             {
                                 int nodeIndex;
-                                GalriVia.FTLine line = _f1c6_((offsetX * 1) / _fa0_,
+                                GalriVia._c86_ line = _f1c6_((offsetX * 1) / _fa0_,
                                                            (offsetY * 1) / _fa0_,
                                                            out nodeIndex, false, null, _fae_);
                                 if (line != null)
@@ -126,7 +126,7 @@ namespace EvviVan
                                                  _ff8_._fa5f_._f9c3_,
                                                  _ff8_._fa5f_._f9c4_,
                                                  _ff8_._fa5f_._f9ca_);
-                                    connector = _f1cb_(nodeX, nodeY, true, true, line.connector.Node);
+                                    connector = _f1cb_(nodeX, nodeY, true, true, line.connector._f102f_);
                                 }
 
                                 // When there is still no connector, a new component is placed at
@@ -145,10 +145,10 @@ namespace EvviVan
                                 _fb6_ = connector;
                                 _fb4_ = connector;
                                 _f1cd_();
-                                connector._f1539_.state = GalriVia.FTConnector._ca5_.State.Selected;
+                                connector._f1539_.state = GalriVia._ca3_._ca5_.State.Selected;
                                 // The connector's origin less one in each axis is stored in _fc1_
                                 // as the drag reference.
-                                if (_fb4_.IsConnected)
+                                if (_fb4_.connection != null)
                                 {
                                     _f1cf_(ref _fc1_, connector.Origin.X - 1, connector.Origin.Y - 1);
                                 }
@@ -370,15 +370,15 @@ namespace EvviVan
                         return;
                     }
 
-                    _f9f_.UnselectAll();
+                    _f9f_._f12cd_();
                     _fab_ = EditMode.SelectComponent;
                     bool onMechanicConnector = false;
                     _f9f_._f12c6_();
                     _f9f_._f12c8_();
-                    GalriVia.FTConnector hitConnector = _f1cb_((offsetX * 1) / _fa0_, (offsetY * 1) / _fa0_, true, true, GalriVia.NodeTypes.NA);
+                    GalriVia._ca3_ hitConnector = _f1cb_((offsetX * 1) / _fa0_, (offsetY * 1) / _fa0_, true, true, GalriVia._c8a_._f1578_.NA);
                     // A connector on a mechanic component whose _f17be_ is null does not start a
                     // connection; the press goes through the component path instead.
-                    if ((hitConnector != null) && (hitConnector.component != null) && (hitConnector.component.sim_obj_type == GalriVia.COMP_TYPE.MECHANIC) && (hitConnector.component._f17be_ == null))
+                    if ((hitConnector != null) && (hitConnector.component != null) && (hitConnector.component._f1579_ == GalriVia._c8a_._f1577_._e67_) && (hitConnector.component._f17be_ == null))
                     {
                         onMechanicConnector = true;
                     }
@@ -387,20 +387,20 @@ namespace EvviVan
                     {
                         // Fluid and electric connectors start a connection drag in mode _e2_; any
                         // other node type is only selected.
-                        if ((hitConnector.Node == GalriVia.NodeTypes.Pneumatic) || (hitConnector.Node == GalriVia.NodeTypes.Hydraulic) || (hitConnector.Node == GalriVia.NodeTypes.Electric) || (hitConnector.Node == GalriVia.NodeTypes.Digital))
+                        if ((hitConnector._f102f_ == GalriVia._c8a_._f1578_.Pneumatic) || (hitConnector._f102f_ == GalriVia._c8a_._f1578_.Hydraulic) || (hitConnector._f102f_ == GalriVia._c8a_._f1578_.Electric) || (hitConnector._f102f_ == GalriVia._c8a_._f1578_.Digital))
                         {
                             _fab_ = EditMode._e2_;
                             _fb6_ = hitConnector;
                             _fb4_ = hitConnector;
                             _f1cd_();
-                            hitConnector._f1539_.state = GalriVia.FTConnector._ca5_.State.Selected;
+                            hitConnector._f1539_.state = GalriVia._ca3_._ca5_.State.Selected;
 
                             if (hitConnector._f1854_ != null)
                             {
                                 hitConnector._f1854_._f1539_._f152e_(GalriVia.FTComponent._c8e_._f152a_.Flagged);
                             }
 
-                            if (_fb4_.IsConnected)
+                            if (_fb4_.connection != null)
                             {
                                 _f1cf_(ref _fc1_, hitConnector.Origin.X - 1, hitConnector.Origin.Y - 1);
                             }
@@ -408,7 +408,7 @@ namespace EvviVan
                         else
                         {
                             _f1cd_();
-                            hitConnector._f1539_.state = GalriVia.FTConnector._ca5_.State.Selected;
+                            hitConnector._f1539_.state = GalriVia._ca3_._ca5_.State.Selected;
                             if (hitConnector._f1854_ != null)
                             {
                                 hitConnector._f1854_._f1539_._f152e_(GalriVia.FTComponent._c8e_._f152a_.Flagged);
@@ -421,10 +421,10 @@ namespace EvviVan
                     }
                     else
                     {
-                        GalriVia.FTLine hitLine = _f1c6_((offsetX * 1) / _fa0_, (offsetY * 1) / _fa0_, out _fb8_, false, null, GalriVia.NodeTypes.NA);
+                        GalriVia._c86_ hitLine = _f1c6_((offsetX * 1) / _fa0_, (offsetY * 1) / _fa0_, out _fb8_, false, null, GalriVia._c8a_._f1578_.NA);
                         try
                         {
-                            if ((hitLine != null) && (hitLine._f1539_.state != GalriVia.FTLine._c88_.State.Selected))
+                            if ((hitLine != null) && (hitLine._f1539_.state != GalriVia._c86_._c88_.State.Selected))
                             {
                                 System.Collections.Generic.Dictionary<GalriVia.FTComponent, bool> lineComponents = new System.Collections.Generic.Dictionary<GalriVia.FTComponent, bool>();
                                 GalriVia.FTComponent attached = null;
@@ -468,15 +468,15 @@ namespace EvviVan
                         {
                             _fab_ = EditMode._e3_;
                             _fb7_ = hitLine;
-                            if ((hitLine._f1539_.state != GalriVia.FTLine._c88_.State.Selected) && (ModifierKeys != Keys.Control))
+                            if ((hitLine._f1539_.state != GalriVia._c86_._c88_.State.Selected) && (ModifierKeys != Keys.Control))
                             {
                                 _f1cd_();
                             }
-                            GalriVia.FTLine._c88_ lineState = hitLine._f1539_;
+                            GalriVia._c86_._c88_ lineState = hitLine._f1539_;
                             // With Control held, an already marked line is toggled back to the
                             // default state; otherwise it becomes Selected.
-                            bool unselectLine = (hitLine._f1539_.state != default(GalriVia.FTLine._c88_.State)) && (ModifierKeys == Keys.Control);
-                            lineState.state = unselectLine ? default(GalriVia.FTLine._c88_.State) : GalriVia.FTLine._c88_.State.Selected;
+                            bool unselectLine = (hitLine._f1539_.state != default(GalriVia._c86_._c88_.State)) && (ModifierKeys == Keys.Control);
+                            lineState.state = unselectLine ? default(GalriVia._c86_._c88_.State) : GalriVia._c86_._c88_.State.Selected;
                             hitLine._f153a_(hitLine._f1539_.state);
                             hitLine._f1539_._f8dd_ = _fb8_;
                             _f1cf_(ref _fc1_, 0, 0);
@@ -497,7 +497,7 @@ namespace EvviVan
                             }
                             if (component != null)
                             {
-                                if (component.sim_obj_type == GalriVia.COMP_TYPE.SERVICE)
+                                if (component._f1579_ == GalriVia._c8a_._f1577_._e71_)
                                 {
                                     // Service components are reduced to the first item of their
                                     // first layer; any failure here is ignored.
@@ -557,7 +557,7 @@ namespace EvviVan
                                         _fd8_ *= -1;
                                     }
 
-                                    if (_ff8_._f9b9_ && (component.sim_obj_type == GalriVia.COMP_TYPE.SPRING) && ((_fbf_ >= 0) || (_fc0_ >= 0)))
+                                    if (_ff8_._f9b9_ && (component._f1579_ == GalriVia._c8a_._f1577_._e6c_) && ((_fbf_ >= 0) || (_fc0_ >= 0)))
                                     {
                                         if (_fbf_ >= 0)
                                         {
@@ -614,10 +614,10 @@ namespace EvviVan
                                     if (component._f17e3_ != null)
                                     {
                                         object linked = component._f17e3_;
-                                        if (linked is GalriVia.FTConnector)
+                                        if (linked is GalriVia._ca3_)
                                         {
-                                            GalriVia.FTConnector linkedConnector = (GalriVia.FTConnector)linked;
-                                            linkedConnector._f1539_._f152e_(GalriVia.FTConnector._ca5_._f152a_.Flagged);
+                                            GalriVia._ca3_ linkedConnector = (GalriVia._ca3_)linked;
+                                            linkedConnector._f1539_._f152e_(GalriVia._ca3_._ca5_._f152a_.Flagged);
                                             // When the linked connector is hidden, its owning
                                             // component is flagged instead, so the link still
                                             // shows on screen.
@@ -644,7 +644,7 @@ namespace EvviVan
                                             // On a mechanic connector with exactly one component
                                             // selected, the press starts a connection from that
                                             // component's connector.
-                                            GalriVia.LibED._c60_<GalriVia.FTComponent> selected = _f9f_._f1439_();
+                                            GalriVia._c5f_._c60_<GalriVia.FTComponent> selected = _f9f_._f1439_();
                                             if (selected.Count == 1)
                                             {
                                                 _fab_ = EditMode._e6_;
@@ -717,16 +717,16 @@ namespace EvviVan
         private bool _f27f_(GalriVia.FTComponent._c95_ ev)
         {
             GalriVia._ce9_ project = _ff8_.Project;
-            if (((project != null) && (project.c_processes != null)) && (project.c_processes._f1bbb_.Count >= 1))
+            if (((project != null) && (project._f1bf4_ != null)) && (project._f1bf4_._f1bbb_.Count >= 1))
             {
                 GalriVia.FTComponent._c95_._f17b2_ kind = ev._f17b4_;
                 if (kind != GalriVia.FTComponent._c95_._f17b2_._e8f_)
                 {
                     if (kind == GalriVia.FTComponent._c95_._f17b2_._e90_)
                     {
-                        foreach (GalriVia.LibED process in project.c_processes)
+                        foreach (GalriVia._c5f_ process in project._f1bf4_)
                         {
-                            string processName = project.c_processes._f1be1_(process);
+                            string processName = project._f1bf4_._f1be1_(process);
                             if (ev.obj == processName)
                             {
                                 _f2db_(process);
@@ -737,9 +737,9 @@ namespace EvviVan
                     }
                     return false;
                 }
-                foreach (GalriVia.LibED process in project.c_processes)
+                foreach (GalriVia._c5f_ process in project._f1bf4_)
                 {
-                    string processName = project.c_processes._f1be1_(process);
+                    string processName = project._f1bf4_._f1be1_(process);
                     // The event object must have the form "processName.designation", with the last
                     // dot right after the process name; a designation that contains a dot never
                     // matches.
@@ -749,7 +749,7 @@ namespace EvviVan
                         // Only the first shape with a matching designation is highlighted; the
                         // process is still opened and true is returned even when no shape matches.
                         string designation = ev.obj.Substring(processName.Length + 1);
-                        foreach (GalriVia.FTComponent shape in process.shapes)
+                        foreach (GalriVia.FTComponent shape in process._f336_)
                         {
                             if (shape.designation == designation)
                             {
@@ -770,17 +770,17 @@ namespace EvviVan
             SetCapture(false);
             _ff8_._f281_(_f9f_, c);
         }
-        private void _f282_(GalriVia.FTConnector con) => _ff8_._f282_(_f9f_, con);
+        private void _f282_(GalriVia._ca3_ con) => _ff8_._f282_(_f9f_, con);
         private bool _f283_()
         {
             _c2d_._c2e_ libOptions = _ff8_._fa5f_;
             return _f9f_._f283_(libOptions._f9eb_, libOptions._f9ec_,
                                 libOptions._f9ed_, libOptions._f9ee_);
         }
-        public List<GalriVia.LibED> _f284_(GalriVia.LibED._c60_<GalriVia.FTComponent> inserted_comps, ref GalriVia._ce9_ _f1273_)
+        public List<GalriVia._c5f_> _f284_(GalriVia._c5f_._c60_<GalriVia.FTComponent> inserted_comps, ref GalriVia._ce9_ _f1273_)
         {
             // Always returns an empty list; the arguments are not read.
-            return new List<GalriVia.LibED>();
+            return new List<GalriVia._c5f_>();
         }
     }
 }

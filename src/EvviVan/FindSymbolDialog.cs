@@ -1,3 +1,4 @@
+using FindSymbolDialog = EvviVan._c23_;
 using System;
 using System.IO;
 using System.Drawing;
@@ -13,7 +14,7 @@ namespace EvviVan
     /// <summary>
     /// Dialog for finding and selecting circuit symbols
     /// </summary>
-    public class FindSymbolDialog : System.Windows.Forms.Form
+    public class _c23_ : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
         public System.Windows.Forms.Button ButtonCancel;
@@ -71,7 +72,7 @@ namespace EvviVan
         /// <summary>
         /// Creates the dialog for the given symbol trees.
         /// </summary>
-        public FindSymbolDialog(List<GalriVia._ce6_> trees, _c2d_.Options opts, string selected_symbol)
+        public _c23_(List<GalriVia._ce6_> trees, _c2d_._c2e_ opts, string selected_symbol)
         {
             //
             // Required for Windows Form Designer support
@@ -892,7 +893,7 @@ namespace EvviVan
             this.PerformLayout();
         }
 
-        private _c2d_.Options options = null;
+        private _c2d_._c2e_ options = null;
         private string selected_symbol_name = null;
         /// <summary>
         /// A value type used as a dictionary key. Default struct equality compares all four fields.

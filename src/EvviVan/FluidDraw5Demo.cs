@@ -116,7 +116,7 @@ namespace EvviVan
             }
         }
 
-        private void m_tabCircs_MouseDoubleClick(object sender, EventArgs e)
+        private void _fc56_(object sender, EventArgs e)
         {
             if (_fa75_ != null)
             {
@@ -164,7 +164,7 @@ namespace EvviVan
 
                             if (_fc08_(ref _f9ac_) == false)
                             {
-                                _fa9a_.CancelAsync();
+                                _fa9b_.CancelAsync();
                                 circ._f127e_();
                                 return;
                             }
@@ -260,7 +260,7 @@ namespace EvviVan
         private void m_tabCircs_MouseClick(object sender, EventArgs e)
         {
             // A single click is handled exactly like a double click.
-            m_tabCircs_MouseDoubleClick(sender, e);
+            _fc56_(sender, e);
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace EvviVan
                                     _fc31_(p_listMsg, _fa75_, true);
 
                                     if (show_amoundLimited)
-                                        DB_MessageShowInfoAboutPerWindow();
+                                        _fc6f_();
                                 }
                             }
                             catch
@@ -549,7 +549,7 @@ namespace EvviVan
         /// This expands the placeholders of the limit message. It puts a line break after each
         /// sentence and inserts the limit value and the menu path to the option.
         /// </summary>
-        private void DB_MessageShowInfoAboutPerWindow()
+        private void _fc6f_()
         {
             string msg = _c81_._f14bb_("~MessageInsertCountLimited");
 

@@ -235,10 +235,16 @@ namespace EvviVan
 
 		public void _f24b_()
 		{
+			_fac_ = false;
+			_fab_ = EditMode._e22_;
+			_fb1_ = _fad_._e26_;
 		}
 
 		public void _f24c_()
 		{
+			_fac_ = false;
+			_fab_ = EditMode.DrawPolyLine;
+			_fb1_ = _fad_._e26_;
 		}
 
 		public void _f24d_()

@@ -10,14 +10,15 @@ namespace EvviVan
     /// Dialog for editing a circuit's description and file name. Callers set the public fields
     /// before showing it and read them back after OK.
     /// </summary>
-    public class FormRename : Form
+    public class _c47_ : Form
     {
         public string description;
         public string file_name;
         private GalriVia._cba_ knowledgeBase;
         public bool fileNameReadOnly;
+        public bool _ffd9_ { get { return fileNameReadOnly; } set { fileNameReadOnly = value; } }
 
-        public FormRename(GalriVia._cba_ kb)
+        public _c47_(GalriVia._cba_ kb)
         {
             knowledgeBase = kb;
             InitializeComponent();

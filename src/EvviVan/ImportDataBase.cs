@@ -19,27 +19,28 @@ namespace EvviVan
 		System.Collections.Hashtable _active_columns = new System.Collections.Hashtable();
 		System.Collections.Hashtable _column_attributes = new System.Collections.Hashtable();
 		System.Collections.Hashtable _column_types = new System.Collections.Hashtable();
-		string _table_name = GalriVia.DataBaseNames.ProductTable;
+		string _table_name = GalriVia._cd0_._f1ab1_;
 		public DataTable ImportedTable;
+		public DataTable _f803_ { get { return ImportedTable; } }
 		private string _file_name;
 		private bool _is_trans_table = false;
 		private bool _is_updating = false;
-		private MainWindow _main_window;
+		private _c2d_ _main_window;
 		private string [] _product_attributes = new string[]
 		{
 			"",
-			GalriVia.DataBaseNames.ProductAttribute0,
-			GalriVia.DataBaseNames.ProductAttribute3,
-			GalriVia.DataBaseNames.ProductAttribute4,
-			GalriVia.DataBaseNames.ProductAttribute2,
-			GalriVia.DataBaseNames.ProductAttribute5,
-			GalriVia.DataBaseNames.ProductAttribute6,
-			GalriVia.DataBaseNames.ProductAttribute7,
-			GalriVia.DataBaseNames.ProductAttribute8,
-			GalriVia.DataBaseNames.ProductAttribute9,
-			GalriVia.DataBaseNames.ProductAttribute10,
-			GalriVia.DataBaseNames.ProductAttribute11,
-			GalriVia.DataBaseNames.ProductAttribute12
+			GalriVia._cd0_.QuaterexPartNumberToken,
+			GalriVia._cd0_.QuaterexTypeToken,
+			GalriVia._cd0_.QuaterexProductNameToken,
+			GalriVia._cd0_.QuaterexCustomPartNumberToken,
+			GalriVia._cd0_.QuaterexRemarkToken,
+			GalriVia._cd0_.QuaterexDescriptionToken,
+			GalriVia._cd0_.QuaterexPackagingUnitToken,
+			GalriVia._cd0_.QuaterexArticleDesignationToken,
+			GalriVia._cd0_.QuaterexOtherToken,
+			GalriVia._cd0_.QuaterexUnitToken,
+			GalriVia._cd0_.QuaterexIdentCode1Token,
+			GalriVia._cd0_.QuaterexIdentCode2Token
 		};
 		private string[] _attribute_names;
 		private System.Collections.Hashtable _attribute_lookup = new System.Collections.Hashtable();
@@ -77,7 +78,7 @@ namespace EvviVan
 		private System.Windows.Forms.Label labelError;
 
 		// -------------------------------- public member ----------------------------------
-		public ImportDataBase(string file_name, MainWindow mwnd, bool is_trans_table, GalriVia.Languages.Language[] languages)
+		public ImportDataBase(string file_name, _c2d_ mwnd, bool is_trans_table, GalriVia._c5d_._sc_[] languages)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -89,7 +90,7 @@ namespace EvviVan
 				// Captions are resource keys starting with ~ that GalriVia.Utils.TranslateForm
 				// replaces below, so they must be set before that call.
 				this.Text = "~LabelTranslationTable";
-				_table_name = GalriVia.DataBaseNames.TranslationTable;
+				_table_name = GalriVia._cd0_._f1aae_;
 				dataGridViewColumns.Columns["DoImportAttrib"].HeaderText = "~OptionDoImportLanguage";
 				dataGridViewColumns.Columns["Attribute"].HeaderText = "~OptionPredefinedLanguage";
 				dataGridViewColumns.Columns["Type"].Visible = false;
@@ -100,9 +101,9 @@ namespace EvviVan
 					// column.
 					List<string> names = new List<string>(languages.Length + 2);
 					names.Add("");
-					names.Add(GalriVia.DataBaseNames.TranslationKey);
-					foreach (GalriVia.Languages.Language vp in languages)
-						names.Add(vp.Name);
+					names.Add(GalriVia._cd0_.TextIdToken);
+					foreach (GalriVia._c5d_._sc_ vp in languages)
+						names.Add(vp._f1154_);
 					_attribute_names = names.ToArray();
 				}
 			}
@@ -112,12 +113,12 @@ namespace EvviVan
 				_attribute_names = _product_attributes;
 			}
 
-			GalriVia.Utils.TranslateForm(this);
+			GalriVia._c81_._fdd0_(this);
 
 			// workaround for new trimming feature. didn't find any other way.
 			this.Text = this.Text.Trim(".".ToCharArray());
 			
-			GalriVia.Utils.Translate(dataGridViewColumns.Columns);
+			GalriVia._c81_._f14bb_(dataGridViewColumns.Columns);
 
 			// Appended after translation so the quote symbol is not part of the resource key.
 			radioButtonDoubleQuote.Text += " (\")";
@@ -205,7 +206,7 @@ namespace EvviVan
             foreach (string attrib in _attribute_names)
             {
                 string l = attrib;
-                string tmp = GalriVia.Utils.Translate(l);
+                string tmp = GalriVia._c81_._f14bb_(l);
                 // Keyed by translated text, because the grid shows translated names and the stored
                 // value must be the untranslated key.
                 _attribute_lookup.Add(tmp, attrib);
@@ -216,9 +217,9 @@ namespace EvviVan
             DataGridViewComboBoxCell cbc2 = (DataGridViewComboBoxCell)dataGridViewColumns.Columns[3].CellTemplate;
             cbc2.Items.AddRange(new string[]
             {
-                GalriVia.Utils.Translate("~DataTypeString"), 
-                GalriVia.Utils.Translate("~DataTypeNumber"), 
-                GalriVia.Utils.Translate("~DataTypeInteger")
+                GalriVia._c81_._f14bb_("~DataTypeString"), 
+                GalriVia._c81_._f14bb_("~DataTypeNumber"), 
+                GalriVia._c81_._f14bb_("~DataTypeInteger")
             });
 
             _is_updating = false;
@@ -231,7 +232,7 @@ namespace EvviVan
 			if (_is_updating)
 				return;
 
-			GalriVia.ProgressDialog progress_dialog = new GalriVia.ProgressDialog(GalriVia.Utils.Translate("~TitleWaitWhileLoading"));
+			GalriVia._ce5_ progress_dialog = new GalriVia._ce5_(GalriVia._c81_._f14bb_("~TitleWaitWhileLoading"));
 
 			progress_dialog.SetValue(0);
 			progress_dialog.Show(this);
@@ -425,9 +426,9 @@ namespace EvviVan
 								string attribute_text = _attribute_names[0];
 								string attribute = (string)_column_attributes[col_name];
 								if (_column_attributes.Contains(col_name))
-									attribute_text = GalriVia.Utils.Translate(attribute);
+									attribute_text = GalriVia._c81_._f14bb_(attribute);
 
-								string type_text = GalriVia.Utils.Translate("~DataTypeString");
+								string type_text = GalriVia._c81_._f14bb_("~DataTypeString");
 								if (_column_types.Contains(col_name))
 									type_text = (string)_column_types[col_name];
 
@@ -460,11 +461,11 @@ namespace EvviVan
 									if (_column_types.Contains(col_name))
 									{
 										string data_type = (string)_column_types[col_name];
-										if (data_type == GalriVia.Utils.Translate("~DataTypeString"))
+										if (data_type == GalriVia._c81_._f14bb_("~DataTypeString"))
 											data_column.DataType = typeof(string);
-										else if (data_type == GalriVia.Utils.Translate("~DataTypeNumber"))
+										else if (data_type == GalriVia._c81_._f14bb_("~DataTypeNumber"))
 											data_column.DataType = typeof(double);
-										else if (data_type == GalriVia.Utils.Translate("~DataTypeInteger"))
+										else if (data_type == GalriVia._c81_._f14bb_("~DataTypeInteger"))
 											data_column.DataType = typeof(int);
 									}
 								}
@@ -490,7 +491,7 @@ namespace EvviVan
 							// short.
 							if (inactive_columns.Length != columns.Length && !this.labelError.Visible)
 							{
-								string error_message = GalriVia.Utils.Translate("~MessageWarningTableErrorInLine").Replace("#Line#", line_number.ToString());
+								string error_message = GalriVia._c81_._f14bb_("~MessageWarningTableErrorInLine").Replace("#Line#", line_number.ToString());
 								this.labelError.Text = error_message;
 								this.labelError.Visible = true;
 							}
@@ -522,7 +523,7 @@ namespace EvviVan
                                             odef = int_parameters_i;
                                     }
                                     else
-                                        GalriVia.Log.Error("unknown data type");
+                                        GalriVia._cd5_.Error("unknown data type");
 
 									parameters.Add(odef);
 								}
@@ -538,7 +539,7 @@ namespace EvviVan
 						this.dataGridViewPreview.Columns.Clear(); //actually only neccessary for chaning data source
 						this.dataGridViewPreview.DataSource = ds;
 						this.dataGridViewPreview.DataMember = _table_name;
-						GalriVia.Utils.Translate(dataGridViewPreview.Columns);
+						GalriVia._c81_._f14bb_(dataGridViewPreview.Columns);
 					}
 
 					if (p_vis >= 0 && p_vis < dataGridViewPreview.Columns.Count)
@@ -745,7 +746,7 @@ namespace EvviVan
 							{
                                 DataGridViewTextBoxCell tbc = (DataGridViewTextBoxCell)column.Cells[0];
                                 for (int rt_i = 0; rt_i < this._attribute_names.Length; rt_i++)
-                                    if (GalriVia.Utils.Translate(this._attribute_names[rt_i]) == value)
+                                    if (GalriVia._c81_._f14bb_(this._attribute_names[rt_i]) == value)
                                     {
                                         string key = (string)tbc.Value;
                                         _column_attributes.Add(key, this._attribute_names[rt_i]);
@@ -791,7 +792,7 @@ namespace EvviVan
 					}
 					else
 					{
-                        GalriVia.Log.Error("cb_cell.ColumnIndex");
+                        GalriVia._cd5_.Error("cb_cell.ColumnIndex");
 					}
 					if (changed)
 					{
@@ -815,9 +816,9 @@ namespace EvviVan
         private void ButtonHelp_Click(object sender, EventArgs e)
         {
             if (this._is_trans_table)
-                GalriVia.Utils.ShowHelp(this, "dlg-import-translation-table");
+                GalriVia._c81_._f14b6_(this, "dlg-import-translation-table");
             else
-                GalriVia.Utils.ShowHelp(this, "dlg-import-product-db");
+                GalriVia._c81_._f14b6_(this, "dlg-import-product-db");
         }
 
         /// <summary>

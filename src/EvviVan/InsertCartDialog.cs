@@ -80,15 +80,15 @@ namespace EvviVan {
 			int length = 12;
 			string[] keys = new string[] {
 				"~QUATEREXAmountOfItems",
-				EvviVan.GalriVia._cd0_._f1ab3_,
-				EvviVan.GalriVia._cd0_._f1ab4_,
-				EvviVan.GalriVia._cd0_._f1ab5_,
-				EvviVan.GalriVia._cd0_._f1aba_,
-				EvviVan.GalriVia._cd0_._f1abc_,
+				GalriVia._cd0_._f1ab3_,
+				GalriVia._cd0_._f1ab4_,
+				GalriVia._cd0_._f1ab5_,
+				GalriVia._cd0_._f1aba_,
+				GalriVia._cd0_._f1abc_,
 				"~DKIxStroke",
-				EvviVan.GalriVia._cd0_._f1abd_,
-				EvviVan.GalriVia._cd0_._f1abe_,
-				EvviVan.GalriVia._cd0_._f1ac3_,
+				GalriVia._cd0_._f1abd_,
+				GalriVia._cd0_._f1abe_,
+				GalriVia._cd0_._f1ac3_,
 				"~QUATEREXTotalPriceEUR",
 				"~QUATEREXItemSelection"
 			};

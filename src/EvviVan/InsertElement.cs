@@ -13,7 +13,7 @@ namespace EvviVan
     /// Modal dialog for choosing the connector, potential or line type. In line mode it also sets
     /// the line count, spacing and end appearance.
     /// </summary>
-    public class InsertElement : System.Windows.Forms.Form
+    public class _c50_ : System.Windows.Forms.Form
     {
         public System.Windows.Forms.Button ButtonCancel;
         public System.Windows.Forms.Button ButtonOK;
@@ -30,6 +30,8 @@ namespace EvviVan
         public GalriVia.FTComponent._c8e_._f15bc_ style1 = GalriVia.FTComponent._c8e_._f15bc_.Undefined;
         public GalriVia.FTComponent._c8e_._f15bc_ style2 = GalriVia.FTComponent._c8e_._f15bc_.Undefined;
         public bool multiple;
+        public GalriVia._c8a_._f1578_ _f102f_ => type;
+        public bool _f1030_ => multiple;
         public GalriVia._f14f9_ unit;
         public double distance;
         public bool displayIdentifier1;
@@ -62,7 +64,7 @@ namespace EvviVan
         /// public fields. The line parameter turns on line mode, with count, spacing and end
         /// styles. Outside line mode, potential switches to the potential title and help topic.
         /// </summary>
-        public InsertElement(GalriVia._c8a_._f1578_ type, bool set_multi, bool line, bool potential, int lines, GalriVia._f14f9_ u, double dist, GalriVia.FTComponent._c8e_._f15bc_ startStyle, GalriVia.FTComponent._c8e_._f15bc_ endStyle, bool displayId1, bool displayId2, bool crossRef1, bool crossRef2)
+        public _c50_(GalriVia._c8a_._f1578_ type, bool set_multi, bool line, bool potential, int lines, GalriVia._f14f9_ u, double dist, GalriVia.FTComponent._c8e_._f15bc_ startStyle, GalriVia.FTComponent._c8e_._f15bc_ endStyle, bool displayId1, bool displayId2, bool crossRef1, bool crossRef2)
         {
             this._InitializeComponent();
             this.m_InsertLine = line;
@@ -215,7 +217,7 @@ namespace EvviVan
             {
                 // Commas become dots and the text is parsed with the fixed en-US format, so "2,5"
                 // and "2.5" both give 2.5. If parsing fails, distance keeps its earlier value.
-                this.distance = double.Parse(this.m_Distance.Text.Replace(',', '.'), InsertElement.m_FormatProvider);
+                this.distance = double.Parse(this.m_Distance.Text.Replace(',', '.'), _c50_.m_FormatProvider);
             }
             catch
             {

@@ -971,35 +971,6 @@ namespace EvviVan
         // Drag/drop onto main window
         // -------------------------------------------------
 
-        private void MainForm_DragDrop(object sender, DragEventArgs e)
-        {
-            if (e.Data.GetDataPresent(DataFormats.FileDrop))
-            {
-                string[] filenames = (string[])e.Data.GetData(DataFormats.FileDrop);
-                foreach (string filename in filenames)
-                {
-                    try
-                    {
-                        bool selected;
-                        // With several files dropped, the third argument is false for each file.
-                        if (OpenFile(filename, out selected, filenames.Length < 2, true) != null)
-                            if (!selected) AddRecentFile(filename);
-                    }
-                    catch (System.Exception ex)
-                    {
-                        MessageBox.Show(ex.Message);
-                        // The first failure stops the remaining files.
-                        break;
-                    }
-                }
-            }
-        }
 
-        private void MainForm_DragEnter(object sender, DragEventArgs e)
-        {
-            // Bitmaps are accepted here, but only file drops are opened on drop.
-            if (e.Data.GetDataPresent(DataFormats.Bitmap) || e.Data.GetDataPresent(DataFormats.FileDrop))
-                e.Effect = DragDropEffects.Copy; else e.Effect = DragDropEffects.None;
-        }
     }
 }

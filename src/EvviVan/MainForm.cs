@@ -188,13 +188,10 @@ namespace EvviVan
     /// literally, so moving the root means changing each of them as well, or older values will no
     /// longer be found.
     /// </summary>
-    internal const string RegistryLru = @"SOFTWARE\ValdeVan\FluidDraw\LRU";
-    internal const string RegistryLruProject = @"SOFTWARE\ValdeVan\FluidDraw\LRUPRJ";
     /// <summary>
     /// Settings are split into subkeys by area, so an area can be reset by deleting its subkey
     /// alone.
     /// </summary>
-    internal const string RegistrySettingsExport = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Export";
 
     /// <summary>
     /// Holds a backslash, so when it is combined with a key path it names a nested subkey rather
@@ -230,7 +227,6 @@ namespace EvviVan
     /// Shared defaults used when no stored value exists. The two sizes are pixel dimensions and
     /// differ in scale by a factor of 2.5.
     /// </summary>
-    internal const int DefaultLargeSize = 160;
 
     /// <summary>
     /// Used as a double so that font sizes read back as fractional points keep their precision.

@@ -95,19 +95,60 @@ namespace EvviVan
 
         private void SetDataSet(DataSet dataSet)
         {
+            if (isTranslationTable)
+            {
+                if (!dataSet.Tables.Contains(_cd0_._f1aae_)) dataSet.Tables.Add(_cd0_._f1aae_);
+                gridWords.DataSource = dataSet;
+                gridWords.DataMember = _cd0_._f1aae_;
+                GalriVia._c81_._f14bb_(gridWords.Columns);
+            }
+            else
+            {
+                if (!dataSet.Tables.Contains(_cd0_._f1ab1_)) dataSet.Tables.Add(_cd0_._f1ab1_);
+                if (!dataSet.Tables.Contains(_cd0_._f1ab0_)) dataSet.Tables.Add(_cd0_._f1ab0_);
+                gridProducts.DataSource = dataSet;
+                gridProducts.DataMember = _cd0_._f1ab1_;
+                gridSuppliers.DataSource = dataSet;
+                gridSuppliers.DataMember = _cd0_._f1ab0_;
+                GalriVia._c81_._f14bb_(gridProducts.Columns);
+                GalriVia._c81_._f14bb_(gridSuppliers.Columns);
+            }
         }
 
+        /// <summary>
+        /// Reads a database file (a DataSet in XML) into the grids, lists it in the file combo and
+        /// in the main window's list of product databases or translation tables.
+        /// </summary>
         private bool OpenFile(string file_name)
         {
-            return false;
+            if (file_name == null || !File.Exists(file_name)) return false;
+            DataSet dataSet = new DataSet();
+            dataSet.ReadXml(file_name, XmlReadMode.ReadSchema);
+            fileName = file_name;
+            SetDataSet(dataSet);
+            List<string> files = isTranslationTable ? mainWindow._fa68_._fa66_ : mainWindow._fa68_._fa65_;
+            if (!files.Contains(file_name)) files.Add(file_name);
+            if (!comboFiles.Items.Contains(file_name)) comboFiles.Items.Add(file_name);
+            comboFiles.SelectedItem = file_name;
+            return true;
         }
 
         private void ButtonOK_Click(object sender, EventArgs e)
         {
+            SaveFile();
         }
 
+        /// <summary>
+        /// Writes the open database back to its file, with its schema.
+        /// </summary>
         private void SaveFile()
         {
+            DataSet dataSet = (DataSet)(isTranslationTable ? gridWords.DataSource : gridProducts.DataSource);
+            if (fileName != null && dataSet != null)
+            {
+                if (isTranslationTable) gridWords.EndEdit(); else { gridProducts.EndEdit(); gridSuppliers.EndEdit(); }
+                dataSet.WriteXml(fileName, XmlWriteMode.WriteSchema);
+            }
         }
 
 
@@ -228,8 +269,17 @@ namespace EvviVan
             MessageBox.Show(GalriVia._c81_._f14bb_("~MessageNotAvailableInDemoVersion"), "FluidDraw Demo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
+        /// <summary>
+        /// Makes a new database file from an imported table, beside the text file, and opens it.
+        /// </summary>
         private void ImportTable(DataTable table, string def_file_name)
         {
+            SaveFile();
+            DataSet dataSet = new DataSet();
+            dataSet.Tables.Add(table);
+            if (!isTranslationTable) dataSet.Tables.Add(_cd0_._f1ab0_);
+            dataSet.WriteXml(def_file_name, XmlWriteMode.WriteSchema);
+            OpenFile(def_file_name);
         }
 
         private void ButtonOpen_Click(object sender, EventArgs e)

@@ -1,14 +1,15 @@
+using NodePropertiesDialog = EvviVan._c58_;
 namespace EvviVan
 {
-	public class NodePropertiesDialog : global::System.Windows.Forms.Form
+	public class _c58_ : global::System.Windows.Forms.Form
 	{
-		public enum ActivatedTab
+		public enum _f109c_
 		{
-			Attributes = 0,
-			DrawingSize = 1,
-			Language = 2,
-			PageDesignation = 3,
-			PageDividers = 4
+			_e40_ = 0,
+			_e41_ = 1,
+			_e42_ = 2,
+			_e43_ = 3,
+			_e44_ = 4
 		}
 
 		private global::GalriVia._ce6_ node;
@@ -24,16 +25,19 @@ namespace EvviVan
 		private global::GalriVia._ce9_ prj;
 
 		/// <summary> The selected tab when opening the dialog </summary>
-		private global::EvviVan.NodePropertiesDialog.ActivatedTab tab;
+		private global::EvviVan._c58_._f109c_ tab;
 
 		/// <summary> The ident of the selected character encoding </summary>
 		public string selectedLanguageIdent;
+		public string _fed3_ { get { return selectedLanguageIdent; } }
 
 		/// <summary> The name of the selected translation table </summary>
 		public string translationTable;
+		public string _f109d_ { get { return translationTable; } }
 
 		/// <summary> The name of the selected custom (user) translation </summary>
 		public string customTranslation;
+		public string _f109e_ { get { return customTranslation; } }
 
 		/// <summary>
 		/// The en-US format is used so that "." is always the decimal separator, independent of the
@@ -49,6 +53,7 @@ namespace EvviVan
 
 		private string[] translationFiles;
 		public bool editDrawingFrame;
+		public bool _f10a0_ { get { return editDrawingFrame; } }
 		public bool adoptPageDividers;
 		public int rowCount;
 		public global::GalriVia._c84_._f14e3_ rowNumbering;
@@ -308,7 +313,7 @@ namespace EvviVan
 			}
 		}
 
-		public NodePropertiesDialog(global::GalriVia._c5f_ circuit, global::GalriVia._ce6_ tree_node, global::GalriVia._ce9_ project, global::GalriVia._cba_ kb, global::EvviVan._c2d_ wnd, global::EvviVan.NodePropertiesDialog.ActivatedTab activated_tab, string selected_attrib, global::GalriVia._c5d_._sc_[] dlangs, string[] trans_files)
+		public _c58_(global::GalriVia._c5f_ circuit, global::GalriVia._ce6_ tree_node, global::GalriVia._ce9_ project, global::GalriVia._cba_ kb, global::EvviVan._c2d_ wnd, global::EvviVan._c58_._f109c_ activated_tab, string selected_attrib, global::GalriVia._c5d_._sc_[] dlangs, string[] trans_files)
 		{		
 			//
 			// Required for Windows Form Designer support
@@ -1105,13 +1110,13 @@ namespace EvviVan
 			
 			this.ResumeLayout(false);
 
-			if (tab == NodePropertiesDialog.ActivatedTab.DrawingSize)
+			if (tab == _f109c_._e41_)
 				tabControl.SelectedTab = tabPageDrawingSize;
-			else if (tab == NodePropertiesDialog.ActivatedTab.Language)
+			else if (tab == _f109c_._e42_)
 				tabControl.SelectedTab = tabPageLanguage;
-			else if (tab == NodePropertiesDialog.ActivatedTab.PageDesignation)
+			else if (tab == _f109c_._e43_)
 				tabControl.SelectedTab = tabPageDesignation;
-			else if (tab == NodePropertiesDialog.ActivatedTab.PageDividers)
+			else if (tab == _f109c_._e44_)
 				tabControl.SelectedTab = tabPagePageDividers;
 
 			this.PerformLayout();

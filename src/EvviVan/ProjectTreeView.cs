@@ -10,7 +10,7 @@ namespace EvviVan
     /// Tree control listing a project's circuits and sub-projects. Enumerating it yields every node
     /// depth-first (pre-order), not only the roots.
     /// </summary>
-    public class ProjectTreeView : TreeView, IEnumerable
+    public class _c45_ : TreeView, IEnumerable
     {
         private ImageList imageList;
 
@@ -24,7 +24,7 @@ namespace EvviVan
             if (m.Msg == 0x20E) m.Result = (System.IntPtr)1;
         }
 
-        public void SetImageList(ImageList imgage_list)
+        public void _ffa5_(ImageList imgage_list)
         {
             imageList = imgage_list;
         }
@@ -59,7 +59,7 @@ namespace EvviVan
         /// no selection, gives null. Exact type matching means subclasses of either type are not
         /// recognised.
         /// </summary>
-        public _ce6_ SelectedTree
+        public _ce6_ _ffa7_
         {
             get
             {
@@ -71,7 +71,7 @@ namespace EvviVan
             }
         }
 
-        public _c5f_ SelectedCircuit
+        public _c5f_ _ffa8_
         {
             get
             {
@@ -211,7 +211,7 @@ namespace EvviVan
         /// state. Returns false when the project has no file name or root tree, or on any
         /// exception.
         /// </summary>
-        public bool UpdateProject(_ce9_ project)
+        public bool _fb83_(_ce9_ project)
         {
             try
             {
@@ -293,7 +293,7 @@ namespace EvviVan
         /// <summary>
         /// Throws if the tree has no nodes, because Nodes[0] is accessed without a check.
         /// </summary>
-        public bool SelectCircuitByFileName(string text)
+        public bool _ffb1_(string text)
         {
             TreeNode nd = FindNodeByFileName(Nodes[0], text);
             if (nd != null)

@@ -48,6 +48,8 @@ namespace EvviVan
         private GalriVia._c5f_ circ = null;
         private _c2d_ parentWindow = null;
         private _cf_ parentLibWindow = null;
+        private long _f46_ => componentID;
+        private _c2d_ _f36_ => parentWindow;
 
         private long selectedID = -1;
 
@@ -379,7 +381,7 @@ namespace EvviVan
         {
             _f11_();
 
-            lineControl3._f207b_ = GalriVia._c81_._f14d8_();
+            _f3a8_._f207b_ = GalriVia._c81_._f14d8_();
 
             circ = circuit;
             parentWindow = parent_wnd;
@@ -405,8 +407,8 @@ namespace EvviVan
                 if ((component._f1579_ == GalriVia._c8a_._f1577_._e70_) || (component._f1579_ == GalriVia._c8a_._f1577_._e69_))
                 {
                     noSymbolDisplay = true;
-                    checkBox23.Visible = false;
-                    checkBox2.Visible = false;
+                    _f6b5_.Visible = false;
+                    _f613_.Visible = false;
                 }
             }
         }
@@ -673,7 +675,7 @@ namespace EvviVan
                     r.Selected = selectedIDs.Contains((long)r.Tag);
 
             // Limits the spinner to start at the last row that has a resolvable terminal symbol.
-            numericUpDown1.Minimum = updownStartIndex;
+            _f698_.Minimum = updownStartIndex;
 
             _f697_.ResumeLayout();
         }

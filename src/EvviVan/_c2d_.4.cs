@@ -304,15 +304,15 @@ namespace EvviVan
 
 				// Loads while a wait dialog is shown, then reads the path and the imported items
 				// back from the array.
-				GalriVia._c5f_ circ = _fc55_(e, false, "~TitleWaitWhileLoading") as GalriVia._c5f_;
+				GalriVia._c5f_ loaded_circ = _fc55_(e, false, "~TitleWaitWhileLoading") as GalriVia._c5f_;
 				
 				file_name = e[1] as string;
 				imported_items = e[2] as List<_s6_>;
 				imported_flag = (bool)e[3];
 				
-				if (circ != null)
+				if (loaded_circ != null)
 				{
-					child = new _c8_(this, circ);
+					child = new _c8_(this, loaded_circ);
 					
 					if (child._f9f_ != null)
 					{
@@ -362,8 +362,8 @@ namespace EvviVan
 
 						try
 						{
-							if (circ._f1236_ == 0)
-								circ._f1236_ = File.GetLastWriteTimeUtc(file_name).ToFileTime();
+							if (loaded_circ._f1236_ == 0)
+								loaded_circ._f1236_ = File.GetLastWriteTimeUtc(file_name).ToFileTime();
 						}
 						catch
 						{
@@ -375,7 +375,7 @@ namespace EvviVan
 						// The window could not take the circuit, so it is closed and the load
 						// counts as failed.
 						child.Close();
-						circ = null;
+						loaded_circ = null;
 					}
 				}
 			}

@@ -121,6 +121,8 @@ namespace EvviVan
         internal const string _f984_ = "File";
         internal const string _f985_ = "ZoomKey";
         internal const string _f986_ = @"SOFTWARE\ValdeVan\FluidDraw";
+        internal const string _f987_ = @"SOFTWARE\ValdeVan\FluidDraw\LRU";
+        internal const string _f988_ = @"SOFTWARE\ValdeVan\FluidDraw\LRUPRJ";
         internal const string _f989_ = @"SOFTWARE\ValdeVan\FluidDraw\Open";
         internal const string _f98a_ = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Default";
         internal const string _f98b_ = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Professional";
@@ -136,6 +138,8 @@ namespace EvviVan
         internal const string _f999_ = @"/i ""{0}"" /qb REINSTALL=ALL REINSTALLMODE=vamus LAUNCH=1";
         internal const int _f99c_ = 10;
         internal const int _f99d_ = 64;
+        internal const string _f98e_ = @"SOFTWARE\ValdeVan\FluidDraw\Settings\Export";
+        internal const int _f99e_ = 160;
 
         public static Dictionary<string, object> ReadDBLock = new Dictionary<string, object>();
 
@@ -792,7 +796,7 @@ namespace EvviVan
                 }
                 for (i = 0; i < 100; i++)
                 {
-                    Lib_Prof_pair lp = new Lib_Prof_pair();
+                    _c30_ lp = new _c30_();
                     // Pairs are numbered from 0 in subkeys named _f991_ plus the index.
                     rkEnv = _cd8_.OpenSubKey(reg_path + Path.DirectorySeparatorChar + _f991_ + i.ToString());
                     if (rkEnv != null)
@@ -848,11 +852,11 @@ namespace EvviVan
 
             //  types
 
-            public class Lib_Prof_pair
+            public class _c30_
             {
                 //  construction / desctruction
 
-                public Lib_Prof_pair()
+                public _c30_()
                 {
                 }
 

@@ -21,11 +21,11 @@ namespace EvviVan
         /// <summary>
         /// Sets the progress bar value, switching to the UI thread if needed
         /// </summary>
-        private void SetProgressBarValue(int value)
+        private void _f3eb_(int value)
         {
             if (_f9a3_.InvokeRequired)
             {
-                SetProgressBarValueDelegate setValueDelegate = new SetProgressBarValueDelegate(SetProgressBarValue);
+                SetProgressBarValueDelegate setValueDelegate = new SetProgressBarValueDelegate(_f3eb_);
                 Invoke(setValueDelegate, new object[] { value });
             }
             else _f9a3_.SetValue(value);
@@ -204,7 +204,7 @@ namespace EvviVan
 
         private Random rnd = new Random();
 
-        private bool SettingsFlag1
+        private bool _fa6e_
         {
             get { return _fa5f_._f9fc_; }
         }

@@ -10,7 +10,7 @@ namespace EvviVan
 {
     public partial class _c8_ : Form
     {
-        private static void _f1b3_(GalriVia.FTComponent c, double signal, int l, double x, double y)
+        private void _f1b3_(GalriVia.FTComponent c, double signal, int l, double x, double y)
         {
             // This builds a marker: a circle of radius 6 that is filled and thick when the signal
             // is positive, plus a green cross. It is added to the shape's graphics at layer l.

@@ -9,7 +9,7 @@ namespace EvviVan
 	public partial class _c8_ : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Finishes whatever drag the current edit mode started. Every branch works in unzoomed
+		/// Follows the mouse through whatever drag the current edit mode started. Every branch works in unzoomed
 		/// drawing units, so sx and sy, which are panel pixels measured from the drag origin, are
 		/// divided by _fa0_ before use. Any exception thrown anywhere in here is swallowed by the
 		/// outer catch.

@@ -424,7 +424,7 @@ namespace EvviVan
                                 undoIndex = _f9f_._f12e9_("~ActionDrawLine", true);
                             }
                             this.draw_point3 = this.draw_point2 = this._faf_ = new PointD(new System.Double(), new System.Double());
-                            newMode = (_fab_ == EditMode.DrawPolyLine ? EditMode._e12_ : EditMode._e11_);
+                            newMode = (_fab_ == EditMode.DrawPolyLine ? EditMode.DrawPolyLine : EditMode._e11_);
                             if (!_fac_) newMode = EditMode._e0_;
                         }
                     }

@@ -690,7 +690,7 @@ namespace EvviVan
         /// The page count of the circuit changed: the panels are laid out again and redrawn.
         /// </summary>
         public void _f344_() {
-            SetViewMode();
+            _f2dd_(this, EventArgs.Empty);
             Invalidate();
         }
 
@@ -735,7 +735,7 @@ namespace EvviVan
         /// </summary>
         private void _f370_() {
             _ff8_._fbb2_(_f9f_, _c58_._f109c_._e44_);
-            SetViewMode();
+            _f2dd_(this, EventArgs.Empty);
             _ffe_(false);
         }
         private void _f371_(object sender, System.EventArgs e) {

@@ -9,7 +9,6 @@ using System.Drawing.Drawing2D;
 using FTControls;
 using GalriVia;
 using OS = GalriVia.OS;
-using ucSearchCTRL;
 namespace EvviVan
 {
     public partial class _c8_ : System.Windows.Forms.Form
@@ -733,7 +732,22 @@ namespace EvviVan
             _e1f_,
             _e20_,
             _e21_,
-            _e22_
+            _e22_,
+            // Names the mouse-down handler (_f279_) uses for the modes above.
+            Text = _e5_,
+            PlaceTextBox = _ec_,
+            DrawItem = _e10_,
+            Connect = _ef_,
+            SelectComponent = _e7_,
+            DrawRoundRect = _e12_,
+            DrawLongRound = _e13_,
+            DrawBNRound = _e14_,
+            DrawPipeJoint = _e16_,
+            DrawPolygon = _e1d_,
+            DrawFreeCurve = _e1e_,
+            DrawArc = _e1f_,
+            DrawCurve = _e20_,
+            DrawBezier = _e21_
         }
         private enum _f1ba_
         {

@@ -103,6 +103,8 @@ namespace EvviVan
         /// <summary>Back to the default page offset when the program settings are reset.</summary>
         public void _fe7_() { ResetPageOffset(); }
         public bool _f2e6_(double angle) { return RotateObjects(angle); }
+        public bool _ff6_() { return CheckCircuit(); }
+        public bool _ff7_ { get { return CircuitFlag; } }
 
         #endregion
 
@@ -126,8 +128,12 @@ namespace EvviVan
         /// <summary>Resize: lay the panels out again and refresh the main window.</summary>
         private void _f2dd_(object sender, EventArgs e)
         {
-            if (_f9f_ != null)
+            // SetViewMode reads the page dividers of the circuit; a circuit without them only gets
+            // the drawing panel fitted to the window.
+            if (_f9f_ != null && _f9f_._f1248_ != null)
                 SetViewMode();
+            else if (DrawPanel != null)
+                DrawPanel.Size = ClientSize;
             RefreshMainWindow(sender, e);
         }
 

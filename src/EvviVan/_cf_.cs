@@ -3358,6 +3358,22 @@ namespace EvviVan
         /// </summary>
         private void OnResizeBegin(object sender, System.EventArgs e) => Dock = DockStyle.None;
 
+        /// <summary>
+        /// Older expansions of a type code: the symbol named by the prefix, followed in the same
+        /// row by the library symbols named prefix-part for each '-'-separated part of the code.
+        /// </summary>
+        private _c5f_._c60_<FTComponent> ExpandTypeCode(string prefix, string ident_code)
+        {
+            StringBuilder list = new StringBuilder("0:" + prefix + "#1");
+            foreach (string part in ident_code.Substring(prefix.Length).Split(new char[] { '-' }, StringSplitOptions.RemoveEmptyEntries))
+                if (_f45a_(prefix + "-" + part) != null) list.Append(" " + prefix + "-" + part + "#1");
+            return _f460_(list.ToString(), false);
+        }
+        private _c5f_._c60_<FTComponent> _f484_(string ident_code) => ExpandTypeCode("10P", ident_code);
+        private _c5f_._c60_<FTComponent> _f47e_(string ident_code) => ExpandTypeCode("32P", ident_code);
+        private _c5f_._c60_<FTComponent> _f485_(string ident_code) => ExpandTypeCode("MSB", ident_code);
+        private _c5f_._c60_<FTComponent> _f487_(string ident_code) => ExpandTypeCode(ident_code.Substring(0, 3), ident_code);
+
         public bool _f4a3_() => selectedCircuits.Count > 0;
 
         private void OnResizeEnd(object sender, System.EventArgs e) => mainWindow._fc49_(this);

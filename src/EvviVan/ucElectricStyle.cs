@@ -9,7 +9,7 @@ using EvviVan;
 
 namespace EvviVan
 {
-    public class ucElectricStyle : System.Windows.Forms.UserControl
+    public class _c59_ : System.Windows.Forms.UserControl
     {
         #region Component Designer Generated Code
         private static bool done;
@@ -50,8 +50,9 @@ namespace EvviVan
         private System.Windows.Forms.Timer timerClick;
         #endregion
 
-        public GalriVia.FTComponent.ElectricData.ElectricStyle style;
+        public GalriVia.FTComponent._c8e_._f15bc_ style;
 
+        public delegate void CallBackDelegate(FTComponent._c8e_._f15bc_ style);
         public CallBackDelegate callBack;
 
         public bool north = true;
@@ -60,7 +61,7 @@ namespace EvviVan
         public bool west = true;
         public bool showInterruption = true;
 
-        public ucElectricStyle()
+        public _c59_()
         {
             InitializeComponent();
         }
@@ -129,71 +130,71 @@ namespace EvviVan
         /// Maps a style to its button. Undefined, or any value not listed here, gives null. INTT
         /// maps to the north button and INTB to the south button.
         /// </summary>
-        private RadioButton GetRadioButton(FTComponent.ElectricData.ElectricStyle style)
+        private RadioButton GetRadioButton(FTComponent._c8e_._f15bc_ style)
         {
             try
             {
                 switch (style)
                 {
-                    case FTComponent.ElectricData.ElectricStyle.Normal:
+                    case FTComponent._c8e_._f15bc_.Normal:
                         return radioButtonNormal;
-                    case FTComponent.ElectricData.ElectricStyle.Small:
+                    case FTComponent._c8e_._f15bc_.Small:
                         return radioButtonSmall;
-                    case FTComponent.ElectricData.ElectricStyle.None:
+                    case FTComponent._c8e_._f15bc_.None:
                         return radioButtonNone;
 
-                    case FTComponent.ElectricData.ElectricStyle.INTL:
+                    case FTComponent._c8e_._f15bc_.INTL:
                         return radioButtonRxL;
-                    case FTComponent.ElectricData.ElectricStyle.INTR:
+                    case FTComponent._c8e_._f15bc_.INTR:
                         return radioButtonRxR;
-                    case FTComponent.ElectricData.ElectricStyle.INTT:
+                    case FTComponent._c8e_._f15bc_.INTT:
                         return radioButtonRxN;
-                    case FTComponent.ElectricData.ElectricStyle.INTB:
+                    case FTComponent._c8e_._f15bc_.INTB:
                         return radioButtonRxS;
 
-                    case FTComponent.ElectricData.ElectricStyle.BRS:
+                    case FTComponent._c8e_._f15bc_.BRS:
                         return radioButtonBRS;
-                    case FTComponent.ElectricData.ElectricStyle.BRN:
+                    case FTComponent._c8e_._f15bc_.BRN:
                         return radioButtonBRN;
-                    case FTComponent.ElectricData.ElectricStyle.BRE:
+                    case FTComponent._c8e_._f15bc_.BRE:
                         return radioButtonBRE;
-                    case FTComponent.ElectricData.ElectricStyle.BRW:
+                    case FTComponent._c8e_._f15bc_.BRW:
                         return radioButtonBRW;
 
-                    case FTComponent.ElectricData.ElectricStyle.SNW:
+                    case FTComponent._c8e_._f15bc_.SNW:
                         return radioButtonSNW;
-                    case FTComponent.ElectricData.ElectricStyle.SNE:
+                    case FTComponent._c8e_._f15bc_.SNE:
                         return radioButtonSNE;
-                    case FTComponent.ElectricData.ElectricStyle.SWE:
+                    case FTComponent._c8e_._f15bc_.SWE:
                         return radioButtonSWE;
-                    case FTComponent.ElectricData.ElectricStyle.SEW:
+                    case FTComponent._c8e_._f15bc_.SEW:
                         return radioButtonSEW;
 
-                    case FTComponent.ElectricData.ElectricStyle.NSW:
+                    case FTComponent._c8e_._f15bc_.NSW:
                         return radioButtonNSW;
-                    case FTComponent.ElectricData.ElectricStyle.NSE:
+                    case FTComponent._c8e_._f15bc_.NSE:
                         return radioButtonNSE;
-                    case FTComponent.ElectricData.ElectricStyle.NWE:
+                    case FTComponent._c8e_._f15bc_.NWE:
                         return radioButtonNWE;
-                    case FTComponent.ElectricData.ElectricStyle.NEW:
+                    case FTComponent._c8e_._f15bc_.NEW:
                         return radioButtonNEW;
 
-                    case FTComponent.ElectricData.ElectricStyle.WES:
+                    case FTComponent._c8e_._f15bc_.WES:
                         return radioButtonWES;
-                    case FTComponent.ElectricData.ElectricStyle.WEN:
+                    case FTComponent._c8e_._f15bc_.WEN:
                         return radioButtonWEN;
-                    case FTComponent.ElectricData.ElectricStyle.WSN:
+                    case FTComponent._c8e_._f15bc_.WSN:
                         return radioButtonWSN;
-                    case FTComponent.ElectricData.ElectricStyle.WNS:
+                    case FTComponent._c8e_._f15bc_.WNS:
                         return radioButtonWNS;
 
-                    case FTComponent.ElectricData.ElectricStyle.EWS:
+                    case FTComponent._c8e_._f15bc_.EWS:
                         return radioButtonEWS;
-                    case FTComponent.ElectricData.ElectricStyle.EWN:
+                    case FTComponent._c8e_._f15bc_.EWN:
                         return radioButtonEWN;
-                    case FTComponent.ElectricData.ElectricStyle.ESN:
+                    case FTComponent._c8e_._f15bc_.ESN:
                         return radioButtonESN;
-                    case FTComponent.ElectricData.ElectricStyle.ENS:
+                    case FTComponent._c8e_._f15bc_.ENS:
                         return radioButtonENS;
                 }
             }
@@ -206,7 +207,7 @@ namespace EvviVan
         /// the copy is the grey image. Returns null when the style has no button or the button has
         /// no image.
         /// </summary>
-        public Bitmap GetStyleBitmap(FTComponent.ElectricData.ElectricStyle style)
+        public Bitmap GetStyleBitmap(FTComponent._c8e_._f15bc_ style)
         {
             try
             {
@@ -252,7 +253,7 @@ namespace EvviVan
 
                 // Cleared here so the caller can set style again from whichever button stays
                 // checked.
-                style = FTComponent.ElectricData.ElectricStyle.Undefined;
+                style = FTComponent._c8e_._f15bc_.Undefined;
             }
             catch { }
         }
@@ -264,65 +265,65 @@ namespace EvviVan
         /// </summary>
         public void Setup()
         {
-            if (style == FTComponent.ElectricData.ElectricStyle.Normal)
+            if (style == FTComponent._c8e_._f15bc_.Normal)
                 radioButtonNormal.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.Small)
+            else if (style == FTComponent._c8e_._f15bc_.Small)
                 radioButtonSmall.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.None)
+            else if (style == FTComponent._c8e_._f15bc_.None)
                 radioButtonNone.Checked = true;
 
-            else if (style == FTComponent.ElectricData.ElectricStyle.INTL)
+            else if (style == FTComponent._c8e_._f15bc_.INTL)
                 radioButtonRxL.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.INTR)
+            else if (style == FTComponent._c8e_._f15bc_.INTR)
                 radioButtonRxR.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.INTT)
+            else if (style == FTComponent._c8e_._f15bc_.INTT)
                 radioButtonRxN.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.INTB)
+            else if (style == FTComponent._c8e_._f15bc_.INTB)
                 radioButtonRxS.Checked = true;
 
-            else if (style == FTComponent.ElectricData.ElectricStyle.BRS)
+            else if (style == FTComponent._c8e_._f15bc_.BRS)
                 radioButtonBRS.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.BRN)
+            else if (style == FTComponent._c8e_._f15bc_.BRN)
                 radioButtonBRN.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.BRE)
+            else if (style == FTComponent._c8e_._f15bc_.BRE)
                 radioButtonBRE.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.BRW)
+            else if (style == FTComponent._c8e_._f15bc_.BRW)
                 radioButtonBRW.Checked = true;
 
-            else if (style == FTComponent.ElectricData.ElectricStyle.SNW)
+            else if (style == FTComponent._c8e_._f15bc_.SNW)
                 radioButtonSNW.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.SNE)
+            else if (style == FTComponent._c8e_._f15bc_.SNE)
                 radioButtonSNE.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.SWE)
+            else if (style == FTComponent._c8e_._f15bc_.SWE)
                 radioButtonSWE.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.SEW)
+            else if (style == FTComponent._c8e_._f15bc_.SEW)
                 radioButtonSEW.Checked = true;
 
-            else if (style == FTComponent.ElectricData.ElectricStyle.NSW)
+            else if (style == FTComponent._c8e_._f15bc_.NSW)
                 radioButtonNSW.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.NSE)
+            else if (style == FTComponent._c8e_._f15bc_.NSE)
                 radioButtonNSE.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.NWE)
+            else if (style == FTComponent._c8e_._f15bc_.NWE)
                 radioButtonNWE.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.NEW)
+            else if (style == FTComponent._c8e_._f15bc_.NEW)
                 radioButtonNEW.Checked = true;
 
-            else if (style == FTComponent.ElectricData.ElectricStyle.WES)
+            else if (style == FTComponent._c8e_._f15bc_.WES)
                 radioButtonWES.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.WEN)
+            else if (style == FTComponent._c8e_._f15bc_.WEN)
                 radioButtonWEN.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.WSN)
+            else if (style == FTComponent._c8e_._f15bc_.WSN)
                 radioButtonWSN.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.WNS)
+            else if (style == FTComponent._c8e_._f15bc_.WNS)
                 radioButtonWNS.Checked = true;
 
-            else if (style == FTComponent.ElectricData.ElectricStyle.EWS)
+            else if (style == FTComponent._c8e_._f15bc_.EWS)
                 radioButtonEWS.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.EWN)
+            else if (style == FTComponent._c8e_._f15bc_.EWN)
                 radioButtonEWN.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.ESN)
+            else if (style == FTComponent._c8e_._f15bc_.ESN)
                 radioButtonESN.Checked = true;
-            else if (style == FTComponent.ElectricData.ElectricStyle.ENS)
+            else if (style == FTComponent._c8e_._f15bc_.ENS)
                 radioButtonENS.Checked = true;
 
             // A three-way junction needs all three directions named in it. For example, SNW needs
@@ -407,65 +408,65 @@ namespace EvviVan
                 // By this point only the sender is still checked, so the chain settles on the
                 // style of the sender.
                 if (radioButtonNormal.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.Normal;
+                    style = FTComponent._c8e_._f15bc_.Normal;
                 else if (radioButtonSmall.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.Small;
+                    style = FTComponent._c8e_._f15bc_.Small;
                 else if (radioButtonNone.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.None;
+                    style = FTComponent._c8e_._f15bc_.None;
 
                 else if (radioButtonRxL.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.INTL;
+                    style = FTComponent._c8e_._f15bc_.INTL;
                 else if (radioButtonRxR.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.INTR;
+                    style = FTComponent._c8e_._f15bc_.INTR;
                 else if (radioButtonRxN.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.INTT;
+                    style = FTComponent._c8e_._f15bc_.INTT;
                 else if (radioButtonRxS.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.INTB;
+                    style = FTComponent._c8e_._f15bc_.INTB;
 
                 else if (radioButtonBRS.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.BRS;
+                    style = FTComponent._c8e_._f15bc_.BRS;
                 else if (radioButtonBRN.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.BRN;
+                    style = FTComponent._c8e_._f15bc_.BRN;
                 else if (radioButtonBRE.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.BRE;
+                    style = FTComponent._c8e_._f15bc_.BRE;
                 else if (radioButtonBRW.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.BRW;
+                    style = FTComponent._c8e_._f15bc_.BRW;
 
                 else if (radioButtonSNW.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.SNW;
+                    style = FTComponent._c8e_._f15bc_.SNW;
                 else if (radioButtonSNE.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.SNE;
+                    style = FTComponent._c8e_._f15bc_.SNE;
                 else if (radioButtonSWE.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.SWE;
+                    style = FTComponent._c8e_._f15bc_.SWE;
                 else if (radioButtonSEW.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.SEW;
+                    style = FTComponent._c8e_._f15bc_.SEW;
 
                 else if (radioButtonNSW.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.NSW;
+                    style = FTComponent._c8e_._f15bc_.NSW;
                 else if (radioButtonNSE.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.NSE;
+                    style = FTComponent._c8e_._f15bc_.NSE;
                 else if (radioButtonNWE.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.NWE;
+                    style = FTComponent._c8e_._f15bc_.NWE;
                 else if (radioButtonNEW.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.NEW;
+                    style = FTComponent._c8e_._f15bc_.NEW;
 
                 else if (radioButtonWES.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.WES;
+                    style = FTComponent._c8e_._f15bc_.WES;
                 else if (radioButtonWEN.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.WEN;
+                    style = FTComponent._c8e_._f15bc_.WEN;
                 else if (radioButtonWSN.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.WSN;
+                    style = FTComponent._c8e_._f15bc_.WSN;
                 else if (radioButtonWNS.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.WNS;
+                    style = FTComponent._c8e_._f15bc_.WNS;
 
                 else if (radioButtonEWS.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.EWS;
+                    style = FTComponent._c8e_._f15bc_.EWS;
                 else if (radioButtonEWN.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.EWN;
+                    style = FTComponent._c8e_._f15bc_.EWN;
                 else if (radioButtonESN.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.ESN;
+                    style = FTComponent._c8e_._f15bc_.ESN;
                 else if (radioButtonENS.Checked)
-                    style = FTComponent.ElectricData.ElectricStyle.ENS;
+                    style = FTComponent._c8e_._f15bc_.ENS;
 
 
                 // Fires only when a button becomes checked, never when it is cleared.

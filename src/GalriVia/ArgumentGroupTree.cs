@@ -7,13 +7,26 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Management;
+using ArgumentGroupTree = GalriVia._cba_;
+using ArgumentGroup = GalriVia._cba_._cbb_;
+using SimpleParameter = GalriVia._cba_._cbb_._cc3_;
+using History = GalriVia._cba_._cbb_._cc3_._cc4_;
+using DataType = GalriVia._cba_._cbb_._cc3_._f19d0_;
+using SimpleParameter_Double = GalriVia._cba_._cbb_._cc5_;
+using SimpleParameter_Int = GalriVia._cba_._cbb_._cc6_;
+using SimpleParameter_String = GalriVia._cba_._cbb_._cc7_;
+using SimpleParameter_Bool = GalriVia._cba_._cbb_._cc8_;
 
 #region type: ArgumentGroupTree
 
 namespace GalriVia {
-	public class ArgumentGroupTree {
+	public class _cba_ {
 
 		public Dictionary<string, FTComponent> components;
+		public Dictionary<string, FTComponent> _fdcd_ { get { return components; } set { components = value; } }
+		public ArgumentGroup _f1a07_(string ident, ArgumentGroup father, bool create) { return GetGroup(ident, father, create); }
+		public ArgumentGroup _f1a07_(string name) { return GetGroup(name); }
+		public ArgumentGroup _f1a08_(string alias) { return GetGroupByAlias(alias); }
 
 		public ArgumentGroup GetGroup(string ident, ArgumentGroup father, bool create) {
 			// Children of the root are keyed by ident alone. Deeper groups are keyed by the
@@ -64,7 +77,7 @@ namespace GalriVia {
 
 		#region nested type: ArgumentGroup
 
-		public class ArgumentGroup {
+		public class _cbb_ {
 			public string ident;
 			public string name;
 			public string preset;	// value from XML file (chosen preset)
@@ -75,11 +88,31 @@ namespace GalriVia {
 			public List<ArgumentGroup>          children;
 			public Dictionary<string, Argument>  arguments = new Dictionary<string, Argument>();     // Local data structure for storing component type specific arguments
 			public Dictionary<string, SimpleParameter>  parameters = new Dictionary<string, SimpleParameter>();     // Local data structure for storing component type specific parameters
+			public string _f19b2_ { get { return preset; } set { preset = value; } }
+			public string _fb64_ { get { return alias; } set { alias = value; } }
+			public string _fc71_ { get { return display_name; } set { display_name = value; } }
+			public List<ArgumentGroup> _f19b4_ { get { return children; } set { children = value; } }
+			public void _f19ec_(string param_name, Dictionary<string, int> mo_value_mapping) { SetValueMapping(param_name, mo_value_mapping); }
+			public bool _f19e5_(string param_name, string tag_str, bool store_history) { return SetParameterType(param_name, tag_str, store_history); }
+			public bool _f19ed_(string param_name, int index) { return SetHistoryIndex(param_name, index); }
+			public SimpleParameter[] _f19f7_() { return GetAllParameters(); }
+			public void _f1a02_(string arg_name, string value) { SetStringArgument(arg_name, value); }
+			public void _f1a03_(string arg_name, string value) { AddStringArgument(arg_name, value); }
+			public void _f1a04_(string arg_name, int value) { SetIntArgument(arg_name, value); }
+			public void _f1a05_(string arg_name, bool value) { SetBoolArgument(arg_name, value); }
+			public void _f17ab_(string param_name, string old_param_name, double value, double min, double max) { AddParameter(param_name, old_param_name, value, min, max); }
+			public void _f17ab_(string param_name, string old_param_name, double value, double min, double max, double start_value) { AddParameter(param_name, old_param_name, value, min, max, start_value); }
+			public void _f17ab_(string param_name, string old_param_name, int value, int min, int max) { AddParameter(param_name, old_param_name, value, min, max); }
+			public void _f17ab_(string param_name, string old_param_name, int value, int min, int max, int start_value) { AddParameter(param_name, old_param_name, value, min, max, start_value); }
+			public void _f17ab_(string param_name, string old_param_name, string value) { AddParameter(param_name, old_param_name, value); }
+			public void _f17ab_(string param_name, string old_param_name, string value, string start_value) { AddParameter(param_name, old_param_name, value, start_value); }
+			public void _f17ab_(string param_name, string old_param_name, bool value) { AddParameter(param_name, old_param_name, value); }
+			public void _f17ab_(string param_name, string old_param_name, bool value, bool start_value) { AddParameter(param_name, old_param_name, value, start_value); }
 
 			/// <summary>
 			/// A group of parameters
 			/// </summary>
-			public ArgumentGroup(string id, ArgumentGroup parent_group) {
+			public _cbb_(string id, ArgumentGroup parent_group) {
 				ident = id;
 				parent = parent_group;
 				// name is the dotted path without the root, for example "Outlet.Port_3". The
@@ -394,7 +427,7 @@ namespace GalriVia {
 			/// <summary>
 			/// Simple parameter is the base class from which parameters with different data types inherit (e.g. SimpleParameter_Double)
 			/// </summary>
-			public class SimpleParameter {
+			public class _cc3_ {
 				public DataType data_type;
 				public string name;
 				public string alias;
@@ -404,7 +437,9 @@ namespace GalriVia {
 				public int history_index = -1;      // If non-negative, the parameter's values are recorded in a history
 				public Dictionary<string, int> mo_value_mapping = null; // Used for  mapping: value of related mo_proc slot -> value of this string in GUI
 				public History history;
-				public ArgumentGroupTree.ArgumentGroup.Unit unit = new ArgumentGroupTree.ArgumentGroup.Unit();
+				public ArgumentGroup.Unit unit = new ArgumentGroup.Unit();
+				public DataType _f19d1_ { get { return data_type; } set { data_type = value; } }
+				public string _f19e6_() { return GetDataTypeString(); }
 
 
 				public override string ToString() {
@@ -578,7 +613,7 @@ namespace GalriVia {
 
 				#region nested type: History
 
-				public class History : IEnumerable {
+				public class _cc4_ : IEnumerable {
 
 					public bool locked = false;        // Lock flag - while set, no values are added to the history
 					public struct HistoryPoint { // A single point
@@ -835,13 +870,13 @@ namespace GalriVia {
 				}
 
 				#endregion
-				public enum DataType { Var, Parameter, Const, State, Output }
+				public enum _f19d0_ { Var, Parameter, Const, State, Output }
 			}
 
 			#endregion
 			#region nested type: SimpleParameter_Double
 
-			public class SimpleParameter_Double : SimpleParameter {
+			public class _cc5_ : SimpleParameter {
 	  		public double real_val;
 
 				public double min, max;  // Permitted range of the parameter
@@ -857,11 +892,11 @@ namespace GalriVia {
 				/// <param name="min_value">Minimal value</param>
 				/// <param name="max_value">Maximal value</param>
 
-			  public SimpleParameter_Double(string param_name, string old_slot_name, double value, double min_value, double max_value, double start_value) {
+			  public _cc5_(string param_name, string old_slot_name, double value, double min_value, double max_value, double start_value) {
 			  	name = param_name; alias = old_slot_name; real_val = value; min = min_value; max = max_value;
 						real_start_val = start_value; has_start_value = true;
 			  }
-			  public SimpleParameter_Double(string param_name, string old_slot_name, double value, double min_value, double max_value) {
+			  public _cc5_(string param_name, string old_slot_name, double value, double min_value, double max_value) {
 			  	name = param_name; alias = old_slot_name; real_val = value; min = min_value; max = max_value;
 			  }
 			  public override bool ResetValue() {
@@ -945,7 +980,7 @@ namespace GalriVia {
 			#endregion
 			#region nested type: SimpleParameter_Int
 
-			public class SimpleParameter_Int : SimpleParameter {
+			public class _cc6_ : SimpleParameter {
 	  		public int int_val;
 
 				public int min, max;  // Permitted range of the parameter
@@ -959,11 +994,11 @@ namespace GalriVia {
 				/// <param name="min_value">Minimal value</param>
 				/// <param name="max_value">Maximal value</param>
 
-			  public SimpleParameter_Int(string param_name, string old_slot_name, int value, int min_value, int max_value, int start_value) {
+			  public _cc6_(string param_name, string old_slot_name, int value, int min_value, int max_value, int start_value) {
 			  	name = param_name; alias = old_slot_name; int_val = value; min = min_value; max = max_value;
 						int_start_val = start_value; has_start_value = true;
 			  }
-			  public SimpleParameter_Int(string param_name, string old_slot_name, int value, int min_value, int max_value) {
+			  public _cc6_(string param_name, string old_slot_name, int value, int min_value, int max_value) {
 			  	name = param_name; alias = old_slot_name; int_val = value; min = min_value; max = max_value;
 			  }
 			  public override bool ResetValue() {
@@ -1024,17 +1059,17 @@ namespace GalriVia {
 			#endregion
 			#region nested type: SimpleParameter_String
 
-			public class SimpleParameter_String : SimpleParameter {
+			public class _cc7_ : SimpleParameter {
 	  		public string string_val;
 				public string string_start_val;
 
 				/// <summary>
 				/// A parameter that represent a string value
 				/// </summary>
-			  public SimpleParameter_String(string param_name, string old_slot_name, string value) {
+			  public _cc7_(string param_name, string old_slot_name, string value) {
 			  	name = param_name; alias = old_slot_name; string_val = value;
 			  }
-			  public SimpleParameter_String(string param_name, string old_slot_name, string value, string start_value) {
+			  public _cc7_(string param_name, string old_slot_name, string value, string start_value) {
 			  	name = param_name; alias = old_slot_name; string_val = value;
 						string_start_val = start_value; has_start_value = true;
 			  }
@@ -1097,17 +1132,17 @@ namespace GalriVia {
 			#endregion
 			#region nested type: SimpleParameter_Bool
 
-			public class SimpleParameter_Bool : SimpleParameter {
+			public class _cc8_ : SimpleParameter {
 	  		public bool bool_val;
 				public bool bool_start_val;
 
 				/// <summary>
 				/// A parameter that represent a boolean value
 				/// </summary>
-			  public SimpleParameter_Bool(string param_name, string old_slot_name, bool value) {
+			  public _cc8_(string param_name, string old_slot_name, bool value) {
 			  	name = param_name; alias = old_slot_name; bool_val = value;
 			  }
-			  public SimpleParameter_Bool(string param_name, string old_slot_name, bool value, bool start_value) {
+			  public _cc8_(string param_name, string old_slot_name, bool value, bool start_value) {
 			  	name = param_name; alias = old_slot_name; bool_val = value;
 						bool_start_val = start_value; has_start_value = true;
 			  }

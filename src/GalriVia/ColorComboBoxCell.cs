@@ -2,18 +2,21 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using ColorComboBoxCell = GalriVia.DataGridViewComboBoxCellColor;
 
 namespace GalriVia {
     /// <summary>
     /// Combo cell that paints each entry as a colour swatch parsed from hex text, or as a
     /// translated label when the entry starts with "~".
     /// </summary>
-    public class ColorComboBoxCell : DataGridViewComboBoxCell {
-        public class ColorComboBoxColumn : DataGridViewComboBoxColumn {
-            public ColorComboBoxColumn() => this.CellTemplate = new ColorComboBoxCell();
+    public class DataGridViewComboBoxCellColor : DataGridViewComboBoxCell {
+        public class DataGridViewComboBoxColumnColor : DataGridViewComboBoxColumn {
+            public DataGridViewComboBoxColumnColor() => this.CellTemplate = new ColorComboBoxCell();
         }
 
         public override object Clone() => (ColorComboBoxCell)base.Clone();
+
+        public static void DrawCBItemEx(object sender, DrawItemEventArgs e) => DrawComboBoxItem(sender, e);
 
         /// <summary>
         /// Owner-draw handler for the drop-down list; only acts for the grid's own editing control,

@@ -62,6 +62,8 @@ namespace GalriVia
             _e65_, _e75_, _e77_, _e78_, Unspecified
         };
         public _f1577_ _f1579_ { get { return Kind2; } set { Kind2 = value; } }
+        // the clone of this element, or the element this one was cloned from
+        public _c8a_ _f1574_;
         public static string _f157c_(_f1577_ kind, _f1578_ con_type) { return GetMultiPinTypeName(kind, con_type); }
         public static _f1577_ _f157d_(string name) { return ParseMultiPinKind(name); }
         public static double _f157e_(int which, double angle, double x, double y) { return RotateCoord(which, angle, x, y); }
@@ -126,6 +128,7 @@ namespace GalriVia
             public string text;
             public _c8b_(long id, string txt)
             { Id = id; text = txt; }
+            public long _f157b_ { get { return Id; } set { Id = value; } }
             public override string ToString()
             {
                 return text;

@@ -2,13 +2,15 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using FTDLL;
 using Connector = GalriVia._ca3_;
 using ConnectorProps = GalriVia._ca3_._ca5_;
 using ActuationInfo = GalriVia._ca3_._ca4_;
 using Termination = GalriVia._ca3_._f1855_;
 namespace GalriVia
 {
+	/// <summary>Shows a status text, e.g. the cost of a routed line.</summary>
+	public delegate void SetStatusTextDelegate(string text);
+
 	public class _ca3_ : _c8a_
 	{
 		public const double Tolerance=1;
@@ -623,7 +625,8 @@ namespace GalriVia
 			Bottom,
 			Center,
 			Inner,
-			Outer
+			Outer,
+			Horizontal
 		}
 		
 		public bool Disconnect()
@@ -1429,6 +1432,14 @@ namespace GalriVia
 			public string value;
 			public bool enabled=true;
 			public bool positive=true;
+			public string _f184b_ { get { return target; } set { target = value; } }
+			public bool _f184c_ { get { return locked; } set { locked = value; } }
+			public long _f6c_ { get { return id; } set { id = value; } }
+			public long _f184e_ { get { return sourceId; } set { sourceId = value; } }
+			public long _f184d_ { get { return targetId; } set { targetId = value; } }
+			public string _f6f_ { get { return value; } set { this.value = value; } }
+			public bool _f13b0_ { get { return enabled; } set { enabled = value; } }
+			public bool _f184f_ { get { return positive; } set { positive = value; } }
 			public ActuationInfo Clone()
 			{
 				return (ActuationInfo)this.MemberwiseClone();
@@ -1437,7 +1448,8 @@ namespace GalriVia
 		
 		public class _ca5_
 		{
-			public PointD position;
+			public PointD _f1850_;
+			public ref PointD position { get { return ref _f1850_; } }
 			public _s17_ extent;
 			public int Layer;
 			public ConnectorProps.State state;
@@ -1471,6 +1483,13 @@ namespace GalriVia
 				this.flags=0;
 			}
 			public bool visible=true;
+			public ConnectorProps.State _f1529_ { get { return previousState; } set { previousState = value; } }
+			public bool _f152d_(ConnectorProps._f152a_ state) { return HasFlag(state); }
+			public bool _f152d_(ConnectorProps._f152a_[] states) { return HasFlag(states); }
+			public void _f152e_(ConnectorProps._f152a_ state) { SetFlag(state); }
+			public void _f152f_(ConnectorProps._f152a_ state) { ClearFlag(state); }
+			public void _f1530_(int mask) { MaskFlags(mask); }
+			public void _f1531_() { ClearFlags(); }
 			public ConnectorProps Clone()
 			{
 				return (ConnectorProps)this.MemberwiseClone();
@@ -2303,5 +2322,33 @@ public unsafe bool OptimizeRoute(SetStatusTextDelegate setStatus,List<_s18_> obs
 	return true;
 }
 
+			// the names the callers use for the members above
+		public _c8a_._f1578_ _f102f_ { get { return medium; } set { medium = value; } }
+		public ActuationInfo _f1853_ { get { return actuation; } set { actuation = value; } }
+		public FTComponent _f1854_ { get { return linkedComponent; } set { linkedComponent = value; } }
+		public string _f1858_ { get { return DisplayDesignation; } set { DisplayDesignation = value; } }
+		public string _f1859_ { get { return gate; } set { gate = value; } }
+		public string _f185a_ { get { return MoGateMapping; } }
+		public void _f124f_(Hashtable table, _c5f_ containing_circ) { RegisterIds(table, containing_circ); }
+		public bool _f185b_ { get { return IsFree; } }
+		public void _f153d_() { Select(); }
+		public void _f185c_() { AssignGate(); }
+		public List<Connector> _f185e_(_c5f_._c60_<FTComponent> comps) { return FindTouching(comps); }
+		public bool _f185f_(_c5f_._c60_<FTComponent> comps) { return IsTouching(comps); }
+		public PointD _f1860_() { return GetNextPoint(); }
+		public int _f1861_() { return GetDirection(); }
+		public FTComponent _f1862_(_c5f_._c60_<FTComponent> component_list) { return FindSingleTerminal(component_list); }
+		public void _f1863_(_c5f_._c60_<FTComponent> new_comps, FTComponent term, Connector.Pos pos) { AttachTerminal(new_comps, term, pos); }
+		public PointD _f186c_ { get { return OriginBeforeMove; } }
+		public Connector.Pos _f186d_(bool exact_edge, bool consider_macro_parent) { return GetPos(exact_edge, consider_macro_parent); }
+		public Connector.Pos _f186d_() { return GetPos(); }
+		public Connector.Pos _f1875_(bool consider_macro_parent) { return GetBasePos(consider_macro_parent); }
+		public bool _f1876_() { return Disconnect(); }
+		public _c86_ _f1878_(Connector drop_con, PointD[] points) { return Connect(drop_con, points); }
+		public void _f1888_(Connector c_gate, double dx, double dy) { ShiftLine(c_gate, dx, dy); }
+		public bool _f1878_(SetStatusTextDelegate setStatus, _c5f_ circ, Connector drop_con, bool drop_preview, _c86_ line1, int sindex1, _c86_ line2, int sindex2,
+			System.Drawing.Color color, double thickness, LineStyle style, int layerIndex, double extra_dist_grid)
+		{ return Connect(setStatus, circ, drop_con, drop_preview, line1, sindex1, line2, sindex2, color, thickness, style, layerIndex, extra_dist_grid); }
+		public bool _f18a9_(SetStatusTextDelegate setStatus, List<_s18_> obstacles) { return OptimizeRoute(setStatus, obstacles); }
 	}
 }

@@ -16,6 +16,11 @@ namespace GalriVia
 		public bool withElectric = _cd0_._f1adc_;
 		public bool withConnection = _cd0_._f1add_;
 		public bool withFrame = _cd0_._f1ade_;
+		public string _f150b_ { get { return connection; } set { connection = value; } }
+		public bool _fa38_ { get { return withFluidic; } set { withFluidic = value; } }
+		public bool _fa39_ { get { return withElectric; } set { withElectric = value; } }
+		public bool _faa7_ { get { return withConnection; } set { withConnection = value; } }
+		public bool _faa8_ { get { return withFrame; } set { withFrame = value; } }
 		public DesignationFormat() { }
 		public DesignationFormat(String f, String e, String u, bool ffl, bool fel, bool fus, bool ffr) {
 			inherit = false;

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using DisableableCheckBoxCell = GalriVia.DataGridViewCheckBoxCellEx;
 using System.Windows.Forms.VisualStyles;
 
 namespace GalriVia {
@@ -7,7 +8,7 @@ namespace GalriVia {
     /// Tick-box cell that can be drawn greyed out; it starts disabled, so callers must set Enabled
     /// to get normal behaviour.
     /// </summary>
-    public class DisableableCheckBoxCell : DataGridViewCheckBoxCell {
+    public class DataGridViewCheckBoxCellEx : DataGridViewCheckBoxCell {
         private bool enabled;
 
         public bool Enabled {
@@ -30,7 +31,7 @@ namespace GalriVia {
 
         public static DataGridViewCellStyle AlternateStyle = new DataGridViewCellStyle();
 
-        public DisableableCheckBoxCell() {
+        public DataGridViewCheckBoxCellEx() {
             enabled = false;
             // The style is assigned before its colours are set; this works because the same object
             // is shared, and the later assignments still reach this cell.
@@ -70,8 +71,8 @@ namespace GalriVia {
             }
         }
 
-        public class DisableableCheckBoxColumn : DataGridViewCheckBoxColumn {
-            public DisableableCheckBoxColumn() => this.CellTemplate = new DisableableCheckBoxCell();
+        public class DataGridViewCheckBoxColumnEx : DataGridViewCheckBoxColumn {
+            public DataGridViewCheckBoxColumnEx() => this.CellTemplate = new DisableableCheckBoxCell();
         }
     }
 }

@@ -1,3 +1,4 @@
+using Log = GalriVia._cd5_;
 using Entity = GalriVia.FTComponent._c8e_._c90_._s20_;
 using Command = GalriVia.FTComponent._c8e_._c90_;
 using System.Collections;
@@ -20,7 +21,7 @@ namespace GalriVia
                     /// within tolerance. Every candidate is appended to snapPoints for display,
                     /// even when no snap is returned. check_outside is not read in this method.
                     /// </summary>
-                    public bool SnapEndPoint(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, bool check_outside, out PointD snapPoint, List<PointD> snapPoints, int index, double tolerance, Command.Options options)
+                    public bool SnapEndPoint(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, bool check_outside, out PointD snapPoint, List<PointD> snapPoints, int index, double tolerance, _c91_ options)
                     {
                         double d = point.X;
                         double d2 = point.Y;
@@ -323,7 +324,7 @@ namespace GalriVia
                     /// The marker must be strictly within tolerance of the cursor after the command
                     /// rotation is undone. All other types return false.
                     /// </summary>
-                    public bool SnapNode(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, out PointD snapPoint, double tolerance, Command.Options options)
+                    public bool SnapNode(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, out PointD snapPoint, double tolerance, _c91_ options)
                     {
                         double d = point.X;
                         double d2 = point.Y;
@@ -334,7 +335,7 @@ namespace GalriVia
                         double num2 = (options.apply_axis_ratio ? ratioY : 1.0);
                         double num3 = (options.apply_offset ? offsetX : 0.0);
                         double num4 = (options.apply_offset ? offsetY : 0.0);
-                        Entity.CmdType cmdType = this.type;
+                        _f1619_ cmdType = this.type;
                         if (cmdType == Entity.CmdType.Marker)
                         {
                             if ((int)(radians * 100.0) != 0)
@@ -362,7 +363,7 @@ namespace GalriVia
                     /// a quadrant point that lies on the outline. Candidates are appended to
                     /// snapPoints.
                     /// </summary>
-                    public bool SnapMidPoint(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, bool check_outside, out PointD snapPoint, List<PointD> snapPoints, int index, double tolerance, Command.Options options)
+                    public bool SnapMidPoint(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, bool check_outside, out PointD snapPoint, List<PointD> snapPoints, int index, double tolerance, _c91_ options)
                     {
                         double d = point.X;
                         double d2 = point.Y;
@@ -668,7 +669,7 @@ namespace GalriVia
                     /// appended in the order (+,+), (+,-), (-,+), (-,-), and when several are in
                     /// tolerance the last one wins.
                     /// </summary>
-                    public bool SnapCorner(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, out PointD snapPoint, List<PointD> snapPoints, int index, double tolerance, Command.Options options)
+                    public bool SnapCorner(PointD point, PointD pref, double rotation, double offsetX, double offsetY, double ratioX, double ratioY, out PointD snapPoint, List<PointD> snapPoints, int index, double tolerance, _c91_ options)
                     {
                         double d = point.X;
                         double d2 = point.Y;

@@ -331,6 +331,7 @@ namespace GalriVia {
       _e94_,
       Electric,
       _e95_,
+      FreeInput,
     }
     public partial class _c98_ {
       /// <summary>

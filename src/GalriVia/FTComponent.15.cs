@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using AttachmentItem = GalriVia.FTComponent._c97_;
 using DisplayOptions = GalriVia.FTComponent._c8e_._c90_._c91_;
-using LineFormat = GalriVia.FTComponent._c92_;
 
 namespace GalriVia
 {
@@ -41,6 +40,27 @@ namespace GalriVia
                     public double LineWidthScale = 1.0;
                     public Color GridColor = Color.Transparent;
                     public bool ShowGridLines = true;
+                    public bool _f16e0_;
+                    public bool _f150_;
+                    public bool _f16e1_ { get { return ShowLines; } set { ShowLines = value; } }
+                    public bool _f16e2_ { get { return ShowText; } set { ShowText = value; } }
+                    public bool _f16e3_ { get { return LineCaps; } set { LineCaps = value; } }
+                    public bool _f16e4_ { get { return ScaleEnabled; } set { ScaleEnabled = value; } }
+                    public bool _f16e5_ { get { return RotationEnabled; } set { RotationEnabled = value; } }
+                    public bool _f16e6_ { get { return OffsetEnabled; } set { OffsetEnabled = value; } }
+                    public bool _f16e7_ { get { return OffscreenContext; } set { OffscreenContext = value; } }
+                    public bool _f16e8_ { get { return ShowMarkers; } set { ShowMarkers = value; } }
+                    public bool _f16ea_ { get { return IsPrinting; } set { IsPrinting = value; } }
+                    public Hashtable _f16eb_ { get { return ComponentIndex; } set { ComponentIndex = value; } }
+                    /// <summary>A line width drawn instead of the own ones; negative for none.</summary>
+                    public double _f16ec_ = -1.0;
+                    public bool _f16ed_ { get { return ShowGridLines; } set { ShowGridLines = value; } }
+                    public Hashtable _f11e0_ { get { return LineIndex; } set { LineIndex = value; } }
+                    public Color _f9c5_ { get { return GridColor; } set { GridColor = value; } }
+                    public double _f1190_ { get { return LineWidthScale; } set { LineWidthScale = value; } }
+                    public bool apply_rotation { get { return RotationEnabled; } }
+                    public bool apply_axis_ratio { get { return ScaleEnabled; } }
+                    public bool apply_offset { get { return OffsetEnabled; } }
                     public _c91_(bool showLines, bool showText, bool line_caps, bool scale, bool rotation, bool offset, bool offscreen_context)
                     {
                         ShowLines = showLines;
@@ -110,6 +130,7 @@ namespace GalriVia
                 SNW = TeeSouthNorthWest, SNE = TeeSouthNorthEast, SWE = TeeSouthWestEast, SEW = TeeSouthEastWest,
                 NSW = TeeNorthSouthWest, NSE = TeeNorthSouthEast, NWE = TeeNorthWestEast,
                 WES = TeeWestEastSouth, WEN = TeeWestEastNorth, WSN = TeeWestSouthNorth, WNS = TeeWestNorthSouth,
+                Standard = Normal,
                 EWS = TeeEastWestSouth, EWN = TeeEastWestNorth, ESN = TeeEastSouthNorth, ENS = TeeEastNorthSouth,
             }
         }
@@ -119,6 +140,8 @@ namespace GalriVia
             public long StartPosition, end, Thickness;
             public Color color;
             public LineStyle style;
+            public long _f12b0_ { get { return StartPosition; } set { StartPosition = value; } }
+            public long _f1784_ { get { return Thickness; } set { Thickness = value; } }
             public _c92_(long b, long e, long w, Color c, LineStyle s)
             {
                 StartPosition = b; end = e; Thickness = w; color = c; style = s;
@@ -161,6 +184,10 @@ namespace GalriVia
             public FTComponent Owner;
             public AttachmentItem LinkedRecord;
             public bool IsTransient;
+            public string _f17b7_ { get { return Kind; } set { Kind = value; } }
+            public FTComponent _f17b8_ { get { return Owner; } set { Owner = value; } }
+            public bool _f17b9_ { get { return IsTransient; } set { IsTransient = value; } }
+            public AttachmentItem _f17ba_ { get { return LinkedRecord; } set { LinkedRecord = value; } }
             /// <summary>
             /// The copy is shallow, and the two records are linked both ways, which also changes
             /// the original's LinkedRecord. With new_id false both keep the same ID, so they cannot

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using _c5f_;
-using static GalriVia._cfa_;
 using static GalriVia._c8a_;
 
 namespace GalriVia

@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using FTDouble = GalriVia._cd2_;
+using LineD = GalriVia._s16_;
 
 namespace GalriVia
 {

@@ -1,10 +1,11 @@
 using System;
 using System.Management;
 using Microsoft.Win32;
+using FTRegistry = GalriVia._cd8_;
 
 namespace GalriVia
 {
-    public static class FTTestSystem
+    public static partial class _cd6_
     {
         public static class HardwareInfo
         {

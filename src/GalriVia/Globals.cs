@@ -812,8 +812,8 @@ public static partial class _c81_ {
     public int x;
     public int y;
     public Color color;
-    public FTComponent._f15b8_ hAlign;
-    public FTComponent._f15b9_ vAlign;
+    public FTComponent._c8e_._f15b8_ hAlign;
+    public FTComponent._c8e_._f15b9_ vAlign;
   }
 
   private struct FontCacheEntry {

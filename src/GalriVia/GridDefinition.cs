@@ -54,6 +54,11 @@ namespace GalriVia {
         public string[] ColumnLabels = new string[] { "A", "B", "C", "D", "E", "F", "G", "H" };
         public double[] RowPositions = new double[] { 0, 25, 50, 75, 100, 125, 150, 175, 200 };
         public string[] RowLabels = new string[] { "1", "2", "3", "4", "5", "6", "7", "8" };
+        public double[] _f14e4_ { get { return RowPositions; } set { RowPositions = value; } }
+        public string[] _f14e5_ { get { return RowLabels; } set { RowLabels = value; } }
+        public double[] _f14e6_ { get { return ColumnPositions; } set { ColumnPositions = value; } }
+        public string[] _f14e7_ { get { return ColumnLabels; } set { ColumnLabels = value; } }
+        public bool _f14e8_ { get { return FrameOnly; } set { FrameOnly = value; } }
         /// <summary>
         /// Builds count labels by repeatedly incrementing the last number or letter run in first,
         /// keeping any prefix and suffix, and reverses at the end when descending.

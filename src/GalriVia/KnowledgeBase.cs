@@ -1,13 +1,21 @@
+// The readable names this file uses for its own classes, which callers know as _cda_ (the knowledge
+// base), _cdb_ (object), _cdc_ (slot), _cdd_ (facet) and _f1b5e_ (slot type).
+using KnowledgeBase = GalriVia._cda_;
+using KbObject = GalriVia._cda_._cdb_;
+using KbSlot = GalriVia._cda_._cdb_._cdc_;
+using KbFacet = GalriVia._cda_._cdb_._cdc_._cdd_;
+using SlotType = GalriVia._cda_._cdb_._cdc_._f1b5e_;
+
 namespace GalriVia
 {
 	/// <summary>
 	/// Summary description for KnowledgeBase.
 	/// </summary>
 
-	public class KnowledgeBase
+	public class _cda_
 	{
         //***********************************************************************
-        public class KbObject
+        public class _cdb_
         {
             /// <summary>
             /// Class or instance name; FindObject matches it exactly, case included.
@@ -19,10 +27,10 @@ namespace GalriVia
             /// AddSlotValue, a list of values, plus named facets that carry extra data about the
             /// slot.
             /// </summary>
-            public class KbSlot
+            public class _cdc_
             {
                 public string name;
-                public enum SlotType
+                public enum _f1b5e_
                 {
                     NONE,
                     INT,
@@ -131,7 +139,7 @@ namespace GalriVia
                 /// Same single-value rule as KbSlot: the getters read index 0 and the setters
                 /// replace the whole list.
                 /// </summary>
-                public class KbFacet
+                public class _cdd_
                 {
                     public string name;
                     public SlotType type;
@@ -156,8 +164,22 @@ namespace GalriVia
                         { get { return (KbObject)values[0]; }
                           set { values.Clear(); values.Add(value); }
                     }
+                    // names the library writer uses; _f1ba5_ is the untyped slot that takes the type of the first value
+                    public const _f1b5e_ _f1ba5_ = _f1b5e_.NONE;
+                    public System.Collections.ArrayList _f19f9_ { get { return values; } set { values = value; } }
+                    public int _f19fa_ { get { return IntValue; } }
+                    public double _f19fb_ { get { return FloatValue; } }
+                    public bool _f19fd_ { get { return BoolValue; } }
                 };
                 public System.Collections.ArrayList facets = new System.Collections.ArrayList();
+                public System.Collections.ArrayList _f19f9_ { get { return values; } set { values = value; } }
+                public System.Collections.ArrayList _f1b60_ { get { return facets; } }
+                public int _f19fa_ { get { return IntValue; } }
+                public double _f19fb_ { get { return FloatValue; } }
+                public bool _f19fd_ { get { return BoolValue; } }
+                public bool _f1b5f_() { return HasValue(); }
+                public string _f1a00_(string facetName) { return GetString(facetName); }
+                public bool _f1a01_(string facetName) { return GetBool(facetName); }
             }
             /// <summary>
             /// Slot lookup with two modes. With create set, only this object's own slots are
@@ -199,7 +221,7 @@ namespace GalriVia
                 slot = FindSlot(slotName, false);
                 if (slot != null)
 				{
-                    if(slot.type == KbSlot.SlotType.STRING)
+                    if(slot.type == SlotType.STRING)
                         return slot.StringValue ;
 				}
                 return null;
@@ -214,7 +236,7 @@ namespace GalriVia
                 slot = FindSlot(slotName, false);
                 if (slot != null)
 				{
-                    if(slot.type == KbSlot.SlotType.STRING)
+                    if(slot.type == SlotType.STRING)
                         if(n>=0 && n<slot.values.Count)
 							return (string)slot.values[n] ;
 				}
@@ -229,7 +251,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
                 
-                slot.type = KbSlot.SlotType.STRING;
+                slot.type = SlotType.STRING;
                 slot.StringValue = value;
 
                 return slot;
@@ -239,7 +261,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
 
-                slot.type = KbSlot.SlotType.INT;
+                slot.type = SlotType.INT;
                 slot.IntValue = value;	
 
                 return slot;
@@ -249,7 +271,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
 
-                slot.type = KbSlot.SlotType.BOOLEAN;
+                slot.type = SlotType.BOOLEAN;
                 slot.BoolValue = value;
                 
 				return slot;
@@ -259,7 +281,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
 
-                slot.type = KbSlot.SlotType.FLOAT;
+                slot.type = SlotType.FLOAT;
                 slot.FloatValue = value;
                 
                 return slot;
@@ -269,7 +291,7 @@ namespace GalriVia
 					                                          KbSlot slot;
 					                                          slot = FindSlot(slotName, true);
 					
-					                                          slot.type = KbSlot.SlotType.OBJECT;
+					                                          slot.type = SlotType.OBJECT;
 					                                          slot.ObjectValue =value ;
 					
 					                                          return slot;
@@ -285,7 +307,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
 
-                slot.type = KbSlot.SlotType.STRING;
+                slot.type = SlotType.STRING;
                 slot.values.Add(value);
 
                 return slot;
@@ -295,7 +317,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
 
-                slot.type = KbSlot.SlotType.INT;
+                slot.type = SlotType.INT;
                 slot.values.Add(value);
 
                 return slot;
@@ -305,7 +327,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
 
-                slot.type = KbSlot.SlotType.FLOAT;
+                slot.type = SlotType.FLOAT;
                 slot.values.Add(value);
 
                 return slot;
@@ -315,7 +337,7 @@ namespace GalriVia
                 KbSlot slot;
                 slot = FindSlot(slotName, true);
 
-                slot.type = KbSlot.SlotType.OBJECT;
+                slot.type = SlotType.OBJECT;
                 slot.values.Add(value);
 
                 return slot;
@@ -331,9 +353,9 @@ namespace GalriVia
                 slot = FindSlot(slotName, false);
                 if (slot != null)
                 {
-                    KbSlot.KbFacet facet;
+                    KbFacet facet;
                     facet = slot.FindFacet(facetName, false);
-                    if (facet != null && facet.type == KbSlot.SlotType.STRING)
+                    if (facet != null && facet.type == SlotType.STRING)
                         return facet.StringValue;
                 }
                 return null;
@@ -343,67 +365,67 @@ namespace GalriVia
             /// Creates the slot on this object if it is missing, even when a parent already has
             /// one. The slot's own value and type are not touched.
             /// </summary>
-            public KbSlot.KbFacet SetFacet(string slotName,string facetName,string value)
+            public KbFacet SetFacet(string slotName,string facetName,string value)
 			{
                 KbSlot slot;
                 slot = FindSlot(slotName,true);
 
-                KbSlot.KbFacet my_attr;
+                KbFacet my_attr;
                 my_attr = slot.FindFacet(facetName,true);
 
-                my_attr.type = KbSlot.SlotType.STRING;
+                my_attr.type = SlotType.STRING;
                 my_attr.StringValue = value;
 
                 return my_attr;
             }
-            public KbSlot.KbFacet SetFacet(string slotName,string facetName,int value)
+            public KbFacet SetFacet(string slotName,string facetName,int value)
             {
                 KbSlot slot;
                 slot = FindSlot(slotName,true);
 
-                KbSlot.KbFacet my_attr;
+                KbFacet my_attr;
                 my_attr = slot.FindFacet(facetName,true);
 
-                my_attr.type = KbSlot.SlotType.INT;
+                my_attr.type = SlotType.INT;
                 my_attr.IntValue = value;
 
                 return my_attr;
             }
-            public KbSlot.KbFacet SetFacet(string slotName,string facetName,bool value)
+            public KbFacet SetFacet(string slotName,string facetName,bool value)
             {
                 KbSlot slot;
                 slot = FindSlot(slotName,true);
 
-                KbSlot.KbFacet my_attr;
+                KbFacet my_attr;
                 my_attr = slot.FindFacet(facetName,true);
 
-                my_attr.type = KbSlot.SlotType.BOOLEAN;
+                my_attr.type = SlotType.BOOLEAN;
                 my_attr.BoolValue = value;
 
                 return my_attr;
             }
-            public KbSlot.KbFacet SetFacet(string slotName,string facetName,double value)
+            public KbFacet SetFacet(string slotName,string facetName,double value)
             {
                 KbSlot slot;
                 slot = FindSlot(slotName,true);
 
-                KbSlot.KbFacet my_attr;
+                KbFacet my_attr;
                 my_attr = slot.FindFacet(facetName,true);
 
-                my_attr.type = KbSlot.SlotType.FLOAT;
+                my_attr.type = SlotType.FLOAT;
                 my_attr.FloatValue = value;
 
                 return my_attr;
             }
-            public KbSlot.KbFacet SetFacet(string slotName,string facetName,KbObject value)
+            public KbFacet SetFacet(string slotName,string facetName,KbObject value)
 					{
 						KbSlot slot;
 						slot= FindSlot(slotName,true);
 
-						KbSlot.KbFacet my_attr ;
+						KbFacet my_attr ;
 						my_attr= slot.FindFacet(facetName,true);
 
-						my_attr.type = KbSlot.SlotType.OBJECT;
+						my_attr.type = SlotType.OBJECT;
 						my_attr.ObjectValue= value;
 						
 						return my_attr;
@@ -418,9 +440,34 @@ namespace GalriVia
             /// </summary>
             public System.Collections.ArrayList parents = new System.Collections.ArrayList();
             public System.Collections.ArrayList children = new System.Collections.ArrayList();
+            public System.Collections.ArrayList _f19b3_ { get { return parents; } }
+            public System.Collections.ArrayList _f1b63_ { get { return slots; } }
+            public string _f1a00_(string slotName) { return GetString(slotName); }
             
         }
         public System.Collections.ArrayList objects = new System.Collections.ArrayList();
+        public System.Collections.ArrayList _f1b72_ { get { return objects; } }
+        /// <summary>
+        /// Reads the include files named in Load line by line; Open closes the file read before.
+        /// </summary>
+        private class IncludeReader
+        {
+            private System.IO.StreamReader reader;
+            public void Open(string file)
+            {
+                Close();
+                if (System.IO.File.Exists(file)) reader = new System.IO.StreamReader(file, System.Text.Encoding.Default);
+            }
+            // true while the open file has lines left
+            public bool _f1a18_ { get { return reader != null && !reader.EndOfStream; } }
+            public string ReadLine() { return reader.ReadLine(); }
+            public void Close()
+            {
+                if (reader != null) reader.Close();
+                reader = null;
+            }
+        }
+        private IncludeReader In = new IncludeReader();
         /// <summary>
         /// The hidden root that every class chain starts from. It is named "ROOT" in Load, so file
         /// entries can name it as a parent.

@@ -2,18 +2,21 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using LineStyleComboBoxCell = GalriVia.DataGridViewComboBoxCellEx;
 
 namespace GalriVia {
     /// <summary>
     /// Combo cell that paints entries as sample lines: "Width" entries get a thickness and a
     /// numeric label, "STY_" entries get a dash pattern, and "~" entries are translated labels.
     /// </summary>
-    public class LineStyleComboBoxCell : DataGridViewComboBoxCell {
-        public class LineStyleComboBoxColumn : DataGridViewComboBoxColumn {
-            public LineStyleComboBoxColumn() => this.CellTemplate = new LineStyleComboBoxCell();
+    public class DataGridViewComboBoxCellEx : DataGridViewComboBoxCell {
+        public class DataGridViewComboBoxColumnEx : DataGridViewComboBoxColumn {
+            public DataGridViewComboBoxColumnEx() => this.CellTemplate = new LineStyleComboBoxCell();
         }
 
         public override object Clone() => (LineStyleComboBoxCell)base.Clone();
+
+        public static void DrawCBItemEx(object sender, DrawItemEventArgs e) => DrawComboBoxItem(sender, e);
 
         public static void DrawComboBoxItem(object sender, DrawItemEventArgs e) {
             if (sender.GetType() != typeof(DataGridViewComboBoxEditingControl)) return;

@@ -3,7 +3,7 @@ namespace GalriVia
 	/// <summary>
 	/// Summary description for LoadProgressDialog.
 	/// </summary>
-	public class LoadProgressDialog : System.Windows.Forms.Form
+	public class _ce5_ : System.Windows.Forms.Form
 	{
 		/// <summary>
 		/// Lets a worker thread pass progress to SetValue through Invoke.
@@ -13,7 +13,7 @@ namespace GalriVia
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.ProgressBar progressBar;
 
-		public LoadProgressDialog(string title)
+		public _ce5_(string title)
 		{
 			InitializeComponent();
 			Text=title;

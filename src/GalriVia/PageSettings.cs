@@ -1,7 +1,9 @@
 using System.Xml.Serialization;
 
 namespace GalriVia {
-    public struct PageSettings {
+    // The drawing's paper settings (_c5f_._ff4c_); the obfuscated members below are the names
+    // the circuit reader/writer and the windows use for the readable ones.
+    public struct _s1e_ {
         public double MarginLeft;
         public double MarginTop;
         public double MarginRight;
@@ -47,5 +49,17 @@ namespace GalriVia {
             unit = _f14f9_._e56_;
         }
 
+        public double _f14ff_ { get { return Width; } set { Width = value; } }
+        public double _f1500_ { get { return Height; } set { Height = value; } }
+        public bool _f1501_ { get { return Landscape; } set { Landscape = value; } }
+        public bool _f1502_ { get { return ShowFrame; } set { ShowFrame = value; } }
+        public double _f1503_ { get { return WidthInUnit; } set { WidthInUnit = value; } }
+        public double _f1504_ { get { return WidthInches; } }
+        public double _f1505_ { get { return WidthPixels; } }
+        public double _f1506_ { get { return HeightInUnit; } set { HeightInUnit = value; } }
+        public double _f1507_ { get { return HeightInches; } }
+        public double _f1508_ { get { return HeightPixels; } }
+        public _s17_ _f1509_() { return GetPixelSize(); }
+        public void _f150a_() { SetDefaults(); }
     }
 }

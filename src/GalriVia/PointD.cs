@@ -32,6 +32,11 @@ namespace GalriVia
 			get { return end; }
 			set { end = value; }
 		}
+		public PointD p1
+		{
+			get { return start; }
+			set { start = value; }
+		}
 		public void Offset(PointD p)
 		{
 			start.Offset(p);

@@ -719,13 +719,15 @@ namespace GalriVia
             {
                 _e4d_,
                 _e4e_,
-                _e4f_
+                _e4f_,
+                Default = _e4d_
             }
             public _f11fc_ _f11fd_;
             public enum _f1212_ : int
             {
                 _e50_, // list all attributes present in current project
-                ListSelectedAttribs
+                ListSelectedAttribs,
+                None = _e50_
             }
             public _f1212_ _f1213_;
             public System.Collections.Generic.List<string> _f11fe_;

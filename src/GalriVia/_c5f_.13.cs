@@ -9,12 +9,15 @@ public partial class _c5f_
     {
         None = 0,
         _e45_ = 1,
-        All = 2
+        All = 2,
+        Individual = _e45_
     }
     public enum _f1245_ : int
     {
         Circuit,
-        _e53_
+        _e53_,
+        _e45_ = Circuit,
+        _e51_ = _e53_
     }
     public partial class _c7b_ : IComparer<_c86_>
     {

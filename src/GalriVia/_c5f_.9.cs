@@ -10,7 +10,7 @@ namespace GalriVia
     public partial class _c5f_
     {
         //#############################################################################
-        private static String BuildPinRef(_c5f_ g, _ce9_ p, FTComponent c, _c5f_ gn, String pinref)  {
+        private static String _f13b2_(_c5f_ g, _ce9_ p, FTComponent c, _c5f_ gn, String pinref)  {
             // The pin reference is prefixed only when gn is a different object from g.
             if (gn != null && !ReferenceEquals(gn, g)) pinref = p._f1bf4_._f1be1_(gn) + "." + pinref;
             return ( pinref );
@@ -37,7 +37,7 @@ namespace GalriVia
         }
 
         //-----------------------------------------------------
-        private static bool OverLap(double ax1, double bx1, double ax2, double bx2 )
+        private static bool _f13b5_(double ax1, double bx1, double ax2, double bx2 )
         {
            // Each pair of ends is first ordered into min and max, so the argument order does not
            // matter.

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Drawing;
-using GalriVia.ufs;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -358,7 +357,18 @@ namespace GalriVia {
 		/// <param name="prj">Project to search for other componenets.</param>
 		/// <returns>Array of components.</returns>
 		public static FTComponent[] _f714_(long[] links, _c5f_ circ, _ce9_ prj) {
-			return null;
+			if (links == null) return null;
+			List<FTComponent> found = new List<FTComponent>();
+			foreach (long id in links) {
+				if (id <= 0) continue;
+				FTComponent comp = circ != null ? circ._f1bc_(id) : null;
+				if (comp == null && prj != null) {
+					_c5f_ owner;
+					comp = prj._f1bc_(id, out owner);
+				}
+				if (comp != null && !found.Contains(comp)) found.Add(comp);
+			}
+			return found.Count > 0 ? found.ToArray() : null;
 		}
 
 		/// <summary>
@@ -369,7 +379,21 @@ namespace GalriVia {
 		/// <param name="prj">Project to search for other componenets.</param>
 		/// <returns></returns>
 		public static FTComponent[] _f714_(string link, _c5f_ circ, _ce9_ prj) {
-			return null;
+			if (string.IsNullOrEmpty(link)) return null;
+			List<FTComponent> found = new List<FTComponent>();
+			if (circ != null) {
+				FTComponent[] comps = circ._fcb4_(link);
+				if (comps != null) found.AddRange(comps);
+			}
+			// Circuits of the project other than circ are searched too.
+			if (prj != null && prj._f1bf4_ != null) {
+				foreach (_c5f_ c in prj._f1bf4_) {
+					if (c == circ) continue;
+					FTComponent[] comps = c._fcb4_(link);
+					if (comps != null) found.AddRange(comps);
+				}
+			}
+			return found.Count > 0 ? found.ToArray() : null;
 		}
 
 		/// <summary>

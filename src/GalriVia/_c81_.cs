@@ -96,6 +96,10 @@ namespace GalriVia
         public static SolidBrush _f4aa_ => LightBlueBackgroundBrush;
 
         public static long _f14c5_ => NextId;
+        public static System.Globalization.NumberFormatInfo _f40_ => NumberFormat;
+        public static int _f147a_ => ZoomPercent;
+        // hook that draws the collected lines of a PDF page itself (list, dx, dy); null = not set
+        public static Action<object, int, int> _f138_ = null;
 
         public static Stream _f14a9_(string path) => OpenResource(path);
         public static void _f14b6_(Control wnd, int id) => ShowHelp(wnd, id);
@@ -104,6 +108,7 @@ namespace GalriVia
         public static PixelFormat _f14b9_(int bits) => BitsToPixelFormat(bits);
         public static int _f14ba_(PixelFormat format) => PixelFormatToBits(format);
         public static string _f14bb_(string text) => Translate(text);
+        public static void _f14bb_(DataGridViewColumnCollection col_coll) => Translate(col_coll);
         public static string _f14bc_(string text, string lang) => Translate(text, lang);
         public static string _f14bd_(string text, string lang) => TranslateInto(text, lang);
         public static Font _f14d6_(Graphics g, string font_name, double height, FontStyle style) => GetFont(g, font_name, height, style);

@@ -1118,10 +1118,10 @@ namespace GalriVia
         conn_young.line._f1539_.thickness = _f1539_.thickness;
         conn_young.line._f1539_.style = _f1539_.style;
         //adjust values to be relative
-        PointD origin2 = conn1.Origin;
-        double dxoff = origin2.X - conn_young.Origin.X;
-        PointD origin3 = conn1.Origin;
-        double dyoff = origin3.Y - conn_young.Origin.Y;
+        PointD origin4 = conn1.Origin;
+        double dxoff = origin4.X - conn_young.Origin.X;
+        PointD origin5 = conn1.Origin;
+        double dyoff = origin5.Y - conn_young.Origin.Y;
         for(int j = _fb8_; j < old_pts.Length; j++)
           conn_young.line._f1539_.point.Add(new PointD(old_pts[j].X + dxoff, old_pts[j].Y + dyoff));
 

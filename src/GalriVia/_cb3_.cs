@@ -1975,6 +1975,9 @@ namespace GalriVia
                         FTComponent group = new FTComponent(_c8a_._f1577_._e6a_);
                         group._f17bd_ = new _c5f_._c60_<FTComponent>();
                         group._f17bd_.AddRange(ungrouped);
+                        // Like the groups of inserted blocks, each member points back to its group.
+                        foreach (FTComponent child in ungrouped)
+                            child._f17be_ = group;
 
                         result.Add(group);
                     }

@@ -12,6 +12,7 @@ namespace GalriVia
         public long ID;
         public List<FTComponent._c97_> _f1838_;
 		public List<_ce6_> _f1bba_;
+		public List<_ce6_> children { get { return _f1bba_; } }
 		public _ce6_ Parent;
 		public List<_c5f_> Circuits;
 		public _ce8_ _f1bbb_;

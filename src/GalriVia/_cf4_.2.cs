@@ -948,7 +948,7 @@ namespace GalriVia
                               _f1f2c_();
           // Only items whose kind was set by one of the Add calls are kept, so unrecognised
           // elements, and shapes skipped as degenerate, add nothing.
-          if (fgi._f1620_ != FTComponent._c8e_._f1c0d_.Unknown) _f1e4d_.Add(fgi);
+          if (fgi._f1620_ != FTComponent._c8e_._c90_._s20_._f1619_.None) _f1e4d_.Add(fgi);
         }
         else
           if (input.NodeType == XmlNodeType.EndElement)

@@ -1052,7 +1052,7 @@ namespace GalriVia
                             if (styles != null && styles[0]._f1620_ == FTComponent._c8e_._c90_._s20_._f1619_.Text)
                             {
                                 FTComponent._c8e_._c90_._s20_ s = styles[0];
-                                component._f1539_._f172f_ = new FTComponent._c8e_._c8f_(s.text, s.font_name, s.font_size, s._f6e4_, s._f1622_, s._f1473_, s._f15fc_, s._f15fd_, named ? FTComponent._c8e_._c8f_._f15fe_._e53_ : FTComponent._c8e_._c8f_._f15fe_.Normal);
+                                component._f1539_._f172f_ = new FTComponent._c8e_._c8f_(s.texts, s.font_name, s.font_size, s._f6e4_, s._f1622_, s._f1473_, s._f15fc_, s._f15fd_, named ? FTComponent._c8e_._c8f_._f15fe_._e53_ : FTComponent._c8e_._c8f_._f15fe_.Normal);
                                 component._f1539_._f172f_._f37e_ = italic;
                                 component._f1539_._f172f_._f15ef_ = italicWanted;
                                 component._f1539_._f172f_._f15f0_ = underline;
@@ -1080,7 +1080,7 @@ namespace GalriVia
                             if (styles != null && styles[0]._f1620_ == FTComponent._c8e_._c90_._s20_._f1619_.Text)
                             {
                                 FTComponent._c8e_._c90_._s20_ s = styles[0];
-                                component._f1539_._f172f_ = new FTComponent._c8e_._c8f_(s.text, s.font_name, s.font_size, s._f6e4_, s._f1622_, s._f1473_, s._f15fc_, s._f15fd_, FTComponent._c8e_._c8f_._f15fe_._e53_);
+                                component._f1539_._f172f_ = new FTComponent._c8e_._c8f_(s.texts, s.font_name, s.font_size, s._f6e4_, s._f1622_, s._f1473_, s._f15fc_, s._f15fd_, FTComponent._c8e_._c8f_._f15fe_._e53_);
                                 if (s.text != null && s.text.Length>0)
                                     component._f1539_._f172f_._f12fc_ = new string[] { namedText };
                                 if (letterTable != null)
@@ -1108,7 +1108,7 @@ namespace GalriVia
                                     else if (unorderedTable != null) gral = FTComponent._c8e_._c8f_._f15fe_._f15fa_;
                                     else if (topologyTable != null) gral = FTComponent._c8e_._c8f_._f15fe_._f15fb_;
                                     FTComponent._c8e_._c90_._s20_ s = styles[0];
-                                    component._f1539_._f172f_ = new FTComponent._c8e_._c8f_(s.text, s.font_name, s.font_size, s._f6e4_, s._f1622_, s._f1473_, s._f15fc_, s._f15fd_, gral);
+                                    component._f1539_._f172f_ = new FTComponent._c8e_._c8f_(s.texts, s.font_name, s.font_size, s._f6e4_, s._f1622_, s._f1473_, s._f15fc_, s._f15fd_, gral);
                                     if (s.text != null && s.text.Length > 0)
                                         component._f1539_._f172f_._f12fc_ = new string[] { namedText };
                                     if (orderedTable != null)

@@ -1242,7 +1242,7 @@ namespace GalriVia
 				{
 					if (comp._f1539_._f172f_ != null)
 					{
-						if (comp._f1539_._f172f_._f15ff_ == FTComponent._c8e_._c8f_._c150_._e151_ &&
+						if (comp._f1539_._f172f_._f15ff_ == FTComponent._c8e_._c8f_._f15fe_.Normal &&
 							!comp._f17c9_()._f17c4_ &&
 							comp._f1539_._f172f_._f15ef_)
 						{

@@ -276,7 +276,7 @@ namespace GalriVia {
         if(!component._f37c_)
           _f1e67_(_f1dc0_, component._f37c_);
 
-        if(component._f1579_ == _c8a_._f1577_._e67_ && component._f1539_._f9ca_ != _ca3_._f9c8_.Transparent)
+        if(component._f1579_ == _c8a_._f1577_._e67_ && component._f1539_._f9ca_ != FTComponent._c8e_._f15bc_.Normal)
           _f1e6e_(_f1d01_, component._f1539_._f9ca_);
 
         if(component._f1579_ == _c8a_._f1577_._e53_) {

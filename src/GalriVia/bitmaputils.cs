@@ -6,7 +6,7 @@ using System.Collections;
 
 namespace GalriVia
 {
-	public static class BitmapUtils
+	public static partial class _cb8_
 	{
 		/// <summary>
 		/// Convert a clipboard 24bit bitmap into a simple byte array

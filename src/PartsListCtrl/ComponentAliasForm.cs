@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using FTDomainTools;	// ドメインブック操作用ライブラリ
 using GalriVia;
 using DsgnCtrl;
+using FTCircuit = GalriVia._c5f_;
+using FTProject = GalriVia._ce9_;
 
 namespace PartsListCtrl
 {
@@ -31,21 +33,21 @@ namespace PartsListCtrl
         {
 
             this.InitializeComponent();    //	Form Designerで実装したコントロールの配置を行う.
-            _CommonUtility._CsForm(this);
+            GalriVia._c81_._fdd0_(this);
         }
 
         FTComponent c;
         FTCircuit circ;
         FTProject prj;
-        FTDomainTools.FTKeyBook lkb;
+        FTDomainTools._c118_ lkb;
         /// <summary>
         /// lkb is set only here. Setup leaves it unchanged.
         /// </summary>
-        public ComponentAliasForm(FTComponent comp, FTCircuit circuit, FTProject project, FTDomainTools.FTKeyBook lkb)
+        public ComponentAliasForm(FTComponent comp, FTCircuit circuit, FTProject project, FTDomainTools._c118_ lkb)
         {
 
             this.InitializeComponent();    //	Form Designerで実装したコントロールの配置を行う.
-            _CommonUtility._CsForm(this);
+            GalriVia._c81_._fdd0_(this);
             c = comp;
             circ = circuit;
             prj = project;
@@ -66,24 +68,24 @@ namespace PartsListCtrl
                 // Works on a clone so that the label-block adjustments below never alter the shown
                 // component.
                 FTComponent clone = (FTComponent)c.Clone(true, true, true);
-                PointD origin = clone.mainShape.origin;
-                if (clone.mainShape.LabelBlock != null)
+                PointD origin = clone._f1539_.origin;
+                if (clone._f1539_._f172f_ != null)
                 {
                     // Moves the origin to the label's anchor. Bottom adds the full shape height
                     // and Center adds half of it, while other alignments keep the top.
-                    if (clone.mainShape.LabelBlock.LabelAlign == FTComponent.LabelBlockInfo.LabelAligningKind.Bottom)
-                        origin.Y += clone.mainShape.extent.Height;
-                    else if (clone.mainShape.LabelBlock.LabelAlign == FTComponent.LabelBlockInfo.LabelAligningKind.Center)
-                        origin.Y += clone.mainShape.extent.Height / 2;
-                    RectangleR rect = clone.mainShape.LabelBlock.LabelPoint(origin);
+                    if (clone._f1539_._f172f_._f15fd_ == FTComponent._c8e_._f15b9_.Bottom)
+                        origin.Y += clone._f1539_.extent.Height;
+                    else if (clone._f1539_._f172f_._f15fd_ == FTComponent._c8e_._f15b9_.Center)
+                        origin.Y += clone._f1539_.extent.Height / 2;
+                    _s18_ rect = clone._f1539_._f172f_._f1608_(origin);
                     // Shrinks the clone to the label rectangle, so the thumbnail shows the label
                     // area.
-                    clone.mainShape.origin.Y = rect.Y;
-                    clone.mainShape.extent.Height = rect.Height;
-                    clone.mainShape.extent.Width = rect.Width;
+                    clone._f1539_.origin.Y = rect.Y;
+                    clone._f1539_.extent.Height = rect.Height;
+                    clone._f1539_.extent.Width = rect.Width;
                 }
                 // The bitmap is sized to the picture box's client area.
-                Bitmap thumbnail = clone.getBitmap(g, picBox.ClientSize.Width, picBox.ClientSize.Height, 0);
+                Bitmap thumbnail = clone._f1116_(g, picBox.ClientSize.Width, picBox.ClientSize.Height, 0);
                 picBox.Image = thumbnail;
             }
             finally
@@ -97,10 +99,10 @@ namespace PartsListCtrl
 
             // Stays -1 when the component has no designation.
             long objID = -1L;
-            FTDesignation oDsg = c.getDesignation();
+            _ca3_ oDsg = c._f184a_();
             if (oDsg != null) objID = oDsg.ID;
             this.designationBox.Setup(
-                c.ID, c.designation, objID,
+                c._f17f6_, c.designation, objID,
                 circ, prj, null, KeyBox,
                 ObjectBox, lkb, null, null);
             // Drawn after the designation control is set up, on Load, when picBox already has its
@@ -110,7 +112,11 @@ namespace PartsListCtrl
 
         private void ButtonOK_Click(object sender, System.EventArgs e)
         {
-
+            // The edited designation and the full identification built from it go back to the
+            // component.
+            FTComponent._c98_ d = this.designationBox.Designation;
+            if (d != null) c._f17f6_ = d;
+            if (this.designationBox.FullId != null) c.designation = this.designationBox.FullId;
         }
 
         /// <summary>
@@ -230,6 +236,17 @@ namespace PartsListCtrl
             ((System.ComponentModel.ISupportInitialize)(this.picBox)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
+        }
+    }
+
+    /// <summary>
+    /// The detailed designation dialog under the name the terminal strip manager uses.
+    /// </summary>
+    public class DesignationDialog : ComponentAliasForm
+    {
+        public DesignationDialog(FTComponent comp, FTCircuit circuit, FTProject project, FTDomainTools._c118_ lkb)
+            : base(comp, circuit, project, lkb)
+        {
         }
     }
 }

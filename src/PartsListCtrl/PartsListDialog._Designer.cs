@@ -1,6 +1,6 @@
 namespace PartsListCtrl
 {
-    partial class PartsListDialog
+    partial class _c10d_
     {
         /// <summary> 
         /// Required designer variable.

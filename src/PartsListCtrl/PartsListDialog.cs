@@ -12,19 +12,36 @@ namespace PartsListCtrl
     /// Callback used by the Properties button; receives the current list settings, this control,
     /// the root circuit and the component at partsListObjectId, which may be null.
     /// </summary>
-    public delegate void PartsListPropsCallBackDelegate(_c5f_._c6e_ sett, System.Windows.Forms.UserControl dlg, _c5f_ parent_circuit, GalriVia.FTComponent part);
+    public delegate void PartsListPropsCallBackDelegate(_c5f_._c6e_ sett, _c10d_ dlg, _c5f_ parent_circuit, GalriVia.FTComponent part);
     /// <summary>
     /// Callback used by the Export button; the receiver is expected to call back into ExportList or
     /// GetLines on the passed control.
     /// </summary>
-    public delegate void PartsListExportCallBackDelegate(System.Windows.Forms.UserControl dlg, _c5f_ parent_circuit);
+    public delegate void PartsListExportCallBackDelegate(_c10d_ dlg, _c5f_ parent_circuit);
     /// <summary>
     /// Called before the basket export so the receiver can add whatever columns the basket page
     /// needs; the column list it changes is restored afterwards.
     /// </summary>
-    public delegate void AddRequiredShoppingBasketAttribsCallBackDelegate(UserControl dlg, GalriVia.FTComponent part, _c5f_ parent_circuit);
+    public delegate void AddRequiredShoppingBasketAttribsCallBackDelegate(_c10d_ dlg, GalriVia.FTComponent part, _c5f_ parent_circuit);
 
-    public partial class PartsListDialog : System.Windows.Forms.UserControl
+    /// <summary>
+    /// Refreshes the main window's menus after the list changed the selection.
+    /// </summary>
+    public delegate void UpdateMenuCallBackDelegate();
+    /// <summary>
+    /// Redraws a circuit; force_refresh redraws it even when it is not in view.
+    /// </summary>
+    public delegate void RefreshCallBackDelegate(_c5f_ circ, bool force_refresh);
+    /// <summary>
+    /// Brings the view of a circuit to the front.
+    /// </summary>
+    public delegate void SetCircuitViewCallBackDelegate(_c5f_ circ);
+    /// <summary>
+    /// Rebuilds every parts list shown for the circuit.
+    /// </summary>
+    public delegate bool ResetAllPartsListsDelegate(_c5f_ circ, bool force_refresh);
+
+    public partial class _c10d_ : System.Windows.Forms.UserControl
     {
         /// <summary>
         /// Set on every Setup call; all button handlers and column events act on this circuit, so
@@ -59,7 +76,7 @@ namespace PartsListCtrl
         private string lang = null;
         private FTDomainTools._c118_ lkb;
 
-        public PartsListDialog(UpdateMenuCallBackDelegate MCallBack, RefreshCallBackDelegate RCallBack, PartsListPropsCallBackDelegate PCallBack, PartsListExportCallBackDelegate ECallBack, SetCircuitViewCallBackDelegate VCallBack,
+        public _c10d_(UpdateMenuCallBackDelegate MCallBack, RefreshCallBackDelegate RCallBack, PartsListPropsCallBackDelegate PCallBack, PartsListExportCallBackDelegate ECallBack, SetCircuitViewCallBackDelegate VCallBack,
             ResetAllPartsListsDelegate PlCallBack, AddRequiredShoppingBasketAttribsCallBackDelegate ARSCallBack, string caption, long parts_list_obj_id, FTDomainTools._c118_ lkb)
         {
             this.InitializeComponent();
@@ -785,7 +802,7 @@ namespace PartsListCtrl
         /// Pulls the drawing selection into the grid: a row is selected when any of its objects is
         /// selected, and animated highlights on all other objects of that circuit are cleared.
         /// </summary>
-        public void UpdateSelection()
+        public void _f2094_()
         {
             if (updating) return;
             updating = true;
@@ -1194,7 +1211,7 @@ namespace PartsListCtrl
         /// only when there is nothing to export or building the text fails; a failed file write
         /// shows a message and still returns true.
         /// </summary>
-        public bool ExportList(string file_name, bool header, bool quotation, char separator, bool only_selected)
+        public bool _f20a3_(string file_name, bool header, bool quotation, char separator, bool only_selected)
         {
             System.Collections.ArrayList lines = null;
             GetLines(out lines, only_selected);
@@ -1250,13 +1267,21 @@ namespace PartsListCtrl
         }
 
         /// <summary>
+        /// The list drawing _f1229_ under the name the parts list settings preview uses.
+        /// </summary>
+        public bool DrawPartsList(_c5f_._c6e_ parts_list_settings, string title, Graphics g, ref int startColumn, ref int startRow, Rectangle bounds, double scale, bool measureOnly)
+        {
+            return _f1229_(parts_list_settings, title, g, ref startColumn, ref startRow, bounds, scale, measureOnly);
+        }
+
+        /// <summary>
         /// Draws part of the list into bounds, scaled by scale, starting at startColumn and
         /// startRow. Columns that do not fit are left for the next call, which starts at the column
         /// after the last drawn one; after the last column it moves on to the next rows. Returns
         /// true while more remains. With measureOnly nothing is drawn but the position still
         /// advances.
         /// </summary>
-        public bool DrawList(_c5f_._c6e_ parts_list_settings, string title, Graphics g, ref int startColumn, ref int startRow, Rectangle bounds, double scale, bool measureOnly)
+        public bool _f1229_(_c5f_._c6e_ parts_list_settings, string title, Graphics g, ref int startColumn, ref int startRow, Rectangle bounds, double scale, bool measureOnly)
         {
             int width = bounds.Width;
             int height = bounds.Height;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
+using WindowPositionFlags = GalriVia.OS.WindowPosFlags;
 
 namespace GalriVia.OS
 {
@@ -75,7 +76,7 @@ namespace GalriVia.OS
 	// -----------------------------------------------------------------------------------------  //
 	// -----------------------------------------------------------------------------------------  //
 	// -----------------------------------------------------------------------------------------  //
-	public static class NativeMethods
+	public static partial class _cf0_
 	{
 		/// <summary>
 		/// Return true to continue the enumeration and false to stop it.

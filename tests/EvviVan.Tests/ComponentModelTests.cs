@@ -1,0 +1,180 @@
+using System;
+using System.Drawing;
+using System.IO;
+using GalriVia;
+using Xunit;
+using Prim = GalriVia.FTComponent._c8e_._c90_._s20_;
+using Kb = FTDomainTools._c110_;
+
+namespace EvviVan.Tests
+{
+    public class ComponentModelTests
+    {
+        static string Data(string name) => Path.Combine(Path.GetDirectoryName(typeof(ComponentModelTests).Assembly.Location), "data", name);
+
+        /// <summary>A 20 by 10 symbol at (0, 0) with a box outline and one connector on its right edge.</summary>
+        static FTComponent SymbolWithConnector(out _ca3_ con)
+        {
+            var comp = new FTComponent(_c8a_._f1577_._c117_);
+            comp._f1539_.origin = new PointD(0, 0);
+            comp._f1539_.extent = new _s17_(20, 10);
+            var box = new Prim();
+            box._f1629_(new PointD(-10, -5), new _s17_(20, 10), 1, Color.Black, Color.Transparent, LineStyle.STY_STDLINE);
+            comp._f1539_._f16f6_(new[] { box }, 0);
+            con = new _ca3_(_c8a_._f1578_.Pneumatic);
+            con._f1539_._f1850_ = new PointD(10, 0);
+            Assert.True(comp._f16fb_(comp._f1539_.Layers[0], con));
+            return comp;
+        }
+
+        [Fact]
+        public void ThreeWayAndBridgeJunctionsAreToldByOrientation()
+        {
+            var junction = new FTComponent(_c8a_._f1577_._e67_);
+            junction._f1539_._f9ca_ = FTComponent._c8e_._f15bc_.SNW;
+            Assert.True(junction._is_three_way_);
+            Assert.False(junction._is_bridge_);
+
+            junction._f1539_._f9ca_ = FTComponent._c8e_._f15bc_.BRE;
+            Assert.True(junction._is_bridge_);
+            Assert.False(junction._is_three_way_);
+
+            // a plain crossing is neither, and only multi-pin junctions count at all
+            junction._f1539_._f9ca_ = FTComponent._c8e_._f15bc_.INTL;
+            Assert.False(junction._is_three_way_ || junction._is_bridge_);
+            var symbol = new FTComponent(_c8a_._f1577_._c117_);
+            symbol._f1539_._f9ca_ = FTComponent._c8e_._f15bc_.SNW;
+            Assert.False(symbol._is_three_way_);
+        }
+
+        [Fact]
+        public void RotatingMovesTheConnectorToTheNextSide()
+        {
+            var comp = SymbolWithConnector(out var con);
+            Assert.Equal(new PointD(15, 0), con.Origin);
+            Assert.Equal(_ca3_.Pos.Right, con._f186d_());
+
+            comp._f1795_(90, 10, 5, true);
+
+            Assert.Equal(90, comp._f1539_.rotation, 9);
+            Assert.Equal(5, con.Origin.X, 9);
+            Assert.Equal(-10, con.Origin.Y, 9);
+            Assert.Equal(_ca3_.Pos.Top, con._f186d_());
+        }
+
+        [Fact]
+        public void MirroringFlipsTheConnectorAndMovesTheCentre()
+        {
+            var comp = SymbolWithConnector(out var con);
+
+            comp._f1793_(-1, 1, 30, 5, true);
+
+            // the centre (10, 5) is mirrored about x = 30, the extent stays
+            Assert.Equal(new PointD(40, 0), comp._f1539_.origin);
+            Assert.Equal(-1, comp._f1539_._f17b_, 9);
+            Assert.Equal(_ca3_.Pos.Left, con._f186d_());
+            Assert.Equal(35, con.Origin.X, 9);
+        }
+
+        [Fact]
+        public void HitTestingALineFollowsTheLayerTurn()
+        {
+            var line = new Prim();
+            line.AddLine(new PointD(0, 0), new PointD(10, 0), 1, Color.Black, LineStyle.STY_STDLINE, _f1a25_.CAP_NONE, _f1a25_.CAP_NONE);
+            var options = FTComponent._c8e_._c90_.DefaultOptions;
+
+            Assert.True(line._f1680_(new PointD(5, 0.5), new PointD(0, 0), 0, 0, 0, 1, 1, false, out var snap, out var onBox, out _, 1, options));
+            Assert.Equal(new PointD(5, 0), snap);
+            Assert.False(onBox);
+            Assert.False(line._f1680_(new PointD(5, 3), new PointD(0, 0), 0, 0, 0, 1, 1, false, out _, out _, out _, 1, options));
+
+            // turned by 90 degrees the line runs from (0, 0) up to (0, -10)
+            Assert.True(line._f1680_(new PointD(0.5, -5), new PointD(0, 0), 90, 0, 0, 1, 1, false, out snap, out _, out _, 1, options));
+            Assert.Equal(0, snap.X, 9);
+            Assert.Equal(-5, snap.Y, 9);
+        }
+
+        [Fact]
+        public void HitTestingInsideABoxCountsOnlyWhenAsked()
+        {
+            var box = new Prim();
+            box._f1629_(new PointD(0, 0), new _s17_(20, 10), 1, Color.Black, Color.Transparent, LineStyle.STY_STDLINE);
+            var options = FTComponent._c8e_._c90_.DefaultOptions;
+
+            Assert.False(box._f1680_(new PointD(10, 5), new PointD(0, 0), 0, 0, 0, 1, 1, false, out _, out _, out _, 1, options));
+            Assert.True(box._f1680_(new PointD(10, 5), new PointD(0, 0), 0, 0, 0, 1, 1, true, out _, out var onBox, out _, 1, options));
+            Assert.True(onBox);
+            // a scaled box is hit on its scaled edge
+            Assert.True(box._f1680_(new PointD(40, 5), new PointD(0, 0), 0, 0, 0, 2, 1, false, out _, out _, out _, 1, options));
+        }
+
+        [Fact]
+        public void AttributesAreReadAndSetByName()
+        {
+            var comp = new FTComponent(_c8a_._f1577_._c117_);
+            Assert.Null(comp._f12ef_("~DimensionUnit"));
+            Assert.Equal("", comp._f1525_("~DimensionUnit"));
+
+            var first = comp._f1521_("~DimensionUnit", "mm", "");
+            var again = comp._f1521_("~DimensionUnit", "cm", "note");
+            Assert.Same(first, again);
+            Assert.Single(comp._f1838_);
+            Assert.Equal("cm", comp._f12ef_("~DimensionUnit"));
+
+            // the part attributes answer by id when no parameter has the name
+            comp._f150d_._f1521_("~Order", "Order number", "4711", "");
+            Assert.Equal("4711", comp._f12ef_("~Order"));
+            // a stored object id may carry the O prefix of the files
+            comp._f1521_("~Link", "O12", "");
+            Assert.Equal(12, comp._f183a_("~Link"));
+        }
+
+        static Kb LoadKb()
+        {
+            using (var stream = File.OpenRead(Data("domain-kb.xml")))
+                return new Kb(stream);
+        }
+
+        [Fact]
+        public void LabelGoesToTheFirstFreeSideOfTheDomainRule()
+        {
+            var kb = LoadKb();
+            var com = new Kb.FTComponent { ID = 1, domain = Kb._f20c9_.P, width = 20, height = 10, _f20cc_ = "CYL" };
+            com.connectors = new[] { new Kb._ca3_ { ID = 2, domain = Kb._f20c9_.P, x = 20, y = 5 } };
+
+            var places = kb._f20cd_(com, 1, true);
+
+            // the right side holds a connector, so the label goes left, gap 2
+            Assert.Single(places);
+            Assert.Equal(-2, places[0].x, 9);
+            Assert.Equal(5, places[0].y, 9);
+            Assert.Equal(Kb.Alignment.Right, places[0].alignment);
+
+            // electric symbols only try top and bottom, and the gap grows with the text size factor
+            com.domain = Kb._f20c9_.E;
+            places = kb._f20cd_(com, 2, true);
+            Assert.Equal(-6, places[0].y, 9);
+            Assert.Equal(Kb.Alignment.Bottom, places[0].alignment);
+        }
+
+        [Fact]
+        public void SymbolExceptionsAndGatesOverrideTheRules()
+        {
+            var kb = LoadKb();
+            var com = new Kb.FTComponent { ID = 1, domain = Kb._f20c9_.P, width = 20, height = 10, _f20cc_ = "valve32" };
+            com.connectors = new[] { new Kb._ca3_ { ID = 7, domain = Kb._f20c9_.P, x = 0, y = 5, MoGateMapping = "PL" } };
+
+            var places = kb._f20cd_(com, 1, true);
+            Assert.Equal(2, places.Length);
+            Assert.Equal(12, places[0].x, 9);
+            Assert.Equal("~Valve", places[0]._f20cb_);
+            Assert.Equal(7, places[1].ID);
+            Assert.Equal(-6, places[1].x, 9);
+
+            // without exceptions the rule applies: right is free
+            places = kb._f20cd_(com, 1, false);
+            Assert.Equal(22, places[0].x, 9);
+            Assert.Null(places[0]._f20cb_);
+        }
+    }
+}

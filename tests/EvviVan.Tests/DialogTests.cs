@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalriVia;
+using Xunit;
+
+namespace EvviVan.Tests
+{
+    /// <summary>
+    /// The main window's dialogs: options _c3a_, find symbol _c23_, new terminal strip _c39_,
+    /// database import and export, renumbering of designations.
+    /// </summary>
+    [Collection("DrawingWindow")]
+    public class DialogTests
+    {
+        static string Data(string name) => Path.Combine(Path.GetDirectoryName(typeof(DialogTests).Assembly.Location), "data", name);
+
+        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        static _c5f_ SmallCircuit() => new _cf4_(null)._f1f13_(Data("small.circ"), null);
+
+        [Fact]
+        public void OptionsChangedInTheDialogAreKeptAndSaved()
+        {
+            const string key = @"SOFTWARE\EvviVanTests\Settings\Default", key_prof = @"SOFTWARE\EvviVanTests\Settings\Professional";
+            var options = new _c2d_._c2e_();
+            var dialog = new _c3a_(options, null, null, null, null);
+            dialog.Show();
+            foreach (string folder in new[] { "edtCircuitPath", "edtProjectPath", "edtLibraryPath", "edtFramesPath", "edtDatabasePath" })
+                Find<TextBox>(dialog, folder).Text = Path.GetTempPath();
+            Find<TextBox>(dialog, "edtGridWidth").Text = "7,5";
+            dialog.ButtonOK.PerformClick();
+
+            Assert.Equal(7.5, options._f168_);
+            Assert.True(options._fa5e_(key, key_prof));
+            Assert.Equal(7.5, new _c2d_._c2e_(key, key_prof)._f168_);
+        }
+
+        [Fact]
+        public void FindSymbolFindsASymbolByAMisspeltName()
+        {
+            _ce9_ library = new _cf4_(null)._f1f33_(Data("sym.lib"), null);
+            var dialog = new _c23_(new List<_ce6_> { library._f1bf4_ }, new _c2d_._c2e_(), null);
+            dialog.Show();
+            Find<CheckBox>(dialog, "CheckBoxFuzzySearch").Checked = true;
+            Find<TextBox>(dialog, "TextBoxSearchItem").Text = "CYLIDNER";
+
+            var found = Find<ListBox>(dialog, "ListBoxCircuits").Items.Cast<object>().Select(o => o.ToString()).ToList();
+            Assert.Single(found);
+            Assert.StartsWith("Double-acting cylinder", found[0]);
+            dialog.Close();
+        }
+
+        [Fact]
+        public void ANewTerminalStripIsCreatedInTheCircuit()
+        {
+            var main = new _c2d_(new string[0]);
+            _c5f_ circuit = SmallCircuit();
+            EventHandler answer = null;
+            answer = (s, e) =>
+            {
+                _c39_ dlg = Application.OpenForms.OfType<_c39_>().FirstOrDefault();
+                if (dlg == null || !dlg.Visible) return;
+                Application.Idle -= answer;
+                Find<TextBox>(dlg, "_f612_").Text = "X7";
+                Find<NumericUpDown>(dlg, "_f698_").Value = 3;
+                dlg.ButtonOK.PerformClick();
+            };
+            Application.Idle += answer;
+
+            FTComponent strip = main._fcff_(main, circuit);
+
+            Assert.NotNull(strip);
+            Assert.Contains(strip, circuit._f336_);
+            Assert.Equal("X7", strip.designation);
+            Assert.Equal(3, strip._e69_.terminals.Length);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ACsvTableIsImportedAndExportedAgain()
+        {
+            var import = new ImportDataBase(Data("products.csv"), null, false, null);
+            import.Show();
+            import.ButtonOK.PerformClick();
+            DataTable table = import._f803_;
+
+            Assert.Equal(new[] { "Part number", "Type", "Price" }, table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(3, table.Rows.Count);
+            Assert.Equal("Cylinder", table.Rows[1]["Type"]);
+
+            var export = new ExportDataBase(table, false);
+            export.Show();
+            Find<RadioButton>(export, "OptionDelimiterSemicolon").Checked = true;
+            Find<RadioButton>(export, "OptionDoubleQuote").Checked = true;
+            Find<CheckBox>(export, "CheckExportColumnHeader").Checked = true;
+            Assert.Equal(File.ReadAllText(Data("products.csv")), export.GetExportText(-1));
+        }
+
+        [Fact]
+        public void DesignationsAreRenumberedInTheChosenOrder()
+        {
+            _c5f_ circuit = SmallCircuit();
+            var props = new DlgRenumberDesignationsProperties(false, false, true, true, true, true,
+                DlgRenumberDesignationsProperties.SortDirection.LeftRightTopBottom);
+            props.Show();
+            Find<RadioButton>(props, "RadioTopBottomLeftRight").Checked = true;
+            props.ButtonNext.PerformClick();
+
+            List<FTComponent> order = props.SelectComponents(circuit);
+            Assert.Equal(new[] { "V1", "V2" }, order.Take(2).Select(c => c.designation));
+            Assert.Equal(40, order[2]._f1539_.origin.Y);
+
+            // Each component in turn gets the designation typed into the renumbering dialog.
+            int n = 1;
+            foreach (FTComponent comp in order.Take(2))
+            {
+                var dialog = new DlgRenumberDesignations();
+                dialog.Setup(comp.designation, comp, circuit, null, null);
+                dialog.Show();
+                Find<TextBox>(dialog, "TextSuggestedObjectID").Text = "K" + (n++).ToString();
+                dialog.ButtonNext.PerformClick();
+                dialog.Close();
+            }
+            Assert.Equal("K1", circuit._f336_.Single(c => c._f1539_.origin.X == 10 && c._f1539_.origin.Y == 10).designation);
+            Assert.Equal("K2", circuit._f336_.Single(c => c._f1539_.origin.X == 60).designation);
+        }
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalriVia;
+using Xunit;
+
+namespace EvviVan.Tests
+{
+    [CollectionDefinition("DrawingWindow", DisableParallelization = true)]
+    public class DrawingWindowCollection { }
+
+    /// <summary>
+    /// The drawing window _c8_ on the small test circuit (V1 at 10,10 size 20x10 and V2 at 60,10,
+    /// both on layer 1), driven through the mouse events its designer wires to DrawPanel.
+    /// </summary>
+    [Collection("DrawingWindow")]
+    public class DrawingWindowTests : IDisposable
+    {
+        readonly _c2d_ main;
+        readonly _c8_ view;
+
+        public DrawingWindowTests()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(typeof(DrawingWindowTests).Assembly.Location), "data", "small.circ");
+            _c5f_ circuit = new _cf4_(null)._f1f13_(file, null);
+            main = new _c2d_(new string[0]);
+            main.Show();
+            view = new _c8_(main, circuit);
+            main._f99f_.Add(view);
+            view.Show();
+            view.WindowState = FormWindowState.Maximized;
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+        }
+
+        void Mouse(string handler, int x, int y)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, handler == "OnMouseMove" ? 0 : 1, x, y, 0);
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null)
+                .Invoke(view.DrawPanel, new object[] { e });
+        }
+
+        void Drag(int x1, int y1, int x2, int y2)
+        {
+            Mouse("OnMouseDown", x1, y1);
+            Mouse("OnMouseMove", (x1 + x2) / 2, (y1 + y2) / 2);
+            Mouse("OnMouseMove", x2, y2);
+            Mouse("OnMouseUp", x2, y2);
+        }
+
+        FTComponent V1 => view._f9f_._f336_.Single(c => c.designation == "V1");
+
+        [Fact]
+        public void DrawingALineWithTheMouseAddsItToTheCircuit()
+        {
+            int before = view._f9f_._f336_.Count;
+            view._f24a_();
+            Drag(100, 100, 160, 100);
+
+            Assert.Equal(before + 1, view._f9f_._f336_.Count);
+            FTComponent line = view._f9f_._f336_.Last();
+            Assert.Equal(_c8a_._f1577_._e6e_, line._f1579_);
+            Assert.InRange(line._f1539_.extent.Width, 55, 65);
+        }
+
+        [Fact]
+        public void DraggingASelectedComponentMovesItAndUndoPutsItBack()
+        {
+            Drag(20, 12, 80, 52);
+            Assert.InRange(V1._f1539_.origin.X, 60, 80);
+            Assert.InRange(V1._f1539_.origin.Y, 40, 60);
+
+            // Edit > Undo of the main window
+            typeof(_c2d_).GetMethod("_f5ae_", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .Invoke(main, new object[] { null, EventArgs.Empty });
+            Assert.Equal(10, V1._f1539_.origin.X, 3);
+            Assert.Equal(10, V1._f1539_.origin.Y, 3);
+        }
+
+        [Fact]
+        public void RotateTurnsTheSelectedComponentOnly()
+        {
+            Mouse("OnMouseDown", 20, 12);
+            Mouse("OnMouseUp", 20, 12);
+            Assert.True(view._f2e6_(90));
+
+            Assert.Equal(90, V1._f1539_.rotation % 360, 3);
+            Assert.Equal(0, view._f9f_._f336_.Single(c => c.designation == "V2")._f1539_.rotation, 3);
+        }
+    }
+}

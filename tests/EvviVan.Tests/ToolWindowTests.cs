@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GalriVia;
+using Xunit;
+
+namespace EvviVan.Tests
+{
+    /// <summary>
+    /// The main window's tool windows: component library _cf_, project window _c46_ with its tree
+    /// _c45_, print dialog _c43_ and rename dialog _c47_.
+    /// </summary>
+    [Collection("DrawingWindow")]
+    public class ToolWindowTests : IDisposable
+    {
+        readonly _c2d_ main;
+
+        static string Data(string name) => Path.Combine(Path.GetDirectoryName(typeof(ToolWindowTests).Assembly.Location), "data", name);
+
+        public ToolWindowTests()
+        {
+            main = new _c2d_(new string[0]);
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        _c8_ OpenSmallCircuit()
+        {
+            _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
+            _c8_ view = new _c8_(main, circuit);
+            view.MdiParent = main;
+            main._f99f_.Add(view);
+            view.Show();
+            view.Activate();
+            Application.DoEvents();
+            return view;
+        }
+
+        [Fact]
+        public void TheLibraryListsTheSymbolsOfTheShippedFile()
+        {
+            _ce9_ library = main._f4fa_._f42e_(Data("sym.lib"));
+
+            Assert.NotNull(library);
+            Assert.Contains(library, main._f4fa_._f42c_());
+            var names = new List<string>();
+            foreach (_c5f_ symbol in library._f1bf4_) names.Add(symbol.description);
+            Assert.Equal(new[] { "3/2-way valve", "Check valve", "Double-acting cylinder", "Pressure gauge" }, names.OrderBy(n => n).ToArray());
+            Assert.Equal(new[] { "Actuators", "Valves" }, library._f1bf4_._f1bba_.Select(t => t.text).OrderBy(n => n).ToArray());
+        }
+
+        [Fact]
+        public void CopyingALibrarySymbolInsertsItsComponentIntoTheDrawing()
+        {
+            _c8_ view = OpenSmallCircuit();
+            int before = view._f9f_._f336_.Count;
+            _ce9_ library = main._f4fa_._f42e_(Data("sym.lib"));
+            _c5f_ gauge = library._f1bf4_.Cast<_c5f_>().Single(c => c.description == "Pressure gauge");
+
+            // Select the symbol as a click in the library does, then Copy from its context menu.
+            gauge._f11e8_.state = FTComponent._c8e_.State.Selected;
+            var selected = (List<_c5f_>)typeof(_cf_).GetField("selectedCircuits", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main._f4fa_);
+            selected.Clear();
+            selected.Add(gauge);
+            typeof(_cf_).GetMethod("OnCopyClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main._f4fa_, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(before + 1, view._f9f_._f336_.Count);
+        }
+
+        [Fact]
+        public void TheProjectTreeListsTheProjectsCircuits()
+        {
+            _ce9_ project = new _cf4_(null)._f1f33_(Data("small.prj"), null);
+            _c46_ window = new _c46_(main);
+            window._fb83_(project);
+
+            _c45_ tree = Find<_c45_>(window, "projectTree");
+            var texts = tree.Cast<TreeNode>().Select(n => n.Text).ToList();
+            Assert.Equal(new[] { "Small project", "Diagrams", "Small circuit" }, texts);
+            Assert.IsType<_c5f_>(tree.Cast<TreeNode>().Last().Tag);
+        }
+
+        [Fact]
+        public void ThePrintPreviewRendersThePage()
+        {
+            _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
+            _c43_ dialog = new _c43_(main, null, circuit);
+            dialog.Document = new PrintDocument();
+            dialog.Show();
+            Application.DoEvents();
+
+            Bitmap page = (Bitmap)Find<PictureBox>(dialog, "pictureBox1").Image;
+            Assert.NotNull(page);
+            bool drawn = false;
+            for (int x = 0; x < page.Width && !drawn; x += 2)
+                for (int y = 0; y < page.Height && !drawn; y += 2)
+                    drawn = page.GetPixel(x, y).GetBrightness() < 0.3f;
+            Assert.True(drawn);
+            dialog.Close();
+        }
+
+        [Fact]
+        public void RenamingACircuitTakesTheNewDescriptionAndFileName()
+        {
+            string old_file = Path.Combine(Path.GetTempPath(), "rename_old.circ");
+            string new_file = Path.Combine(Path.GetTempPath(), "rename_new_" + Guid.NewGuid().ToString("N") + ".circ");
+            _c47_ dialog = new _c47_(null);
+            dialog.description = "Small circuit";
+            dialog.file_name = old_file;
+            dialog.Show();
+            Find<TextBox>(dialog, "textBoxDescription").Text = "Renamed circuit";
+            Find<TextBox>(dialog, "textBoxFileName").Text = new_file;
+            dialog.ButtonOK.PerformClick();
+
+            Assert.Equal("Renamed circuit", dialog.description);
+            Assert.Equal(new_file, dialog.file_name);
+            File.Delete(new_file);
+        }
+    }
+}
