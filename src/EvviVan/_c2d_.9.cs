@@ -430,12 +430,7 @@ namespace EvviVan
                 {
                     _c5f_._c60_<FTComponent> sel = _fa75_._f9f_._f143c_();
                     if (sel != null && sel.Count > 0)
-                    {
-                        DataObject data = new DataObject();
-                        _cf4_ writer = new _cf4_(_f4fd_);
-                        if (writer._f1f5d_(data, new ArrayList(sel), false))
-                            Clipboard.SetDataObject(data, true);
-                    }
+                        _fb5c_(sel, null, _fa75_._f9f_._f1190_, -1);
                 }
                 catch
                 {

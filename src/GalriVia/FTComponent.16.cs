@@ -98,31 +98,31 @@ namespace GalriVia
 		}
 
 		/// <summary>
-		/// The members of a group, or none.
+		/// The members of a group (a copy of the list, so callers may change the group while
+		/// going through it), or none.
 		/// </summary>
-		public IEnumerable<FTComponent> _f17cd_
+		public List<FTComponent> _f17cd_
 		{
 			get
 			{
-				if (_f17bd_ != null)
-					foreach (FTComponent c in _f17bd_)
-						yield return c;
+				return _f17bd_ == null ? new List<FTComponent>() : new List<FTComponent>(_f17bd_);
 			}
 		}
 
 		/// <summary>
-		/// The attributes of _f150d_ first, then those of _f1838_.
+		/// The attributes of _f150d_ first, then those of _f1838_ (a copy, so callers may remove
+		/// attributes while going through it).
 		/// </summary>
-		public IEnumerable<_c97_> _f17e4_
+		public List<_c97_> _f17e4_
 		{
 			get
 			{
+				List<_c97_> all = new List<_c97_>();
 				if (_f150d_ != null && _f150d_._f181c_ != null)
-					foreach (_c97_ a in _f150d_._f181c_)
-						yield return a;
+					all.AddRange(_f150d_._f181c_);
 				if (_f1838_ != null)
-					foreach (_c97_ a in _f1838_)
-						yield return a;
+					all.AddRange(_f1838_);
+				return all;
 			}
 		}
 
