@@ -81,8 +81,33 @@ namespace EvviVan
 		}
 
 
+		/// <summary>
+		/// Stores the accepted values under the registry key, in the form LoadSettings reads them.
+		/// </summary>
 		void AdjustSettings()
 		{
+			if(regKey != null)
+			{
+				try
+				{
+					Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(regKey);
+					key.SetValue("Scale", scale);
+					key.SetValue("AbsPixelWidth", absPixelWidth);
+					key.SetValue("AbsPixelHeight", absPixelHeight);
+					key.SetValue("AbsMillimeterWidth", absMillimeterWidth);
+					key.SetValue("AbsMillimeterHeight", absMillimeterHeight);
+					key.SetValue("SetScalePercent", setScalePercent.ToString());
+					key.SetValue("SetAbsPixel", setAbsPixel.ToString());
+					key.SetValue("SetAbsMillimiter", setAbsMillimeter.ToString());
+					key.SetValue("MaintainAspectRatio", aspect.ToString());
+					key.SetValue("Resolution", res);
+					key.SetValue("FileFormat", format);
+					if(filename != null) key.SetValue("DefaultPath", Path.GetDirectoryName(Path.GetFullPath(filename)));
+					key.SetValue("ColorDepth", colorDepth);
+					key.Close();
+				}
+				catch {}
+			}
 		}
 
 		void LoadSettings()

@@ -863,7 +863,7 @@ namespace EvviVan
         {
             foreach (_c8_ item in _f99f_)
             {
-                if (item != null && item._f9f_ == circ && item._fb3_ == _c8_._fc3a_.tab_View)
+                if (item != null && item._f9f_ == circ && item._fb3_ == _c8_._fb2_._e2c_)
                 {
                     item.Activate();
                     item._f112_();

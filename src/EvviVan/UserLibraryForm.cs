@@ -22,10 +22,17 @@ namespace EvviVan
       public UserLibraryForm()
       {
          InitializeComponent();
-         GalriVia.GuiHelpers.LocalizeForm(this);
+         GalriVia._c81_._fdd0_(this);
          // Strips leading and trailing dots from the localized title.
          var local_name = this.Text.Trim('.');
          this.Text = local_name;
+      }
+      /// <summary>
+      /// Offers the given entries; after OK, str holds the chosen one.
+      /// </summary>
+      public UserLibraryForm(string[] entries) : this()
+      {
+         ListLib.Items.AddRange(entries);
       }
       // Event handlers
       void UserLibraryForm_Load(object sender, System.EventArgs e)
@@ -35,13 +42,18 @@ namespace EvviVan
       }
       void ListLibDblClick(object sender, System.EventArgs e)
       {
+         if (ListLib.SelectedItem == null) return;
+         str = ListLib.SelectedItem.ToString();
+         DialogResult = DialogResult.OK;
+         Close();
       }
       void ListLibSelectedIndexChanged(object sender, System.EventArgs e)
       {
+         ButOk.Enabled = ListLib.SelectedIndex >= 0;
       }
       void ButtonHelp_Click(object sender, EventArgs e)
       {
-         GuiHelpers.ShowContextHelp(this, "dialog-comp-props-tab-text");
+         _c81_._f14b6_(this, "dialog-comp-props-tab-text");
       }
       protected override void Dispose(bool disposing)
       {

@@ -3,8 +3,8 @@
 using System;
 using System.Windows.Forms;
 using GalriVia;
-using CADPoint = GalriVia._c20_;
-using FTPoint = GalriVia._c20_;
+using CADPoint = GalriVia.PointD;
+using FTPoint = GalriVia.PointD;
 using FTXml = System.Xml.XmlDocument;
 
 #endregion

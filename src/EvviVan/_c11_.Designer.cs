@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WK = FluidDraw5;
+using WK = EvviVan._c2d_;
 
 namespace EvviVan
 {

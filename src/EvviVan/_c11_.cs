@@ -418,7 +418,7 @@ namespace EvviVan
         /// noSymbolDisplay is set, a checkbox for showing it in the symbol. A property that throws
         /// is skipped without a row.
         /// </summary>
-        private void FillValuesGrid(GalriVia.FTComponent._ca2_ properties) {
+        private void _f508_(GalriVia.FTComponent._ca2_ properties) {
             
             // Symbols of the two kinds flagged in the constructor have no display column. It is
             // removed once here, and the rows below then add only two cells to match.

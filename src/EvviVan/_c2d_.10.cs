@@ -22,24 +22,35 @@ namespace EvviVan
                 MenuItemDrawEllipse, MenuItemDrawText, MenuItemDrawImage, MenuItemDrawPartsList,
                 MenuItemDrawConductionLine, MenuItemDrawTerm, MenuItemDrawTerms, MenuItemDrawCable,
                 MenuItemDrawTerminalAssignmentDiagram, MenuItemDrawCableMap, MenuItemDrawCableList,
-                MenuItemDimH, MenuItemDimV, MenuItemDimD, MenuItemDimA, MenuItemDimF, _fdb1_, _fd71_ };
+                MenuItemDimH, MenuItemDimV, MenuItemDimD, MenuItemDimA, MenuItemDimF, _fdb1_ };
             ToolStripButton[] buttons = new ToolStripButton[] {
                 ToolStripButtonDrawLine, ToolStripButtonDrawPolyLine, ToolStripButtonDrawRectangle, ToolStripButtonDrawCircle,
                 ToolStripButtonDrawEllipse, ToolStripButtonDrawText, ToolStripButtonDrawImage, ToolStripButtonDrawPartsList,
                 _fd75_, ToolStripButtonDrawSingleTerminal, ToolStripButtonDrawMultipleTerminals, ToolStripButtonDrawCable,
                 null, null, null,
-                ToolStripButtonDimH, ToolStripButtonDimV, ToolStripButtonDimD, ToolStripButtonDimA, ToolStripButtonDimF, null, null };
+                ToolStripButtonDimH, ToolStripButtonDimV, ToolStripButtonDimD, ToolStripButtonDimA, ToolStripButtonDimF, null };
+            _c8_ wnd = _fa75_;
+            // the drawing mode of the window that each tool sets
+            Action[] tools = new Action[] {
+                wnd._f24a_, wnd._f24c_, wnd._f24d_, wnd._f24e_,
+                wnd._f24f_, wnd._f250_, wnd._f255_, wnd._f251_,
+                () => wnd._f249_(wnd._fae_, false), null, null, wnd._f24b_,
+                wnd._f252_, wnd._f253_, wnd._f254_,
+                wnd._f256_, wnd._f257_, wnd._f258_, wnd._f259_, wnd._f25a_, wnd._f26f_ };
             bool select = menu_item != null && !menu_item.Checked;
             for (int i = 0; i < items.Length; i++)
             {
                 items[i].Checked = false;
                 if (buttons[i] != null) buttons[i].Checked = false;
             }
+            // The window leaves any drawing mode first.
+            wnd._f2d0_();
             if (select)
             {
                 int i = Array.IndexOf(items, menu_item);
                 menu_item.Checked = true;
                 if (i >= 0 && buttons[i] != null) buttons[i].Checked = true;
+                if (i >= 0 && tools[i] != null) tools[i]();
             }
             toolStripButtonEditMode.Checked = !select;
             _fa81_();
@@ -163,7 +174,7 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Define and delete connector are drawing tools of the active window.
+        /// Define connector is a drawing tool of the active window.
         /// </summary>
         private void _fc88_(object sender, EventArgs e)
         {
@@ -176,10 +187,17 @@ namespace EvviVan
             _fc88_(sender, e);
         }
 
+        /// <summary>
+        /// Deletes the selected connectors of the active window.
+        /// </summary>
         private void _fc87_(object sender, EventArgs e)
         {
-            _f9b8_ = _f9b7_ = _f9b9_ = false;
-            _fc9a_(_fd71_);
+            if (_fa75_ != null && _fa75_._f9f_ != null)
+            {
+                _fa75_._f278_();
+                _ffe_(_fa75_._f9f_, false);
+                _fa81_();
+            }
         }
 
         // The toolbar buttons pass their menu item, because _fc9a_ compares against the menu items.

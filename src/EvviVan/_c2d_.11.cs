@@ -317,11 +317,6 @@ namespace EvviVan
             return lists.ToArray();
         }
 
-        public List<_cf4_._cf8_> ProfessionalGetCircuitDKIDBList(_c5f_ circ)
-        {
-            return GetDKIDBList(circ._f125b_(Project));
-        }
-
         #endregion
 
         #region clipboard and drag/drop

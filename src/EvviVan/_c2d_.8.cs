@@ -26,6 +26,8 @@ namespace EvviVan
         private _c2f_ _fa64_;
         public _c31_ _fa68_;
         private WindowLayout _fa6d_;
+        // symbol specifications read from domain-kb.xml
+        public Dictionary<string, _ccd_> FTSymbolSpecs;
 
         // languages: program languages and product catalogue languages
         private _c5d_._sc_[] _fad1_;

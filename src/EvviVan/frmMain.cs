@@ -276,8 +276,8 @@ namespace EvviVan
                                 }
                                 //
                                 // Установить параметры
-                                if (fp._fb3_ == FluidDraw.IniVarGroupType._e2d_)
-                                    fnew._f118_(FluidDraw.IniVarGroupType._e2d_, true);
+                                if (fp._fb3_ == FluidDraw._fb2_._e2d_)
+                                    fnew._f118_(FluidDraw._fb2_._e2d_, true);
                             }
                             catch
                             {

@@ -12,7 +12,7 @@ namespace EvviVan
    /*This form lets users control the attributes of all drawing layers on a circuit
     * The circuit's "CircLayers" data structure stores the layout defaults information
     */
-   public class frmPreferencesLayers : Form
+   public class _c2a_ : Form
    {
       /// <summary>
       /// Separates the layer number from its description in the default-layer combo, e.g. "3:
@@ -23,8 +23,8 @@ namespace EvviVan
       /// <summary>
       /// The circuit being edited; OK writes the grid back into its Layers array.
       /// </summary>
-      private CircuitArtFT.Circuit circ;
-      private List<CircuitArtFT.Circuit> allCirc;
+      private _c5f_ circ;
+      private List<_c5f_> allCirc;
       private int layout_offset_x;
       private int layout_offset_y;
       private IContainer components;
@@ -51,15 +51,15 @@ namespace EvviVan
       private Button btnCopyFrom;
       private Button btnReset;
       // Form methods
-      public frmPreferencesLayers(CircuitArtFT.Circuit circuit, List<CircuitArtFT.Circuit> all_circuits)
+      public _c2a_(_c5f_ circuit, List<_c5f_> all_circuits)
       {
          // Fields are assigned before InitializeComponent so handlers wired there never see a null
          // circuit.
          circ = circuit;
          allCirc = all_circuits;
          InitializeComponent();
-         GalriVia.GuiHelpers.LocalizeForm(this);
-         GalriVia.GuiHelpers.AddSortingToDataGrid(dataGrid1.Columns);  // Set up the grid view
+         GalriVia._c81_._fdd0_(this);
+         foreach (DataGridViewColumn column in dataGrid1.Columns) column.SortMode = DataGridViewColumnSortMode.Automatic;  // Set up the grid view
       }
       private void LayerDescriptionComboBox_Change()
       {
@@ -76,7 +76,7 @@ namespace EvviVan
                string rowDesc = (string)dataGrid1.Rows[i].Cells["LayerDescription"].Value;
                string CLdesc = rowDesc == null ? "" : rowDesc.ToString();
                // Descriptions beginning with "~" are resource keys and are shown translated.
-               if (CLdesc.StartsWith("~")) CLdesc = GuiHelpers.GetLocalString(CLdesc);
+               if (CLdesc.StartsWith("~")) CLdesc = _c81_._f14bb_(CLdesc);
                LayerDescriptionComboBox.Items.Add(i.ToString() + titleDelim + CLdesc);
             }
             // If the old index is out of range, the exception is swallowed and the combo keeps no
@@ -105,7 +105,7 @@ namespace EvviVan
       /// Rebuilds all 256 rows from ct; used for load, reset and copy, so it must set every control
       /// the OK handler reads.
       /// </summary>
-      private void LoadCircLayersIntoDataGridRows(CircuitArtFT.Circuit ct)		// Load the defaults info from supplied circuit (could be an empty new circuit)
+      private void LoadCircLayersIntoDataGridRows(_c5f_ ct)		// Load the defaults info from supplied circuit (could be an empty new circuit)
       {
          dataGrid1.SuspendLayout();
          dataGrid1.Rows.Clear();
@@ -116,9 +116,9 @@ namespace EvviVan
 
             // Fills a missing layer so the reads below never meet null.
             if (ct.Layers[i] == null)		   // Create one .. This should never happen 
-               ct.Layers[i] = new CircuitArtFT.Circuit.CircLayers();
+               ct.Layers[i] = new _c5f_._c61_();
             string LayerName = ct.Layers[i].description != null ? ct.Layers[i].description : "";
-            if (LayerName.StartsWith("~")) LayerName = GuiHelpers.GetLocalString(LayerName);
+            if (LayerName.StartsWith("~")) LayerName = _c81_._f14bb_(LayerName);
 
 
             DataGridViewTextBoxCell CellLayerName = new DataGridViewTextBoxCell();
@@ -128,38 +128,38 @@ namespace EvviVan
             DataGridViewComboBoxCellColor CellDisp = new DataGridViewComboBoxCellColor();
             // Stays "~KeepIndividualValue" unless a named colour matches the layer colour.
             CellDisp.Value = "~KeepIndividualValue";
-            Color[] colors = GuiHelpers.GetAllNamedColors();
+            Color[] colors = _c81_._f14da_();
             CellDisp.Items.Add("~KeepIndividualValue");
             for (int icol = 0; icol < colors.Length; icol++)
             {
                CellDisp.Items.Add(colors[icol].Name);
-               if (DrawingHelpers.ColorsEqual(ct.Layers[i].color, colors[icol]))
+               if (_cd2_._f1b04_(ct.Layers[i].color, colors[icol]))
                   CellDisp.Value = colors[icol].Name;
             }
 
             // Get and set LinestyleComboBox
             DataGridViewComboBoxCellEx CellLinestyle = new DataGridViewComboBoxCellEx();
-            CellLinestyle.Value = CircuitArtFT.DRAWING.TextFromStyle(ct.Layers[i].style);
+            CellLinestyle.Value = ct.Layers[i]._f8c4_ == LineStyle.STY_NO_VALUE ? "~KeepIndividualValue" : ct.Layers[i]._f8c4_.ToString();
             CellLinestyle.Items.AddRange(new object[] { "~KeepIndividualValue", "STY_STDLINE", "STY_DASH", "STY_DOT", "STY_DASHDOT" });
 
             // Get and set LinewidthComboBox
             DataGridViewComboBoxCellEx CellLinewidth = new DataGridViewComboBoxCellEx();
-            double[] wtable = GuiHelpers.Getw1tow9();
+            double[] wtable = _c81_._f14d8_();
             string[] wtext = new string[] { "~KeepIndividualValue", "Width" + wtable[0].ToString(), "Width" + wtable[1].ToString(), "Width" + wtable[2].ToString(), "Width" + wtable[3].ToString(),
                                                "Width" + wtable[4].ToString(), "Width" + wtable[5].ToString(), "Width" + wtable[6].ToString(), "Width" + wtable[7].ToString(), "Width" + wtable[8].ToString() };
             // A negative width means "keep individual value". Otherwise the first table width not
             // below the layer width wins, with 1e-10 slack for rounding. A width exactly equal to
             // wtable[2] shows as "Width" plus wtable[2]. Anything above wtable[7] falls to the
             // last entry.
-            if (ct.Layers[i].width < 0) CellLinewidth.Value = wtext[0];
-            else if (ct.Layers[i].width <= wtable[0] + 1e-10) CellLinewidth.Value = wtext[1];
-            else if (ct.Layers[i].width <= wtable[1] + 1e-10) CellLinewidth.Value = wtext[2];
-            else if (ct.Layers[i].width <= wtable[2] + 1e-10) CellLinewidth.Value = wtext[3];
-            else if (ct.Layers[i].width <= wtable[3] + 1e-10) CellLinewidth.Value = wtext[4];
-            else if (ct.Layers[i].width <= wtable[4] + 1e-10) CellLinewidth.Value = wtext[5];
-            else if (ct.Layers[i].width <= wtable[5] + 1e-10) CellLinewidth.Value = wtext[6];
-            else if (ct.Layers[i].width <= wtable[6] + 1e-10) CellLinewidth.Value = wtext[7];
-            else if (ct.Layers[i].width <= wtable[7] + 1e-10) CellLinewidth.Value = wtext[8];
+            if (ct.Layers[i]._f11dd_ < 0) CellLinewidth.Value = wtext[0];
+            else if (ct.Layers[i]._f11dd_ <= wtable[0] + 1e-10) CellLinewidth.Value = wtext[1];
+            else if (ct.Layers[i]._f11dd_ <= wtable[1] + 1e-10) CellLinewidth.Value = wtext[2];
+            else if (ct.Layers[i]._f11dd_ <= wtable[2] + 1e-10) CellLinewidth.Value = wtext[3];
+            else if (ct.Layers[i]._f11dd_ <= wtable[3] + 1e-10) CellLinewidth.Value = wtext[4];
+            else if (ct.Layers[i]._f11dd_ <= wtable[4] + 1e-10) CellLinewidth.Value = wtext[5];
+            else if (ct.Layers[i]._f11dd_ <= wtable[5] + 1e-10) CellLinewidth.Value = wtext[6];
+            else if (ct.Layers[i]._f11dd_ <= wtable[6] + 1e-10) CellLinewidth.Value = wtext[7];
+            else if (ct.Layers[i]._f11dd_ <= wtable[7] + 1e-10) CellLinewidth.Value = wtext[8];
             else CellLinewidth.Value = wtext[9];
             CellLinewidth.Items.AddRange(wtext);
 
@@ -169,7 +169,7 @@ namespace EvviVan
             CellDispEnable.Value = ct.Layers[i].visible;
             DataGridViewCheckBoxCellEx CellEditEnable = new DataGridViewCheckBoxCellEx();
             // Layer zero and circuits in library mode get a disabled edit checkbox.
-            CellEditEnable.Enabled = (i > 0) && !ct.LibraryMode;  // For editing layer zero, just make it read-only
+            CellEditEnable.Enabled = (i > 0) && !ct._f1199_;  // For editing layer zero, just make it read-only
             // Layer zero always shows as not editable, whatever is stored.
             CellEditEnable.Value = i == 0 ? false : ct.Layers[i].editable;
             DataGridViewRow row = new DataGridViewRow();
@@ -180,11 +180,11 @@ namespace EvviVan
          dataGrid1.ResumeLayout();
          LayerDescriptionComboBox_Change();
          // The stored default layer is 1-based; the combo is 0-based.
-         LayerDescriptionComboBox.SelectedIndex = ct.DefaultDrawLayer - 1;
-         PreserveLayersRadioButton.Checked = ct.PreserveLayers;
-         NewDefaultLayerRadioButton.Checked = !ct.PreserveLayers;
-         LayerDescriptionComboBox.Enabled = !ct.PreserveLayers;
-         chkKeepHiddenObjectsInPartsLists.Checked = ct.KeepHiddenObjectsInPartsLists;
+         LayerDescriptionComboBox.SelectedIndex = ct._f11e5_ - 1;
+         PreserveLayersRadioButton.Checked = ct._f11e6_;
+         NewDefaultLayerRadioButton.Checked = !ct._f11e6_;
+         LayerDescriptionComboBox.Enabled = !ct._f11e6_;
+         chkKeepHiddenObjectsInPartsLists.Checked = ct._faa6_;
       }
       private void DataGridView_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
       {
@@ -229,31 +229,31 @@ namespace EvviVan
                string colorname = dataGrid1.Rows[i].Cells["LayerLineColor"].Value.ToString();
                bool editable = (bool)dataGrid1.Rows[i].Cells["LayerEdit"].Value;
                bool visible = (bool)dataGrid1.Rows[i].Cells["LayerDisplay"].Value;
-               if (circ.Layers[i] == null) circ.Layers[i] = new CircuitArtFT.Circuit.CircLayers();
+               if (circ.Layers[i] == null) circ.Layers[i] = new _c5f_._c61_();
                // Write data to the circuit layer structure
-               if ((circ.Layers[i].description == null) || (Description == null) || GuiHelpers.GetLocalString(circ.Layers[i].description) != Description)
+               if ((circ.Layers[i].description == null) || (Description == null) || _c81_._f14bb_(circ.Layers[i].description) != Description)
                   circ.Layers[i].description = Description;
-               circ.Layers[i].style = CircuitArtFT.DRAWING.StyleFromText(linestyle);
+               circ.Layers[i]._f8c4_ = linestyle.StartsWith("STY_") ? (LineStyle)Enum.Parse(typeof(LineStyle), linestyle) : LineStyle.STY_NO_VALUE;
                // Substring(5) strips "Width", e.g. "Width0.35" gives 0.35, rounded to 4 places.
                // The "~KeepIndividualValue" entry stores -1.
-               circ.Layers[i].width = linewidth.StartsWith("Width") ? Math.Round(double.Parse(linewidth.Substring(5)), 4) : -1.0;
+               circ.Layers[i]._f11dd_ = linewidth.StartsWith("Width") ? Math.Round(double.Parse(linewidth.Substring(5)), 4) : -1.0;
                // The "~" entry stores Color.Transparent; any other value is parsed as a
                // hexadecimal ARGB number.
                circ.Layers[i].color = colorname.StartsWith("~") ? Color.Transparent : Color.FromArgb(Int32.Parse(colorname.ToString(), NumberStyles.HexNumber));
                // Library mode forces every layer read-only, and layer zero is never editable.
-               if (circ.LibraryMode) circ.Layers[i].editable = false;	// Don't allow in LibDoc
+               if (circ._f1199_) circ.Layers[i].editable = false;	// Don't allow in LibDoc
                else circ.Layers[i].editable = (i == 0) ? false : editable;
                circ.Layers[i].visible = visible;
             }
             // Converts the 0-based combo index back to a 1-based layer number.
-            circ.DefaultDrawLayer = LayerDescriptionComboBox.SelectedIndex + 1;
-            circ.PreserveLayers = PreserveLayersRadioButton.Checked;
-            circ.KeepHiddenObjectsInPartsLists = chkKeepHiddenObjectsInPartsLists.Checked;
+            circ._f11e5_ = LayerDescriptionComboBox.SelectedIndex + 1;
+            circ._f11e6_ = PreserveLayersRadioButton.Checked;
+            circ._faa6_ = chkKeepHiddenObjectsInPartsLists.Checked;
          }
          catch { }
          // Runs even when the loop above threw part-way, so layers already written still take
          // effect.
-         circ.EstablishLayers();
+         circ._f11ef_();
       }
       private void onFormResize(object sender, EventArgs e)
       {
@@ -308,7 +308,7 @@ namespace EvviVan
       }
       void ButHelp_Click(object sender, EventArgs e)
       {
-         GuiHelpers.ShowContextHelp(this, "dialog-layer-props");
+         _c81_._f14b6_(this, "dialog-layer-props");
       }
       private void CommitDataGridViewEdits(object sender, EventArgs e)		// Queue up the most recent edit to the grid
       {
@@ -340,8 +340,8 @@ namespace EvviVan
             {
                string strComplexValue1 = e.CellValue1 == null ? "" : e.CellValue1.ToString();
                string strComplexValue2 = e.CellValue2 == null ? "" : e.CellValue2.ToString();
-               strComplexValue1 = Complex_MATH.StripLeadingZeroesFromNumberStringInList(strComplexValue1);
-               strComplexValue2 = Complex_MATH.StripLeadingZeroesFromNumberStringInList(strComplexValue2);
+               strComplexValue1 = strComplexValue1.TrimStart('0');
+               strComplexValue2 = strComplexValue2.TrimStart('0');
                e.SortResult = string.Compare(strComplexValue1, strComplexValue2);
                e.Handled = true;
             }
@@ -353,7 +353,7 @@ namespace EvviVan
       {
          // A fresh circuit supplies the factory layer settings; nothing is written to circ until
          // OK.
-         LoadCircLayersIntoDataGridRows(new CircuitArtFT.Circuit(null));
+         LoadCircLayersIntoDataGridRows(new _c5f_((_cba_)null));
       }
       private void CopyFrom_Click(object sender, EventArgs e)
       {

@@ -69,12 +69,13 @@ namespace FTDomainTools {
         readonly List<Rule> rules = new List<Rule>();
 
         /// <summary>
-        /// Reads the label-placement section of the stream. A null stream or a file without the
+        /// Reads the label-placement section of the stream and closes it. A null stream or a file without the
         /// section gives an empty knowledge base, which places every label by the built-in rule
         /// (right of the component, then left, top and bottom).
         /// </summary>
         public _c110_(Stream stream) {
             if (stream == null) return;
+            using (stream)
             using (XmlReader input = XmlReader.Create(stream)) {
                 bool in_section = false;
                 while (input.Read()) {

@@ -1,6 +1,5 @@
 using Log = GalriVia._cd5_;
 using Entity = GalriVia.FTComponent._c8e_._c90_._s20_;
-using Command = GalriVia.FTComponent._c8e_._c90_;
 using System.Collections;
 using System.Drawing;
 using System.Collections.Generic;
