@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 
 namespace EvviVan
 {
-    public partial class _c11_ : Form
+    public partial class DesignerCompForm : Form
     {
         private bool inheritEventHandling;
         private long highlightID;
@@ -58,7 +58,7 @@ namespace EvviVan
             UpdateSearchingToolStrip();
         }
 
-        void _f5c0_(object sender, DataGridViewCellEventArgs e)
+        void GuiAttributeList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -184,7 +184,7 @@ namespace EvviVan
             btnDeleteModule_Click(sender, e);
             try
             {
-                GalriVia.FTComponent c = circ._f1bc_(_f46_);
+                GalriVia.FTComponent c = circ.componentFromID(highlightID);
                 // The edited component may have vanished meanwhile; the dialog closes instead of
                 // acting on a stale ID.
                 if (c == null)
@@ -221,7 +221,7 @@ namespace EvviVan
             GalriVia.FTModel.RefreshModuleLinks(circ, _f36_.Project, _f36_.ModuleSettings);
             try
             {
-                GalriVia.FTComponent c = circ._f1bc_(_f46_);
+                GalriVia.FTComponent c = circ.componentFromID(highlightID);
                 if (c == null)
                 {
                     this.Close();
@@ -292,13 +292,13 @@ namespace EvviVan
             }
         }
 
-        private void _f5cc_(object sender, EventArgs e)
+        private void btnUpdateIDlist_Click(object sender, EventArgs e)
         {
             // Copies the proposed ID text into the target field before checking the component.
             _f612_.Text = _f6a6_.Text;
             try
             {
-                GalriVia.FTComponent c = circ._f1bc_(_f46_);
+                GalriVia.FTComponent c = circ.componentFromID(highlightID);
                 if (c == null)
                 {
                     this.Close();
@@ -321,7 +321,7 @@ namespace EvviVan
         /// yet, the typed designation is matched, first in this model and then across the project.
         /// With an ID, the designation text is filled from that source.
         /// </summary>
-        void _f5cd_(GalriVia.FTComponent c)
+        void CompHighlightUsage_Click(GalriVia.FTComponent c)
         {
             try
             {
@@ -464,7 +464,7 @@ namespace EvviVan
             }
         }
 
-        void _f5d0_(object sender, EventArgs e)
+        void BtnRowUp_Click(object sender, EventArgs e)
         {
             try
             {
@@ -515,7 +515,7 @@ namespace EvviVan
             }
         }
 
-        void _f5d1_(object sender, EventArgs e)
+        void BtnRowDown_Click(object sender, EventArgs e)
         {
             try
             {
@@ -564,11 +564,11 @@ namespace EvviVan
             }
         }
 
-        void _f5d2_(object sender, DataGridViewDataErrorEventArgs e)
+        void DataGridAttributes_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
         }
 
-        void _f5d3_(object sender, EventArgs e)
+        void BtnClearRows_Click(object sender, EventArgs e)
         {
             try
             {
@@ -618,7 +618,7 @@ namespace EvviVan
             }
         }
 
-        void _f5d4_(object sender, EventArgs e)
+        void RowCount_ValueChanged(object sender, EventArgs e)
         {
             _f697_.SuspendLayout();
             try
@@ -676,7 +676,7 @@ namespace EvviVan
             _f697_.ResumeLayout();
         }
 
-        private void _f5d6_(object sender, DataGridViewCellEventArgs e)
+        private void DataGridAttributes_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -729,7 +729,7 @@ namespace EvviVan
             }
         }
 
-        private void _f5d7_(object sender,
+        private void DataGridAttributes_RowsAdded(object sender,
             DataGridViewRowEventArgs e)
         {
             // Keeps the spinner in step with the real row count, without the placeholder, before
@@ -738,7 +738,7 @@ namespace EvviVan
             attributesShuffleKids();
         }
 
-        private void _f5d8_(object sender,
+        private void DataGridAttributes_UserDeletingRow(object sender,
             DataGridViewRowCancelEventArgs e)
         {
             // A multi-row delete raises one event per row. The counter is set only on the first
@@ -747,7 +747,7 @@ namespace EvviVan
                 _f3d_ = _f697_.SelectedRows.Count;
         }
 
-        private void _f5d9_(object sender,
+        private void DataGridAttributes_UserDeletedRow(object sender,
             DataGridViewRowEventArgs e)
         {
             // Renumbers only after the last row of the batch is gone, not once per row.
@@ -755,7 +755,7 @@ namespace EvviVan
                 attributesShuffleKids();
         }
 
-        void _f5da_(object sender, DataGridViewSortCompareEventArgs e)
+        void DataGridAttributes_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
             // Only the number and name columns get the custom compare; the other columns keep the
             // default sort.
@@ -826,7 +826,7 @@ namespace EvviVan
 
         void CompHighDetailUpdate(GalriVia.FTComponent.FTVisual.LineStyle style)
         {
-            GalriVia.FTComponent c = circ._f1bc_(_f46_);
+            GalriVia.FTComponent c = circ.componentFromID(highlightID);
             if (c == null)
             {
                 this.Close();
@@ -837,7 +837,7 @@ namespace EvviVan
 
         private void cb3d_CheckedChanged(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ._f1bc_(_f46_);
+            GalriVia.FTComponent c = circ.componentFromID(highlightID);
             if (c == null)
             {
                 this.Close();
@@ -857,7 +857,7 @@ namespace EvviVan
             UpdateForm(c);
         }
 
-        private void _f5de_(object sender, DataGridViewCellCancelEventArgs e)
+        private void GuiAttributeList_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             try
             {
@@ -876,7 +876,7 @@ namespace EvviVan
         {
         }
 
-        void _f5e2_(object sender, DataGridViewCellEventArgs e)
+        void GuiCellReeval(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
@@ -897,9 +897,9 @@ namespace EvviVan
             inheritEventHandling = false;
         }
 
-        void _f5c7_(object sender, EventArgs e)
+        void InheritSource_Enter(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ._f1bc_(_f46_);
+            GalriVia.FTComponent c = circ.componentFromID(highlightID);
             if (c == null)
             {
                 this.Close();
@@ -911,7 +911,7 @@ namespace EvviVan
 
         void CompCopyAttributeList(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ._f1bc_(_f46_);
+            GalriVia.FTComponent c = circ.componentFromID(highlightID);
             if (c == null)
             {
                 this.Close();
@@ -1001,7 +1001,7 @@ namespace EvviVan
         {
             if (inheritEventHandling)
                 return;
-            GalriVia.FTComponent c = circ._f1bc_(_f46_);
+            GalriVia.FTComponent c = circ.componentFromID(highlightID);
             if (c == null)
             {
                 this.Close();

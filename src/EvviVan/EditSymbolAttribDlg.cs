@@ -8,7 +8,7 @@ using System.Windows.Forms.VisualStyles;
 
 namespace EvviVan
 {
-	public partial class _c11_ : Form 
+	public partial class EditSymbolAttribDlg : Form 
 	{
 		void SetupDataViewDBAttribs(List<FTComponent.FT_Attrib> attribs,
 			bool setup_custom_db_attribs_only)

@@ -5,7 +5,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using GalriVia;
-using GalriVia.FTComponent;
+using _ENUM_FT_LINE_MODE = GalriVia.FTComponent._c8e_._f15bc_;
 
 namespace EvviVan
 {

@@ -118,7 +118,7 @@ namespace EvviVan
 			// workaround for new trimming feature. didn't find any other way.
 			this.Text = this.Text.Trim(".".ToCharArray());
 			
-			GalriVia._c81_._f14bb_(dataGridViewColumns.Columns);
+			GalriVia._c81_._fdd0_(dataGridViewColumns.Columns);
 
 			// Appended after translation so the quote symbol is not part of the resource key.
 			radioButtonDoubleQuote.Text += " (\")";
@@ -539,7 +539,7 @@ namespace EvviVan
 						this.dataGridViewPreview.Columns.Clear(); //actually only neccessary for chaning data source
 						this.dataGridViewPreview.DataSource = ds;
 						this.dataGridViewPreview.DataMember = _table_name;
-						GalriVia._c81_._f14bb_(dataGridViewPreview.Columns);
+						GalriVia._c81_._fdd0_(dataGridViewPreview.Columns);
 					}
 
 					if (p_vis >= 0 && p_vis < dataGridViewPreview.Columns.Count)

@@ -100,7 +100,7 @@ namespace EvviVan
                 if (!dataSet.Tables.Contains(_cd0_._f1aae_)) dataSet.Tables.Add(_cd0_._f1aae_);
                 gridWords.DataSource = dataSet;
                 gridWords.DataMember = _cd0_._f1aae_;
-                GalriVia._c81_._f14bb_(gridWords.Columns);
+                GalriVia._c81_._fdd0_(gridWords.Columns);
             }
             else
             {
@@ -110,8 +110,8 @@ namespace EvviVan
                 gridProducts.DataMember = _cd0_._f1ab1_;
                 gridSuppliers.DataSource = dataSet;
                 gridSuppliers.DataMember = _cd0_._f1ab0_;
-                GalriVia._c81_._f14bb_(gridProducts.Columns);
-                GalriVia._c81_._f14bb_(gridSuppliers.Columns);
+                GalriVia._c81_._fdd0_(gridProducts.Columns);
+                GalriVia._c81_._fdd0_(gridSuppliers.Columns);
             }
         }
 

@@ -1,6 +1,6 @@
 namespace EvviVan
 {
-	partial class PartslistForm
+	partial class _c3e_
 	{
 		/// Required designer variable.
 		private System.ComponentModel.IContainer components = null;

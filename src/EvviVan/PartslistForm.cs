@@ -1,3 +1,4 @@
+using PartslistForm = EvviVan._c3e_;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -7,30 +8,57 @@ using System.Windows.Forms;
 using System.Globalization;
 namespace EvviVan
 {
-	public partial class PartslistForm:Form
+	public partial class _c3e_:Form
 	{
-		GalriVia.Circuit circuit;
-		GalriVia.Circuit.PartsList partsList;
-		GalriVia.Project prj;
-		PartsListCtrl.rdPartsList plCtrl;
+		GalriVia._c5f_ circuit;
+		GalriVia._c5f_._c6e_ partsList;
+		GalriVia._ce9_ prj;
+		PartsListCtrl._c10d_ plCtrl;
 		GalriVia.FTComponent f_obj;
 		public List<long> circuits;
 		public List<string> circuits_str;
 		public List<string> attribute_names;
-		GalriVia.LangManager.UILanguage[] langs;
-		public PartslistForm( GalriVia.Circuit.PartsList dpl,GalriVia.Circuit circuit,GalriVia.FTComponent pl_obj,GalriVia.Project project,PartsListCtrl.rdPartsList plf,GalriVia.LangManager.UILanguage[] dlangs )
+		GalriVia._c5d_._sc_[] langs;
+		public _c3e_( GalriVia._c5f_._c6e_ dpl,GalriVia._c5f_ circuit,GalriVia.FTComponent pl_obj,GalriVia._ce9_ project,PartsListCtrl._c10d_ plf,GalriVia._c5d_._sc_[] dlangs )
 		{
 			InitializeComponent();
-			GalriVia.Utils.ApplySkin(this);
+			GalriVia._c81_._fdd0_(this);
 			this.partsList = dpl;
 			this.circuit = circuit;
 			this.prj = project;
 			this.plCtrl = plf;
 			this.f_obj = pl_obj;
-			if ( f_obj != null ) layer = f_obj.circuit_element.layer;
-			lang = circuit.GetCurrentLanguageIdent( prj );
+			if ( f_obj != null ) layer = f_obj._f1539_.layer;
+			lang = circuit._f125b_( prj );
 			langs = dlangs;
 		}
+		public double _f6e3_ { get { return font_size; } set { font_size = value; } }
+		public FontStyle _f6e4_ { get { return font_style; } set { font_style = value; } }
+		public Color _f6e5_ { get { return font_color; } set { font_color = value; } }
+		public double _fecc_ { get { return table_line_spacing; } set { table_line_spacing = value; } }
+		public double _fecd_ { get { return table_cell_spacing; } set { table_cell_spacing = value; } }
+		public Color _fece_ { get { return box_color; } set { box_color = value; } }
+		public Color _fecf_ { get { return bg_color; } set { bg_color = value; } }
+		public bool _fed0_ { get { return print_footer; } set { print_footer = value; } }
+		public string[] _fed1_ { get { return table_footer; } set { table_footer = value; } }
+		public int _fed2_ { get { return maxLinesPerPage; } set { maxLinesPerPage = value; } }
+		/// <summary> The language chosen on the language page; the circuit's own one while that page is not shown. </summary>
+		public string _fed3_ => tabControl.TabPages.Contains( tabLanguage ) && !checkLanguageInherit.Checked && comboLabelLanguage.SelectedItem != null ? ((GalriVia._c5d_._sc_)comboLabelLanguage.SelectedItem).ident : circuit._f9d4_;
+		public bool _f6e7_ { get { return toRight; } set { toRight = value; } }
+		public bool _f6e8_ { get { return toBottom; } set { toBottom = value; } }
+		public double _f17b_ { get { return scale_x; } set { scale_x = value; } }
+		public double _f17c_ { get { return scale_y; } set { scale_y = value; } }
+		public List<long> _fec9_ => circuits;
+		public List<string> _feca_ => circuits_str;
+		public List<string> _fecb_ => attribute_names;
+		public RadioButton _ff01_ => radioAccumulatedPartsList;
+		public RadioButton _ff02_ => radioSinglePositionPartsList;
+		public CheckBox _ff03_ => checkSortAsNumber;
+		public TextBox _ff05_ => textBoxTableFooter;
+		public CheckBox _ff06_ => chkAdoptDescription;
+		public RadioButton _fef4_ => radioDoIncludeThisCircuitsComponentsOnly;
+		public RadioButton _fef5_ => radioDoIncludeAllProjectFiles;
+		public RadioButton _fefa_ => radioDoListAllAttributes;
 		public static System.Globalization.NumberFormatInfo provider = new System.Globalization.CultureInfo("en-US",false).NumberFormat;
 		private class LangName
 		{
@@ -38,10 +66,10 @@ namespace EvviVan
 			string lang;
 			public override string ToString()
 			{
-				if ( str == GalriVia.CircuitView.OPTIONDOFINDCIRCUIT )
-					return GalriVia.Utils.GetStringByID("~OptionFindTargetButton");
-				else if ( str.StartsWith("~") ) return GalriVia.Utils.GetStringByID(str,lang);
-				else return str + " (" + GalriVia.Utils.GetStringByID("~OptionUserDefinedAttribute") + ")";
+				if ( str == GalriVia._cd0_._f1ac0_ )
+					return GalriVia._c81_._f14bb_("~OptionFindTargetButton");
+				else if ( str.StartsWith("~") ) return GalriVia._c81_._f14bd_(str,lang);
+				else return str + " (" + GalriVia._c81_._f14bb_("~OptionUserDefinedAttribute") + ")";
 			}
 			public LangName( string s,string lang )
 			{
@@ -57,26 +85,26 @@ namespace EvviVan
 			// Rebuilt from the checked circuits on every call, so attribute candidates follow the
 			// current file selection.
 			circuits = new List<long>( clbCircuits.CheckedItems.Count );
-			foreach( GalriVia.Circuit c in clbCircuits.CheckedItems ) circuits.Add( c.ID );
+			foreach( GalriVia._c5f_ c in clbCircuits.CheckedItems ) circuits.Add( c.ID );
 			
 			ArrayList l = new ArrayList();
-			l.Add( GalriVia.CircuitView.ATTRIBS );
+			l.Add( GalriVia._cd0_._f1ac7_ );
 			
 			Hashtable hLabelName = new Hashtable();
 			if ( !this.radioDoIncludeThisCircuitsComponentsOnly.Checked )
 			{
-				if ( prj != null && prj.circuits != null )
+				if ( prj != null && prj._f1bf4_ != null )
 				{
-					foreach( GalriVia.Circuit c in prj.circuits ) if ( this.circuits.Contains( c.ID ) && c.CircuitElements.labels != null )
+					foreach( GalriVia._c5f_ c in prj._f1bf4_ ) if ( this.circuits.Contains( c.ID ) && c._f1242_._f11ec_ != null )
 					{
-						foreach( GalriVia.Circuit.LabelContent lc in c.CircuitElements.labels )
+						foreach( GalriVia._c5f_._sf_ lc in c._f1242_._f11ec_ )
 						{
-							if ( lc.labelIdentifier != null )
+							if ( lc._f570_ != null )
 							{
-								if ( !l.Contains( lc.labelIdentifier ) )
+								if ( !l.Contains( lc._f570_ ) )
 								{
-									l.Add( lc.labelIdentifier );
-									hLabelName[ GalriVia.Utils.GetStringByID( lc.labelIdentifier, lang ) ] = true;
+									l.Add( lc._f570_ );
+									hLabelName[ GalriVia._c81_._f14bd_( lc._f570_, lang ) ] = true;
 								}
 							}
 						    else
@@ -93,14 +121,14 @@ namespace EvviVan
 			}
 			else
 			{
-				if ( circuit.CircuitElements.labels != null ) foreach( GalriVia.Circuit.LabelContent lc in circuit.CircuitElements.labels )
+				if ( circuit._f1242_._f11ec_ != null ) foreach( GalriVia._c5f_._sf_ lc in circuit._f1242_._f11ec_ )
 				{
-					if ( lc.labelIdentifier != null )
+					if ( lc._f570_ != null )
 					{
-						if ( !l.Contains( lc.labelIdentifier ) )
+						if ( !l.Contains( lc._f570_ ) )
 						{
-							l.Add( lc.labelIdentifier );
-							hLabelName[ GalriVia.Utils.GetStringByID( lc.labelIdentifier, lang ) ] = true;
+							l.Add( lc._f570_ );
+							hLabelName[ GalriVia._c81_._f14bd_( lc._f570_, lang ) ] = true;
 						}
     				}
 				    else
@@ -108,19 +136,19 @@ namespace EvviVan
 				}
 			}
 			
-			l.Add( GalriVia.CircuitView.OPTIONDOFINDCIRCUIT );
+			l.Add( GalriVia._cd0_._f1ac0_ );
 
-			l.Insert( 0, GalriVia.CircuitView.NAME );
-			l.Insert( 0, GalriVia.CircuitView.PARTID );
+			l.Insert( 0, GalriVia._cd0_._f1ac1_ );
+			l.Insert( 0, GalriVia._cd0_._f1ac2_ );
 			// Attributes already in the list's header come first, in header order and checked.
 			// They are kept only if they are still offered for the chosen circuits. All other
 			// candidates follow, checked only when "list all attributes" is on.
-			if ( partsList.GetHeaderCount() > 0 )
-foreach (string s in partsList.header)
+			if ( partsList._f121a_() > 0 )
+foreach (string s in partsList._f1214_)
 			if ( l.Contains(s) ) {
 clbAttributes.Items.Add(new LangName(s,lang),true);
 };
-			foreach (string s in l) if (!partsList.HaveHeader(s)) {
+			foreach (string s in l) if (!partsList._f121c_(s)) {
 clbAttributes.Items.Add(new LangName(s,lang),radioDoListAllAttributes.Checked);
 };
 
@@ -137,11 +165,11 @@ clbAttributes.Items.Add(new LangName(s,lang),radioDoListAllAttributes.Checked);
 				// slots are filled in on the circuit itself as a side effect.
 				for( int i=1; i<256; i++ )
 				{
-					if ( circuit.Layers[i] == null ) circuit.Layers[i] = new GalriVia.Circuit.LayerAttributes();
+					if ( circuit.Layers[i] == null ) circuit.Layers[i] = new GalriVia._c5f_._c61_();
 					string fmt = ( circuit.Layers[i].description != null ) ? circuit.Layers[i].description : "";
 					comboLayer.Items.Add( i.ToString() + " " + fmt );
 				}
-				int l = f_obj.circuit_element.layer;
+				int l = f_obj._f1539_.layer;
 				// A layer of 0 passes this check and gives index -1, which leaves no item
 				// selected. Layer 7 selects index 6.
 				if ( l<0 || l>255 ) l = 1;
@@ -159,17 +187,17 @@ clbAttributes.Items.Add(new LangName(s,lang),radioDoListAllAttributes.Checked);
 			
 			clbCircuits.SuspendLayout();
 			
-			radioDoIncludeAllProjectFiles.Checked = (partsList.includedFilesSelection== GalriVia.Circuit.PartsList.IncludedFilesSelection.DoIncludeAllProjectFiles);
-			radioDoIncludeSelectedFiles.Checked = (partsList.includedFilesSelection== GalriVia.Circuit.PartsList.IncludedFilesSelection.DoIncludeSelectedFiles);
-			radioDoIncludeThisCircuitsComponentsOnly.Checked = (partsList.includedFilesSelection== GalriVia.Circuit.PartsList.IncludedFilesSelection.DoIncludeThisCircuitsComponentsOnly);
+			radioDoIncludeAllProjectFiles.Checked = (partsList._f11fd_== GalriVia._c5f_._c6e_._f11fc_._e4e_);
+			radioDoIncludeSelectedFiles.Checked = (partsList._f11fd_== GalriVia._c5f_._c6e_._f11fc_._e4f_);
+			radioDoIncludeThisCircuitsComponentsOnly.Checked = (partsList._f11fd_== GalriVia._c5f_._c6e_._f11fc_._e4d_);
 			
 			// File choices apply only when this circuit belongs to the project. Otherwise only
 			// "this circuit" is allowed. Subcircuits are never listed.
-			if ( prj != null && prj.circuits != null && prj.circuits.Contains(circuit) )
+			if ( prj != null && prj._f1bf4_ != null && prj._f1bf4_._f1202_(circuit) )
 			{
-				foreach( GalriVia.Circuit c in prj.circuits )
-				if ( ! c.is_subckt ) clbCircuits.Items.Add(c,
-					radioDoIncludeAllProjectFiles.Checked || partsList.ContainsCircuit(c,prj) );
+				foreach( GalriVia._c5f_ c in prj._f1bf4_ )
+				if ( ! c._f1194_ ) clbCircuits.Items.Add(c,
+					radioDoIncludeAllProjectFiles.Checked || partsList._f1202_(c,prj) );
 			}
 			else
 			{
@@ -178,13 +206,13 @@ clbAttributes.Items.Add(new LangName(s,lang),radioDoListAllAttributes.Checked);
 			}
 			clbCircuits.Enabled = radioDoIncludeSelectedFiles.Checked;
 			clbCircuits.ResumeLayout();
-			radioDoListAllAttributes.Checked = ( partsList.listedAttributesSelection == GalriVia.Circuit.PartsList.ListedAttributesSelection.ListAllAttribs );
-			radioDoListSelectedAttributes.Checked = ( partsList.listedAttributesSelection == GalriVia.Circuit.PartsList.ListedAttributesSelection.ListSelectedAttribs );
+			radioDoListAllAttributes.Checked = ( partsList._f1213_ == GalriVia._c5f_._c6e_._f1212_._e50_ );
+			radioDoListSelectedAttributes.Checked = ( partsList._f1213_ == GalriVia._c5f_._c6e_._f1212_.ListSelectedAttribs );
 			
 			headers_listbox_init();
 			LayerList_init();
 			
-			fontDialog.Font = GalriVia.Utils.String2Font(null,font_name,font_size,font_style);
+			fontDialog.Font = GalriVia._c81_._f14d6_(null,font_name,font_size,font_style);
 
 			// Spacing is shown as a whole percent, truncated. 1.0 shows "100" and 0.255 shows
 			// "25".
@@ -205,16 +233,18 @@ clbAttributes.Items.Add(new LangName(s,lang),radioDoListAllAttributes.Checked);
 			if ( f_obj != null )
 			{
 				tabControl.TabPages.Remove( tabLanguage );
-				tabOptions.Text = GalriVia.Utils.GetStringByID("~TabPartsListAppearance");
+				tabOptions.Text = GalriVia._c81_._f14bb_("~TabPartsListAppearance");
 				groupBoxFooter.Visible = false;
 				checkBox_repeat_column_header_on_each_page.Visible = false;
-			    radioButtonHLeft.Checked = !partsList.toRight;
-				radioButtonHRight.Checked = partsList.toRight;
-			    radioButtonVTop.Checked = !partsList.toBottom;
-				radioButtonVBottom.Checked = partsList.toBottom;
-				textBoxScaleX.Text = string.Format( provider,"{0:G}", f_obj.circuit_element.scale_x );
-				textBoxScaleY.Text = string.Format( provider,"{0:G}", f_obj.circuit_element.scale_y );
-				textBoxRotation.Text = string.Format( provider,"{0:G}", f_obj.circuit_element.rotation);
+			    radioButtonHLeft.Checked = !partsList._f6e7_;
+				radioButtonHRight.Checked = partsList._f6e7_;
+			    radioButtonVTop.Checked = !partsList._f6e8_;
+				radioButtonVBottom.Checked = partsList._f6e8_;
+				textBoxScaleX.Text = string.Format( provider,"{0:G}", f_obj._f1539_._f17b_ );
+				textBoxScaleY.Text = string.Format( provider,"{0:G}", f_obj._f1539_._f17c_ );
+				textBoxRotation.Text = string.Format( provider,"{0:G}", f_obj._f1539_.rotation);
+				checkBox_lines_per_page.Checked = maxLinesPerPage > 0;
+				numeric_maxlines_per_page.Value = Math.Max( numeric_maxlines_per_page.Minimum, Math.Min( numeric_maxlines_per_page.Maximum, maxLinesPerPage ) );
 			}
 			else
 			{
@@ -268,11 +298,11 @@ clbAttributes.Items.Add(new LangName(s,lang),radioDoListAllAttributes.Checked);
 			{
 				circuits = new List<long>( clbCircuits.CheckedItems.Count );
 				circuits_str = new List<string>( clbCircuits.CheckedItems.Count );
-				foreach( GalriVia.Circuit c in clbCircuits.CheckedItems )
+				foreach( GalriVia._c5f_ c in clbCircuits.CheckedItems )
 				{
 					circuits.Add( c.ID );
-					if ( prj != null && prj.circuits != null ) circuits_str.Add( prj.circuits.GetFileName(c) );
-					else circuits_str.Add( this.circuit.filename );
+					if ( prj != null && prj._f1bf4_ != null ) circuits_str.Add( prj._f1bf4_._f1be0_(c) );
+					else circuits_str.Add( this.circuit.file_name );
 				}
 			}
 			this.attribute_names = new List<string>( clbAttributes.CheckedItems.Count );
@@ -310,6 +340,7 @@ clbAttributes.Items.Add(new LangName(s,lang),radioDoListAllAttributes.Checked);
 			} catch { }
 			// With the layer combo hidden, SelectedIndex is -1 and layer becomes 0.
 			this.layer = comboLayer.SelectedIndex + 1;
+			if ( f_obj != null ) this.maxLinesPerPage = checkBox_lines_per_page.Checked ? (int)numeric_maxlines_per_page.Value : 0;
 		}
 		void OnSelectFontButtonClick( object sender,EventArgs e )
 		{
@@ -359,43 +390,43 @@ int x=0,y=0;
 				System.Drawing.Graphics myGraphics = System.Drawing.Graphics.FromImage(trawBitmap);
 				myGraphics.Clear( Color.FromKnownColor(System.Drawing.KnownColor.Window));
 string font = partsList.font_name;
-double font_size = partsList.font_size;
-FontStyle font_style = partsList.font_style;
-Color cc = partsList.font_color;
-double t = partsList.table_line_spacing;
-double c = partsList.table_cell_spacing;
-Color box = partsList.box_color;
-Color circ = partsList.bg_color;
-bool print = partsList.print_footer;
-bool attr2 = partsList.attributesOnlyAccumulated;
-string[] old_footer = partsList.table_footer;
+double font_size = partsList._f6e3_;
+FontStyle font_style = partsList._f6e4_;
+Color cc = partsList._f6e5_;
+double t = partsList._fecc_;
+double c = partsList._fecd_;
+Color box = partsList._fece_;
+Color circ = partsList._f1085_;
+bool print = partsList._fed0_;
+bool attr2 = partsList._f1217_;
+string[] old_footer = partsList._fed1_;
 				partsList.font_name = this.font_name;
-				partsList.font_size = this.font_size;
-				partsList.font_style = this.font_style;
-				partsList.font_color = this.font_color;
-				partsList.table_cell_spacing = this.table_cell_spacing;
-				partsList.table_line_spacing = this.table_line_spacing;
+				partsList._f6e3_ = this.font_size;
+				partsList._f6e4_ = this.font_style;
+				partsList._f6e5_ = this.font_color;
+				partsList._fecd_ = this.table_cell_spacing;
+				partsList._fecc_ = this.table_line_spacing;
 				// The lattice checkbox decides whether it shows, not box_color itself. Unchecking
 				// draws no grid while the chosen colour is kept for re-checking.
-				partsList.box_color = this.check_draw_lattice.Checked ? this.box_color : Color.Transparent;
-				partsList.bg_color = this.bg_color;
-				partsList.print_footer = this.print_footer;
-				partsList.table_footer = this.chkAdoptDescription.Checked ? null : this.table_footer;
-				partsList.attributesOnlyAccumulated = this.radioAccumulatedPartsList.Checked;
+				partsList._fece_ = this.check_draw_lattice.Checked ? this.box_color : Color.Transparent;
+				partsList._f1085_ = this.bg_color;
+				partsList._fed0_ = this.print_footer;
+				partsList._fed1_ = this.chkAdoptDescription.Checked ? null : this.table_footer;
+				partsList._f1217_ = this.radioAccumulatedPartsList.Checked;
 				// If DrawPartsList throws, the restore steps below are skipped and partsList keeps
 				// the preview values. The catch only swallows the exception.
-				plCtrl.DrawPartsList(  partsList,circuit.filename,myGraphics,ref x,ref y,this.previewBox.ClientRectangle,1d,false );
+				plCtrl.DrawPartsList(  partsList,circuit.file_name,myGraphics,ref x,ref y,this.previewBox.ClientRectangle,1d,false );
 				partsList.font_name = font;
-				partsList.font_size = font_size;
-				partsList.font_style = font_style;
-				partsList.font_color = cc;
-				partsList.table_cell_spacing = c;
-				partsList.table_line_spacing = t;
-				partsList.box_color = box;
-				partsList.bg_color = circ;
-				partsList.print_footer = print;
-				partsList.table_footer = old_footer;
-				partsList.attributesOnlyAccumulated = attr2;
+				partsList._f6e3_ = font_size;
+				partsList._f6e4_ = font_style;
+				partsList._f6e5_ = cc;
+				partsList._fecd_ = c;
+				partsList._fecc_ = t;
+				partsList._fece_ = box;
+				partsList._f1085_ = circ;
+				partsList._fed0_ = print;
+				partsList._fed1_ = old_footer;
+				partsList._f1217_ = attr2;
 
 				myGraphics.Dispose();
 				this.previewBox.Image = trawBitmap;
@@ -440,7 +471,7 @@ this.view_init();
 		}
 		void OnHelp( object sender,EventArgs e )
 		{
-GalriVia.Utils.Help( this , "dialog-partslist-props" );
+GalriVia._c81_._f14b6_( this , "dialog-partslist-props" );
 		}
 		void OnAccumulatedOrSinglePositionCheckedChanged( object sender,EventArgs e )
 		{
@@ -534,15 +565,15 @@ textBoxScaleX.Text = "1";
 		    {
 			  string olang = "ENUS";
 			  if(this.circuit != null ) {
-				string ofn = this.circuit.inherited_labels_fn;
+				string ofn = this.circuit._f9d4_;
 				// Clearing the inherited label file for a moment gives the circuit's own language
 				// ident. The original value is restored right after.
-				if(checkLanguageInherit.Checked) this.circuit.inherited_labels_fn = null;
-				olang = this.circuit.GetCurrentLanguageIdent( prj );
-				this.circuit.inherited_labels_fn = ofn;
+				if(checkLanguageInherit.Checked) this.circuit._f9d4_ = null;
+				olang = this.circuit._f125b_( prj );
+				this.circuit._f9d4_ = ofn;
 			   }
 			
-			   foreach( GalriVia.LangManager.UILanguage l in comboLabelLanguage.Items ) if( l.ident == olang )
+			   foreach( GalriVia._c5d_._sc_ l in comboLabelLanguage.Items ) if( l.ident == olang )
 			   {
 				comboLabelLanguage.SelectedItem = l;
 				break;

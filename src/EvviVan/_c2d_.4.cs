@@ -8,9 +8,6 @@ using System.Windows.Forms;
 using System.Management;
 
 using GalriVia;
-using GalriVia._b85_;
-using GalriVia._c87_;
-using GalriVia.UC;
 
 namespace EvviVan
 {

@@ -625,7 +625,7 @@ namespace EvviVan
                     e.Graphics.PageUnit = GraphicsUnit.Pixel;
                     if(!preview)
                         e.Graphics.SetClip(new System.Drawing.RectangleF((float)(e.MarginBounds.Left * _f162_ - 2), (float)(e.MarginBounds.Top * _f162_ - 2), (float)((printableArea.Width - page_width + e.MarginBounds.Width) * _f162_ * 1.016 + 4), (float)((printableArea.Height - page_height + e.MarginBounds.Height) * _f162_ * 1.016 + 4)));
-                    if(circ._f1246_ == GalriVia._c5f_._s1f7_._f1247_){        // Integrated Circuit
+                    if(circ._f1246_ == GalriVia._c5f_._f1245_.Circuit){        // Integrated Circuit
                         GalriVia.FTComponent._c8e_._c90_._c91_ metrics_filter = new GalriVia.FTComponent._c8e_._c90_._c91_(true, true, true, true, true, true, true);
                         metrics_filter._f16e0_ = true;
                         _s18_ size = circ._f1290_(metrics_filter);

@@ -6,7 +6,6 @@ using System.Management;
 using System.Windows.Forms;
 using GalriVia;
 
-using UcSearchCtrl;
 using System.IO;
 
 using FTUpdateDLL;

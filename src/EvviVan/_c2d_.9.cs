@@ -422,7 +422,7 @@ namespace EvviVan
         /// <summary>
         /// Copies the selection of the active window to the clipboard.
         /// </summary>
-        private void _f4c2_(object sender, EventArgs e)
+        public void _f4c2_(object sender, EventArgs e)
         {
             if (_fa75_ != null && _fa75_._f9f_ != null)
             {
@@ -442,7 +442,7 @@ namespace EvviVan
         /// <summary>
         /// Pastes the components on the clipboard into the circuit of the active window.
         /// </summary>
-        private void _f4c4_(object sender, EventArgs e)
+        public void _f4c4_(object sender, EventArgs e)
         {
             if (_fa75_ != null && _fa75_._f9f_ != null && !_fa75_._f9f_._f1199_)
             {
@@ -472,14 +472,14 @@ namespace EvviVan
         /// <summary>
         /// Deletes the selection of the active window as the Delete key does.
         /// </summary>
-        private void _f4c3_(object sender, EventArgs e)
+        public void _f4c3_(object sender, EventArgs e)
         {
             if (_fa75_ != null)
                 _fa75_._f2d2_(sender, new KeyEventArgs(Keys.Delete));
             _fa81_();
         }
 
-        private void _f5ac_(object sender, EventArgs e)
+        public void _f5ac_(object sender, EventArgs e)
         {
             _f4c2_(sender, e);
             _f4c3_(sender, e);

@@ -917,7 +917,7 @@ namespace EvviVan
                 {
                     GalriVia._c5f_._f1245_ old_view = circ._f1246_;
                     _fbb2_(circ, _c58_._f109c_._e40_);
-                    if (circ._f1246_ != old_view) _fa75_._f118_(circ._f1246_ == GalriVia._c5f_._f1245_._e51_ ? (_c8_._fb2_._e2d_) : (_c8_._fb2_._e2e_), true);
+                    if (circ._f1246_ != old_view) _fa75_._f118_(circ._f1246_ == GalriVia._c5f_._f1245_._e51_ ? (_c8_._fb2_._e2d_) : (_c8_._fb2_._e2c_), true);
                 }
             }
             catch { }

@@ -53,6 +53,7 @@ namespace EvviVan.Tests
             dsg._f11a0_ = "A1";
             dsg._f11a1_ = "L2";
             dsg._f17e8_ = dsg._f17ea_ = "\0";
+            dsg._f17eb_ = dsg._f17ec_ = dsg._f17ed_ = false; // own parts, not inherited
             string reported = null;
             TextBox fullId = new TextBox(), designation = new TextBox();
             DsgnCtrl.DetailedDesignationControl ctrl = new DsgnCtrl.DetailedDesignationControl();
