@@ -1,3 +1,6 @@
+using FTDrawing = GalriVia._c5f_;
+using FTProject = GalriVia._ce9_;
+using WindowFluidProjectView = EvviVan._c2d_;
 using GalriVia;
 using System;
 using System.Collections.Generic;
@@ -13,22 +16,22 @@ namespace EvviVan
         WindowFluidProjectView m_parent;
         FTProject prj;
         bool _interface_updating = false;
-        public long ProjectID
+        public long _f48_
         {
             // Returns -1 when there is no project or drawing list.
-            get { return prj != null && prj.drawings != null ? prj.drawings.ID : -1; }
+            get { return prj != null && prj._f1bf4_ != null ? prj._f1bf4_.ID : -1; }
         }
 
         private void InitializeContents()
         {
             this.Text = "~MenuItemManageCrossReferences";
 
-            WinCNC_Common.InitializeByResourceManager(this);
+            _c81_._fdd0_(this);
             // The resource title may end in dots, as menu text does, so they are trimmed for the
             // window caption.
             Text = Text.TrimEnd(".".ToCharArray());
 
-            WinCNC_Common.ResfreshHeaderByResources(dataGridView1.Columns);
+            _c81_._fdd0_(dataGridView1.Columns);
         }
 
         public ManageCrossReferences(FTProject project, WindowFluidProjectView parent_wnd)
@@ -38,7 +41,7 @@ namespace EvviVan
             m_parent = parent_wnd;
             prj = project;
             // Registered with the parent's child-form list and removed again in FormClosed.
-            m_parent.m_ChildForms.Add(this);
+            m_parent._f9bd_.Add(this);
         }
 
         /// <summary>
@@ -54,28 +57,28 @@ namespace EvviVan
             {
                 var dict = new Dictionary<string, List<FTDrawing>>();
 
-                if (null != prj && null != prj.drawings)
+                if (null != prj && null != prj._f1bf4_)
                 {
-                    foreach (FTDrawing circ in prj.drawings)
+                    foreach (FTDrawing circ in prj._f1bf4_)
                     {
-                        circ._LockInMemory();
+                        circ._f127c_();
                         if (!lckdCircs.Contains(circ))
                             lckdCircs.Add(circ);
                     }
 
-                    foreach (FTDrawing circ in prj.drawings)
+                    foreach (FTDrawing circ in prj._f1bf4_)
                     {
                         lock (circ)
                         {
-                            FTComponent[] cmps = circ.GetAllComponents();
+                            FTComponent[] cmps = circ._f1343_();
                             if (null != cmps && cmps.Length > 0)
                             {
                                 foreach (FTComponent cmp in cmps)
-                                    if (!String.IsNullOrEmpty(cmp.targetLabel))
+                                    if (!String.IsNullOrEmpty(cmp._f1583_))
                                     {
-                                        if (!dict.ContainsKey(cmp.targetLabel))
-                                            dict.Add(cmp.targetLabel, new List<FTDrawing>(1));
-                                        List<FTDrawing> lst = dict[cmp.targetLabel];
+                                        if (!dict.ContainsKey(cmp._f1583_))
+                                            dict.Add(cmp._f1583_, new List<FTDrawing>(1));
+                                        List<FTDrawing> lst = dict[cmp._f1583_];
 
                                         if (!lst.Contains(circ))
                                             lst.Add(circ);
@@ -92,6 +95,14 @@ namespace EvviVan
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// The components of circ that carry the cross-reference label label.
+        /// </summary>
+        static FTComponent[] FindByTargetLabel(FTDrawing circ, string label)
+        {
+            return Array.FindAll(circ._f1343_() ?? new FTComponent[0], c => c._f1583_ == label);
         }
 
         /// <summary>
@@ -134,7 +145,7 @@ namespace EvviVan
                 if (null == xrefs || xrefs.Keys.Count < 1)
                 {
                     foreach (FTDrawing circ in lckdCircs)
-                        circ._UnlockInMemory();
+                        circ._f127e_();
 
                     dataGridView1.Rows.Clear();
 
@@ -201,7 +212,7 @@ namespace EvviVan
                             DataGridViewRow row = new DataGridViewRow();
                             DataGridViewButtonCell cell3 = new DataGridViewButtonCell();
 
-                            cell3.Value = WinCNC_Common.GetUILabel("~ButtonOpenTargetPage");
+                            cell3.Value = _c81_._f14bb_("~ButtonOpenTargetPage");
                             cell3.Tag = refLabel;
 
                             row.Tag = refLabel;
@@ -235,7 +246,7 @@ namespace EvviVan
                     row.Selected = rows[row];
 
                 foreach (FTDrawing circ in lckdCircs)
-                    circ._UnlockInMemory();
+                    circ._f127e_();
 
                 // Sorting after restoring selection keeps the selected flag on the row as it
                 // moves.
@@ -260,7 +271,7 @@ namespace EvviVan
 
         private void EditDrives_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_parent.m_ChildForms.Remove(this);
+            m_parent._f9bd_.Remove(this);
         }
 
         private void ButtonCancel_Click(object sender, EventArgs e)
@@ -301,14 +312,14 @@ namespace EvviVan
                             {
                                 foreach (FTDrawing circ in (FTDrawing[])row.Cells[1].Tag)
                                 {
-                                    circ._LockInMemory();
+                                    circ._f127c_();
                                     if (!lckdCircs.Contains(circ))
                                         lckdCircs.Add(circ);
 
-                                    FTComponent[] cmpts = circ.FindComponentsByAnyProperty(oldRefLabel);
-                                    FTComponent[] cmptsExisting = circ.FindComponentsByAnyProperty(curRefLabel);
+                                    FTComponent[] cmpts = FindByTargetLabel(circ, oldRefLabel);
+                                    FTComponent[] cmptsExisting = FindByTargetLabel(circ, curRefLabel);
 
-                                    string sMsg = WinCNC_Common.GetUILabel("~MessageCrossReferenceWarningDuplicatedLabels").Replace("#Label#", Environment.NewLine + curRefLabel + Environment.NewLine).Replace("#Circuit#", Environment.NewLine + circ.description + Environment.NewLine);
+                                    string sMsg = _c81_._f14bb_("~MessageCrossReferenceWarningDuplicatedLabels").Replace("#Label#", Environment.NewLine + curRefLabel + Environment.NewLine).Replace("#Circuit#", Environment.NewLine + circ.description + Environment.NewLine);
                                     // Collapses each line break and any whitespace after it into
                                     // one newline. The label and drawing name then stand on their
                                     // own lines even when the template already has breaks around
@@ -329,11 +340,11 @@ namespace EvviVan
                                             // modification is begun only on its first change.
                                             if (!updated_lckdCircs.Contains(circ))
                                             {
-                                                circ._BeginModification();
+                                                circ._f12c6_();
                                                 updated_lckdCircs.Add(circ);
                                             }
                                             foreach (FTComponent cmp in cmpts)
-                                                cmp.targetLabel = curRefLabel;
+                                                cmp._f1583_ = curRefLabel;
                                         }
                                     }
                                     else if (drMsg == DialogResult.Cancel)
@@ -357,10 +368,10 @@ namespace EvviVan
                 foreach (FTDrawing circ in updated_lckdCircs)
                 {
                     if (breakFromLoop)
-                        circ._CancelModification();
+                        circ._f12eb_();
                     else
-                        circ._EndModification("~ActionEditProperties", true);
-                    circ._EndModification();
+                        circ._f12e9_("~ActionEditProperties", true);
+                    circ._f127f_();
                 }
             }
             catch
@@ -368,11 +379,11 @@ namespace EvviVan
             }
 
             foreach (FTDrawing circ in lckdCircs)
-                circ._UnlockInMemory();
+                circ._f127e_();
 
             RefreshInterface();
 
-            prj._UnlockInMemory();
+            prj._f127f_();
         }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -404,11 +415,11 @@ namespace EvviVan
                                 ButtonApply_Click(sender, e);
                                 RefreshInterface();
 
-                                FTComponent[] cmps = circ.FindComponentsByAnyProperty(refLabel);
+                                FTComponent[] cmps = FindByTargetLabel(circ, refLabel);
                                 if (null != cmps && cmps.Length > 0)
                                 {
                                     foreach (FTComponent cmp in cmps)
-                                        m_parent._BringShapePropertiesWindowToFront(cmp);
+                                        m_parent._f281_(circ, cmp);
                                 }
                             }
                             catch
@@ -437,7 +448,7 @@ namespace EvviVan
             {
                 List<FTDrawing> lckdCircs = new List<FTDrawing>(); // ie. referenced circuits
 
-                var lckdSelComponents = new FTDrawing.FTDiagramComponentEntry<FTComponent>();
+                var lckdSelComponents = new List<FTComponent>();
 
                 foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                 {
@@ -456,7 +467,7 @@ namespace EvviVan
                                 try
                                 {
                                     string refLabel = (string)cell.Tag;
-                                    FTComponent[] cmps = circ.FindComponentsByAnyProperty(refLabel);
+                                    FTComponent[] cmps = FindByTargetLabel(circ, refLabel);
                                     if (null != cmps && cmps.Length > 0)
                                     {
                                         foreach (FTComponent cmp in cmps)
@@ -474,22 +485,22 @@ namespace EvviVan
 
                 foreach (FTDrawing circ in lckdCircs)
                 {
-                    circ._LockInMemory();
-                    circ._HideDiagramComponents();
-                    foreach (FTComponent cmp in circ.components)
-                        cmp.symbol._Shape_setUnselectedEx();
+                    circ._f127c_();
+                    circ._f127f_();
+                    foreach (FTComponent cmp in circ._f336_)
+                        cmp._f153a_(FTComponent._c8e_.State.Normal);
                 }
 
                 foreach (FTComponent cmp in lckdSelComponents)
-                    cmp._Shape_setSelectedEx();
+                    cmp._f153a_(FTComponent._c8e_.State.Selected);
 
                 // Unlocks and ends modification after the selection change, then redraws each
                 // affected drawing's view.
                 foreach (FTDrawing circ in lckdCircs)
                 {
-                    circ._UnlockInMemory();
-                    circ._EndModification();
-                    m_parent.UpdateComponentView(circ, false);
+                    circ._f127e_();
+                    circ._f127f_();
+                    m_parent._ffe_(circ, false);
                 }
             }
             catch
@@ -504,14 +515,14 @@ namespace EvviVan
         /// </summary>
         private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
-            FTLogging.Error("DataError");
+            _cd5_.Error("DataError");
         }
 
         #region code for form handling
 
         private void ManageCrossReferences_HelpButtonClicked(object sender, EventArgs e)
         {
-            WinCNC_Common.OpenStandardBrowser(this, "dlg-manage-cross-references");
+            _c81_._f14b6_(this, "dlg-manage-cross-references");
         }
 
         #endregion

@@ -18,7 +18,7 @@ namespace EvviVan
         private bool _f2e_;
         /// <summary>ID of the object the designation is inherited from (0: none).</summary>
         private long _f4f8_;
-        /// <summary>Number of switching positions of a configurable valve (0: not a configurable valve).</summary>
+        /// <summary>Switching positions of a configurable valve (0: not a configurable valve).</summary>
         private int _f4fe_;
         /// <summary>Cylinder stroke (cylinder.xMax) and piston position (M.x) from the parameter grid.</summary>
         private double _f501_;
@@ -69,6 +69,15 @@ namespace EvviVan
 
                 _f612_.Text = component.designation;
                 _f6a6_.Text = component.designation;
+                _f4f8_ = component._f17f6_._f4f8_;
+                if (isFirst)
+                {
+                    // The designation panel keeps _f612_ (the full ID) in step with _f6a6_ and
+                    // its parts.
+                    _f67a_.Setup(component._f17f6_, component.designation, component._f17f6_._f4f8_, circ, _f36_.Project,
+                        null, _f612_, _f6a6_, _f36_._f9a0_, null, null);
+                    isFirst = false;
+                }
                 _f600_.Text = component._f150d_.part_nr;
                 _f94_.Text = component._f150d_.description;
                 _f3c2_.Checked = component._f37c_;
@@ -201,6 +210,14 @@ namespace EvviVan
                     FillCablesGrid(component._e70_);
                 else
                     _f5f9_.TabPages.Remove(_f6b6_);
+
+                // The configuration tabs only for configurable valves and cylinders: _f7b_ rebuilds
+                // the component whenever such a tab is present.
+                bool conf_valve = component._f1830_ != null && component._f1830_._f17ac_ == "directional-valve";
+                bool conf_cylinder = component._f1830_ != null && component._f1830_._f17ac_ == "cylinder";
+                _f4fe_ = conf_valve ? 2 : 0;
+                if (!conf_valve) _f5f9_.TabPages.Remove(_f630_);
+                if (!conf_cylinder) _f5f9_.TabPages.Remove(_f657_);
 
                 // The drawing tab only for drawn objects and images.
                 if (component._f1579_ != _c8a_._f1577_.Bitmap && component._f1579_ != _c8a_._f1577_._e6b_ &&

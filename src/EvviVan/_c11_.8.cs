@@ -53,8 +53,8 @@ namespace EvviVan
         /// <summary>
         /// Builds a configurable valve: the body of the template (or the component's own body)
         /// with the actuation symbols chosen for the left side (_f63f_, _f639_, _f634_) and the
-        /// right side (_f63e_, _f638_, _f635_) set beside it, outermost last. With apply set the
-        /// old actuation parts are dropped from the component as well.
+        /// right side (_f63e_, _f638_, _f635_) set beside it, outermost last. Nothing is built
+        /// without a body or with no switching positions.
         /// </summary>
         private void _f523_(FTComponent comp, FTComponent template, int positions, bool apply)
         {
@@ -77,12 +77,7 @@ namespace EvviVan
             foreach (SymCtrl._c10e_ sel in new SymCtrl._c10e_[] { _f63e_, _f638_, _f635_ })
                 right = _f525_(prims, sel._f5ce_, right, cy, true);
 
-            if (apply)
-                foreach (FTComponent._c8e_._c90_._s20_ old in layer._f16f1_)
-                    layer._f172c_(old);
-            else
-                foreach (FTComponent._c8e_._c90_._s20_ old in layer._f16f1_)
-                    layer._f172c_(old);
+            layer._f172e_(new List<FTComponent._c8e_._c90_._s20_>(layer._f16f1_));
             layer._f16f6_(prims.ToArray());
             _s18_ all = _f524_(prims);
             comp._f1539_.extent = new _s17_(all.Width, all.Height);
@@ -112,8 +107,7 @@ namespace EvviVan
                 left = _f525_(prims, sel._f5ce_, left, cy, false);
             if (right == box.Left + box.Width && left == box.Left)
                 return;
-            foreach (FTComponent._c8e_._c90_._s20_ old in layer._f16f1_)
-                layer._f172c_(old);
+            layer._f172e_(new List<FTComponent._c8e_._c90_._s20_>(layer._f16f1_));
             layer._f16f6_(prims.ToArray());
             _s18_ all = _f524_(prims);
             comp._f1539_.extent = new _s17_(all.Width, all.Height);
@@ -148,8 +142,9 @@ namespace EvviVan
             _s18_ sb = _f524_(part);
             double dx = right ? x - sb.Left : x - (sb.Left + sb.Width);
             double dy = cy - (sb.Top + sb.Height / 2);
-            foreach (FTComponent._c8e_._c90_._s20_ p in part)
+            for (int i = 0; i < part.Count; i++)
             {
+                FTComponent._c8e_._c90_._s20_ p = part[i];
                 p._f16be_(dx, dy);
                 prims.Add(p);
             }

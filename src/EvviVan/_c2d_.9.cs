@@ -141,7 +141,6 @@ namespace EvviVan
                 MenuItemShowPageBorders.Checked = ToolStripButtonViewPageBorders.Checked = has_window ? wnd._fdb_ : _fa5f_._fdb_;
                 MenuItemShowGrid.Checked = ToolStripButtonViewGrid.Checked = has_window ? wnd._fdc_ : _fa5f_._fdc_;
                 toolStripButtonSnapGrid.Checked = _fa5f_._f9e4_;
-                if (has_window) _fb2e_(wnd._fa0_);
 
                 // window
                 MenuItemCascadeWindows.Enabled = _fd63_.Enabled = _fd64_.Enabled = _f99f_.Count > 0;
@@ -555,17 +554,24 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Docks a tool window into a side panel.
+        /// Docks a tool window into a side panel. Its tab button on that side is kept in Tag; the
+        /// window stays hidden until its tab opens it.
         /// </summary>
         public void _fb20_(Form wnd, Panel panel)
         {
+            ToolStripButton tab = null;
+            if (panel == _f4eb_) tab = (wnd is _c46_) ? ProjectFilesTab1 : CompLibTab1;
+            if (panel == _fd68_) tab = (wnd is _c46_) ? ProjectFilesTab2 : CompLibTab2;
+            wnd.Hide();
             wnd.MdiParent = null;
             wnd.TopLevel = false;
             wnd.FormBorderStyle = FormBorderStyle.None;
             wnd.Dock = DockStyle.Fill;
+            wnd.Tag = tab;
             if (wnd.Parent != panel)
                 panel.Controls.Add(wnd);
-            wnd.Show();
+            if (panel == _f4eb_) _fd3d_.Show();
+            if (panel == _fd68_) _fd6a_.Show();
             _fb21_(wnd, panel);
         }
 

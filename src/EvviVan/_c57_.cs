@@ -250,6 +250,106 @@ namespace EvviVan
                 this.Close();
                 return;
             }
+
+            // Other circuits of the project touched by the terminal strip assignment get their
+            // own undo step, recorded once per circuit by AddTerminalCircuit.
+            List<GalriVia._c5f_> updated_circuits = new List<GalriVia._c5f_>();
+            List<GalriVia._c5f_> undo_circuits = new List<GalriVia._c5f_>();
+            Hashtable undo_strings = new Hashtable();
+
+            this.m_form_is_updating = true;
+            this.circ._f127c_();
+            this.circ._f12c6_();
+            try
+            {
+                if (c._e68_ == null) c._e68_ = new GalriVia.FTComponent._c9b_();
+
+                if (this.ComboBoxLayer.SelectedIndex >= 0) c._f1539_.layer = this.ComboBoxLayer.SelectedIndex + 1;
+                c._e68_.designation = this.TextBoxDescription.Text;
+                c._e68_._f383_ = this.CheckBoxShowDirectionArrow.Checked;
+
+                this.ShowTerminalLabel(c, GalriVia._cd0_._f1ace_, this.CheckBoxDisplayDescription.Checked);
+                this.ShowTerminalLabel(c, GalriVia._cd0_._f1ad0_, this.CheckBoxDisplayObjectID.Checked);
+
+                // The terminal leaves the slot it held in its old strip and takes the chosen
+                // position in the strip named in the combo box.
+                string old_strip = c._e68_._f1808_;
+                string new_strip = this.ComboBoxTerminalStrip.Text;
+                int position = this.GetHavingNumberFromTerminalStrip();
+                if (!string.IsNullOrEmpty(old_strip) && old_strip != new_strip)
+                {
+                    GalriVia._c5f_ old_circ = this.circ;
+                    GalriVia.FTComponent old_t = this.th._fcb2_(old_strip, ref old_circ);
+                    if (old_t != null && old_t._e69_ != null && old_t._e69_.terminals != null)
+                    {
+                        this.AddTerminalCircuit(updated_circuits, undo_circuits, undo_strings, old_circ, "~ActionEditComponentProperties");
+                        foreach (GalriVia.FTComponent._c9c_._c9d_ slot in old_t._e69_.terminals)
+                            if (slot._f65_ == c.ID) slot._f65_ = 0;
+                    }
+                }
+                c._e68_._f1808_ = new_strip;
+                if (!string.IsNullOrEmpty(new_strip) && position > 0)
+                {
+                    GalriVia._c5f_ t_circ = this.circ;
+                    GalriVia.FTComponent t = this.th._fcb2_(new_strip, ref t_circ);
+                    if (t != null && t._e69_ != null && t._e69_.terminals != null && position <= t._e69_.terminals.Length)
+                    {
+                        this.AddTerminalCircuit(updated_circuits, undo_circuits, undo_strings, t_circ, "~ActionEditComponentProperties");
+                        foreach (GalriVia.FTComponent._c9c_._c9d_ slot in t._e69_.terminals)
+                            if (slot._f65_ == c.ID) slot._f65_ = 0;
+                        t._e69_.terminals[position - 1]._f65_ = c.ID;
+                        c._e68_.position = position;
+                        if (string.IsNullOrEmpty(c._e68_.designation))
+                            c._e68_.designation = this.GetHavingDescriptionFromTerminalStrip();
+                    }
+                    else
+                        this.m_apply_succeeded = false;
+                }
+
+                this.circ._f127f_();
+                this.circ._f12e9_("~ActionEditComponentProperties", true);
+            }
+            catch
+            {
+                this.m_apply_succeeded = false;
+            }
+            this.circ._f127e_();
+
+            foreach (GalriVia._c5f_ uc in updated_circuits)
+            {
+                if (undo_strings.ContainsKey(uc)) uc._f12e9_((string)undo_strings[uc], true);
+                uc._f127e_();
+            }
+            this.m_form_is_updating = false;
+            this.th._ffe_(this.circ, true);
+        }
+
+        /// <summary>
+        /// Shows or hides the label that displays the terminal attribute id_str. A missing label
+        /// is created below the terminal, as attribute labels are, and linked through the
+        /// attribute.
+        /// </summary>
+        private void ShowTerminalLabel(GalriVia.FTComponent c, string id_str, bool show)
+        {
+            GalriVia.FTComponent label = c._f1526_(id_str);
+            if (label != null && this.circ._f1bc_(label.ID) != null)
+            {
+                label._f1539_.visible = show;
+                return;
+            }
+            if (!show) return;
+            GalriVia.FTComponent text = new GalriVia.FTComponent(GalriVia._c8a_._f1577_.Text);
+            text._f1539_.origin = c._f153b_();
+            text._f1539_.extent.Width = 10.0;
+            text._f1539_.extent.Height = 10.0;
+            text._f1539_.layer = c._f1539_.layer;
+            text._f1539_._f172f_ = new GalriVia.FTComponent._c8e_._c8f_(
+                new string[] { c.designation + "." + id_str },
+                "Arial", this.th._fa5f_._fa2b_, System.Drawing.FontStyle.Regular, 0.0, System.Drawing.Color.Black,
+                GalriVia.FTComponent._c8e_._f15b8_.Center, GalriVia.FTComponent._c8e_._f15b9_.Top,
+                GalriVia.FTComponent._c8e_._c8f_._f15fe_._e86_);
+            this.circ._f336_.Add(text);
+            c._f183b_(id_str, text);
         }
 
         private int GetHavingNumberFromTerminalStrip()

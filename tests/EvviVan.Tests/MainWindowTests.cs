@@ -69,6 +69,8 @@ namespace EvviVan.Tests
                 main.Show();
                 Application.DoEvents();
                 _c8_ wnd = main._f99f_.Cast<_c8_>().Single();
+                wnd.Activate();
+                Application.DoEvents();
                 ToolStripComboBox zoom = Field<ToolStripComboBox>(main, "_fd9c_");
 
                 zoom.Text = "150 %";
