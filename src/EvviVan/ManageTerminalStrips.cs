@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using FluidControl;
+using GalriVia;
 using System.Data.OleDb;
 
 namespace EvviVan
@@ -18,7 +18,7 @@ namespace EvviVan
     {
         #region members
 
-        private global::MainForm mainWindow;
+        private _c2d_ mainWindow;
 
         private System.ComponentModel.IContainer components = null;
         public System.Windows.Forms.DataGridView dataGridView;
@@ -42,9 +42,9 @@ namespace EvviVan
 
         #endregion
 
-        private GalriVia.ProjectFile prj = null;
+        private GalriVia._ce9_ prj = null;
 
-        private GalriVia.Circuit circ = null;
+        private GalriVia._c5f_ circ = null;
 
         /// <summary>
         /// Identifies this dialog by what it shows. A circuit given directly wins over the
@@ -52,7 +52,7 @@ namespace EvviVan
         /// value is 12 for terminal strips and -12 for cables. It is 0 when neither a circuit nor a
         /// circuit folder is set.
         /// </summary>
-        public long DialogId
+        public long _f48_
         {
             get
             {
@@ -61,10 +61,10 @@ namespace EvviVan
                     if (!manageCables) return circ.ID;
                     else return -circ.ID;
                 }
-                else if ((prj != null) && (prj.CircuitFolder != null))
+                else if ((prj != null) && (prj._f1bf4_ != null))
                 {
-                    if (!manageCables) return prj.CircuitFolder.ID;
-                    else return -prj.CircuitFolder.ID;
+                    if (!manageCables) return prj._f1bf4_.ID;
+                    else return -prj._f1bf4_.ID;
                 }
                 return 0;
             }
@@ -77,8 +77,8 @@ namespace EvviVan
         private void UpdateTexts()
         {
             string name = "";
-            if (circ != null) name = circ.Title;
-            else if (prj != null && prj.CircuitFolder != null) name = prj.CircuitFolder.text;
+            if (circ != null) name = circ._f123d_;
+            else if (prj != null && prj._f1bf4_ != null) name = prj._f1bf4_.text;
             if (manageCables)
             {
                 this.Text = "~MenuItemManageCables";
@@ -89,12 +89,12 @@ namespace EvviVan
                 this.Text = "~MenuItemManageTerminalStrips";
                 toolStripButtonNewTermStrip.Text = "~ButtonCreateNewTerminalStrip";
             }
-            GalriVia.Translator.Translate(this);
+            GalriVia._c81_._fdd0_(this);
             // Trailing dots are trimmed before the name is added. "Manage cables..." and circuit
             // "Main" give "Manage cables: Main".
             this.Text = this.Text.TrimEnd(".".ToCharArray()) + ": " + name;
-            GalriVia.Translator.Translate(this.toolStrip2.Items);
-            GalriVia.Translator.TranslateText(this.dataGridView.Columns);
+            GalriVia._c81_._fdd0_(this.toolStrip2.Items);
+            GalriVia._c81_._fdd0_(this.dataGridView.Columns);
         }
 
         /// <summary>
@@ -110,13 +110,13 @@ namespace EvviVan
         /// </summary>
         bool manageCables = false;
 
-        GalriVia.ComponentInfo.Category componentCategory = GalriVia.ComponentInfo.Category.TerminalStrip;
+        GalriVia._c8a_._f1577_ componentCategory = GalriVia._c8a_._f1577_._e69_;
 
         /// <summary>
         /// The circuit and project are stored after the first UpdateTexts call, so that call shows
         /// no name. The Activated handler later sets the real title.
         /// </summary>
-        public ManageTerminalStrips(GalriVia.Circuit circuit, GalriVia.ProjectFile project, MainForm parent_wnd, bool cables)
+        public ManageTerminalStrips(GalriVia._c5f_ circuit, GalriVia._ce9_ project, _c2d_ parent_wnd, bool cables)
             : base()
         {
             this.InitializeComponent();
@@ -129,9 +129,9 @@ namespace EvviVan
             this.prj = project;
             this.circ = circuit;
 
-            if (manageCables) componentCategory = GalriVia.ComponentInfo.Category.Cable;
+            if (manageCables) componentCategory = GalriVia._c8a_._f1577_._e70_;
             // Registers this dialog with the main window. FormClosed removes it again.
-            mainWindow.ChildDialogs.Add(this);
+            mainWindow._f9bd_.Add(this);
         }
 
         #region private methods
@@ -142,41 +142,41 @@ namespace EvviVan
         /// circuit returned in circuits has had BeginEdit called, so the caller must call EndEdit
         /// on each one.
         /// </summary>
-        private Hashtable CollectComponents(out List<GalriVia.Circuit> circuits)
+        private Hashtable CollectComponents(out List<GalriVia._c5f_> circuits)
         {
-            circuits = new List<GalriVia.Circuit>();
+            circuits = new List<GalriVia._c5f_>();
             Hashtable componentMap = new Hashtable();
-            if (prj != null && prj.CircuitFolder != null)
+            if (prj != null && prj._f1bf4_ != null)
             {
-                foreach (GalriVia.Circuit circuit in prj.CircuitFolder)
+                foreach (GalriVia._c5f_ circuit in prj._f1bf4_)
                 {
                     // Ignored circuits are neither opened for editing nor searched, so their
                     // components never appear in the grid.
-                    if (circuit.IsIgnored) continue;
-                    circuit.BeginEdit();
+                    if (circuit._f1194_) continue;
+                    circuit._f127c_();
                     if (!circuits.Contains(circuit)) circuits.Add(circuit);
                 }
-                foreach (GalriVia.Circuit c in prj.CircuitFolder)
+                foreach (GalriVia._c5f_ c in prj._f1bf4_)
                 {
-                    if (c.IsIgnored) continue;
+                    if (c._f1194_) continue;
                     // The component list is read under a lock on the circuit. A component that is
                     // already mapped keeps its first owner.
                     lock (c)
                     {
-                        foreach (GalriVia.FTComponent comp in c.Components)
-                            if (comp.Category == componentCategory && !componentMap.ContainsKey(comp))
+                        foreach (GalriVia.FTComponent comp in c._f336_)
+                            if (comp._f1579_ == componentCategory && !componentMap.ContainsKey(comp))
                                 componentMap.Add(comp, c);
                     }
                 }
             }
             else if (circ != null)
             {
-                circ.BeginEdit();
+                circ._f127c_();
                 circuits.Add(circ);
                 lock (circ)
                 {
-                    foreach (GalriVia.FTComponent comp in circ.Components)
-                        if (comp.Category == componentCategory && !componentMap.ContainsKey(comp))
+                    foreach (GalriVia.FTComponent comp in circ._f336_)
+                        if (comp._f1579_ == componentCategory && !componentMap.ContainsKey(comp))
                             componentMap.Add(comp, circ);
                 }
             }
@@ -192,14 +192,14 @@ namespace EvviVan
         {
             // Skipped while a modal window opened from a cell edit is showing, see isBusy.
             if (isBusy) return;
-            List<GalriVia.Circuit> circuits;
+            List<GalriVia._c5f_> circuits;
             Hashtable componentMap = this.CollectComponents(out circuits);
             // When there is nothing to show, the edit sessions opened by CollectComponents are
             // still closed and the grid is emptied.
             if (componentMap == null || componentMap.Keys.Count < 1)
             {
                 this.toolStripButtonUserDelete.Enabled = false;
-                foreach (GalriVia.Circuit circuit in circuits) circuit.EndEdit();
+                foreach (GalriVia._c5f_ circuit in circuits) circuit._f127e_();
                 dataGridView.Rows.Clear();
                 return;
             }
@@ -213,23 +213,23 @@ namespace EvviVan
                 // added.
                 try
                 {
-                    GalriVia.Circuit owner = (GalriVia.Circuit)componentMap[c];
+                    GalriVia._c5f_ owner = (GalriVia._c5f_)componentMap[c];
                     if (c != null)
                     {
                         DataGridViewTextBoxCell designationCell = new DataGridViewTextBoxCell();
                         designationCell.Value = c.designation;
                         designationCell.Tag = c.ID;
                         DataGridViewComboBoxCell circuitCell = new DataGridViewComboBoxCell();
-                        List<GalriVia.Circuit> circuitList = new List<GalriVia.Circuit>();
-                        if (prj != null && prj.CircuitFolder != null)
+                        List<GalriVia._c5f_> circuitList = new List<GalriVia._c5f_>();
+                        if (prj != null && prj._f1bf4_ != null)
                         {
-                            foreach (GalriVia.Circuit candidate in prj.CircuitFolder)
+                            foreach (GalriVia._c5f_ candidate in prj._f1bf4_)
                             {
-                                if (candidate.IsIgnored) continue;
-                                circuitCell.Items.Add(candidate.Title);
+                                if (candidate._f1194_) continue;
+                                circuitCell.Items.Add(candidate._f123d_);
                                 circuitList.Add(candidate);
                             }
-                            circuitCell.Value = owner.Title;
+                            circuitCell.Value = owner._f123d_;
                             circuitCell.ToolTipText = owner.file_name;
                             // The owner is moved to index 0. The circuit-change handler uses index
                             // 0 as the circuit to parse the designation against.
@@ -238,15 +238,15 @@ namespace EvviVan
                         }
                         else if (circ != null)
                         {
-                            circuitCell.Items.Add(circ.Title);
-                            circuitCell.Value = circ.Title;
+                            circuitCell.Items.Add(circ._f123d_);
+                            circuitCell.Value = circ._f123d_;
                             circuitCell.ToolTipText = circ.file_name;
                             circuitList.Add(circ);
                         }
                         circuitCell.Tag = circuitList;
                         DataGridViewRow row = new DataGridViewRow();
                         DataGridViewButtonCell buttonCell = new DataGridViewButtonCell();
-                        buttonCell.Value = GalriVia.Translator.TranslateText("~ButtonProperties");
+                        buttonCell.Value = GalriVia._c81_._f14bb_("~ButtonProperties");
                         buttonCell.Tag = c.ID;
                         row.Tag = owner;
                         row.Cells.Add(designationCell);
@@ -266,7 +266,7 @@ namespace EvviVan
             }
             // Closes the edit sessions opened by CollectComponents. The components are only read
             // here.
-            foreach (GalriVia.Circuit circuit in circuits) circuit.EndEdit();
+            foreach (GalriVia._c5f_ circuit in circuits) circuit._f127e_();
             // Rows are sorted by designation. Row order does not matter to Apply, which finds
             // components by the tags.
             dataGridView.Sort(dataGridView.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
@@ -302,21 +302,21 @@ namespace EvviVan
                     // A new circuit was chosen for this row. The designation is reparsed and
                     // reformatted with the chosen circuit's designation format, name, plant ID and
                     // location.
-                    if (cell is DataGridViewComboBoxCell && cell.Tag is List<GalriVia.Circuit>)
+                    if (cell is DataGridViewComboBoxCell && cell.Tag is List<GalriVia._c5f_>)
                     {
-                        List<GalriVia.Circuit> circuitList = (List<GalriVia.Circuit>)cell.Tag;
-                        foreach (GalriVia.Circuit circuit in (List<GalriVia.Circuit>)cell.Tag)
-                            if (circuit.Title == (string)cell.Value)
+                        List<GalriVia._c5f_> circuitList = (List<GalriVia._c5f_>)cell.Tag;
+                        foreach (GalriVia._c5f_ circuit in (List<GalriVia._c5f_>)cell.Tag)
+                            if (circuit._f123d_ == (string)cell.Value)
                             {
                                 cell.ToolTipText = circuit.file_name;
                                 if (dataGridView.Rows[e.RowIndex].Cells[0].Tag is long)
                                 {
                                     long compId = (long)(dataGridView.Rows[e.RowIndex].Cells[0].Tag);
-                                    if (dataGridView.Rows[e.RowIndex].Tag is GalriVia.Circuit)
+                                    if (dataGridView.Rows[e.RowIndex].Tag is GalriVia._c5f_)
                                     {
-                                        GalriVia.Circuit owner = (GalriVia.Circuit)(dataGridView.Rows[e.RowIndex].Tag);
-                                        GalriVia.FTComponent comp = owner.FindComponent(compId);
-                                        if (comp != null && comp.Expression.IsValid)
+                                        GalriVia._c5f_ owner = (GalriVia._c5f_)(dataGridView.Rows[e.RowIndex].Tag);
+                                        GalriVia.FTComponent comp = owner._f1bc_(compId);
+                                        if (comp != null && comp._f17f6_._f17ef_)
                                         {
                                             // the designation has been modified directly in the grid view
                                             // this needs to be propagated to the expression
@@ -326,21 +326,21 @@ namespace EvviVan
                                             {
                                                 // Validity is cleared before parsing. If Parse
                                                 // returns null, nothing is written back to the cell.
-                                                new_comp.Expression.IsValid = false;
+                                                new_comp._f17f6_._f17ef_ = false;
                                                 // Read before the list is reordered below, so the
                                                 // parse uses the circuit that was first until now,
                                                 // not the newly chosen one.
-                                                GalriVia.Circuit c = circuitList[0];
-                                                GalriVia.FTComponent.DesignationExpression over_expr = GalriVia.FTComponent.DesignationExpression.Parse(new_comp.designation, prj, c, new_comp.Expression, false);
+                                                GalriVia._c5f_ c = circuitList[0];
+                                                GalriVia.FTComponent._c98_ over_expr = GalriVia.FTComponent._c98_._f17f1_(new_comp.designation, prj, c, new_comp._f17f6_, false);
                                                 if (over_expr != null)
                                                 {
-                                                    new_comp.Expression = over_expr;
-                                                    new_comp.Expression.IsValid = true;
-                                                    GalriVia.DesignationFormat format = circuit.GetDesignationFormat(prj);
-                                                    string name = circuit.GetName(prj);
-                                                    string pid = circuit.GetPlantId(prj);
-                                                    string loc = circuit.GetLocation(prj);
-                                                    dataGridView.Rows[e.RowIndex].Cells[0].Value = new_comp.FormatDesignation(format, name, pid, loc);
+                                                    new_comp._f17f6_ = over_expr;
+                                                    new_comp._f17f6_._f17ef_ = true;
+                                                    GalriVia.DesignationFormat format = circuit._f1258_(prj);
+                                                    string name = circuit._f125d_(prj);
+                                                    string pid = circuit._f125c_(prj);
+                                                    string loc = circuit._f125e_(prj);
+                                                    dataGridView.Rows[e.RowIndex].Cells[0].Value = new_comp._f17fc_(format, true, pid, name, loc, "", "", "");
                                                 }
                                             }
                                             catch
@@ -359,10 +359,10 @@ namespace EvviVan
                     else if (e.ColumnIndex == 0 && cell is DataGridViewTextBoxCell && cell.Tag is long)
                     {
                         long compId = (long)(dataGridView.Rows[e.RowIndex].Cells[0].Tag);
-                        if (dataGridView.Rows[e.RowIndex].Tag is GalriVia.Circuit)
+                        if (dataGridView.Rows[e.RowIndex].Tag is GalriVia._c5f_)
                         {
-                            GalriVia.Circuit owner = (GalriVia.Circuit)(dataGridView.Rows[e.RowIndex].Tag);
-                            GalriVia.FTComponent comp = owner.FindComponent(compId);
+                            GalriVia._c5f_ owner = (GalriVia._c5f_)(dataGridView.Rows[e.RowIndex].Tag);
+                            GalriVia.FTComponent comp = owner._f1bc_(compId);
                             if (comp != null)
                             {
                                 string newDesignation = (string)cell.Value;
@@ -375,7 +375,7 @@ namespace EvviVan
                                     if (cell != otherCell && ((string)otherCell.Value == newDesignation))
                                     {
                                         isBusy = true;
-                                        DialogResult res = MessageBox.Show(GalriVia.Translator.TranslateText("~QuestionAcceptDuplicatedIdentificationLabel"), "FluidDraw Demo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                        DialogResult res = MessageBox.Show(GalriVia._c81_._f14bb_("~QuestionAcceptDuplicatedIdentificationLabel"), "FluidDraw Demo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                         if (res != DialogResult.Yes)
                                             newDesignation = comp.designation;
                                         isBusy = false;
@@ -389,30 +389,30 @@ namespace EvviVan
                                     edited.designation = newDesignation;
                                     // Only designations that were parsed before are reparsed.
                                     // Others are formatted as typed.
-                                    if (edited.Expression.IsValid && (object)newDesignation != null)
+                                    if (edited._f17f6_._f17ef_ && (object)newDesignation != null)
                                     {
                                         try
                                         {
-                                            edited.Expression.IsValid = false;
-                                            GalriVia.FTComponent.DesignationExpression over_expr = GalriVia.FTComponent.DesignationExpression.Parse(newDesignation, prj, owner, edited.Expression, false);
+                                            edited._f17f6_._f17ef_ = false;
+                                            GalriVia.FTComponent._c98_ over_expr = GalriVia.FTComponent._c98_._f17f1_(newDesignation, prj, owner, edited._f17f6_, false);
                                             if (over_expr != null)
                                             {
-                                                edited.Expression = over_expr;
-                                                edited.Expression.IsValid = true;
+                                                edited._f17f6_ = over_expr;
+                                                edited._f17f6_._f17ef_ = true;
                                             }
                                             // If the text can't be parsed, the designation dialog
                                             // lets the user define it. Cancelling it restores the
                                             // old designation.
-                                            if (!edited.Expression.IsValid)
+                                            if (!edited._f17f6_._f17ef_)
                                             {
                                                 // the designation is/was not recognized
                                                 //  this is not necessarily a problem as it can be defined in terms of variables...
-                                                PartsListCtrl.DesignationDialog dlg = new PartsListCtrl.DesignationDialog(edited, owner, prj, mainWindow.PartsCatalog);
+                                                DlgRenumberDesignations dlg = new DlgRenumberDesignations(); dlg.Setup(edited.designation, edited, owner, prj, null);
                                                 isBusy = true;
                                                 DialogResult ret = dlg.ShowDialog();
                                                 if (ret != DialogResult.OK)
                                                 {
-                                                    edited.Expression.IsValid = true; // we do this in order to return to previous designation
+                                                    edited._f17f6_._f17ef_ = true; // we do this in order to return to previous designation
                                                     edited.designation = oldDesignation;
                                                 }
                                                 isBusy = false;
@@ -421,14 +421,14 @@ namespace EvviVan
                                         catch { }
                                     }
 
-                                    GalriVia.DesignationFormat format = owner.GetDesignationFormat(prj);
-                                    string name = owner.GetName(prj);
-                                    string pid = owner.GetPlantId(prj);
-                                    string loc = owner.GetLocation(prj);
+                                    GalriVia.DesignationFormat format = owner._f1258_(prj);
+                                    string name = owner._f125d_(prj);
+                                    string pid = owner._f125c_(prj);
+                                    string loc = owner._f125e_(prj);
 
                                     // The cell shows the formatted designation, which can differ
                                     // from the typed text.
-                                    cell.Value = edited.FormatDesignation(format, name, pid, loc);
+                                    cell.Value = edited._f17fc_(format, true, pid, name, loc, "", "", "");
                                 }
                             }
                         }
@@ -457,7 +457,7 @@ namespace EvviVan
         /// </summary>
         private void ButtonApply_Click(object sender, EventArgs e)
         {
-            List<GalriVia.Circuit> circuits;
+            List<GalriVia._c5f_> circuits;
             Hashtable componentMap = this.CollectComponents(out circuits);
 
             // Maps an old designation to a map from owner circuit ID to new designation. The same
@@ -475,11 +475,11 @@ namespace EvviVan
                 {
                     DataGridViewCell designationCell = r.Cells[0];
                     DataGridViewCell circuitCell = r.Cells[1];
-                    if (designationCell is DataGridViewTextBoxCell && designationCell.Tag is long && (r.Tag is GalriVia.Circuit))
+                    if (designationCell is DataGridViewTextBoxCell && designationCell.Tag is long && (r.Tag is GalriVia._c5f_))
                     {
                         long compId = (long)(designationCell.Tag);
-                        GalriVia.Circuit owner = (GalriVia.Circuit)(r.Tag);
-                        GalriVia.FTComponent comp = owner.FindComponent(compId);
+                        GalriVia._c5f_ owner = (GalriVia._c5f_)(r.Tag);
+                        GalriVia.FTComponent comp = owner._f1bc_(compId);
                         if (comp != null)
                         {
                             // Every component still found in a row is taken out of the map. What
@@ -506,55 +506,55 @@ namespace EvviVan
                                 if (!modified.Contains(owner))
                                 {
                                     modified.Add(owner, true);
-                                    owner.SaveUndoState(true);
+                                    owner._f12c6_(true);
                                 }
 
                                 // the designation is changed directly
                                 comp.designation = id;
                             }
 
-                            if (circuitCell is DataGridViewComboBoxCell && circuitCell.Tag is List<GalriVia.Circuit>)
+                            if (circuitCell is DataGridViewComboBoxCell && circuitCell.Tag is List<GalriVia._c5f_>)
                             {
-                                foreach (GalriVia.Circuit target in (List<GalriVia.Circuit>)circuitCell.Tag)
-                                    if (target.Title == (string)circuitCell.Value)
+                                foreach (GalriVia._c5f_ target in (List<GalriVia._c5f_>)circuitCell.Tag)
+                                    if (target._f123d_ == (string)circuitCell.Value)
                                     {
                                         // A move removes the component from its owner and adds a
                                         // clone to the target. From then on comp refers to the
                                         // clone, so the reparse below changes the clone.
-                                        if (!target.Components.Contains(comp))
+                                        if (!target._f336_.Contains(comp))
                                         {
-                                            if (owner.Components.Contains(comp))
+                                            if (owner._f336_.Contains(comp))
                                             {
                                                 if (!modified.Contains(owner))
                                                 {
                                                     modified.Add(owner, true);
-                                                    owner.SaveUndoState(true);
+                                                    owner._f12c6_(true);
                                                 }
-                                                owner.Components.Remove(comp);
+                                                owner._f336_.Remove(comp);
                                             }
                                             if (!modified.Contains(target))
                                             {
                                                 modified.Add(target, true);
-                                                target.SaveUndoState(true);
+                                                target._f12c6_(true);
                                             }
 
                                             GalriVia.FTComponent copy = comp.Clone(true, true, true);
-                                            target.Components.Add(comp = copy);
+                                            target._f336_.Add(comp = copy);
                                         }
                                         // A designation that was never parsed is left as it stands
                                         // after the move.
-                                        if (!comp.Expression.IsValid)
+                                        if (!comp._f17f6_._f17ef_)
                                         {
                                             break;
                                         }
                                         try
                                         {
-                                            comp.Expression.IsValid = false;
-                                            GalriVia.FTComponent.DesignationExpression over_expr = GalriVia.FTComponent.DesignationExpression.Parse(comp.designation, prj, target, comp.Expression, false);
+                                            comp._f17f6_._f17ef_ = false;
+                                            GalriVia.FTComponent._c98_ over_expr = GalriVia.FTComponent._c98_._f17f1_(comp.designation, prj, target, comp._f17f6_, false);
                                             if (over_expr != null)
                                             {
-                                                comp.Expression = over_expr;
-                                                comp.Expression.IsValid = true;
+                                                comp._f17f6_ = over_expr;
+                                                comp._f17f6_._f17ef_ = true;
                                             }
                                             break;
                                         }
@@ -569,67 +569,67 @@ namespace EvviVan
                 // circuits here.
                 foreach (GalriVia.FTComponent removed in componentMap.Keys)
                 {
-                    GalriVia.Circuit circuit = (GalriVia.Circuit)(componentMap[removed]);
+                    GalriVia._c5f_ circuit = (GalriVia._c5f_)(componentMap[removed]);
                     if (circuit != null)
                     {
                         if (!modified.Contains(circuit))
                         {
                             modified.Add(circuit, true);
-                            circuit.SaveUndoState(true);
+                            circuit._f12c6_(true);
                         }
-                        circuit.Components.Remove(removed);
+                        circuit._f336_.Remove(removed);
                     }
                 }
 
                 if (!manageCables)
                 {
                     // references to renamed terminal strips may also need to be changed
-                    foreach (GalriVia.Circuit circuit in circuits)
+                    foreach (GalriVia._c5f_ circuit in circuits)
                     {
-                        foreach (GalriVia.FTComponent comp in circuit.Components)
+                        foreach (GalriVia.FTComponent comp in circuit._f336_)
                         {
-                            if (comp.Category == GalriVia.ComponentInfo.Category.Terminal)
+                            if (comp._f1579_ == GalriVia._c8a_._f1577_._e68_)
                             {
                                 // check whether it's one of the modified ones
-                                if (!renamed.ContainsKey(comp.Terminal.StripDesignation)) continue;
+                                if (!renamed.ContainsKey(comp._e68_._f1808_)) continue;
                                 if (!modified.Contains(circuit))
                                 {
                                     modified.Add(circuit, true);
-                                    circuit.SaveUndoState(true);
+                                    circuit._f12c6_(true);
                                 }
 
-                                Dictionary<long, string> oldnewids = renamed[comp.Terminal.StripDesignation];
+                                Dictionary<long, string> oldnewids = renamed[comp._e68_._f1808_];
                                 // A rename of a strip in the terminal's own circuit takes
                                 // priority. Otherwise the first rename found for that old name in
                                 // any circuit is used.
                                 if (oldnewids.ContainsKey(circuit.ID))
                                 {
-                                    comp.Terminal.StripDesignation = oldnewids[circuit.ID];
+                                    comp._e68_._f1808_ = oldnewids[circuit.ID];
                                     continue;
                                 }
 
                                 foreach (string id in oldnewids.Values)
                                 {
-                                    comp.Terminal.StripDesignation = id;
+                                    comp._e68_._f1808_ = id;
                                     break;
                                 }
                             }
-                            else if (comp.Category == GalriVia.ComponentInfo.Category.Table && comp.TableData.Link != null && comp.TableData.Link.IsActive && renamed.ContainsKey(comp.TableData.Link.Target.Designation))
+                            else if (comp._f1579_ == GalriVia._c8a_._f1577_.Table && comp._f1539_._f172f_ != null && comp._f1539_._f172f_._f15f9_ != null && comp._f1539_._f172f_._f15f9_._f386_ != null && renamed.ContainsKey(comp._f1539_._f172f_._f15f9_._f386_))
                             {
                                 if (!modified.Contains(circuit))
                                 {
                                     modified.Add(circuit, true);
-                                    circuit.SaveUndoState(true);
+                                    circuit._f12c6_(true);
                                 }
 
-                                Dictionary<long, string> oldnewids = renamed[comp.TableData.Link.Target.Designation];
+                                Dictionary<long, string> oldnewids = renamed[comp._f1539_._f172f_._f15f9_._f386_];
                                 if (oldnewids.ContainsKey(circuit.ID))
-                                    comp.TableData.Link.Target.Designation = oldnewids[circuit.ID];
+                                    comp._f1539_._f172f_._f15f9_._f386_ = oldnewids[circuit.ID];
                                 else
                                 {
                                     foreach (string id in oldnewids.Values)
                                     {
-                                        comp.TableData.Link.Target.Designation = id;
+                                        comp._f1539_._f172f_._f15f9_._f386_ = id;
                                         break;
                                     }
                                 }
@@ -638,21 +638,21 @@ namespace EvviVan
                     }
                 }
 
-                foreach (GalriVia.Circuit circuit in modified.Keys)
-                    circuit.FinishUndoStep(manageCables ? "~ActionEditCable" : "~ActionEditTerminalStrip", true);
+                foreach (GalriVia._c5f_ circuit in modified.Keys)
+                    circuit._f12e9_(manageCables ? "~ActionEditCable" : "~ActionEditTerminalStrip", true);
             }
             catch
             {
             }
             // Runs even after an exception. It redraws the circuits and closes the edit sessions
             // that CollectComponents opened.
-            foreach (GalriVia.Circuit circuit in circuits)
+            foreach (GalriVia._c5f_ circuit in circuits)
             {
-                circuit.UpdateView();
-                circuit.EndEdit();
+                mainWindow._ffe_(circuit, false);
+                circuit._f127e_();
             }
 
-            if (mainWindow.Project != null) mainWindow.Project.UpdateView();
+            if (mainWindow.Project != null) mainWindow.Project._f127f_();
 
             // The grid is rebuilt from the updated circuits, so moved clones and renamed entries
             // show their current state.
@@ -675,14 +675,14 @@ namespace EvviVan
 
                 if ((row.Tag != null) && !row.IsNewRow)
                 {
-                    if (row.Tag is GalriVia.Circuit && row.Cells[columnIndex] is DataGridViewButtonCell)
+                    if (row.Tag is GalriVia._c5f_ && row.Cells[columnIndex] is DataGridViewButtonCell)
                     {
                         DataGridViewCell idCell = row.Cells[0];
                         if (idCell.Tag != null && idCell.Tag is long)
                         {
-                            GalriVia.Circuit project = (GalriVia.Circuit)row.Tag;
+                            GalriVia._c5f_ project = (GalriVia._c5f_)row.Tag;
                             long _comp_id = (long)(idCell.Tag);
-                            GalriVia.Circuit target = null;
+                            GalriVia._c5f_ target = null;
                             long targetId = _comp_id;
                             try
                             {
@@ -697,7 +697,7 @@ namespace EvviVan
                             // Properties open only if the apply and refill finished without
                             // throwing.
                             if (target != null && targetId > 0)
-                                mainWindow.ShowComponentProperties(target, target.FindComponent(targetId));
+                                mainWindow._f281_(target, target._f1bc_(targetId));
                         }
                     }
                 }
@@ -715,7 +715,7 @@ namespace EvviVan
 
         private void ManageTerminalStrips_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
-            mainWindow.ChildDialogs.Remove(this);
+            mainWindow._f9bd_.Remove(this);
         }
 
         /// <summary>
@@ -750,18 +750,18 @@ namespace EvviVan
         private void toolStripButtonNewTermStrip_Click(object sender, EventArgs e)
         {
             ButtonApply_Click(sender, e);
-            GalriVia.Circuit circuit = circ;
+            GalriVia._c5f_ circuit = circ;
             if (prj != null && circ == null) circuit = circ;
             if (manageCables)
-                mainWindow.CreateCable(this, circuit);
-            else mainWindow.CreateTerminalStrip(this, circuit);
+                mainWindow._fd03_(this, circuit);
+            else mainWindow._fcff_(this, circuit);
             this.FillGrid();
         }
 
         private void ButtonHelp_Click(object sender, System.EventArgs e)
         {
-            if (manageCables) GalriVia.Translator.ShowHelp(this, "dialog-manage-cables");
-            else GalriVia.Translator.ShowHelp(this, "dialog-manage-terminal-strips");
+            if (manageCables) GalriVia._c81_._f14b6_(this, "dialog-manage-cables");
+            else GalriVia._c81_._f14b6_(this, "dialog-manage-terminal-strips");
         }
 
         #endregion Eventhandlers

@@ -41,8 +41,9 @@ namespace EvviVan.Tests
                 Assert.Contains("MenuItemHelp", menus);
                 ToolStripMenuItem file = (ToolStripMenuItem)main.MainMenuStrip.Items["MenuItemFile"];
                 Assert.True(file.DropDownItems.Count > 10);
-                // demo edition
-                Assert.False(Field<ToolStripMenuItem>(main, "MenuItemDrawPolyLine").Visible);
+                // the demo edition takes polyline drawing out of the Draw menu
+                Assert.True(Field<ToolStripMenuItem>(main, "MenuItemDrawLine").Available);
+                Assert.False(Field<ToolStripMenuItem>(main, "MenuItemDrawPolyLine").Available);
             }
         }
 
