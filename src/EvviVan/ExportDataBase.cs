@@ -158,7 +158,7 @@ namespace EvviVan
             isUpdating = true;
             foreach (EncodingInfo encoding_info in Encoding.GetEncodings())
             {
-                string item = encoding_info.CodePage.ToString() + " " + encoding_info.DisplayName;
+                string item = encoding_info.CodePage.ToString() + " " + encoding_info.GetEncoding().EncodingName;
                 ComboCharacterCode.Items.Add(item);
                 if (encoding_info.CodePage == SelectedEncoding.CodePage) ComboCharacterCode.SelectedItem = item;
             }

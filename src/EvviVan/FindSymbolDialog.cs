@@ -309,22 +309,22 @@ namespace EvviVan
                 }
                 update_preview();
             }
-            CheckBoxFuzzySearch.Checked = options.fuzzy_search;
+            CheckBoxFuzzySearch.Checked = options._fa06_;
             System.Drawing.Point loc = this.Location;
             int x = loc.X;
             int y = loc.Y;
             int width = this.Size.Width;
             int height = this.Size.Height;
-            bool maximized = options.maximized;
+            bool maximized = options._fa18_;
             // -65535 or less marks a value that was never saved, so the form's own value stays.
-            if (options.location.X > -65535)
-                x = options.location.X;
-            if (options.location.Y > -65535)
-                y = options.location.Y;
-            if (options.size.Width > -65535)
-                width = options.size.Width;
-            if (options.size.Height > -65535)
-                height = options.size.Height;
+            if (options._fa16_.X > -65535)
+                x = options._fa16_.X;
+            if (options._fa16_.Y > -65535)
+                y = options._fa16_.Y;
+            if (options._fa17_.Width > -65535)
+                width = options._fa17_.Width;
+            if (options._fa17_.Height > -65535)
+                height = options._fa17_.Height;
 
             this.Size = new System.Drawing.Size(width, height);
             this.Location = new System.Drawing.Point(x, y);
@@ -349,11 +349,11 @@ namespace EvviVan
             }
             if (options != null)
             {
-                options.fuzzy_search = CheckBoxFuzzySearch.Checked;
-                options.maximized = (this.WindowState == System.Windows.Forms.FormWindowState.Maximized);
-                options.minimized = (this.WindowState == System.Windows.Forms.FormWindowState.Minimized);
-                options.location = this.Location;
-                options.size = this.Size;
+                options._fa06_ = CheckBoxFuzzySearch.Checked;
+                options._fa18_ = (this.WindowState == System.Windows.Forms.FormWindowState.Maximized);
+                options._fa19_ = (this.WindowState == System.Windows.Forms.FormWindowState.Minimized);
+                options._fa16_ = this.Location;
+                options._fa17_ = this.Size;
             }
         }
 

@@ -790,7 +790,7 @@ component._f17b5_=_pre_defined_connections;
 	circ._f11ef_();
 
 	// The comment box is cleared only after its lines were copied to the component.
-	_f60c_.Lines=null;
+	_f60c_.Lines=new string[0];
 
 	// While a question box is open, the grid is not rebuilt, because that would discard the rows
 	// under edit.

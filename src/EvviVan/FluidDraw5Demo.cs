@@ -6,6 +6,8 @@ using System.Windows.Forms;
 
 using GalriVia;
 using FTDomainTools;
+// the shopping basket dialog of _fc6d_
+using _c25_ = EvviVan.InsertCartDialog;
 
 namespace EvviVan
 {
@@ -397,7 +399,7 @@ namespace EvviVan
                                 if (!_f9b5_.ContainsKey(circKey))
                                     return;
 
-                                ArrayList selectedLines = dbdlg._f834_;
+                                ArrayList selectedLines = dbdlg.SelectedLines;
                                 if (selectedLines != null && selectedLines.Count > 0)
                                 {
                                     bool show_amoundLimited = false;

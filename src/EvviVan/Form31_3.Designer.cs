@@ -3,7 +3,7 @@ using EvviVan.Properties;
 using System;
 namespace EvviVan
 {
-    partial class Form31_3 : Form
+    partial class _c26_ : Form
     {
         /// <summary>
         /// Required designer variable.

@@ -1,3 +1,5 @@
+using Form1 = EvviVan._c2d_;
+using IGetSelectictedItemsEx = EvviVan._cf_;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -12,7 +14,7 @@ using GalriVia;
 
 namespace EvviVan
 {
-    public partial class Form31_3 : Form
+    public partial class _c26_ : Form
     {
         /// <summary>
         /// Sentinel score for "no match". Any real match scores lower, because a score is a length
@@ -20,8 +22,8 @@ namespace EvviVan
         /// above this as rejected.
         /// </summary>
         private const int worse_match = 10000;
-        private List<QuaterexData.Item> list = null;
-        private QuaterexData.Database[] dkis;
+        private List<_cf4_._cf8_> list = null;
+        private _cf4_._cf7_[] dkis;
         private int current_quaterex;
         private string sym_name;
         private string part_nr;
@@ -41,9 +43,9 @@ namespace EvviVan
         private string[] sem_name;
         private byte[] image_db;
         private bool[] sem_to_del;
-        private Form1.QuaterexOptions options;
+        private _c2d_._c2e_ options;
         private Form1 mainform;
-        private WaitDialog wait_dialog;
+        private _ce5_ wait_dialog;
         /// <summary>
         /// Numbers are parsed with the en-US format after commas are replaced by dots, so "12,5"
         /// and "12.5" both read as 12.5 whatever the user's locale.
@@ -69,7 +71,7 @@ namespace EvviVan
         private bool showSymbolPhoto;
 
         // didn't found the format, check main-list for similar alternative
-        private string CheckAlternativeArtNr(string s_name, List<QuaterexData.Item> list)
+        private string CheckAlternativeArtNr(string s_name, List<_cf4_._cf8_> list)
         {
             if (string.IsNullOrEmpty(s_name))
                 return s_name;
@@ -79,8 +81,8 @@ namespace EvviVan
             string l_n = s_name.ToUpper();
 
             // check main-list
-            foreach (QuaterexData.Item ci in list) {
-                if (ci.sym_upper == l_n)
+            foreach (_cf4_._cf8_ ci in list) {
+                if (ci._fc15_ == l_n)
                     return s_name;
             }
 
@@ -298,12 +300,12 @@ namespace EvviVan
         /// Filled when the dialog is confirmed. In symbol mode it holds at most one item; otherwise
         /// it holds the selection, with multi-insert items repeated once per unit.
         /// </summary>
-        public List<QuaterexData.Item> res_list = new List<QuaterexData.Item>();
+        public List<_cf4_._cf8_> res_list = new List<_cf4_._cf8_>();
         /// <summary>
         /// Items chosen with the add button. Their count field holds the amount shown in the first
         /// column of the selection grid.
         /// </summary>
-        public List<QuaterexData.Item> cart_list = new List<QuaterexData.Item>();
+        public List<_cf4_._cf8_> cart_list = new List<_cf4_._cf8_>();
         /// <summary>
         /// Upper bound on rows produced by one search. See GetRows for how the limit is counted.
         /// </summary>
@@ -314,14 +316,14 @@ namespace EvviVan
         /// sym_name non-null switches the dialog into single-pick symbol mode. In that mode the
         /// selection grid is hidden and double-click confirms.
         /// </summary>
-        public Form31_3(QuaterexData.Database[] dkis, int _quaterex_nr, string sym_name, int _connector_size,
+        public _c26_(_cf4_._cf7_[] dkis, int _quaterex_nr, string sym_name, int _connector_size,
                         string part_nr, string _pneumatic_connector, IGetSelectictedItemsEx sender,
                         string _lang, Form1 _mainform)
         {
             this.InitializeComponent();
-            GalriVia.Common.SetFormFont(this);
-            GalriVia.Common.SetFormFont(contextMenuStrip1.Items);
-            GalriVia.Common.SetFormFont(contextMenuStripBack.Items);
+            GalriVia._c81_._fdd0_(this);
+            GalriVia._c81_._fdd0_(contextMenuStrip1.Items);
+            GalriVia._c81_._fdd0_(contextMenuStripBack.Items);
 
             this.dkis = dkis;
             // The dialog searches the list of database _quaterex_nr, while current_quaterex stays 0. It is
@@ -404,7 +406,7 @@ namespace EvviVan
             mainform = _mainform;
             // options must be set before Load runs, because Load reads saved size, position, and
             // column layout from it.
-            options = mainform.options31_3;
+            options = mainform._fa5f_;
 
             GC.Collect();
         }
@@ -481,18 +483,18 @@ namespace EvviVan
                 Size s = this.Size;
                 int sx = s.Width;
                 int sy = s.Height;
-                bool is_maximized = options.is_maximized;
+                bool is_maximized = options._fa09_;
 
                 // A coordinate of -65535 or lower means "not saved", and the designer value is
                 // kept.
-                if (options.location.X > -65535)
-                    px = options.location.X;
-                if (options.location.Y > -65535)
-                    py = options.location.Y;
-                if (options.size.Width > -65535)
-                    sx = options.size.Width;
-                if (options.size.Height > -65535)
-                    sy = options.size.Height;
+                if (options._fa07_.X > -65535)
+                    px = options._fa07_.X;
+                if (options._fa07_.Y > -65535)
+                    py = options._fa07_.Y;
+                if (options._fa08_.Width > -65535)
+                    sx = options._fa08_.Width;
+                if (options._fa08_.Height > -65535)
+                    sy = options._fa08_.Height;
 
                 Size = new Size(sx, sy);
                 Location = new Point(px, py);
@@ -503,7 +505,7 @@ namespace EvviVan
                 if (part_nr != null)
                     textBoxName.Text = part_nr;
 
-                wait_dialog = new WaitDialog(Common.GetMsg("~TitleWaitWhileLoading"));
+                wait_dialog = new _ce5_(_c81_._f14bb_("~TitleWaitWhileLoading"));
                 if (wait_dialog != null)
                 {
                     wait_dialog.Show(this);
@@ -515,10 +517,10 @@ namespace EvviVan
                 progressBarWorking.Hide();
 
                 // Clears amounts left on shared catalogue items by an earlier use of the dialog.
-                foreach (QuaterexData.Item item in list)
+                foreach (_cf4_._cf8_ item in list)
                     item.count = 0;
 
-                checkBoxFuzzySearch.Checked = options.deep_search;
+                checkBoxFuzzySearch.Checked = options._fa06_;
 
                 if (sym_name == null || sym_name.Length < 1)
                 {
@@ -531,7 +533,7 @@ namespace EvviVan
                 // With one processor the word file is built synchronously before the first search.
                 // With more, the first search may run before sem_name is set and then just gets no
                 // spell suggestions.
-                if (SystemInfo.GetProcessorCount() > 1)
+                if (Environment.ProcessorCount > 1)
                     bgWorkerSearchSpell.RunWorkerAsync();
                 else
                     sem_name[current_quaterex] = SearchSpell(current_quaterex);
@@ -570,7 +572,7 @@ namespace EvviVan
 
                 // Started last so that photo loading does not delay the first list. The completion
                 // handler refreshes the preview once the data is there.
-                bgWorkerImageDb.RunWorkerAsync(Path.Combine(Common.AppDataFolder, "img.db"));
+                bgWorkerImageDb.RunWorkerAsync(Path.Combine(_c81_._f1151_, "img.db"));
             }
             catch
             {
@@ -592,8 +594,8 @@ namespace EvviVan
                 // check box.
                 if (id != "~InfoCol")
                 {
-                    string text = Common.GetMsg(id, lang);
-                    checkedListBoxAttribs.Items.Add(new MyItem(id, text), options.show_user_attribs.Contains(id));
+                    string text = _c81_._f14bd_(id, lang);
+                    checkedListBoxAttribs.Items.Add(new MyItem(id, text), options._fa0f_.Contains(id));
                 }
             }
 
@@ -605,7 +607,7 @@ namespace EvviVan
             try
             {
                 string file_name = (string)e.Argument;
-                e.Result = QuaterexData.LoadImageDb(file_name, null);
+                e.Result = _cf4_._f1e5f_(file_name, null);
             }
             catch
             {
@@ -638,7 +640,7 @@ namespace EvviVan
             {
                 if (dkis[idx].list == null)
                 {
-                    e.Result = new object[] { idx, mainform.LoadCustomDb(dkis[idx].file_name, bgWorkerLoadDb) };
+                    e.Result = new object[] { idx, new _cf4_(null)._f1fb1_(dkis[idx].file_name, false, false, bgWorkerLoadDb) };
                     // e.Cancel is only set by DoWork code. A cancelled load therefore still
                     // produces a result, and the completion handler's e.Cancelled decides instead.
                     if (e.Cancel)
@@ -658,7 +660,7 @@ namespace EvviVan
                     int idx = (int)result[0];
                     // A list already filled while this load ran is kept rather than replaced.
                     if (dkis[idx].list == null)
-                        dkis[idx].list = (List<QuaterexData.Item>)result[1];
+                        dkis[idx].list = (List<_cf4_._cf8_>)result[1];
                 }
                 catch
                 {
@@ -689,18 +691,18 @@ namespace EvviVan
         {
             // A language-specific cached word file is used as is when present. Only a generated
             // temporary file is marked for deletion on close.
-            string file_name = Path.Combine(Common.AppDataFolder, "pspell_" + quaterex_nr.ToString() + "_" + options.lang_id + ".txt");
+            string file_name = Path.Combine(_c81_._f1151_, "pspell_" + quaterex_nr.ToString() + "_" + options._f9d4_ + ".txt");
             if (!File.Exists(file_name))
             {
                 sem_to_del[current_quaterex] = true;
                 // Capacity assumes about ten distinct words per item, to avoid rehashing on large
                 // catalogues.
                 Hashtable words = new Hashtable(list.Count * 10);
-                foreach (QuaterexData.Item item in list)
+                foreach (_cf4_._cf8_ item in list)
                 {
                     AddWords(words, item.type);
-                    AddWords(words, item.eng_1);
-                    AddWords(words, item.eng_2);
+                    AddWords(words, item._fc2c_);
+                    AddWords(words, item._fc2d_);
                 }
                 string[] word_array = new string[words.Keys.Count];
                 words.Keys.CopyTo(word_array, 0);
@@ -717,29 +719,29 @@ namespace EvviVan
         /// item has a value for it. For the selection grid, the amount column comes first at index
         /// 0.
         /// </summary>
-        private Dictionary<string, int> GetUsedAttributes(List<QuaterexData.Item> list, bool is_cart)
+        private Dictionary<string, int> GetUsedAttributes(List<_cf4_._cf8_> list, bool is_cart)
         {
             Dictionary<string, int> attribs = new Dictionary<string, int>();
             int idx = 0;
             if (is_cart)
                 attribs["~QUATEREXAmountOfItems"] = idx++;
 
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.artno, list, item => !string.IsNullOrEmpty(item.artnr));
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.grp_col, list, item => item.groups != null);
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.sym_cols, list, item => !string.IsNullOrEmpty(item.sym));
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1ab3_, list, item => !string.IsNullOrEmpty(item._f1ed6_));
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1ab4_, list, item => item._f75c_ != null);
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1ab2_, list, item => !string.IsNullOrEmpty(item.sym));
             // The price column appears only when prices are enabled and some item has a positive
             // price.
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.priceCol, list, item => options.show_price && item.price > 0.0);
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.base_norm_cols, list, item => !string.IsNullOrEmpty(item.type));
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.kenn_oript_cols, list, item => !Helper.IsEmpty(item.kennnr));
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.push4_sprache_col, list, item => !string.IsNullOrEmpty(item.eng_1));
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.pushb_sprache_col, list, item => !string.IsNullOrEmpty(item.eng_2));
-            AddUsedAttribute(attribs, ref idx, QuaterexCols.pushd_sprache_col, list, item => !string.IsNullOrEmpty(item.eng_3));
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1ac3_, list, item => options._f9d7_ && item._f1edf_ > 0.0);
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1ab5_, list, item => !string.IsNullOrEmpty(item.type));
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1abd_, list, item => !string.IsNullOrEmpty(item._fc24_));
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1aba_, list, item => !string.IsNullOrEmpty(item._fc2c_));
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1abb_, list, item => !string.IsNullOrEmpty(item._fc2d_));
+            AddUsedAttribute(attribs, ref idx, _cd0_._f1abc_, list, item => !string.IsNullOrEmpty(item._fc2e_));
             AddUsedAttribute(attribs, ref idx, "~InfoCol", list, item => !string.IsNullOrEmpty(item.info_id_s));
 
             // User attributes follow the fixed ones, in order of first appearance across items.
             // Entries with an empty value or an empty key create no column.
-            foreach (QuaterexData.Item item in list)
+            foreach (_cf4_._cf8_ item in list)
             {
                 if (item.user_attribs != null)
                 {
@@ -757,7 +759,7 @@ namespace EvviVan
             return attribs;
         }
 
-        private static void AddUsedAttribute(Dictionary<string, int> attribs, ref int idx, string key, List<QuaterexData.Item> list, Predicate<QuaterexData.Item> is_used)
+        private static void AddUsedAttribute(Dictionary<string, int> attribs, ref int idx, string key, List<_cf4_._cf8_> list, Predicate<_cf4_._cf8_> is_used)
         {
             // The first registration of a key wins, so a fixed column is never moved by a later
             // duplicate.
@@ -769,7 +771,7 @@ namespace EvviVan
         /// Rebuilds the columns from the attributes used in list. Saved widths and display order
         /// are then applied, per grid, from separate option tables.
         /// </summary>
-        private void FillColumns(DataGridView grid_view, List<QuaterexData.Item> list)
+        private void FillColumns(DataGridView grid_view, List<_cf4_._cf8_> list)
         {
             in_setup = true;
             try
@@ -785,19 +787,19 @@ namespace EvviVan
                     if (key == "~InfoCol")
                         col.HeaderText = " ";
                     else
-                        col.HeaderText = Common.GetMsg(key, lang);
+                        col.HeaderText = _c81_._f14bd_(key, lang);
                     // Columns are placed by attribute index, so the column order matches the cell
                     // order built in GetRows.
                     columns[attribs[key]] = col;
                 }
                 grid_view.Columns.AddRange(columns);
 
-                Hashtable widths = options.column_widths;
-                Hashtable permut = options.column_permut;
+                Hashtable widths = options._fa0b_;
+                Hashtable permut = options._fa0c_;
                 if (grid_view == dataGridView2)
                 {
-                    widths = options.component_widths;
-                    permut = options.component_permut;
+                    widths = options._fa0d_;
+                    permut = options._fa0e_;
                 }
                 for (int idx = 0; idx < grid_view.Columns.Count; idx++)
                 {
@@ -886,36 +888,36 @@ namespace EvviVan
         /// only against words[0], the word as typed, with prefix or substring matching. The two
         /// description fields try every alternative and always match by substring.
         /// </summary>
-        private int ContainsText(string[] words, QuaterexData.Item item, Dictionary<string, bool> search_attribs, bool fuzzy_search)
+        private int ContainsText(string[] words, _cf4_._cf8_ item, Dictionary<string, bool> search_attribs, bool fuzzy_search)
         {
             int best = worse_match;
             try
             {
-                if (search_attribs.ContainsKey(QuaterexCols.artno))
-                    best = Math.Min(best, MatchText(item.artnr_upper, item.artnr_alt_upper, words[0], fuzzy_search));
-                if (search_attribs.ContainsKey(QuaterexCols.grp_col) && item.groups != null)
+                if (search_attribs.ContainsKey(_cd0_._f1ab3_))
+                    best = Math.Min(best, MatchText(item._f1ed8_, item._f1eda_, words[0], fuzzy_search));
+                if (search_attribs.ContainsKey(_cd0_._f1ab4_) && item._f75c_ != null)
                 {
-                    foreach (QuaterexData.Item.Group grp in item.groups)
-                        best = Math.Min(best, MatchText(grp.name, null, words[0], fuzzy_search));
+                    foreach (_cf4_._cf8_._cf9_ grp in item._f75c_)
+                        best = Math.Min(best, MatchText(grp._f1ed4_, null, words[0], fuzzy_search));
                 }
-                if (search_attribs.ContainsKey(QuaterexCols.sym_cols))
-                    best = Math.Min(best, MatchText(item.sym_upper, item.sym_alt_upper, words[0], fuzzy_search));
+                if (search_attribs.ContainsKey(_cd0_._f1ab2_))
+                    best = Math.Min(best, MatchText(item._fc15_, item._f1ede_, words[0], fuzzy_search));
                 // Price is matched against the same formatted text the grid shows, including the
                 // on-request label.
-                if (options.show_price && search_attribs.ContainsKey(QuaterexCols.priceCol))
-                    best = Math.Min(best, MatchText(PriceUtil.Price(item.price, Common.GetMsg("~QUATEREXOnRequest", options.lang_id)), null, words[0], fuzzy_search));
-                if (search_attribs.ContainsKey(QuaterexCols.base_norm_cols))
-                    best = Math.Min(best, MatchText(item.type_upper, item.type_alt_upper, words[0], fuzzy_search));
-                if (search_attribs.ContainsKey(QuaterexCols.kenn_oript_cols))
-                    best = Math.Min(best, MatchText(item.kennnr_upper, null, words[0], fuzzy_search));
-                if (search_attribs.ContainsKey(QuaterexCols.pushd_sprache_col))
-                    best = Math.Min(best, MatchText(item.eng_3, null, words[0], fuzzy_search));
+                if (options._f9d7_ && search_attribs.ContainsKey(_cd0_._f1ac3_))
+                    best = Math.Min(best, MatchText(_cd3_.Price(item._f1edf_, _c81_._f14bd_("~QUATEREXOnRequest", options._f9d4_)), null, words[0], fuzzy_search));
+                if (search_attribs.ContainsKey(_cd0_._f1ab5_))
+                    best = Math.Min(best, MatchText(item._f1ee8_, item._f1eea_, words[0], fuzzy_search));
+                if (search_attribs.ContainsKey(_cd0_._f1abd_))
+                    best = Math.Min(best, MatchText(item._fc24_ == null ? null : item._fc24_.ToUpperInvariant(), null, words[0], fuzzy_search));
+                if (search_attribs.ContainsKey(_cd0_._f1abc_))
+                    best = Math.Min(best, MatchText(item._fc2e_, null, words[0], fuzzy_search));
                 foreach (string word in words)
                 {
-                    if (search_attribs.ContainsKey(QuaterexCols.push4_sprache_col))
-                        best = Math.Min(best, MatchText(item.eng_1_upper, item.eng_1_alt_upper, word, true));
-                    if (search_attribs.ContainsKey(QuaterexCols.pushb_sprache_col))
-                        best = Math.Min(best, MatchText(item.eng_2_upper, item.eng_2_alt_upper, word, true));
+                    if (search_attribs.ContainsKey(_cd0_._f1aba_))
+                        best = Math.Min(best, MatchText(item._f1ef0_, item._f1ef2_, word, true));
+                    if (search_attribs.ContainsKey(_cd0_._f1abb_))
+                        best = Math.Min(best, MatchText(item._f1ef5_, item._f1ef7_, word, true));
                 }
             }
             catch
@@ -929,7 +931,7 @@ namespace EvviVan
         /// the per-group scores with each capped at 10. Example: group scores 2 and 40 give 2 + 10
         /// = 12.
         /// </summary>
-        private int ContainsText(List<string[]> search_word_list, QuaterexData.Item item, Dictionary<string, bool> search_attribs, bool fuzzy_search)
+        private int ContainsText(List<string[]> search_word_list, _cf4_._cf8_ item, Dictionary<string, bool> search_attribs, bool fuzzy_search)
         {
             try
             {
@@ -994,7 +996,7 @@ namespace EvviVan
                 if (r.Length > 0)
                 {
                     foreach (DataGridViewRow r2 in r)
-                        res_list.Add((QuaterexData.Item)r2.Tag);
+                        res_list.Add((_cf4_._cf8_)r2.Tag);
                 }
             }
             catch
@@ -1011,10 +1013,10 @@ namespace EvviVan
         {
             try
             {
-                if (sym_name != null && sym_name.ToUpper() == "CONFCYL" && !string.IsNullOrEmpty(sym) && Common.SymbolSpecification != null && Common.SymbolSpecification.ContainsKey(sym))
+                if (sym_name != null && sym_name.ToUpper() == "CONFCYL" && !string.IsNullOrEmpty(sym) && _c81_.SymbolSpecification != null && _c81_.SymbolSpecification.ContainsKey(sym))
                 {
-                    SymSpec symspec = Common.SymbolSpecification[sym];
-                    if (symspec.category != null && symspec.category.StartsWith("cylinder") && symspec.pneu_cons1 == pneu_cons)
+                    _ccd_ symspec = _c81_.SymbolSpecification[sym];
+                    if (symspec._f17ac_ != null && symspec._f17ac_.StartsWith("cylinder") && symspec._f1a10_ == pneu_cons)
                         return true;
                 }
             }
@@ -1034,14 +1036,14 @@ namespace EvviVan
         {
             try
             {
-                if (sym_name != null && sym_name.ToUpper() == "CONFDV" && !string.IsNullOrEmpty(sym) && Common.SymbolSpecification != null && Common.SymbolSpecification.ContainsKey(sym))
+                if (sym_name != null && sym_name.ToUpper() == "CONFDV" && !string.IsNullOrEmpty(sym) && _c81_.SymbolSpecification != null && _c81_.SymbolSpecification.ContainsKey(sym))
                 {
-                    SymSpec symspec = Common.SymbolSpecification[sym];
+                    _ccd_ symspec = _c81_.SymbolSpecification[sym];
                     // && binds tighter than ||, so this reads as (valve category) or (designation
                     // "Q").
-                    if (symspec.category != null && symspec.category.EndsWith("-valve") || symspec.designation != null && symspec.designation == "Q")
-                        if (symspec.pneu_cons1 == pneu_cons)
-                            if (connector_size < 0 || (connector_size == (symspec.pneu_cons1 + symspec.pneu_cons2)))
+                    if (symspec._f17ac_ != null && symspec._f17ac_.EndsWith("-valve") || symspec.designation != null && symspec.designation == "Q")
+                        if (symspec._f1a10_ == pneu_cons)
+                            if (connector_size < 0 || (connector_size == (symspec._f1a10_ + symspec._f1a11_)))
                                 return true;
                 }
             }
@@ -1058,7 +1060,7 @@ namespace EvviVan
         /// and the rest are sorted by score. Returns null if cancelled or on failure, so callers
         /// must tolerate null.
         /// </summary>
-        private DataGridViewRow[] GetRows(BackgroundWorker bgw, string text, List<QuaterexData.Item> list, bool is_cart, int max_items, SetProgressBarValueDelegate value, out DataGridViewRow selected_row)
+        private DataGridViewRow[] GetRows(BackgroundWorker bgw, string text, List<_cf4_._cf8_> list, bool is_cart, int max_items, SetProgressBarValueDelegate value, out DataGridViewRow selected_row)
         {
             selected_row = null;
 
@@ -1174,7 +1176,7 @@ namespace EvviVan
                 // into it by column index before AddRange.
                 DataGridViewTextBoxCell[] cells = new DataGridViewTextBoxCell[used_attribs.Count];
 
-                foreach (QuaterexData.Item ci in list)
+                foreach (_cf4_._cf8_ ci in list)
                 {
                     // Progress is reported every 100 items as a percentage of the list. Example:
                     // item 301 of 1200 reports 25.
@@ -1193,7 +1195,7 @@ namespace EvviVan
                        )
                       )
                         if (symbol_match || part_nr == null || sym_name == null || sym_name.Length <= 0 || ci.sym != null && ci.sym.Length >= 1)
-                            if (ci.modules == null || ci.modules.Contains(options.module_name))
+                            if (ci._f1efc_ == null || ci._f1efc_.Contains(options._fa3f_))
                             {
                                 if (bgw != null && bgw.CancellationPending)
                                     break;
@@ -1216,7 +1218,7 @@ namespace EvviVan
 
                                 // Stores the score on the shared item for ORComparer2. A later
                                 // search overwrites it.
-                                ci.order = count3;
+                                ci._f1efb_ = count3;
 
                                 DataGridViewRow row1 = rows[count2pp++];
                                 row1.Tag = ci;
@@ -1230,21 +1232,21 @@ namespace EvviVan
                                     if (key == "~QUATEREXAmountOfItems")
                                     {
                                         // if we are filling the cart, ref the cartridge otherwise the quaterex
-                                        cell.Value = is_cart ? ci.count.ToString() : ci.default_count.ToString();
+                                        cell.Value = is_cart ? ci.count.ToString() : ci._f1ef8_.ToString();
                                     }
-                                    else if (key == QuaterexCols.artno)
+                                    else if (key == _cd0_._f1ab3_)
                                     {
-                                        cell.Value = ci.artnr;
+                                        cell.Value = ci._f1ed6_;
                                     }
-                                    else if (key == QuaterexCols.grp_col)
+                                    else if (key == _cd0_._f1ab4_)
                                     {
-                                        if (ci.groups != null)
+                                        if (ci._f75c_ != null)
                                         {
                                             StringBuilder sb = new StringBuilder();
-                                            foreach (QuaterexData.Item.Group grp in ci.groups)
+                                            foreach (_cf4_._cf8_._cf9_ grp in ci._f75c_)
                                             {
                                                 if (sb.Length > 0) sb.Append("/");
-                                                sb.Append(grp.name);
+                                                sb.Append(grp._f1ed4_);
                                             }
                                             cell.Value = sb.ToString();
                                         }
@@ -1253,42 +1255,42 @@ namespace EvviVan
                                             cell.Value = "";
                                         }
                                     }
-                                    else if (key == QuaterexCols.sym_cols)
+                                    else if (key == _cd0_._f1ab2_)
                                     {
                                         cell.Value = ci.sym;
                                     }
-                                    else if (key == QuaterexCols.priceCol)
+                                    else if (key == _cd0_._f1ac3_)
                                     {
-                                        cell.Value = PriceUtil.Price(ci.price, Common.GetMsg("~QUATEREXOnRequest", options.lang_id));
+                                        cell.Value = _cd3_.Price(ci._f1edf_, _c81_._f14bd_("~QUATEREXOnRequest", options._f9d4_));
                                     }
-                                    else if (key == QuaterexCols.base_norm_cols)
+                                    else if (key == _cd0_._f1ab5_)
                                     {
                                         cell.Value = ci.type;
                                     }
-                                    else if (key == QuaterexCols.kenn_oript_cols)
+                                    else if (key == _cd0_._f1abd_)
                                     {
-                                        cell.Value = ci.kennnr;
+                                        cell.Value = ci._fc24_;
                                     }
-                                    else if (key == QuaterexCols.push4_sprache_col)
+                                    else if (key == _cd0_._f1aba_)
                                     {
-                                        cell.Value = ci.eng_1;
+                                        cell.Value = ci._fc2c_;
                                     }
-                                    else if (key == QuaterexCols.pushb_sprache_col)
+                                    else if (key == _cd0_._f1abb_)
                                     {
-                                        cell.Value = ci.eng_2;
+                                        cell.Value = ci._fc2d_;
                                     }
-                                    else if (key == QuaterexCols.pushd_sprache_col)
+                                    else if (key == _cd0_._f1abc_)
                                     {
-                                        cell.Value = ci.eng_3;
+                                        cell.Value = ci._fc2e_;
                                     }
                                     else if (key == "~InfoCol")
                                     {
                                         cell.Value = ci.info_id_s;
                                         // Transparent means "no colour set", and the grid default
                                         // is kept.
-                                        if (!Helper.IsColorEqual(ci.color_s, Color.Transparent))
+                                        if (!_cd2_._f1b04_(ci.color_s, Color.Transparent))
                                             cell.Style.ForeColor = ci.color_s;
-                                        if (!Helper.IsColorEqual(ci.bg_color_s, Color.Transparent))
+                                        if (!_cd2_._f1b04_(ci.bg_color_s, Color.Transparent))
                                             cell.Style.BackColor = ci.bg_color_s;
                                     }
                                     else if (ci.user_attribs != null)
@@ -1304,14 +1306,14 @@ namespace EvviVan
                                     }
                                 }
                                 row1.Cells.AddRange(cells);
-                                if (!Helper.IsColorEqual(ci.color, Color.Transparent))
+                                if (!_cd2_._f1b04_(ci.color, Color.Transparent))
                                     row1.DefaultCellStyle.ForeColor = ci.color;
-                                if (!Helper.IsColorEqual(ci.bg_color, Color.Transparent))
+                                if (!_cd2_._f1b04_(ci.bg_color, Color.Transparent))
                                     row1.DefaultCellStyle.BackColor = ci.bg_color;
 
                                 // The row of the preset part number is reported so the caller can
                                 // select it.
-                                if (part_nr != null && part_nr == ci.artnr)
+                                if (part_nr != null && part_nr == ci._f1ed6_)
                                     selected_row = row1;
 
                                 row_list.Add(row1);
@@ -1426,8 +1428,8 @@ namespace EvviVan
                 {
                     foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                     {
-                        QuaterexData.Item ic = (QuaterexData.Item)row.Tag;
-                        if (ic.max_len > 0 || ic.groups != null && ic.groups.Count > 1)
+                        _cf4_._cf8_ ic = (_cf4_._cf8_)row.Tag;
+                        if (ic._f1ee4_ > 0 || ic._f75c_ != null && ic._f75c_.Count > 1)
                         {
                             uint count_item = 1;
                             ic = AddDetailUserNeeds(ic, false, ref count_item, null);
@@ -1443,7 +1445,7 @@ namespace EvviVan
                     // multi-insert item.
                     foreach (DataGridViewRow row in dataGridView2.Rows)
                     {
-                        QuaterexData.Item ic = (QuaterexData.Item)row.Tag;
+                        _cf4_._cf8_ ic = (_cf4_._cf8_)row.Tag;
                         try
                         {
                             ic.count = uint.Parse((string)row.Cells[0].Value);
@@ -1452,7 +1454,7 @@ namespace EvviVan
                         {
                             ic.count = 0;
                         }
-                        if (ic.multi_insert)
+                        if (ic._fc26_)
                         {
                             // Multi-insert items are added once per unit, at most 100 times.
                             if (ic.count > 100)
@@ -1473,11 +1475,11 @@ namespace EvviVan
             // save dialog size
             if (options != null)
             {
-                options.deep_search = checkBoxFuzzySearch.Checked;
-                options.is_maximized = WindowState == FormWindowState.Maximized;
-                options.is_minimized = WindowState == FormWindowState.Minimized;
-                options.location = Location;
-                options.size = Size;
+                options._fa06_ = checkBoxFuzzySearch.Checked;
+                options._fa09_ = WindowState == FormWindowState.Maximized;
+                options._fa0a_ = WindowState == FormWindowState.Minimized;
+                options._fa07_ = Location;
+                options._fa08_ = Size;
             }
         }
 
@@ -1486,7 +1488,7 @@ namespace EvviVan
         /// cloned before any change. Returns the item to use. hdc_count returns the entered amount.
         /// list, when given, receives new clones and loses them again if the amount is below 1.
         /// </summary>
-        private QuaterexData.Item AddDetailUserNeeds(QuaterexData.Item item, bool show_amount, ref uint hdc_count, List<QuaterexData.Item> list)
+        private _cf4_._cf8_ AddDetailUserNeeds(_cf4_._cf8_ item, bool show_amount, ref uint hdc_count, List<_cf4_._cf8_> list)
         {
             try
             {
@@ -1497,13 +1499,13 @@ namespace EvviVan
                 }
                 else
                     s_setup.textBoxCount.Text = hdc_count.ToString();
-                if (item.max_len > 0.0)
+                if (item._f1ee4_ > 0.0)
                 {
-                    s_setup.min_length = item.min_len;
-                    s_setup.max_length = item.max_len;
-                    s_setup.textBoxLength.Text = item.min_len.ToString();
-                    s_setup.labelLengthRange.Text = string.Format("{0}..{1} {2}", item.min_len, item.max_len, item.len_unit);
-                    s_setup.labelLengthDesc.Text = Common.GetMsg(item.len_desc, lang);
+                    s_setup.min_length = item._f1ee3_;
+                    s_setup.max_length = item._f1ee4_;
+                    s_setup.textBoxLength.Text = item._f1ee3_.ToString();
+                    s_setup.labelLengthRange.Text = string.Format("{0}..{1} {2}", item._f1ee3_, item._f1ee4_, item._f1ee6_);
+                    s_setup.labelLengthDesc.Text = _c81_._f14bd_(item._f1ee2_, lang);
                 }
                 else
                 {
@@ -1512,31 +1514,31 @@ namespace EvviVan
                     s_setup.labelLengthDesc.Visible = false;
                 }
 
-                s_setup.labelPart.Text = item.artnr;
+                s_setup.labelPart.Text = item._f1ed6_;
                 s_setup.labelType.Text = item.type;
-                if (item.ref_no != null)
-                    s_setup.labelRefNo.Text = item.ref_no;
+                if (item._f1819_ != null)
+                    s_setup.labelRefNo.Text = item._f1819_;
 
                 if (s_setup.ShowDialog() == DialogResult.OK)
                 {
                     // A changed item is a clone, so the catalogue entry keeps its own groups,
                     // type, and price.
-                    if (item.max_len > 0.0 || s_setup.users_item != null)
+                    if (item._f1ee4_ > 0.0 || s_setup.users_item != null)
                     {
-                        QuaterexData.Item item_clone = item.Clone();
+                        _cf4_._cf8_ item_clone = item.Clone();
                         item = item_clone;
                         // detail
                         if (s_setup.users_item != null)
                         {
-                            item.ref_no = s_setup.users_item.ref_no;
-                            item.groups = new ArrayList(1);
-                            item.groups.Add(s_setup.users_item.Clone());
+                            item._f1819_ = s_setup.users_item._f1ed3_;
+                            item._f75c_ = new ArrayList(1);
+                            item._f75c_.Add(s_setup.users_item.Clone());
                         }
                         else
                         {
-                            item.groups = null;
+                            item._f75c_ = null;
                             // set type with the length
-                            if (item.max_len > 0.0)
+                            if (item._f1ee4_ > 0.0)
                             {
                                 // Inserts the entered length at the "- " gap of the type text. The
                                 // following replacements close up spaces before a dash, each call
@@ -1547,13 +1549,13 @@ namespace EvviVan
                                 s = s.Replace(" -", "-");
                                 s = s.Replace(" -", "-");
                                 s = s.Replace(" -", "-");
-                                item.ref_no = s;
+                                item._f1819_ = s;
                             }
                         }
                         // price on detail
-                        if (item.max_len > 0.0)
+                        if (item._f1ee4_ > 0.0)
                         {
-                            double Length = item.min_len;
+                            double Length = item._f1ee3_;
                             try
                             {
                                 // An unparsable length falls back to the minimum length.
@@ -1561,22 +1563,22 @@ namespace EvviVan
                             }
                             catch
                             {
-                                Length = item.min_len;
+                                Length = item._f1ee3_;
                             }
-                            item.len_text = Length.ToString();
-                            if (item.price > 0.0)
-                                item.price += Math.Round(item.price_per_m / 1000.0 * Length);
+                            item._f1ee1_ = Length.ToString();
+                            if (item._f1edf_ > 0.0)
+                                item._f1edf_ += Math.Round(item._f1ee0_ / 1000.0 * Length);
                         }
-                        item.count = item.default_count;
+                        item.count = item._f1ef8_;
                         if (list != null)
                             list.Add(item);
                     }
-                    else if (item.groups != null)
+                    else if (item._f75c_ != null)
                     {
-                        QuaterexData.Item item_clone = item.Clone();
+                        _cf4_._cf8_ item_clone = item.Clone();
                         item = item_clone;
-                        item.count = item.default_count;
-                        item.groups = null;
+                        item.count = item._f1ef8_;
+                        item._f75c_ = null;
                     }
 
                     try
@@ -1682,14 +1684,14 @@ namespace EvviVan
                 {
                     if (dataGridView1.CurrentRow != null)
                     {
-                        QuaterexData.Item item = (QuaterexData.Item)dataGridView1.CurrentRow.Tag;
+                        _cf4_._cf8_ item = (_cf4_._cf8_)dataGridView1.CurrentRow.Tag;
                         bool photo_shown = false;
                         if (showSymbolPhoto)
                         {
                             try
                             {
                                 Bitmap bmp_scaled = null;
-                                using (Bitmap bmp = GetPhoto(item.artnr))
+                                using (Bitmap bmp = GetPhoto(item._f1ed6_))
                                 {
                                     if (bmp != null)
                                     {
@@ -1724,9 +1726,9 @@ namespace EvviVan
                         }
                         if (!photo_shown)
                         {
-                            Symbol symbol = sender.GetSymbol(item.sym);
+                            _c5f_ symbol = sender._f45a_(item.sym);
                             if (symbol != null)
-                                pictureBoxPhoto.Image = symbol.GetBitmap(g, pictureBoxPhoto.ClientSize.Width, pictureBoxPhoto.ClientSize.Height, 0.0);
+                                pictureBoxPhoto.Image = symbol._f1116_(g, pictureBoxPhoto.ClientSize.Width, pictureBoxPhoto.ClientSize.Height, 0.0);
                             else
                                 pictureBoxPhoto.Image = null;
                         }
@@ -1805,18 +1807,18 @@ namespace EvviVan
             {
                 foreach (DataGridViewRow row in dataGridView1.SelectedRows)
                 {
-                    QuaterexData.Item list_item = (QuaterexData.Item)row.Tag;
+                    _cf4_._cf8_ list_item = (_cf4_._cf8_)row.Tag;
                     // A plain item not yet selected is added with its default amount. Anything
                     // else, including adding the same item again, goes through the detail dialog,
                     // starting from the current amount plus the default amount.
-                    if (!cart_list.Contains(list_item) && list_item.max_len <= 0 && list_item.groups == null)
+                    if (!cart_list.Contains(list_item) && list_item._f1ee4_ <= 0 && list_item._f75c_ == null)
                     {
-                        list_item.count = list_item.default_count;
+                        list_item.count = list_item._f1ef8_;
                         cart_list.Add(list_item);
                     }
                     else
                     {
-                        uint count_item = list_item.count + list_item.default_count;
+                        uint count_item = list_item.count + list_item._f1ef8_;
                         list_item = AddDetailUserNeeds(list_item, true, ref count_item, cart_list);
                         if (!cart_list.Contains(list_item) && count_item > 0)
                             cart_list.Add(list_item);
@@ -1863,7 +1865,7 @@ namespace EvviVan
                     cart_list.Clear();
                     foreach (DataGridViewRow row in dataGridView2.Rows)
                     {
-                        QuaterexData.Item ci_old = (QuaterexData.Item)row.Tag;
+                        _cf4_._cf8_ ci_old = (_cf4_._cf8_)row.Tag;
                         try
                         {
                             ci_old.count = uint.Parse((string)row.Cells[0].Value);
@@ -1875,7 +1877,7 @@ namespace EvviVan
                         cart_list.Add(ci_old);
                     }
 
-                    foreach (QuaterexData.Item ci_in_list in list)
+                    foreach (_cf4_._cf8_ ci_in_list in list)
                         if (!cart_list.Contains(ci_in_list))
                             ci_in_list.count = 0;
 
@@ -1901,12 +1903,12 @@ namespace EvviVan
                     uint u = c.Value == null ? 0 : uint.Parse(c.Value.ToString());
                     if (u < 1)
                     {
-                        ((QuaterexData.Item)((DataGridView)sender).Rows[e.RowIndex].Tag).count = 0;
-                        cart_list.Remove((QuaterexData.Item)((DataGridView)sender).Rows[e.RowIndex].Tag);
+                        ((_cf4_._cf8_)((DataGridView)sender).Rows[e.RowIndex].Tag).count = 0;
+                        cart_list.Remove((_cf4_._cf8_)((DataGridView)sender).Rows[e.RowIndex].Tag);
                         dataGridView2.Rows.RemoveAt(e.RowIndex);
                     }
                     else
-                        ((QuaterexData.Item)((DataGridView)sender).Rows[e.RowIndex].Tag).count = u;
+                        ((_cf4_._cf8_)((DataGridView)sender).Rows[e.RowIndex].Tag).count = u;
                     c.ErrorText = null;
                 }
                 catch
@@ -1932,11 +1934,11 @@ namespace EvviVan
                     string id = item.id;
                     if (e.NewValue == CheckState.Checked)
                     {
-                        if (!options.show_user_attribs.Contains(id))
-                            options.show_user_attribs.Add(id);
+                        if (!options._fa0f_.Contains(id))
+                            options._fa0f_.Add(id);
                     }
-                    else if (options.show_user_attribs.Contains(id))
-                        options.show_user_attribs.Remove(id);
+                    else if (options._fa0f_.Contains(id))
+                        options._fa0f_.Remove(id);
                 }
                 catch
                 {
@@ -1979,7 +1981,7 @@ namespace EvviVan
         private void MyOwnSortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
             string tag = (string)e.Column.Tag;
-            if (tag == "~QUATEREXAmountOfItems" || tag == QuaterexCols.artno)
+            if (tag == "~QUATEREXAmountOfItems" || tag == _cd0_._f1ab3_)
             {
                 try
                 {
@@ -1994,7 +1996,7 @@ namespace EvviVan
                 {
                 }
             }
-            else if (tag == QuaterexCols.priceCol)
+            else if (tag == _cd0_._f1ac3_)
             {
                 try
                 {
@@ -2012,7 +2014,7 @@ namespace EvviVan
                 {
                 }
             }
-            else if (tag == QuaterexCols.kenn_oript_cols)
+            else if (tag == _cd0_._f1abd_)
             {
                 try
                 {
@@ -2048,12 +2050,12 @@ namespace EvviVan
                     // column is not stored.
                     if (dataGridView1.ColumnCount > 1)
                     {
-                        options.column_widths.Clear();
-                        options.column_permut.Clear();
+                        options._fa0b_.Clear();
+                        options._fa0c_.Clear();
                         foreach (DataGridViewColumn col in dataGridView1.Columns)
                         {
-                            options.column_widths.Add((string)col.Tag, col.Width);
-                            options.column_permut.Add((string)col.Tag, col.DisplayIndex);
+                            options._fa0b_.Add((string)col.Tag, col.Width);
+                            options._fa0c_.Add((string)col.Tag, col.DisplayIndex);
                         }
                     }
                 }
@@ -2071,12 +2073,12 @@ namespace EvviVan
                 {
                     if (dataGridView2.ColumnCount > 1)
                     {
-                        options.component_widths.Clear();
-                        options.component_permut.Clear();
+                        options._fa0d_.Clear();
+                        options._fa0e_.Clear();
                         foreach (DataGridViewColumn col in dataGridView2.Columns)
                         {
-                            options.component_widths.Add((string)col.Tag, col.Width);
-                            options.component_permut.Add((string)col.Tag, col.DisplayIndex);
+                            options._fa0d_.Add((string)col.Tag, col.Width);
+                            options._fa0e_.Add((string)col.Tag, col.DisplayIndex);
                         }
                     }
                 }
@@ -2098,7 +2100,7 @@ namespace EvviVan
                     cart_list.Clear();
                     foreach (DataGridViewRow row in dataGridView2.Rows)
                     {
-                        QuaterexData.Item ci_old = (QuaterexData.Item)row.Tag;
+                        _cf4_._cf8_ ci_old = (_cf4_._cf8_)row.Tag;
                         try
                         {
                             ci_old.count = uint.Parse((string)row.Cells[0].Value);
@@ -2110,7 +2112,7 @@ namespace EvviVan
                         cart_list.Add(ci_old);
                     }
 
-                    foreach (QuaterexData.Item ci_in_list in list)
+                    foreach (_cf4_._cf8_ ci_in_list in list)
                         if (!cart_list.Contains(ci_in_list))
                             ci_in_list.count = 0;
                 }
@@ -2127,7 +2129,7 @@ namespace EvviVan
 
         private void buttonHelp_Click(object sender, EventArgs e)
         {
-            Common.ShowHelp(this, "dialog-insert-quaterex-sym");
+            _c81_._f14b6_(this, "dialog-insert-quaterex-sym");
         }
 
         private void dataGridView2_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
@@ -2173,11 +2175,11 @@ namespace EvviVan
                     dgv = (DataGridView)((ContextMenuStrip)((ToolStripMenuItem)sender).Owner).SourceControl;
                 }
                 DataGridViewRow row = dgv.CurrentRow;
-                if (row != null && row.Tag != null && row.Tag is QuaterexData.Item)
+                if (row != null && row.Tag != null && row.Tag is _cf4_._cf8_)
                 {
-                    QuaterexData.Item item = (QuaterexData.Item)row.Tag;
-                    if (!string.IsNullOrEmpty(item.artnr))
-                        return item.artnr;
+                    _cf4_._cf8_ item = (_cf4_._cf8_)row.Tag;
+                    if (!string.IsNullOrEmpty(item._f1ed6_))
+                        return item._f1ed6_;
                 }
             }
             catch
@@ -2310,9 +2312,9 @@ namespace EvviVan
         {
             public int Compare(DataGridViewRow a, DataGridViewRow b)
             {
-                QuaterexData.Item item_a = (QuaterexData.Item)a.Tag;
-                QuaterexData.Item item_b = (QuaterexData.Item)b.Tag;
-                return item_a.order - item_b.order;
+                _cf4_._cf8_ item_a = (_cf4_._cf8_)a.Tag;
+                _cf4_._cf8_ item_b = (_cf4_._cf8_)b.Tag;
+                return item_a._f1efb_ - item_b._f1efb_;
             }
         }
 

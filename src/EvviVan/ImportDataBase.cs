@@ -137,9 +137,9 @@ namespace EvviVan
             string matching_encoding = null;
             foreach (System.Text.EncodingInfo encoding_info in System.Text.Encoding.GetEncodings())
             {
-                this.comboBoxEncoding.Items.Add(encoding_info.CodePage.ToString() + " " + encoding_info.DisplayName);
+                this.comboBoxEncoding.Items.Add(encoding_info.CodePage.ToString() + " " + encoding_info.GetEncoding().EncodingName);
                 if (System.Text.Encoding.Default.CodePage == encoding_info.CodePage)
-                    matching_encoding = encoding_info.CodePage.ToString() + " " + encoding_info.DisplayName;
+                    matching_encoding = encoding_info.CodePage.ToString() + " " + encoding_info.GetEncoding().EncodingName;
             }
 
             if (matching_encoding != null)

@@ -322,7 +322,7 @@ namespace EvviVan
 
 			if (circuit != null)
 			{
-				if (circuit._f1246_ == global::GalriVia._c80_._e80_._e6e_)
+				if (circuit._f1246_ == global::GalriVia._c5f_._f1245_.Circuit)
 					Text = "~MenuItemCircuitPage";
 				else
 					Text = "~TitlePartsList";

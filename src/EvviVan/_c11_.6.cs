@@ -29,25 +29,33 @@ namespace EvviVan
         private double _f4fc_ => old_width_rx;
         private bool _f4ff_ => noSymbolDisplay;
 
-        /// <summary>
-        /// Converts a length typed in the unit chosen in the combo box into drawing units. Empty
-        /// text counts as 0; a comma is read as the decimal point.
-        /// </summary>
-        private double _f541_(string text, ComboBox unit)
+        // Wandelt einen double-Wert in einen mit der ausgewählten Masseinheit formatierten String um
+        private string _f541_(double v, ComboBox dropd)
         {
-            double v = string.IsNullOrEmpty(text) ? 0 : double.Parse(text.Replace(',', '.'), _f40_);
-            return _cd4_.FromGridUnits(v, _cd4_._f1b2a_(unit.Text));
+            double value = _cd4_._f1b31_(v, _cd4_._f1b2a_(dropd.Text));
+
+            // Values within 1E-12 of a three-decimal number are rounded to 10 places to drop
+            // binary noise, so 0.30000000000000004 prints as 0.3. Other values, such as 1/3, are
+            // printed unrounded.
+            if (Math.Abs(value - Math.Round(value, 3)) < 1E-12)
+                value = Math.Round(value, 10);
+            return string.Format(_f40_, "{0:G29}", value);
         }
 
-        /// <summary>
-        /// Formats a length in drawing units in the unit chosen in the combo box.
-        /// </summary>
-        private string _f541_(double value, ComboBox unit)
+        // Wandelt einen mit einer Masseinheit formatierten String in double-Wert um
+        private double _f541_(string str, ComboBox dropd)
         {
-            double v = _cd4_._f1b31_(value, _cd4_._f1b2a_(unit.Text));
-            if (Math.Abs(v - Math.Round(v, 3)) < 1E-12)
-                v = Math.Round(v, 10);
-            return string.Format(_f40_, "{0:G29}", v);
+            try
+            {
+                // An empty or null string is converted as 0. Text that cannot be parsed returns 0
+                // directly, without conversion. A comma is accepted as the decimal separator.
+                double v = (string.IsNullOrEmpty(str)) ? 0 : double.Parse(str.Replace(',', '.'), _f40_);
+                return _cd4_.FromGridUnits(v, _cd4_._f1b2a_(dropd.Text));
+            }
+            catch
+            {
+                return 0;
+            }
         }
 
         /// <summary>

@@ -437,7 +437,6 @@ namespace EvviVan
 			this._f5f8_.AllowUserToAddRows = false;
 			this._f5f8_.AllowUserToDeleteRows = false;
 			this._f5f8_.AllowUserToResizeRows = false;
-			this._f5f8_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f5f8_.BackgroundColor = System.Drawing.SystemColors.Control;
 			this._f5f8_.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this._f5f8_.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -447,6 +446,7 @@ namespace EvviVan
             this._f6cc_,
             this.Unit,
             this.Display});
+			this._f5f8_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f5f8_.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this._f5f8_.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
 			this._f5f8_.Location = new System.Drawing.Point(3, 29);
@@ -1214,7 +1214,6 @@ namespace EvviVan
 			// 
 			this._f5fc_.AllowUserToAddRows = false;
 			this._f5fc_.AllowUserToResizeRows = false;
-			this._f5fc_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f5fc_.BackgroundColor = System.Drawing.SystemColors.Control;
 			this._f5fc_.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this._f5fc_.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -1222,6 +1221,7 @@ namespace EvviVan
             this._f674_,
             this._f675_,
             this._f676_});
+			this._f5fc_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f5fc_.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this._f5fc_.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
 			this._f5fc_.Location = new System.Drawing.Point(0, 28);
@@ -1296,7 +1296,6 @@ namespace EvviVan
 			// _f5fe_
 			// 
 			this._f5fe_.AllowUserToResizeRows = false;
-			this._f5fe_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f5fe_.BackgroundColor = System.Drawing.SystemColors.Control;
 			this._f5fe_.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this._f5fe_.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -1305,6 +1304,7 @@ namespace EvviVan
             this._f6c0_,
             this._f6c1_,
             this._f6c2_});
+			this._f5fe_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f5fe_.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this._f5fe_.Location = new System.Drawing.Point(0, 28);
 			this._f5fe_.Name = "_f5fe_";
@@ -1749,7 +1749,7 @@ namespace EvviVan
 			// 
 			// _f3b1_
 			// 
-			this._f3b1_.cap = GalriVia.LineCapType.CAP_NONE;
+			this._f3b1_.cap = GalriVia._f1a25_.CAP_NONE;
 			this._f3b1_.Location = new System.Drawing.Point(423, 222);
 			this._f3b1_.Name = "_f3b1_";
 			this._f3b1_.Size = new System.Drawing.Size(128, 21);
@@ -1757,7 +1757,7 @@ namespace EvviVan
 			// 
 			// _f3ab_
 			// 
-			this._f3ab_.cap = GalriVia.LineCapType.CAP_NONE;
+			this._f3ab_.cap = GalriVia._f1a25_.CAP_NONE;
 			this._f3ab_.Location = new System.Drawing.Point(423, 195);
 			this._f3ab_.Name = "_f3ab_";
 			this._f3ab_.Size = new System.Drawing.Size(128, 21);
@@ -2798,7 +2798,6 @@ namespace EvviVan
 			// _f697_
 			// 
 			this._f697_.AllowUserToResizeRows = false;
-			this._f697_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f697_.BackgroundColor = System.Drawing.SystemColors.Control;
 			this._f697_.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this._f697_.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -2808,6 +2807,7 @@ namespace EvviVan
             this.Column2,
             this.Column1,
             this._f6ac_});
+			this._f697_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f697_.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this._f697_.Location = new System.Drawing.Point(0, 28);
 			this._f697_.Name = "_f697_";
@@ -2897,7 +2897,6 @@ namespace EvviVan
 			this._f6b7_.AllowUserToAddRows = false;
 			this._f6b7_.AllowUserToDeleteRows = false;
 			this._f6b7_.AllowUserToResizeRows = false;
-			this._f6b7_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f6b7_.BackgroundColor = System.Drawing.SystemColors.Control;
 			this._f6b7_.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this._f6b7_.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
@@ -2906,6 +2905,7 @@ namespace EvviVan
             this._f6bc_,
             this._f6bd_,
             this._f6be_});
+			this._f6b7_.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
 			this._f6b7_.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this._f6b7_.Location = new System.Drawing.Point(0, 29);
 			this._f6b7_.Name = "_f6b7_";

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using OS = GalriVia.OS;
 
 using Microsoft.Win32;
 

@@ -76,12 +76,84 @@ namespace EvviVan {
 			comboLayer.SelectedIndex = lay-1;
             comboLayer.ResumeLayout();
 		}
+		/// <summary>
+		/// Two linked potentials share one key in their _cd0_._f1ad6_ attribute. comp takes the
+		/// key of target (target's ID when it has none yet); any other potential that held that
+		/// key or comp's old key loses it, so a link always joins exactly two. A null target
+		/// only unlinks comp.
+		/// </summary>
 		private void LinkPotentials( FTComponent[] pot_tris, FTComponent comp, FTComponent target) {
+			string old_key = comp._f1525_( _cd0_._f1ad6_);
+			string key = target == null ? "" : target._f1525_( _cd0_._f1ad6_);
+			if( target != null && string.IsNullOrEmpty( key)) key = target.ID.ToString();
+			foreach( FTComponent p in pot_tris) {
+				if( p == comp || p == target) continue;
+				string k = p._f1525_( _cd0_._f1ad6_);
+				if( !string.IsNullOrEmpty( k) && (k == key || k == old_key)) p._f1521_( _cd0_._f1ad6_, "", "");
+			}
+			comp._f1521_( _cd0_._f1ad6_, key, "");
+			if( target != null) target._f1521_( _cd0_._f1ad6_, key, "");
 		}
 		public void UpdateDialog( ) {
             FTComponent tri = circ._f1bc_(potId);
-            if (tri == null) Close();
+            if (tri == null) { Close(); return; }
+			suppressUpdate = true;
+			FillLayerList( );
+			textObjectId.Text = tri.designation;
+			FTComponent label = tri._f1526_( _cd0_._f1ad4_);
+			checkDisplay.Checked = label != null && label._f1539_.visible && circ._f1bc_( label.ID) != null;
+			stylePreview.style = tri._f1539_._f9ca_;
+			FillTargets( tri);
+			UpdateTarget( );
+			suppressUpdate = false;
+			first = false;
         }
+
+		/// <summary>
+		/// All potentials of the circuit and, when the project holds it, of the project's other
+		/// circuits, except tri itself.
+		/// </summary>
+		private List<FTComponent> Potentials( FTComponent tri, Dictionary<FTComponent, GalriVia._c5f_> owner) {
+			List<FTComponent> pots = new List<FTComponent>( );
+			List<GalriVia._c5f_> circs = new List<GalriVia._c5f_>( );
+			circs.Add( circ);
+			if( prj != null && prj._f1bf4_ != null && prj._f1bf4_._f1202_( circ))
+				foreach( GalriVia._c5f_ c in prj._f1bf4_)
+					if( !circs.Contains( c)) circs.Add( c);
+			foreach( GalriVia._c5f_ c in circs)
+				foreach( FTComponent p in c._f336_)
+					if( p._f1585_ && p != tri) {
+						pots.Add( p);
+						if( owner != null) owner[p] = c;
+					}
+			return pots;
+		}
+
+		/// <summary>
+		/// Lists the potentials tri can be linked to, the free ones only when checkFreeOnly is
+		/// set, ordered by ItemComparer, and selects the one tri is linked to.
+		/// </summary>
+		private void FillTargets( FTComponent tri) {
+			string key = tri._f1525_( _cd0_._f1ad6_);
+			Dictionary<FTComponent, GalriVia._c5f_> owner = new Dictionary<FTComponent, GalriVia._c5f_>( );
+			ArrayList items = new ArrayList( );
+			PotentialItem selected = null;
+			foreach( FTComponent p in Potentials( tri, owner)) {
+				string k = p._f1525_( _cd0_._f1ad6_);
+				bool linked = !string.IsNullOrEmpty( key) && k == key;
+				if( checkFreeOnly.Checked && !string.IsNullOrEmpty( k) && !linked) continue;
+				PotentialItem item = new PotentialItem( p.designation, owner[p].description, k, p.ID, null, null, new GalriVia._ca3_.Pos( ));
+				items.Add( item);
+				if( linked) selected = item;
+			}
+			items.Sort( new ItemComparer( tri.designation, null, null, new GalriVia._ca3_.Pos( ), null));
+			comboTarget.BeginUpdate( );
+			comboTarget.Items.Clear( );
+			comboTarget.Items.Add( " ");
+			foreach( PotentialItem item in items) comboTarget.Items.Add( item);
+			comboTarget.SelectedItem = selected != null ? (object)selected : comboTarget.Items[0];
+			comboTarget.EndUpdate( );
+		}
 		private void Dialog_Activated( object sender, EventArgs e) {
 			try {
 				// Checked first on every activation, so the dialog closes before touching an
@@ -115,6 +187,38 @@ namespace EvviVan {
         }
 
         private void ButtonApply_Click(object sender, System.EventArgs e) {
+			FTComponent tri = circ._f1bc_(potId);
+			if( tri == null) {
+				Close( );
+				return;
+			}
+			error = false;
+			circ._f127c_( );
+			circ._f12c6_( );
+			try {
+				if( comboLayer.SelectedIndex >= 0) tri._f1539_.layer = comboLayer.SelectedIndex + 1;
+				if( textObjectId.Text.Length > 0) tri.designation = textObjectId.Text;
+				FTComponent label = tri._f1526_( _cd0_._f1ad4_);
+				if( label != null && circ._f1bc_( label.ID) != null) label._f1539_.visible = checkDisplay.Checked;
+
+				Dictionary<FTComponent, GalriVia._c5f_> owner = new Dictionary<FTComponent, GalriVia._c5f_>( );
+				List<FTComponent> pots = Potentials( tri, owner);
+				PotentialItem item = comboTarget.SelectedItem as PotentialItem;
+				FTComponent target = null;
+				if( item != null)
+					foreach( FTComponent p in pots)
+						if( p.ID == item.targetId) target = p;
+				LinkPotentials( pots.ToArray( ), tri, target);
+				changed = true;
+				circ._f127f_( );
+				circ._f12e9_( "~ActionEditComponentProperties", true);
+			} catch {
+				error = true;
+			}
+			circ._f127e_( );
+			// Cancel keeps the dialog open after OK when the values could not be applied.
+			DialogResult = error ? DialogResult.Cancel : DialogResult.None;
+			parentWnd._ffe_( circ, true);
         }
 
 		private void ButtonHelp_Click( object sender, EventArgs e) {
@@ -126,12 +230,34 @@ namespace EvviVan {
 
 		private void ButtonBrowse_Click( object sender, EventArgs e) {
 			FTComponent tri = circ._f1bc_(potId);
-			if( tri == null) Close( );
+			if( tri == null) { Close( ); return; }
+			// The chosen object (its designation, before the first dot) selects the potential
+			// of that name in the target list.
+			suppressUpdate = true;
+			BrowseObjectsCtrl._c131_ dlg = new BrowseObjectsCtrl._c131_( prj, circ, parentWnd._fa5f_._f9d4_, true, false, false, false,
+				comboTarget.Text, null, null);
+			if( dlg.ShowDialog( this) == DialogResult.OK && dlg._f57_ != null) {
+				int pos = dlg._f57_.IndexOf( '.');
+				string name = pos > 0 ? dlg._f57_.Substring( 0, pos) : dlg._f57_;
+				foreach( object o in comboTarget.Items)
+					if( o is PotentialItem && ((PotentialItem)o).descr == name) {
+						comboTarget.SelectedItem = o;
+						break;
+					}
+			}
+			suppressUpdate = false;
 		}
 
 		private void ButtonOpenTarget_Click( object sender, EventArgs e) {		// Button "Goto"
 			FTComponent tri = circ._f1bc_(potId);
-			if( tri == null) Close( );
+			if( tri == null) { Close( ); return; }
+			PotentialItem item = comboTarget.SelectedItem as PotentialItem;
+			if( item == null) return;
+			foreach( FTComponent p in Potentials( tri, null))
+				if( p.ID == item.targetId) {
+					parentWnd._fa72_( p);
+					return;
+				}
 		}
 
 
@@ -299,6 +425,9 @@ namespace EvviVan {
         }
         private void CheckFreeOnly_CheckedChanged(object sender, System.EventArgs e)
         {
+            FTComponent tri = circ._f1bc_(potId);
+            if (tri == null) { Close(); return; }
+            FillTargets(tri);
             return;
         }
 

@@ -791,6 +791,7 @@ namespace EvviVan
 			// imageList1
 			// 
 			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			global::EvviVan.Properties.Resources.BlankImages(this.imageList1, 3);
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
 			this.imageList1.Images.SetKeyName(0, "TreeViewFolder1.bmp");
 			this.imageList1.Images.SetKeyName(1, "TreeViewFolder2.bmp");

@@ -103,7 +103,14 @@ namespace EvviVan
         /// <summary>Back to the default page offset when the program settings are reset.</summary>
         public void _fe7_() { ResetPageOffset(); }
         public bool _f2e6_(double angle) { return RotateObjects(angle); }
-        public bool _ff6_() { return CheckCircuit(); }
+        /// <summary>No edit is in progress and the circuit has no pending state (see IsIdle).</summary>
+        public bool _ff6_() { return IsIdle(); }
+        /// <summary>Returns and clears the circuit's redraw request.</summary>
+        public bool _ff4_() { return CheckCircuit(); }
+        /// <summary>Back to the zoom and scroll position saved before the last zoom.</summary>
+        public void _feb_() { RestoreLastScale(); }
+        /// <summary>Number of this window among the windows on the same circuit (title suffix).</summary>
+        public int _fe1_ { get { return window_number; } set { window_number = value; } }
         public bool _ff7_ { get { return CircuitFlag; } }
 
         #endregion

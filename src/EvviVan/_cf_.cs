@@ -3415,7 +3415,7 @@ namespace EvviVan
                     Pen hiDarkPen = GalriVia._c81_._f15d_;
                     SolidBrush loBrush = GalriVia._c81_._f4a9_;
                     SolidBrush loGrayBrush = GalriVia._c81_._f15e_;
-                    SolidBrush highlightBrush = GalriVia._c81_._f15f_;
+                    Pen highlightBrush = GalriVia._c81_._f15f_;
                     SolidBrush loBgroundBrush = GalriVia._c81_._f4aa_;
 
                     int line_width = 0;
@@ -4821,6 +4821,7 @@ namespace EvviVan
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            global::EvviVan.Properties.Resources.BlankImages(this.imageList1, 1);
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "lock.gif");
             // 

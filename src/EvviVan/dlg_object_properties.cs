@@ -9,11 +9,11 @@ namespace EvviVan
   using System.Windows.Forms;
   using System.Globalization;
 
-  public class dlg_object_properties : System.Windows.Forms.Form
+  public class _ce_ : System.Windows.Forms.Form
   {
-    private MainWindow parentWnd;
-    private GalriVia.Circuit circ;
-    private GalriVia.FTObject[] selectedObjects;
+    private _c2d_ parentWnd;
+    private GalriVia._c5f_ circ;
+    private GalriVia._c8a_[] selectedObjects;
     private Font font;
     private bool error = false;
     private bool showRepresentationTab = false;
@@ -61,7 +61,7 @@ namespace EvviVan
     private System.Windows.Forms.TabControl tabControl;
     private System.Windows.Forms.TabPage tabPageDrawing;
     private System.Windows.Forms.TabPage tabPageRepresentation;
-    private RepresentationControl representationControl;
+    private _c59_ representationControl;
     private System.Windows.Forms.TabPage tabPageContact;
     private LabelCtrl.TerminalLabelControl terminalLabelControl;
     private System.Windows.Forms.TabPage tabPageTerminal;
@@ -86,16 +86,16 @@ namespace EvviVan
     public static System.Globalization.NumberFormatInfo numberFormat = new CultureInfo("en-US", false).NumberFormat;
     #region Форма
 
-    public dlg_object_properties(MainWindow parent_wnd, GalriVia.Circuit circuit, GalriVia.FTObject[] objects)
+    public _ce_(_c2d_ parent_wnd, GalriVia._c5f_ circuit, GalriVia._c8a_[] objects)
     {
       //
       // Требуется для поддержки конструктора Windows Forms
       //
 
       InitializeComponent();
-      GalriVia.Utils.TranslateForm(this);
+      GalriVia._c81_._fdd0_(this);
       // Widths must be set before Load assigns a thickness to the combo.
-      comboBoxLineWidth.widths = GalriVia.Utils.GetLineWidths();
+      comboBoxLineWidth.widths = GalriVia._c81_._f14d8_();
       parentWnd = parent_wnd;
       circ = circuit;
       selectedObjects = objects;
@@ -128,7 +128,7 @@ namespace EvviVan
         {
           // Filling the combo has this side effect: missing layers are created.
           if (circ.Layers[layer_idx] == null)
-            circ.Layers[layer_idx] = new GalriVia.Circuit.Layer();
+            circ.Layers[layer_idx] = new GalriVia._c5f_._c61_();
           string desc =  circ.Layers[layer_idx].description != null ? circ.Layers[layer_idx].description : "";
           comboBoxLayer.Items.Add(layer_idx.ToString() + " " + desc);
         }
@@ -140,6 +140,17 @@ namespace EvviVan
     }
 
     /// <summary>
+    /// The connector of a terminal component that carries its label definition, or null.
+    /// </summary>
+    private static GalriVia._ca3_ GetTerminal(GalriVia.FTComponent comp)
+    {
+      foreach (GalriVia._ca3_ con in comp)
+        if (con._f1853_ != null)
+          return con;
+      return null;
+    }
+
+    /// <summary>
     /// This fills the terminal control from the first selected electrical terminal with a valid
     /// mask. It returns false if there is none or if setup threw.
     /// </summary>
@@ -147,30 +158,30 @@ namespace EvviVan
     {
       try
       {
-        terminalLabelControl.openCompProps = new LabelCtrl.OpenCompPropsDelegate(parentWnd.OpenComponentProperties);
-        terminalLabelControl.setCircuitViewCallBack = new LabelCtrl.SetCircuitViewCallBackDelegate(parentWnd.SetCircuitView);
+        terminalLabelControl.openCompProps = new LabelCtrl.OpenCompPropsDelegate(parentWnd._f281_);
+        terminalLabelControl.setCircuitViewCallBack = new LabelCtrl.SetCircuitViewCallBackDelegate(parentWnd._f2db_);
         terminalLabelControl.buttonApplyClick = new LabelCtrl.ButtonApply_ClickDelegate(ButtonOK_Click);
-        terminalLabelControl.standalone = false;
+        terminalLabelControl._f20b0_ = false;
         GalriVia.FTComponent first_comp = null;
-        GalriVia.Terminal first_term = null;
+        GalriVia._ca3_ first_term = null;
         bool desigs_are_equal = true;
-        foreach (GalriVia.FTObject obj in selectedObjects)   // Первый этап: проверить соответствие обозначений 
+        foreach (GalriVia._c8a_ obj in selectedObjects)   // Первый этап: проверить соответствие обозначений 
         {
           if (obj is GalriVia.FTComponent)
           {
             GalriVia.FTComponent comp = (GalriVia.FTComponent)obj;
-            if (comp.IsElectTerminal)
+            if (comp._f1579_ == GalriVia._c8a_._f1577_._e68_)
             {
-              GalriVia.Terminal term = comp.GetTerminal();
-              if (term != null && term.mask != null && term.mask.isValid)
+              GalriVia._ca3_ term = GetTerminal(comp);
+              if (term != null && term._f1853_ != null)
               {
                 if (first_comp == null)
                 {
                   // A clone is shown, so edits in the control do not touch the live component
                   // before Apply.
                   first_comp = comp.Clone(false, false, false);
-                  GalriVia.Terminal first_term_test = first_comp.GetTerminal();
-                  if (first_term_test != null && first_term_test.mask != null && first_term_test.mask.isValid)
+                  GalriVia._ca3_ first_term_test = GetTerminal(first_comp);
+                  if (first_term_test != null && first_term_test._f1853_ != null)
                     first_term = first_term_test;
                 }
                 else
@@ -191,7 +202,7 @@ namespace EvviVan
           terminalLabelControl.prj = parentWnd.Project;
           terminalLabelControl.circ = circ;
           terminalLabelControl.componentId = first_term.component.ID;
-          terminalLabelControl.settings = parentWnd.settings;
+          terminalLabelControl._ffde_ = parentWnd._f9a0_;
           terminalLabelControl.Visible = true;
           terminalLabelControl.SetTerminal(first_term);
           return true;
@@ -233,27 +244,27 @@ namespace EvviVan
 
       GalriVia.LineStyle common_line_style = GalriVia.LineStyle.STY_STDLINE;
       bool line_style_is_same = false;
-      GalriVia.LineEndCap common_line_start_cap = GalriVia.LineEndCap.CAP_NONE;
+      GalriVia._f1a25_ common_line_start_cap = GalriVia._f1a25_.CAP_NONE;
       bool line_start_cap_is_same = false;
-      GalriVia.LineEndCap common_line_end_cap = GalriVia.LineEndCap.CAP_NONE;
+      GalriVia._f1a25_ common_line_end_cap = GalriVia._f1a25_.CAP_NONE;
       bool line_end_cap_is_same = false;
       Color common_color = Color.Black;
       bool color_is_same = false;
-      double common_line_width = GalriVia.Utils.DefaultLineWidth;
+      double common_line_width = GalriVia._c81_._f1487_;
       bool line_width_is_same = false;
       bool common_has_bg_color = false;
       bool bg_color_is_same = false;
 
       int layer = -1;
       bool first_layer_is_same = false;
-      GalriVia.FTComponent.Placement.ImageLocation common_img_location = GalriVia.FTComponent.Placement.ImageLocation.Symbols;
+      GalriVia.FTComponent._c8e_._f15ba_ common_img_location = GalriVia.FTComponent._c8e_._f15ba_.Symbols;
       bool image_location_is_same = false;
       font = null;
       bool first_font_is_same = false;
       int comps_count = 0;
       // The layer combo must be filled before the loop sets SelectedIndex from the layer number.
       this.FillLayerComboBox();
-      foreach (GalriVia.FTObject obj in selectedObjects)
+      foreach (GalriVia._c8a_ obj in selectedObjects)
       {
         if (obj is GalriVia.FTComponent)
         {
@@ -265,70 +276,70 @@ namespace EvviVan
           // applied.
           if (!first_layer_is_same)
           {
-            layer = comp.location.layer;
+            layer = comp._f1539_.layer;
             comboBoxLayer.SelectedIndex = layer - 1;
             first_layer_is_same = true;
           }
-          else if (layer != comp.location.layer)
+          else if (layer != comp._f1539_.layer)
             comboBoxLayer.SelectedIndex = -1;
 
           // Fields that no selected object sets are hidden after the loop.
           if (!common_scale_x_valid)
           {
-            textBoxScaleX.Text = string.Format(numberFormat, "{0:G}", common_scale_x = comp.location.scaleX);
+            textBoxScaleX.Text = string.Format(numberFormat, "{0:G}", common_scale_x = comp._f1539_._f17b_);
             common_scale_x_valid = true;
           }
-          else if (!GalriVia.MathUtils.AreEqual(common_scale_x, comp.location.scaleX))
+          else if (!GalriVia._cd2_._f1b01_(common_scale_x, comp._f1539_._f17b_))
             textBoxScaleX.Text = "";
 
           if (!common_scale_y_valid)
           {
-            textBoxScaleY.Text = string.Format(numberFormat, "{0:G}", common_scale_y = comp.location.scaleY);
+            textBoxScaleY.Text = string.Format(numberFormat, "{0:G}", common_scale_y = comp._f1539_._f17c_);
             common_scale_y_valid = true;
           }
-          else if (!GalriVia.MathUtils.AreEqual(common_scale_y, comp.location.scaleY))
+          else if (!GalriVia._cd2_._f1b01_(common_scale_y, comp._f1539_._f17c_))
             textBoxScaleY.Text = "";
 
           if (!common_rotation_angle_valid)
           {
-            textBoxRotation.Text = string.Format(numberFormat, "{0:G}", common_rotation_angle = comp.location.rotation);
+            textBoxRotation.Text = string.Format(numberFormat, "{0:G}", common_rotation_angle = comp._f1539_.rotation);
             common_rotation_angle_valid = true;
           }
-          else if (!GalriVia.MathUtils.AreEqual(common_rotation_angle, comp.location.rotation))
+          else if (!GalriVia._cd2_._f1b01_(common_rotation_angle, comp._f1539_.rotation))
             textBoxRotation.Text = "";
 
           // Labels, junctions, frames, terminals and cables take no part in the parts-list flag.
-          if (comp.objectType != GalriVia.FTObject.ObjectType.Label &&
-              comp.objectType != GalriVia.FTObject.ObjectType.Junction &&
-              comp.objectType != GalriVia.FTObject.ObjectType.Frame &&
-              comp.objectType != GalriVia.FTObject.ObjectType.Terminal &&
-            !comp.isCable)
+          if (comp._f1579_ != GalriVia._c8a_._f1577_.Text &&
+              comp._f1579_ != GalriVia._c8a_._f1577_.Node &&
+              comp._f1579_ != GalriVia._c8a_._f1577_.Frame &&
+              comp._f1579_ != GalriVia._c8a_._f1577_._e68_ &&
+            !(comp._f1579_ == GalriVia._c8a_._f1577_._e6f_))
           {
             if (!first_comp_in_parts_list)
             {
-              checkBoxInPartsList.Checked = common_in_parts_list = comp.displayInPartsList;
+              checkBoxInPartsList.Checked = common_in_parts_list = comp._f37c_;
               first_comp_in_parts_list = true;
             }
-            else if (common_in_parts_list != comp.displayInPartsList)
+            else if (common_in_parts_list != comp._f37c_)
               checkBoxInPartsList.CheckState = CheckState.Indeterminate;
           }
 
           // The ID display applies only to objects without text, with designations not starting
           // with "?".
-          if (comp.objectType != GalriVia.FTObject.ObjectType.Label &&
-              comp.objectType != GalriVia.FTObject.ObjectType.Junction &&
-              comp.objectType != GalriVia.FTObject.ObjectType.Frame &&
-              comp.objectType != GalriVia.FTObject.ObjectType.Terminal &&
-            !comp.isCable && comp.location.textWrap == null && !comp.designation.StartsWith("?"))
+          if (comp._f1579_ != GalriVia._c8a_._f1577_.Text &&
+              comp._f1579_ != GalriVia._c8a_._f1577_.Node &&
+              comp._f1579_ != GalriVia._c8a_._f1577_.Frame &&
+              comp._f1579_ != GalriVia._c8a_._f1577_._e68_ &&
+            !(comp._f1579_ == GalriVia._c8a_._f1577_._e6f_) && comp._f1539_._f172f_ == null && !comp.designation.StartsWith("?"))
           {
-            GalriVia.FTComponent fr_comp = comp.frameComponent;
+            GalriVia.FTComponent fr_comp = comp._f150e_;
             // The ID counts as shown when the frame component exists in the circuit and is
             // visible. It also counts as shown when the object's own single text line is its
             // designation plus the frame suffix.
-            bool cur_display_type = fr_comp != null && fr_comp.location.visible && circ.GetComponent(fr_comp.ID) != null;
-            if (!cur_display_type && comp.pinConn == null && comp.location.textWrap != null && comp.location.textWrap.HaveMask &&
-                comp.location.textWrap.contents != null && comp.location.textWrap.contents.Length == 1 && 
-                comp.location.textWrap.contents[0].Equals(comp.designation + GalriVia.Constants.FrameSuffix))
+            bool cur_display_type = fr_comp != null && fr_comp._f1539_.visible && circ._f1bc_(fr_comp.ID) != null;
+            if (!cur_display_type && comp._f17e3_ == null && comp._f1539_._f172f_ != null && comp._f1539_._f172f_._f1600_ &&
+                comp._f1539_._f172f_._f15f6_ != null && comp._f1539_._f172f_._f15f6_.Length == 1 && 
+                comp._f1539_._f172f_._f15f6_[0].Equals(comp.designation + GalriVia._cd0_._f1ac8_))
               cur_display_type = true;
 
             if (!first_comp_display_id)
@@ -342,13 +353,13 @@ namespace EvviVan
 
           if (!color_is_same)
           {
-            comboBoxColor.color = common_color = comp.location.color;
+            comboBoxColor.color = common_color = comp._f1539_.color;
             // The override box is checked exactly when the object has its own colour, meaning a
             // colour that is not transparent.
-            checkBoxOverrideColor.Checked = !GalriVia.MathUtils.ColorsEqual(common_color, Color.Transparent);
+            checkBoxOverrideColor.Checked = !GalriVia._cd2_._f1b04_(common_color, Color.Transparent);
             color_is_same = true;
           }
-          else if (!GalriVia.MathUtils.ColorsEqual(comp.location.color, common_color))
+          else if (!GalriVia._cd2_._f1b04_(comp._f1539_.color, common_color))
           {
             // Black is only a placeholder for mixed colours. The indeterminate check keeps it from
             // being applied.
@@ -356,52 +367,52 @@ namespace EvviVan
             checkBoxOverrideColor.CheckState = CheckState.Indeterminate;
           }
 
-          if (comp.objectType == GalriVia.FTObject.ObjectType.Bitmap ||
-              comp.objectType == GalriVia.FTObject.ObjectType.Line ||
-              comp.objectType == GalriVia.FTObject.ObjectType.Rectangle ||
-              comp.objectType == GalriVia.FTObject.ObjectType.Arc ||
-              comp.objectType == GalriVia.FTObject.ObjectType.Vector ||
-              comp.objectType == GalriVia.FTObject.ObjectType.Polyline)
+          if (comp._f1579_ == GalriVia._c8a_._f1577_.Bitmap ||
+              comp._f1579_ == GalriVia._c8a_._f1577_._e6e_ ||
+              comp._f1579_ == GalriVia._c8a_._f1577_._e6b_ ||
+              comp._f1579_ == GalriVia._c8a_._f1577_._e6d_ ||
+              comp._f1579_ == GalriVia._c8a_._f1577_.Line ||
+              comp._f1579_ == GalriVia._c8a_._f1577_._e6c_)
           {
-            if (comp.objectType != GalriVia.FTObject.ObjectType.Polyline)
+            if (comp._f1579_ != GalriVia._c8a_._f1577_._e6c_)
             {
               if (!image_location_is_same)
               {
-                common_img_location = comp.location.imageLocation;
-                if (common_img_location == GalriVia.FTComponent.Placement.ImageLocation.Background)
+                common_img_location = comp._f1539_._f15bb_;
+                if (common_img_location == GalriVia.FTComponent._c8e_._f15ba_.Background)
                   radioButtonBackground.Checked = true;
                 else
                   radioButtonForeground.Checked = true;
                 image_location_is_same = true;
               }
-              else if (comp.location.imageLocation != common_img_location)
+              else if (comp._f1539_._f15bb_ != common_img_location)
                 radioButtonBackground.Checked = radioButtonForeground.Checked = false;
             }
 
-            if (comp.objectType == GalriVia.FTObject.ObjectType.Line ||
-                comp.objectType == GalriVia.FTObject.ObjectType.Rectangle ||
-                comp.objectType == GalriVia.FTObject.ObjectType.Arc ||
-                comp.objectType == GalriVia.FTObject.ObjectType.Vector ||
-                comp.objectType == GalriVia.FTObject.ObjectType.Polyline)
+            if (comp._f1579_ == GalriVia._c8a_._f1577_._e6e_ ||
+                comp._f1579_ == GalriVia._c8a_._f1577_._e6b_ ||
+                comp._f1579_ == GalriVia._c8a_._f1577_._e6d_ ||
+                comp._f1579_ == GalriVia._c8a_._f1577_.Line ||
+                comp._f1579_ == GalriVia._c8a_._f1577_._e6c_)
             {
               // Only the first primitive of the first drawing layer is read here. This assumes the
               // layer holds at least one primitive.
-              GalriVia.FTComponent.Placement.DrawingLayer.Primitive[] primitives = comp.location.Layers[0].primitives;
-              GalriVia.FTComponent.Placement.DrawingLayer.Primitive item_first = primitives[0];
+              GalriVia.FTComponent._c8e_._c90_._s20_[] primitives = comp._f1539_.Layers[0]._f16f1_;
+              GalriVia.FTComponent._c8e_._c90_._s20_ item_first = primitives[0];
 
-              if (comp.objectType == GalriVia.FTObject.ObjectType.Arc)  // ДУГА
+              if (comp._f1579_ == GalriVia._c8a_._f1577_._e6d_)  // ДУГА
               {
-                if (item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Arc ||
-                    item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Chord ||
-                    item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Circle ||
-                    item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Ellipse)
+                if (item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Arc ||
+                    item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.ArcEllipse ||
+                    item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Circle ||
+                    item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Ellipse)
                 {
                   if (!first_arc_start)
                   {
-                    textBoxArcStart.Text = string.Format(numberFormat, "{0:G}", common_arc_start = item_first.begin);
+                    textBoxArcStart.Text = string.Format(numberFormat, "{0:G}", common_arc_start = item_first._f12b0_);
                     first_arc_start = true;
                   }
-                  else if (!GalriVia.MathUtils.AreEqual(item_first.begin, common_arc_start))
+                  else if (!GalriVia._cd2_._f1b01_(item_first._f12b0_, common_arc_start))
                     textBoxArcStart.Text = "";
 
                   if (!first_arc_end)
@@ -409,35 +420,35 @@ namespace EvviVan
                     textBoxArcEnd.Text = string.Format(numberFormat, "{0:G}", common_arc_end = item_first.end);
                     first_arc_end = true;
                   }
-                  else if (!GalriVia.MathUtils.AreEqual(item_first.end, common_arc_end))
+                  else if (!GalriVia._cd2_._f1b01_(item_first.end, common_arc_end))
                     textBoxArcEnd.Text = "";
                 }
               }
 
-              if (comp.objectType == GalriVia.FTObject.ObjectType.Line ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Arc ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Vector)
+              if (comp._f1579_ == GalriVia._c8a_._f1577_._e6e_ ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_._e6d_ ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_.Line)
               {
-                if (item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Arc ||
-                    item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Chord ||
-                    item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Line ||
-                    item_first.type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Vector)
+                if (item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Arc ||
+                    item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.ArcEllipse ||
+                    item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Line ||
+                    item_first._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Polyline)
                 {
                   if (!line_start_cap_is_same)
                   {
-                    comboBoxStartCap.cap = common_line_start_cap = item_first.startCap;
+                    comboBoxStartCap.cap = common_line_start_cap = item_first._f161d_;
                     line_start_cap_is_same = true;
                   }
-                  else if (item_first.startCap != common_line_start_cap)
-                    comboBoxStartCap.cap = GalriVia.LineEndCap.CAP_NO_VALUE;
+                  else if (item_first._f161d_ != common_line_start_cap)
+                    comboBoxStartCap.cap = GalriVia._f1a25_.CAP_NO_VALUE;
 
                   if (!line_end_cap_is_same)
                   {
-                    comboBoxEndCap.cap = common_line_end_cap = item_first.endCap;
+                    comboBoxEndCap.cap = common_line_end_cap = item_first._f25a9_;
                     line_end_cap_is_same = true;
                   }
-                  else if (item_first.endCap != common_line_end_cap)
-                    comboBoxEndCap.cap = GalriVia.LineEndCap.CAP_NO_VALUE;
+                  else if (item_first._f25a9_ != common_line_end_cap)
+                    comboBoxEndCap.cap = GalriVia._f1a25_.CAP_NO_VALUE;
                 }
               }
 
@@ -457,64 +468,64 @@ namespace EvviVan
               else if (item_first.thickness != common_line_width)
                 comboBoxLineWidth.thickness = -1;
 
-              if (comp.objectType == GalriVia.FTObject.ObjectType.Rectangle ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Arc ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Vector)
+              if (comp._f1579_ == GalriVia._c8a_._f1577_._e6b_ ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_._e6d_ ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_.Line)
               {
                 if (!bg_color_is_same)
                 {
-                  checkBoxFill.Checked = common_has_bg_color = !GalriVia.MathUtils.ColorsEqual(item_first.bg_color, Color.Transparent);
+                  checkBoxFill.Checked = common_has_bg_color = !GalriVia._cd2_._f1b04_(item_first.bg_color, Color.Transparent);
                   bg_color_is_same = true;
                 }
-                else if (!GalriVia.MathUtils.ColorsEqual(item_first.bg_color, Color.Transparent) != common_has_bg_color)
+                else if (!GalriVia._cd2_._f1b04_(item_first.bg_color, Color.Transparent) != common_has_bg_color)
                   checkBoxFill.CheckState = CheckState.Indeterminate;
               }
             }
           }
-          else if (comp.location.textWrap != null)
+          else if (comp._f1539_._f172f_ != null)
           {
             if (!first_font_is_same)
             {
-              font = GalriVia.Utils.CreateFont(null, comp.location.textWrap.font_name, comp.location.textWrap.height, comp.location.textWrap.fontStyle);
+              font = GalriVia._c81_._f14d6_(null, comp._f1539_._f172f_.font_name, comp._f1539_._f172f_.height, comp._f1539_._f172f_._f6e4_);
               first_font_is_same = true;
             }
             else if (font != null)
             {
               // Texts with different fonts leave font null, which leaves their fonts unchanged on
               // OK unless a font is picked.
-              if (font.Name != comp.location.textWrap.font_name || font.Size != comp.location.textWrap.height || font.Style != comp.location.textWrap.fontStyle)
+              if (font.Name != comp._f1539_._f172f_.font_name || font.Size != comp._f1539_._f172f_.height || font.Style != comp._f1539_._f172f_._f6e4_)
                 font = null;
             }
 
             if (!first_frame_text)
             {
-              checkBoxFrameText.Checked = common_frame_text = comp.location.textWrap.framed;
+              checkBoxFrameText.Checked = common_frame_text = comp._f1539_._f172f_._f37e_;
               first_frame_text = true;
             }
-            else if (common_frame_text != comp.location.textWrap.framed)
+            else if (common_frame_text != comp._f1539_._f172f_._f37e_)
               checkBoxFrameText.CheckState = CheckState.Indeterminate;
           }
         }
         // Connections share only layer, colour, style and width with components.
-        if (obj is GalriVia.Connection)
+        if (obj is GalriVia._c86_)
         {
-          GalriVia.Connection conn = (GalriVia.Connection)obj;
+          GalriVia._c86_ conn = (GalriVia._c86_)obj;
           if (!first_layer_is_same)
           {
-            layer = conn.location.layer;
+            layer = conn._f1539_.layer;
             comboBoxLayer.SelectedIndex = layer - 1;
             first_layer_is_same = true;
           }
-          else if (layer != conn.location.layer)
+          else if (layer != conn._f1539_.layer)
             comboBoxLayer.SelectedIndex = -1;
 
           if (!color_is_same)
           {
-            comboBoxColor.color = common_color = conn.location.color;
-            checkBoxOverrideColor.Checked = !GalriVia.MathUtils.ColorsEqual(common_color, Color.Transparent);
+            comboBoxColor.color = common_color = conn._f1539_.color;
+            checkBoxOverrideColor.Checked = !GalriVia._cd2_._f1b04_(common_color, Color.Transparent);
             color_is_same = true;
           }
-          else if (!GalriVia.MathUtils.ColorsEqual(conn.location.color, common_color))
+          else if (!GalriVia._cd2_._f1b04_(conn._f1539_.color, common_color))
           {
             comboBoxColor.color = Color.Black;
             checkBoxOverrideColor.CheckState = CheckState.Indeterminate;
@@ -522,18 +533,18 @@ namespace EvviVan
 
           if (!line_style_is_same)
           {
-            comboBoxLineStyle.style = common_line_style = conn.location.style;
+            comboBoxLineStyle.style = common_line_style = conn._f1539_.style;
             line_style_is_same = true;
           }
-          else if (conn.location.style != common_line_style)
+          else if (conn._f1539_.style != common_line_style)
             comboBoxLineStyle.style = GalriVia.LineStyle.STY_NO_VALUE;
 
           if (!line_width_is_same)
           {
-            comboBoxLineWidth.thickness = common_line_width = conn.location.thickness;
+            comboBoxLineWidth.thickness = common_line_width = conn._f1539_.thickness;
             line_width_is_same = true;
           }
-          else if (conn.location.thickness != common_line_width)
+          else if (conn._f1539_.thickness != common_line_width)
             comboBoxLineWidth.thickness = -1;
         }
       }
@@ -643,7 +654,7 @@ namespace EvviVan
     {
       // Every edit below sits between BeginChange and EndChange. The final refresh and modified
       // flag are set even if a block fails, because each block swallows its own exceptions.
-      circ.BeginChange();
+      circ._f127c_();
       double rot_dif = 0;
       bool is_rotation_valid = false;
       double scl_x = 1.0;
@@ -741,35 +752,35 @@ namespace EvviVan
       {
         // The undo state is saved before the first change to the circuit, so one undo reverts the
         // whole dialog.
-        circ.SaveUndoState();
+        circ._f12c6_();
         Hashtable all_mod_roots = new Hashtable(selectedObjects.Length);
-        bool frame_with_border = parentWnd.options.frameWithBorder;
-        foreach (GalriVia.FTObject obj in selectedObjects)
+        bool frame_with_border = parentWnd._fa5f_._fa3b_;
+        foreach (GalriVia._c8a_ obj in selectedObjects)
         {
           if (obj is GalriVia.FTComponent)
           {
             // Edits go to the instance held by the circuit, looked up by ID. Objects no longer in
             // the circuit are skipped.
-            GalriVia.FTComponent comp = circ.GetComponent(obj.ID);
+            GalriVia.FTComponent comp = circ._f1bc_(obj.ID);
             if (comp != null)
             {
               if (is_color_valid)
-                comp.location.color = set_color;
-              if (is_in_parts_list_valid && comp.objectType != GalriVia.FTObject.ObjectType.Label && comp.objectType != GalriVia.FTObject.ObjectType.Junction && comp.objectType != GalriVia.FTObject.ObjectType.Frame && comp.objectType != GalriVia.FTObject.ObjectType.Terminal && comp.objectType != GalriVia.FTObject.ObjectType.Table && !comp.isCable)
-                comp.displayInPartsList = in_parts_list;
+                comp._f1539_.color = set_color;
+              if (is_in_parts_list_valid && comp._f1579_ != GalriVia._c8a_._f1577_.Text && comp._f1579_ != GalriVia._c8a_._f1577_.Node && comp._f1579_ != GalriVia._c8a_._f1577_.Frame && comp._f1579_ != GalriVia._c8a_._f1577_._e68_ && comp._f1579_ != GalriVia._c8a_._f1577_.Table && !(comp._f1579_ == GalriVia._c8a_._f1577_._e6f_))
+                comp._f37c_ = in_parts_list;
 
-              if (is_display_id_valid && comp.objectType != GalriVia.FTObject.ObjectType.Label && comp.objectType != GalriVia.FTObject.ObjectType.Junction && comp.objectType != GalriVia.FTObject.ObjectType.Frame && comp.objectType != GalriVia.FTObject.ObjectType.Terminal && comp.objectType != GalriVia.FTObject.ObjectType.Table && !comp.isCable)
+              if (is_display_id_valid && comp._f1579_ != GalriVia._c8a_._f1577_.Text && comp._f1579_ != GalriVia._c8a_._f1577_.Node && comp._f1579_ != GalriVia._c8a_._f1577_.Frame && comp._f1579_ != GalriVia._c8a_._f1577_._e68_ && comp._f1579_ != GalriVia._c8a_._f1577_.Table && !(comp._f1579_ == GalriVia._c8a_._f1577_._e6f_))
               {
                 try
                 {
-                  GalriVia.FTComponent fr_comp = comp.frameComponent;
-                  if (fr_comp != null && circ.GetComponent(fr_comp.ID) != null)
+                  GalriVia.FTComponent fr_comp = comp._f150e_;
+                  if (fr_comp != null && circ._f1bc_(fr_comp.ID) != null)
                   {
-                    GalriVia.FTComponent fr_comp_id = circ.GetComponent(fr_comp.ID);
-                    fr_comp_id.location.visible = display_id;
+                    GalriVia.FTComponent fr_comp_id = circ._f1bc_(fr_comp.ID);
+                    fr_comp_id._f1539_.visible = display_id;
                   }
-                  else if (display_id && comp.location.textWrap == null && !comp.designation.StartsWith("?"))
-                    comp.createFrameComponent(circ, frame_with_border, parentWnd.options.frameSettings);
+                  else if (display_id && comp._f1539_._f172f_ == null && !comp.designation.StartsWith("?"))
+                    comp._f1782_(circ, frame_with_border, parentWnd._fa5f_._fa27_);
                 }
                 catch{}
               }
@@ -778,39 +789,39 @@ namespace EvviVan
               // to the object's effective transform. Example: effective rotation 30 and entered 90
               // give a turn of 60; effective scaleX 2 and entered 3 give a factor of 1.5. An empty
               // field leaves that part as the identity (0 or 1).
-              double final_rot_dif = is_rotation_valid ? rot_dif - comp.location.effectiveRotation : 0;
-              double final_scl_x = is_scl_x_valid ? scl_x / comp.location.effectiveScaleX : 1;
-              double final_scl_y = is_scl_y_valid ? scl_y / comp.location.effectiveScaleY : 1;
+              double final_rot_dif = is_rotation_valid ? rot_dif - comp._f1539_.rotation : 0;
+              double final_scl_x = is_scl_x_valid ? scl_x / comp._f1539_._f17b_ : 1;
+              double final_scl_y = is_scl_y_valid ? scl_y / comp._f1539_._f17c_ : 1;
               bool comp_next_transformed = false;
               // Only objects whose transform actually changes are transformed and later
               // reconnected.
-              if (!GalriVia.MathUtils.AreEqual(final_rot_dif, 0f) || !GalriVia.MathUtils.AreEqual(final_scl_x, 1f) || !GalriVia.MathUtils.AreEqual(final_scl_y, 1f))
+              if (!GalriVia._cd2_._f1b01_(final_rot_dif, 0f) || !GalriVia._cd2_._f1b01_(final_scl_x, 1f) || !GalriVia._cd2_._f1b01_(final_scl_y, 1f))
               {
                 comp_next_transformed = true;
                 // The transform is applied to the root of a group, and the hashtable keeps each
                 // root to one transform. If several children of one group are selected, the group
                 // still turns or scales only once.
-                GalriVia.FTComponent ftcomp = comp.GetRoot();
+                GalriVia.FTComponent ftcomp = comp._f17c9_();
                 if (!all_mod_roots.ContainsKey(ftcomp))
                 {
                   all_mod_roots.Add(ftcomp, true);
                   // Components attached by pinConn keep their stored rotation value, but their
                   // geometry is still transformed below.
-                  if (ftcomp.pinConn == null)
-                    ftcomp.location.rotation += final_rot_dif;
-                  ftcomp.location.scaleX *= final_scl_x;
-                  ftcomp.location.scaleY *= final_scl_y;
+                  if (ftcomp._f17e3_ == null)
+                    ftcomp._f1539_.rotation += final_rot_dif;
+                  ftcomp._f1539_._f17b_ *= final_scl_x;
+                  ftcomp._f1539_._f17c_ *= final_scl_y;
 
                   // Groups transform their children through TransformGroup. A single object is
                   // transformed about the centre of its extent. Example: origin (10,20) with
                   // extent 40x10 gives a centre of (30,25).
-                  if (ftcomp.children != null && ftcomp.children.Count > 0)
-                    ftcomp.TransformGroup(final_scl_x, final_scl_y, final_rot_dif, circ.snapGrid);
+                  if (ftcomp._f17bd_ != null && ftcomp._f17bd_.Count > 0)
+                    ftcomp._f17cf_(final_scl_x, final_scl_y, final_rot_dif, circ._f336_);
                   else
                   {
-                    double cent_x = ftcomp.location.origin.X + ftcomp.location.extent.Width / 2;
-                    double cent_y = ftcomp.location.origin.Y + ftcomp.location.extent.Height / 2;
-                    ftcomp.Transform(final_scl_x, final_scl_y, final_rot_dif, cent_x, cent_y, circ.snapGrid);
+                    double cent_x = ftcomp._f1539_.origin.X + ftcomp._f1539_.extent.Width / 2;
+                    double cent_y = ftcomp._f1539_.origin.Y + ftcomp._f1539_.extent.Height / 2;
+                    ftcomp._f17db_(final_scl_x, final_scl_y, final_rot_dif, cent_x, cent_y, circ._f336_);
                   }
                 }
               }
@@ -828,42 +839,42 @@ namespace EvviVan
       // This runs outside the try above, so components already transformed are still reconnected
       // if a later object threw.
       foreach (GalriVia.FTComponent comp in objectsWithFTComponent)
-        circ.ReconnectComponent(null, new GalriVia.SetStatusTextDelegate(parentWnd.SetStatusText), comp);
+        circ._f1250_(null, new GalriVia.SetStatusTextDelegate(parentWnd._fb24_), comp);
 
       try
       {
-        foreach (GalriVia.FTObject obj in selectedObjects)
+        foreach (GalriVia._c8a_ obj in selectedObjects)
         {
           if (obj is GalriVia.FTComponent)
           {
-            GalriVia.FTComponent comp = circ.GetComponent(obj.ID);
+            GalriVia.FTComponent comp = circ._f1bc_(obj.ID);
             if (comp != null)
             {
               // Combo index 0 is layer 1. An index of -1 means the selection has mixed layers, and
               // layers are then left as they are.
               if (comboBoxLayer.SelectedIndex >= 0)
-                comp.location.layer = comboBoxLayer.SelectedIndex + 1;
-              if (comp.objectType == GalriVia.FTObject.ObjectType.Bitmap ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Line ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Rectangle ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Arc ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Vector ||
-                  comp.objectType == GalriVia.FTObject.ObjectType.Polyline)
+                comp._f1539_.layer = comboBoxLayer.SelectedIndex + 1;
+              if (comp._f1579_ == GalriVia._c8a_._f1577_.Bitmap ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_._e6e_ ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_._e6b_ ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_._e6d_ ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_.Line ||
+                  comp._f1579_ == GalriVia._c8a_._f1577_._e6c_)
               {
                 // When the selection has mixed placement, neither radio button is checked, so
                 // placement is kept.
                 if (radioButtonBackground.Checked)
-                  comp.location.imageLocation = GalriVia.FTComponent.Placement.ImageLocation.Background;
+                  comp._f1539_._f15bb_ = GalriVia.FTComponent._c8e_._f15ba_.Background;
                 if (radioButtonForeground.Checked)
-                  comp.location.imageLocation = GalriVia.FTComponent.Placement.ImageLocation.Foreground;
+                  comp._f1539_._f15bb_ = GalriVia.FTComponent._c8e_._f15ba_.Foreground;
 
-                if (comp.objectType == GalriVia.FTObject.ObjectType.Line ||
-                    comp.objectType == GalriVia.FTObject.ObjectType.Rectangle ||
-                    comp.objectType == GalriVia.FTObject.ObjectType.Arc ||
-                    comp.objectType == GalriVia.FTObject.ObjectType.Vector ||
-                    comp.objectType == GalriVia.FTObject.ObjectType.Polyline)
+                if (comp._f1579_ == GalriVia._c8a_._f1577_._e6e_ ||
+                    comp._f1579_ == GalriVia._c8a_._f1577_._e6b_ ||
+                    comp._f1579_ == GalriVia._c8a_._f1577_._e6d_ ||
+                    comp._f1579_ == GalriVia._c8a_._f1577_.Line ||
+                    comp._f1579_ == GalriVia._c8a_._f1577_._e6c_)
                 {
-                  GalriVia.FTComponent.Placement.DrawingLayer.Primitive[] primitives = comp.location.Layers[0].primitives;
+                  GalriVia.FTComponent._c8e_._c90_._s20_[] primitives = comp._f1539_.Layers[0]._f16f1_;
 
                   for (int i = 0; i < primitives.Length; i++)
                   {
@@ -876,23 +887,23 @@ namespace EvviVan
                       primitives[i].thickness = comboBoxLineWidth.thickness;
                   }
 
-                  if (primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Line ||
-                      primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Arc ||
-                      primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Chord ||
-                      primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Vector)
+                  if (primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Line ||
+                      primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Arc ||
+                      primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.ArcEllipse ||
+                      primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Polyline)
                   {
-                    if (comboBoxStartCap.cap != GalriVia.LineEndCap.CAP_NO_VALUE)
-                      primitives[0].startCap = comboBoxStartCap.cap;
-                    if (comboBoxEndCap.cap != GalriVia.LineEndCap.CAP_NO_VALUE)
-                      primitives[0].endCap = comboBoxEndCap.cap;
+                    if (comboBoxStartCap.cap != GalriVia._f1a25_.CAP_NO_VALUE)
+                      primitives[0]._f161d_ = comboBoxStartCap.cap;
+                    if (comboBoxEndCap.cap != GalriVia._f1a25_.CAP_NO_VALUE)
+                      primitives[0]._f25a9_ = comboBoxEndCap.cap;
                   }
 
-                  if (primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Arc ||
-                      primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Chord ||
-                      primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Circle ||
-                      primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Ellipse)
+                  if (primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Arc ||
+                      primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.ArcEllipse ||
+                      primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Circle ||
+                      primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Ellipse)
                   {
-                    double arc_start = primitives[0].begin;
+                    double arc_start = primitives[0]._f12b0_;
                     double arc_end = primitives[0].end;
                     try
                     {
@@ -913,49 +924,49 @@ namespace EvviVan
                     // a chord becomes an ellipse.
                     if ((arc_start != 0 || arc_end != 0) && arc_start != arc_end)
                     {
-                      if (primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Circle)
+                      if (primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Circle)
                       {
-                        GalriVia.FTComponent.Placement.DrawingLayer.Primitive arc = new GalriVia.FTComponent.Placement.DrawingLayer.Primitive();
+                        GalriVia.FTComponent._c8e_._c90_._s20_ arc = new GalriVia.FTComponent._c8e_._c90_._s20_();
                         // The new arc gets no end caps, whatever caps were set just above.
-                        arc.SetArc(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, arc_start, arc_end, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style, GalriVia.LineEndCap.CAP_NONE, GalriVia.LineEndCap.CAP_NONE);
-                        comp.location.Layers[0].RemovePrimitive(primitives[0]);
-                        comp.location.AddPrimitives(new GalriVia.FTComponent.Placement.DrawingLayer.Primitive[] { arc }, 0);
+                        arc._f162d_(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, arc_start, arc_end, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style, GalriVia._f1a25_.CAP_NONE, GalriVia._f1a25_.CAP_NONE);
+                        comp._f1539_.Layers[0]._f172c_(primitives[0]);
+                        comp._f1539_._f16f6_(new GalriVia.FTComponent._c8e_._c90_._s20_[] { arc }, 0);
                       }
-                      if (primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Ellipse)
+                      if (primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Ellipse)
                       {
-                        GalriVia.FTComponent.Placement.DrawingLayer.Primitive chord = new GalriVia.FTComponent.Placement.DrawingLayer.Primitive();
-                        chord.SetEllipticArc(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, primitives[0].r2, arc_start, arc_end, primitives[0].tilt, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style, GalriVia.LineEndCap.CAP_NONE, GalriVia.LineEndCap.CAP_NONE);
-                        comp.location.Layers[0].RemovePrimitive(primitives[0]);
-                        comp.location.AddPrimitives(new GalriVia.FTComponent.Placement.DrawingLayer.Primitive[] { chord }, 0);
+                        GalriVia.FTComponent._c8e_._c90_._s20_ chord = new GalriVia.FTComponent._c8e_._c90_._s20_();
+                        chord._f162e_(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, primitives[0]._f1621_, arc_start, arc_end, primitives[0]._f1622_, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style, GalriVia._f1a25_.CAP_NONE, GalriVia._f1a25_.CAP_NONE);
+                        comp._f1539_.Layers[0]._f172c_(primitives[0]);
+                        comp._f1539_._f16f6_(new GalriVia.FTComponent._c8e_._c90_._s20_[] { chord }, 0);
                       }
-                      primitives[0].begin = arc_start;
+                      primitives[0]._f12b0_ = arc_start;
                       primitives[0].end = arc_end;
                     }
                     else
                     {
-                      if (primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Arc)
+                      if (primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.Arc)
                       {
-                        GalriVia.FTComponent.Placement.DrawingLayer.Primitive circle = new GalriVia.FTComponent.Placement.DrawingLayer.Primitive();
-                        circle.SetCircle(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style);
-                        comp.location.Layers[0].RemovePrimitive(primitives[0]);
-                        comp.location.AddPrimitives(new GalriVia.FTComponent.Placement.DrawingLayer.Primitive[] { circle }, 0);
+                        GalriVia.FTComponent._c8e_._c90_._s20_ circle = new GalriVia.FTComponent._c8e_._c90_._s20_();
+                        circle._f162b_(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style);
+                        comp._f1539_.Layers[0]._f172c_(primitives[0]);
+                        comp._f1539_._f16f6_(new GalriVia.FTComponent._c8e_._c90_._s20_[] { circle }, 0);
                       }
-                      if (primitives[0].type == GalriVia.FTComponent.Placement.DrawingLayer.Primitive.PrimitiveType.Chord)
+                      if (primitives[0]._f1620_ == GalriVia.FTComponent._c8e_._c90_._s20_._f1619_.ArcEllipse)
                       {
-                        GalriVia.FTComponent.Placement.DrawingLayer.Primitive ellipse = new GalriVia.FTComponent.Placement.DrawingLayer.Primitive();
-                        ellipse.SetEllipse(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, primitives[0].r2, primitives[0].tilt, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style);
-                        comp.location.Layers[0].RemovePrimitive(primitives[0]);
-                        comp.location.AddPrimitives(new GalriVia.FTComponent.Placement.DrawingLayer.Primitive[] { ellipse }, 0);
+                        GalriVia.FTComponent._c8e_._c90_._s20_ ellipse = new GalriVia.FTComponent._c8e_._c90_._s20_();
+                        ellipse._f162c_(new GalriVia.PointD(primitives[0].x1, primitives[0].y1), primitives[0].r1, primitives[0]._f1621_, primitives[0]._f1622_, primitives[0].thickness, primitives[0].color, primitives[0].bg_color, primitives[0].style);
+                        comp._f1539_.Layers[0]._f172c_(primitives[0]);
+                        comp._f1539_._f16f6_(new GalriVia.FTComponent._c8e_._c90_._s20_[] { ellipse }, 0);
                       }
                     }
                     // The primitive may have been replaced, so the array is read again before the
                     // fill and arc steps use primitives[0].
-                    primitives = comp.location.Layers[0].primitives;
+                    primitives = comp._f1539_.Layers[0]._f16f1_;
                   }
 
-                  if (comp.objectType == GalriVia.FTObject.ObjectType.Rectangle ||
-                      comp.objectType == GalriVia.FTObject.ObjectType.Arc ||
-                      comp.objectType == GalriVia.FTObject.ObjectType.Vector)
+                  if (comp._f1579_ == GalriVia._c8a_._f1577_._e6b_ ||
+                      comp._f1579_ == GalriVia._c8a_._f1577_._e6d_ ||
+                      comp._f1579_ == GalriVia._c8a_._f1577_.Line)
                   {
                     if (checkBoxFill.CheckState != CheckState.Indeterminate)
                     {
@@ -963,47 +974,47 @@ namespace EvviVan
                       {
                         // Fill takes the object's colour. If that colour is transparent, the
                         // primitive's default line colour is used.
-                        if (!GalriVia.MathUtils.ColorsEqual(comp.location.color, Color.Transparent))
-                          primitives[0].bg_color = comp.location.color;
+                        if (!GalriVia._cd2_._f1b04_(comp._f1539_.color, Color.Transparent))
+                          primitives[0].bg_color = comp._f1539_.color;
                         else
-                          primitives[0].bg_color = primitives[0].defaultLineColor;
+                          primitives[0].bg_color = primitives[0].color;
                       }
                       else
                         primitives[0].bg_color = Color.Transparent;
                     }
                   }
 
-                  if (comp.objectType == GalriVia.FTObject.ObjectType.Arc)  // ДУГА
+                  if (comp._f1579_ == GalriVia._c8a_._f1577_._e6d_)  // ДУГА
                   {
                     // For an arc, the extent is recomputed from the untransformed geometry.
                     // Rotation and scale are cleared, the shape is centred at zero, and its bounds
                     // are measured. The primitive is then shifted so the bounds centre sits on the
                     // old extent centre, and the transform is restored.
-                    double old_rot = comp.location.rotation, old_scl_x = comp.location.scaleX, old_scl_y = comp.location.scaleY;
+                    double old_rot = comp._f1539_.rotation, old_scl_x = comp._f1539_._f17b_, old_scl_y = comp._f1539_._f17c_;
 
-                    comp.location.rotation = 0;
-                    comp.location.scaleX = comp.location.scaleY = 1;
-                    comp.location.extent = new GalriVia.SizeD(2 * primitives[0].r1, 2 * primitives[0].r2);
+                    comp._f1539_.rotation = 0;
+                    comp._f1539_._f17b_ = comp._f1539_._f17c_ = 1;
+                    comp._f1539_.extent = new GalriVia._s17_(2 * primitives[0].r1, 2 * primitives[0]._f1621_);
                     primitives[0].x1 = 0;
                     primitives[0].y1 = 0;
-                    comp.location.Layers[0].Recalculate();
-                    GalriVia.RectD nom_rect = comp.location.GetBounds();
+                    comp._f1539_.Layers[0]._f15f1_();
+                    GalriVia._s18_ nom_rect = comp._f1539_._f1290_();
                     // The offset moves the bounds centre onto the old extent centre. Example:
                     // origin.X 100 and width 40 give a centre of 120. Bounds with Left -15 and
                     // Width 30 give dx = 120 - (-15) - 15 = 120.
-                    double dx = comp.location.origin.X + comp.location.extent.Width / 2 - nom_rect.Left - nom_rect.Width / 2;
-                    double dy = comp.location.origin.Y + comp.location.extent.Height / 2 - nom_rect.Top - nom_rect.Height / 2;
+                    double dx = comp._f1539_.origin.X + comp._f1539_.extent.Width / 2 - nom_rect.Left - nom_rect.Width / 2;
+                    double dy = comp._f1539_.origin.Y + comp._f1539_.extent.Height / 2 - nom_rect.Top - nom_rect.Height / 2;
                     primitives[0].x1 = dx;
                     primitives[0].y1 = dy;
 
-                    comp.location.rotation = old_rot;
-                    comp.location.scaleX = old_scl_x;
-                    comp.location.scaleY = old_scl_y;
-                    comp.location.extent = new GalriVia.SizeD(nom_rect.Width, nom_rect.Height);
+                    comp._f1539_.rotation = old_rot;
+                    comp._f1539_._f17b_ = old_scl_x;
+                    comp._f1539_._f17c_ = old_scl_y;
+                    comp._f1539_.extent = new GalriVia._s17_(nom_rect.Width, nom_rect.Height);
 
                     // A child arc changes its parent's bounds, so the root's bounds are updated.
-                    if (comp.parent != null)
-                      comp.GetRoot().UpdateBounds();
+                    if (comp._f17be_ != null)
+                      comp._f17c9_()._f17d8_();
                   }
                 }
               }
@@ -1011,48 +1022,42 @@ namespace EvviVan
               {
                 // Font is null when the texts had different fonts and no font was picked, and then
                 // the text font is left unchanged.
-                if (comp.location.textWrap != null && font != null)
+                if (comp._f1539_._f172f_ != null && font != null)
                 {
                   try
                   {
-                    comp.location.textWrap.font_name = fontDialog.Font.Name;
-                    comp.location.textWrap.height = fontDialog.Font.Size;
-                    comp.location.textWrap.fontStyle = fontDialog.Font.Style;
+                    comp._f1539_._f172f_.font_name = fontDialog.Font.Name;
+                    comp._f1539_._f172f_.height = fontDialog.Font.Size;
+                    comp._f1539_._f172f_._f6e4_ = fontDialog.Font.Style;
 
-                    if (comp.location.textWrap.hasSecondaryFont)
-                    {
-                      comp.location.textWrap.secondaryFont.font_name = fontDialog.Font.Name;
-                      comp.location.textWrap.secondaryFont.size = fontDialog.Font.Size;
-                      comp.location.textWrap.secondaryFont.fontStyle = fontDialog.Font.Style;
-                    }
                     // The text frame is re-fitted to the new font while the aligned edge is kept
                     // in place. Bottom alignment anchors the lower edge and Center anchors the
                     // middle.
-                    GalriVia.PointD pt = comp.location.origin;
-                    if (comp.location.textWrap.verticalAlignment == GalriVia.FTComponent.Placement.VerticalAlignment.Bottom)
-                      pt.Y += comp.location.extent.Height;
-                    else if (comp.location.textWrap.verticalAlignment == GalriVia.FTComponent.Placement.VerticalAlignment.Center)
-                      pt.Y += comp.location.extent.Height / 2;
-                    GalriVia.RectD fr_rect = comp.location.textWrap.GetFrameRect(pt);
-                    comp.location.origin.Y = fr_rect.Y;
-                    comp.location.extent.Height = fr_rect.Height;
+                    GalriVia.PointD pt = comp._f1539_.origin;
+                    if (comp._f1539_._f172f_._f15fd_ == GalriVia.FTComponent._c8e_._f15b9_.Bottom)
+                      pt.Y += comp._f1539_.extent.Height;
+                    else if (comp._f1539_._f172f_._f15fd_ == GalriVia.FTComponent._c8e_._f15b9_.Center)
+                      pt.Y += comp._f1539_.extent.Height / 2;
+                    GalriVia._s18_ fr_rect = comp._f1539_._f172f_._f1608_(pt);
+                    comp._f1539_.origin.Y = fr_rect.Y;
+                    comp._f1539_.extent.Height = fr_rect.Height;
 
                     // Horizontal alignment keeps the matching edge or the centre in place.
                     // Example: Center with width 100 shrinking to 60 moves origin.X right by 20.
-                    if (comp.location.textWrap.horizontalAlignment == GalriVia.FTComponent.Placement.HorizontalAlignment.Center)
-                      comp.location.origin.X += comp.location.extent.Width / 2 - fr_rect.Width / 2;
-                    else if (comp.location.textWrap.horizontalAlignment == GalriVia.FTComponent.Placement.HorizontalAlignment.Right)
-                      comp.location.origin.X += comp.location.extent.Width - fr_rect.Width;
-                    comp.location.extent.Width = fr_rect.Width;
+                    if (comp._f1539_._f172f_._f15fc_ == GalriVia.FTComponent._c8e_._f15b8_.Center)
+                      comp._f1539_.origin.X += comp._f1539_.extent.Width / 2 - fr_rect.Width / 2;
+                    else if (comp._f1539_._f172f_._f15fc_ == GalriVia.FTComponent._c8e_._f15b8_.Right)
+                      comp._f1539_.origin.X += comp._f1539_.extent.Width - fr_rect.Width;
+                    comp._f1539_.extent.Width = fr_rect.Width;
                   }
                   catch{}
                 }
                 try
                 {
-                  if (comp.location.textWrap != null)
+                  if (comp._f1539_._f172f_ != null)
                   {
                     if (is_frame_text_valid)
-                      comp.location.textWrap.framed = frame_text;
+                      comp._f1539_._f172f_._f37e_ = frame_text;
                   }
                 }
                 catch{}
@@ -1060,38 +1065,38 @@ namespace EvviVan
             }
           }
 
-          if (obj is GalriVia.Connection)
+          if (obj is GalriVia._c86_)
           {
-            GalriVia.Connection circ_conn = circ.GetConnection(obj.ID); // Ищем объект по ID, т.к. этому методу передаётся только копия оригинального объекта (кроме ID)
+            GalriVia._c86_ circ_conn = circ._f1c6_(obj.ID); // Ищем объект по ID, т.к. этому методу передаётся только копия оригинального объекта (кроме ID)
             if (circ_conn != null)
             {
               if (comboBoxLayer.SelectedIndex >= 0)
-                circ_conn.location.layer = comboBoxLayer.SelectedIndex + 1;
+                circ_conn._f1539_.layer = comboBoxLayer.SelectedIndex + 1;
 
               if (is_color_valid)
               {
                 // A connection cannot be transparent. Clearing the colour override sets it to
                 // black instead.
-                if (GalriVia.MathUtils.ColorsEqual(set_color, Color.Transparent))
-                  circ_conn.location.color = Color.Black;
+                if (GalriVia._cd2_._f1b04_(set_color, Color.Transparent))
+                  circ_conn._f1539_.color = Color.Black;
                 else
-                  circ_conn.location.color = set_color;
+                  circ_conn._f1539_.color = set_color;
               }
 
               if (comboBoxLineStyle.style != GalriVia.LineStyle.STY_NO_VALUE)
-                circ_conn.location.style = comboBoxLineStyle.style;
+                circ_conn._f1539_.style = comboBoxLineStyle.style;
 
               if (comboBoxLineWidth.thickness >= 0)
-                circ_conn.location.thickness = comboBoxLineWidth.thickness;
+                circ_conn._f1539_.thickness = comboBoxLineWidth.thickness;
             }
           }
         }
       }
       catch{}
-      circ.EndChange();
-      circ.RecalculateConnections();
-      circ.Refresh();
-      circ.SetModified();
+      circ._f127e_();
+      circ._f1282_();
+      circ._f142c_();
+      circ._f127f_();
     }
 
     /// <summary>
@@ -1123,9 +1128,9 @@ namespace EvviVan
       comboBoxColor.color = Color.Transparent;
       checkBoxOverrideColor.CheckState = CheckState.Unchecked;
       comboBoxLineStyle.style = GalriVia.LineStyle.STY_STDLINE;
-      comboBoxLineWidth.thickness = GalriVia.Utils.DefaultLineWidth;
-      comboBoxStartCap.cap = GalriVia.LineEndCap.CAP_NONE;
-      comboBoxEndCap.cap = GalriVia.LineEndCap.CAP_NONE;
+      comboBoxLineWidth.thickness = GalriVia._c81_._f1487_;
+      comboBoxStartCap.cap = GalriVia._f1a25_.CAP_NONE;
+      comboBoxEndCap.cap = GalriVia._f1a25_.CAP_NONE;
     }
 
     // Проверка введенного значения
@@ -1185,14 +1190,14 @@ namespace EvviVan
         // The font is rebuilt from the dialog's choice. A non-null font also makes OK apply it to
         // text objects.
         if (tmp == DialogResult.OK)        // пересоздать шрифт
-          font = GalriVia.Utils.CreateFont(null, fontDialog.Font.Name, fontDialog.Font.Size, fontDialog.Font.Style);
+          font = GalriVia._c81_._f14d6_(null, fontDialog.Font.Name, fontDialog.Font.Size, fontDialog.Font.Style);
       }
       catch{}
     }
 
     private void buttonHelp_Click(object sender, System.EventArgs e)
     {
-      GalriVia.Utils.ShowHelp(this, "dialog-common-obj-props");
+      GalriVia._c81_._f14b6_(this, "dialog-common-obj-props");
     }
 
     private void dlg_object_properties_Activated(object sender, System.EventArgs e)
@@ -1229,7 +1234,7 @@ namespace EvviVan
 
     private void InitializeComponent()
     {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(dlg_object_properties));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(_ce_));
             this.buttonReset = new System.Windows.Forms.Button();
             this.labelDegrees = new System.Windows.Forms.Label();
             this.labelLineWidth = new System.Windows.Forms.Label();
@@ -1270,7 +1275,7 @@ namespace EvviVan
             this.comboBoxLineWidth = new LineCtrls.LineWidthComboBox();
             this.comboBoxStartCap = new LineCtrls.LineCapComboBox();
             this.tabPageRepresentation = new System.Windows.Forms.TabPage();
-            this.representationControl = new EvviVan.RepresentationControl();
+            this.representationControl = new EvviVan._c59_();
             this.tabPageContact = new System.Windows.Forms.TabPage();
             this.terminalLabelControl = new LabelCtrl.TerminalLabelControl();
             this.tabPageTerminal = new System.Windows.Forms.TabPage();
@@ -1650,7 +1655,7 @@ namespace EvviVan
             // 
             // comboBoxEndCap
             // 
-            this.comboBoxEndCap.cap = GalriVia.LineEndCap.CAP_NONE;
+            this.comboBoxEndCap.cap = GalriVia._f1a25_.CAP_NONE;
             this.comboBoxEndCap.Location = new System.Drawing.Point(423, 183);
             this.comboBoxEndCap.Name = "comboBoxEndCap";
             this.comboBoxEndCap.Size = new System.Drawing.Size(128, 21);
@@ -1682,7 +1687,7 @@ namespace EvviVan
             // 
             // comboBoxStartCap
             // 
-            this.comboBoxStartCap.cap = GalriVia.LineEndCap.CAP_NONE;
+            this.comboBoxStartCap.cap = GalriVia._f1a25_.CAP_NONE;
             this.comboBoxStartCap.Location = new System.Drawing.Point(423, 156);
             this.comboBoxStartCap.Name = "comboBoxStartCap";
             this.comboBoxStartCap.Size = new System.Drawing.Size(128, 21);

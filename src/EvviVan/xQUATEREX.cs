@@ -34,7 +34,7 @@ namespace EvviVan
             //aktuelles Arbeitsverzeichnis muss das Bin-Verzeichnis der xQUATEREX-Installation sein
             //liesst Installationspfad anhand eines Registry-Eintrags aus
             Microsoft.Win32.RegistryKey keyHKLM;
-            keyHKLM = GalriVia.reg;
+            keyHKLM = Microsoft.Win32.Registry.LocalMachine;
             // When the key is missing, the working directory stays unchanged and the native
             // library is resolved from the usual search path.
             keyHKLM = keyHKLM.OpenSubKey(@"Software\Zallevia\xQUATEREX\App");

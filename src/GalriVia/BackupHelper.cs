@@ -2,8 +2,10 @@ using System.IO;	// for FileStream
 
 namespace GalriVia
 {
-	public static class BackupHelper
+	public static class _cd1_
 	{
+		public static bool _f1aed_(string file_name) => BackupFile(file_name);
+
 		public static bool BackupFile(string file_name)
 		{
 			if(file_name != null)

@@ -70,6 +70,7 @@ namespace GalriVia
         public static PointD _f1580_(double angle, PointD p) { return RotatePoint(angle, p); }
         public static PointD[] _f1581_(Bounds rect, double angle) { return GetRotatedCorners(rect, angle); }
         public static Point[] _f1581_(Rectangle rect, double angle) { return GetRotatedCorners(rect, angle); }
+        public static Point[] _f1581_(Rectangle rect, Rectangle center_rect, double angle) { return GetRotatedCorners(rect, center_rect, angle); }
 
         /// <summary>
         /// This is true only for the StartMarker and EndMarker kinds.

@@ -8,7 +8,7 @@ namespace GalriVia
     /// <summary>
     /// the math helper class
     /// </summary>
-    public class FTMath4
+    public class _cd9_
     {
 
         /// <summary>
@@ -400,6 +400,10 @@ namespace GalriVia
         /// </summary>
         /// <param name="start">the start angle in degrees</param>
         /// <param name="end">the end angle in degrees</param>
+        public static PointD _f1b59_(LineD line1, LineD line2) => LineIntersection(line1, line2);
+        public static double _f1b5b_(double start, double end) => SweepAngle(start, end);
+        public static double _f1b5c_(double angle, double rx, double ry) => EllipseAngleToCircleAngle(angle, rx, ry);
+
         public static double SweepAngle(double start, double end)
         {
             double ret;

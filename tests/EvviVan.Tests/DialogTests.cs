@@ -58,6 +58,7 @@ namespace EvviVan.Tests
         public void ANewTerminalStripIsCreatedInTheCircuit()
         {
             var main = new _c2d_(new string[0]);
+            main.Show();
             _c5f_ circuit = SmallCircuit();
             EventHandler answer = null;
             answer = (s, e) =>

@@ -13,6 +13,15 @@ namespace EvviVan.Properties
             return new Bitmap(16, 16);
         }
 
+        /// <summary>
+        /// The image lists' streams are not part of the sources either: a list gets blank
+        /// placeholders for the images its designer names.
+        /// </summary>
+        internal static void BlankImages(System.Windows.Forms.ImageList list, int count)
+        {
+            while (list.Images.Count < count) list.Images.Add(Blank());
+        }
+
         internal static Bitmap MenuItemCopy_Image => Blank();
         internal static Bitmap MenuItemSaveAllFiles_Image => Blank();
         internal static Bitmap close => Blank();
