@@ -564,8 +564,8 @@ namespace EvviVan
             if (panel == _fd68_) tab = (wnd is _c46_) ? ProjectFilesTab2 : CompLibTab2;
             wnd.Hide();
             wnd.MdiParent = null;
-            wnd.TopLevel = false;
             wnd.FormBorderStyle = FormBorderStyle.None;
+            wnd.TopLevel = false;
             wnd.Dock = DockStyle.Fill;
             wnd.Tag = tab;
             if (wnd.Parent != panel)

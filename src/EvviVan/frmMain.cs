@@ -1331,6 +1331,9 @@ namespace EvviVan
             }
             else
             {
+                // A docked tool window shown at a width below 2 sends Mono's layout into endless
+                // recursion (the form keeps correcting its bounds), so the panel opens from 2.
+                if (panel.Width < 2) panel.Width = 2;
                 panel.Visible = true;
                 // With a stored width of 0 this loop does not run and the panel jumps straight to
                 // the requested width.
