@@ -669,6 +669,13 @@ namespace EvviVan
                             form.Activate();
                             return;
                         }
+                        else if (form is _c40_)
+                        {
+                            if (((_c40_)form).PotentialId != comp.ID)
+                                continue;
+                            form.Activate();
+                            return;
+                        }
                     }
 
                     string moName = comp._f182f_.MoName;
@@ -703,6 +710,24 @@ namespace EvviVan
                             _c19_ _frmDims = new _c19_(circ, comp.ID, this, comp._f12ef_("~DimensionUnit"));
                             _frmDims._f5c_();
                             _frmDims.Show();
+                        }
+                        else if (comp._f1579_ == _c8a_._f1577_._e68_)
+                        {
+                            //
+                            // Electrical terminal
+                            //
+                            _c57_ _frmTerminal = new _c57_(circ, comp.ID, this);
+                            _frmTerminal._f5c_();
+                            _frmTerminal.Show();
+                        }
+                        else if (comp._f1579_ == _c8a_._f1577_._e67_ && comp._f1585_)
+                        {
+                            //
+                            // Electrical potential
+                            //
+                            _c40_ _frmPotential = new _c40_(circ, comp.ID, this);
+                            _frmPotential.UpdateDialog();
+                            _frmPotential.Show();
                         }
                         else
                             if (comp._f1579_ != _c8a_._f1577_._e68_ && comp._f1579_ != _c8a_._f1577_._e6f_ &&
@@ -829,6 +854,8 @@ namespace EvviVan
                         id = ((_c2c_)form)._f48_;
                     else if (form is _c57_)
                         id = ((_c57_)form)._f48_;
+                    else if (form is _c40_)
+                        id = ((_c40_)form).PotentialId;
                     else if (form is _c5_)
                         id = ((_c5_)form)._f48_;
                     else if (form is _c56_)

@@ -3771,7 +3771,9 @@ namespace EvviVan
             this.AllowDrop = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
+            // Not AutoSize: under Mono an auto-sized MDI main window keeps its docked bars laid out
+            // for the preferred size and leaves the MDI area at 1 x 1 pixel.
+            this.AutoSize = false;
             this.ClientSize = new System.Drawing.Size(1230, 681);
             this.Controls.Add(this._fd69_);
             this.Controls.Add(this._fd68_);

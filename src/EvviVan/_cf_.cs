@@ -1264,7 +1264,6 @@ namespace EvviVan
             if (activeProject != null && activeProject._f1199_)
                 tab.ImageIndex = 0;
             tabControl.TabPages.Clear();
-            tabControl.TabPages.Add(tab);
             if (_f3da_ != null)
             {
                 scrollPositions.Add(_f3da_, new Point(0, 0));
@@ -1276,6 +1275,8 @@ namespace EvviVan
                 }
                 catch (Exception e1) { }
             }
+            // The tab comes in once its scroll position is stored: Mono selects it on the spot.
+            tabControl.TabPages.Add(tab);
 
             try
             {
