@@ -497,11 +497,12 @@ public static partial class _c81_ {
   static public string TranslateInto(string text,string lang) { return Lookup(text,lang); }
 
   static private readonly object idLock=new object();
-  static private long nextId;
+  static private long nextId=1;
 
   /// <summary>
   /// Each read returns a new id and increments the counter under a lock, so concurrent readers
-  /// never get the same value. The first id is 0.
+  /// never get the same value. The first id is 1: a connector registers under its id and its
+  /// negated id, which for 0 would be one key.
   /// </summary>
   static public long NextId {
     get {

@@ -62,10 +62,13 @@ namespace EvviVan.Tests
         }
 
         [Fact]
-        public void CopyingALibrarySymbolInsertsItsComponentIntoTheDrawing()
+        public void ALibrarySymbolCopiedAndPastedJoinsTheDrawing()
         {
-            _c8_ view = OpenSmallCircuit();
-            int before = view._f9f_._f336_.Count;
+            // small.circ carries no program signature, so it opens read-only and refuses pastes
+            // (_cf4_ trailer check); a new drawing (File > New) takes them.
+            _c5f_ drawing = main._fb56_(null);
+            Application.DoEvents();
+            int before = drawing._f336_.Count;
             _ce9_ library = main._f4fa_._f42e_(Data("sym.lib"));
             _c5f_ gauge = library._f1bf4_.Cast<_c5f_>().Single(c => c.description == "Pressure gauge");
 
@@ -75,8 +78,10 @@ namespace EvviVan.Tests
             selected.Clear();
             selected.Add(gauge);
             typeof(_cf_).GetMethod("OnCopyClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main._f4fa_, new object[] { null, EventArgs.Empty });
+            // Copy puts the symbol on the clipboard (_c2d_._fb5c_); Edit > Paste inserts it.
+            main._f4c4_(null, EventArgs.Empty);
 
-            Assert.Equal(before + 1, view._f9f_._f336_.Count);
+            Assert.Equal(before + 1, drawing._f336_.Count);
         }
 
         [Fact]
@@ -95,17 +100,20 @@ namespace EvviVan.Tests
         [Fact]
         public void ThePrintPreviewRendersThePage()
         {
-            _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
-            _c43_ dialog = new _c43_(main, null, circuit);
-            dialog.Document = new PrintDocument();
+            // As File > Print (_c2d_._fbeb_) opens it: the main window's project and print document
+            // and the active drawing's circuit, which the main window's print handlers draw.
+            _c8_ view = OpenSmallCircuit();
+            _c43_ dialog = new _c43_(main, main.Project, view._f9f_);
+            dialog.Document = (PrintDocument)typeof(_c2d_).GetField("_fd4f_", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
             dialog.Show();
             Application.DoEvents();
 
             Bitmap page = (Bitmap)Find<PictureBox>(dialog, "pictureBox1").Image;
             Assert.NotNull(page);
             bool drawn = false;
-            for (int x = 0; x < page.Width && !drawn; x += 2)
-                for (int y = 0; y < page.Height && !drawn; y += 2)
+            // Inside the black frame the preview draws around every page, blank or not.
+            for (int x = 2; x < page.Width - 2 && !drawn; x++)
+                for (int y = 2; y < page.Height - 2 && !drawn; y++)
                     drawn = page.GetPixel(x, y).GetBrightness() < 0.3f;
             Assert.True(drawn);
             dialog.Close();
