@@ -340,10 +340,14 @@ namespace EvviVan
 
 		private void _fcf4_(object sender, EventArgs e)
 		{
+			// the product databases
+			new ManageDataBase(this, false, _f500_).ShowDialog(this);
 		}
 
 		private void _fcf5_(object sender, EventArgs e)
 		{
+			// the translation tables
+			new ManageDataBase(this, true, _f500_).ShowDialog(this);
 		}
 
 		private void _fcf7_(object sender, System.EventArgs e)
@@ -354,8 +358,40 @@ namespace EvviVan
 		{
 		}
 
+		/// <summary>
+		/// Renumbers designations of the active circuit: the properties dialog picks which
+		/// components and in which order, then each one is shown in the renumber dialog (Next
+		/// applies and goes on, Skip leaves it, Finish applies and stops, Cancel stops). All
+		/// changes form one undo step.
+		/// </summary>
 		private void _fcfe_(object sender, System.EventArgs e)
 		{
+			if (_fa75_ == null || _fa75_._f9f_ == null) return;
+			GalriVia._c5f_ circ = _fa75_._f9f_;
+			DlgRenumberDesignationsProperties props = new DlgRenumberDesignationsProperties(false, true, true, true, true, true,
+				DlgRenumberDesignationsProperties.SortDirection.LeftRightTopBottom);
+			if (props.ShowDialog(this) != DialogResult.OK) return;
+			_fa75_._f2d0_();
+			circ._f12c6_();
+			bool changed = false;
+			try
+			{
+				foreach (FTComponent comp in props.SelectComponents(circ))
+				{
+					DlgRenumberDesignations dlg = new DlgRenumberDesignations();
+					dlg.Setup(comp.designation, comp, circ, Project, _f9a0_);
+					DialogResult ret = dlg.ShowDialog(this);
+					if (ret == DialogResult.OK || ret == DialogResult.Abort) changed = true;
+					if (ret == DialogResult.Abort || ret == DialogResult.Cancel) break;
+				}
+			}
+			catch
+			{
+			}
+			if (changed) circ._f12e9_("~ActionRenumberDesignations", true);
+			else circ._f12ec_();
+			_fa75_._ffe_(true);
+			_fa81_();
 		}
 
 		/// <summary>

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+// The contact table dialog is _c15_; the readable name stays usable in every file.
+global using SwitchingElementsTablePropsDialog = EvviVan._c15_;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,7 +15,7 @@ namespace EvviVan
 {
 //////////////////////////////////////////////////////////////////////////////
 
-public class SwitchingElementsTablePropsDialog : Form
+public class _c15_ : Form
 {
 
 public long ComponentID
@@ -26,6 +28,8 @@ public long ComponentID
 
 
 long comp_id = 0;
+// The main window matches open windows to components by _f48_.
+public long _f48_ => comp_id;
 _c2d_ main_wnd = null;
 GalriVia._c5f_ circ = null;
 bool locked = false;
@@ -52,7 +56,7 @@ long anim_comp_id = 0;
 long anim_line_id = 0;
 int anim_count = 10;
 
-public SwitchingElementsTablePropsDialog(_c2d_ parent_wnd, GalriVia._c5f_ circuit, long id)
+public _c15_(_c2d_ parent_wnd, GalriVia._c5f_ circuit, long id)
 {
 	InitializeComponent();
 	GalriVia._c81_._fdd0_(this);
@@ -388,6 +392,33 @@ void OnApply(object sender, System.EventArgs e)
 		Close();
 		return;
 	}
+
+	// The writes form one undoable edit, bracketed like the reads in UpdateDialog.
+	circ._f127c_();
+	circ._f127f_();
+	circ._f12c6_();
+
+	// Commas are read as points, so the culture-formatted text of OnReset parses too.
+	double x = Double.Parse(textBoxScaleX.Text.Replace(',', '.'), number_format);
+	double y = Double.Parse(textBoxScaleY.Text.Replace(',', '.'), number_format);
+	double r = Double.Parse(textBoxRotation.Text.Replace(',', '.'), number_format);
+	comp._f1539_._f17b_ = x;
+	comp._f1539_._f17c_ = y;
+	comp._f1539_.rotation = r;
+
+	GalriVia._c5f_._c6d_ se_table = comp._f1539_._f172f_.SwitchingElementsTable;
+	se_table.font_name = font_name;
+	se_table._f6e3_ = font_size;
+	se_table._f6e4_ = font_style;
+	se_table._f6e5_ = text_color;
+	se_table._f6e6_ = table_color;
+	se_table._f6e7_ = radioRight.Checked;
+	se_table._f6e8_ = radioBottom.Checked;
+
+	comp._f11ef_();
+	circ._f12e9_("~ActionEditProperties", true);
+	circ._f127e_();
+	main_wnd._ffe_(circ, true);
 }
 
 

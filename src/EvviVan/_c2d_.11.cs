@@ -334,7 +334,9 @@ namespace EvviVan
                     foreach (FTComponent comp in comps)
                         comp._f1539_.layer = layer;
                 DataObject data = new DataObject();
-                if (new _cf4_(_f4fd_)._f1f5d_(data, new ArrayList(comps), false))
+                // The clipboard writer takes the components as one nested circuit, as the paste
+                // reader expects them.
+                if (new _cf4_(_f4fd_)._f1f5d_(data, new ArrayList { new _c5f_(_f4fd_, comps) }, false))
                 {
                     if (preview != null)
                         data.SetImage(preview);

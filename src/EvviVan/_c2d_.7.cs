@@ -452,7 +452,112 @@ namespace EvviVan
             /// GENERAL
             public bool _fa5e_(string reg_path, string reg_path_prof)
             {
-                return (true);
+                // Writes every value the registry constructor reads, in the same form: numbers as
+                // DWORDs, flags and doubles as strings, lists numbered from 1.
+                if (reg_path == null)
+                    return false;
+                try
+                {
+                    using (RegistryKey rkEnv = Registry.CurrentUser.CreateSubKey(reg_path))
+                    {
+                        rkEnv.SetValue(_f8ef_, _fa40_); rkEnv.SetValue(_f8f0_, _fa41_);
+                        rkEnv.SetValue(_f8f1_, _fa42_); rkEnv.SetValue(_f8f2_, _fa43_);
+                        rkEnv.SetValue(_f8f3_, _fa44_); rkEnv.SetValue(_f8f4_, _fa45_);
+                        rkEnv.SetValue(_f8f5_, _fa46_); rkEnv.SetValue(_f8f6_, _fa47_);
+                        rkEnv.SetValue(_f8f7_, _fa48_); rkEnv.SetValue(_f8f8_, _fa49_);
+                        rkEnv.SetValue(_f8f9_, _fa4e_); rkEnv.SetValue(_f8fa_, _fa4f_);
+                        rkEnv.SetValue(_f8fd_, _fa4a_); rkEnv.SetValue(_f8fe_, _fa4b_);
+                        rkEnv.SetValue(_f8fb_, _fa4c_); rkEnv.SetValue(_f8fc_, _fa4d_);
+                        rkEnv.SetValue(_f90a_, _fa3b_.ToString());
+                        rkEnv.SetValue(_f90b_, _f9d2_);
+                        rkEnv.SetValue(_f90d_, _f9d4_);
+                        rkEnv.SetValue(_f910_, _f9d8_ == ToolStripRenderMode.Professional ? "Professional" : _f9d8_ == ToolStripRenderMode.ManagerRenderMode ? "RenderManager" : "System");
+                        rkEnv.SetValue(_f914_, _f9de_.ToString());
+                        rkEnv.SetValue(_f913_, _f16e_.ToString());
+                        rkEnv.SetValue(_f915_, _fdb_.ToString());
+                        rkEnv.SetValue(_f916_, _f9e4_.ToString());
+                        rkEnv.SetValue(_f917_, _f168_.ToString());
+                        rkEnv.SetValue(_f918_, _fdc_.ToString());
+                        rkEnv.SetValue(_f919_, _f9db_ == _f9c0_.Point ? "Point" : _f9db_ == _f9c0_.Cross ? "Cross" : "Line");
+                        rkEnv.SetValue(_f91a_, _cd4_._f1b2b_(_f9da_));
+                        if (_f9f6_ != null) rkEnv.SetValue(_f920_, _f9f6_);
+                        if (_f9f7_ != null) rkEnv.SetValue(_f921_, _f9f7_);
+                        if (_f9f8_ != null) rkEnv.SetValue(_f922_, _f9f8_);
+                        if (_f9f9_ != null) rkEnv.SetValue(_f923_, _f9f9_);
+                        rkEnv.SetValue(_f926_, _f9fc_.ToString());
+                        rkEnv.SetValue(_f927_, _f9fd_.ToString());
+                        rkEnv.SetValue(_f928_, _f9fe_.ToString());
+                        rkEnv.SetValue(_f929_, _f9ff_.ToString());
+                        rkEnv.SetValue(_f92a_, _fa02_.ToString());
+                        rkEnv.SetValue(_f92b_, _fa00_.X); rkEnv.SetValue(_f92c_, _fa00_.Y);
+                        rkEnv.SetValue(_f92d_, _fa01_.Width); rkEnv.SetValue(_f92e_, _fa01_.Height);
+                        for (int i = 1; i < 100; i++)
+                        {
+                            if (i <= _fa0f_.Count) rkEnv.SetValue(_f930_ + i.ToString(), _fa0f_[i - 1]);
+                            else rkEnv.DeleteValue(_f930_ + i.ToString(), false);
+                        }
+                        rkEnv.SetValue(_f92f_, _fa06_.ToString());
+                        rkEnv.SetValue(_f931_, _fa09_.ToString());
+                        rkEnv.SetValue(_f932_, _fa07_.X); rkEnv.SetValue(_f933_, _fa07_.Y);
+                        rkEnv.SetValue(_f934_, _fa08_.Width); rkEnv.SetValue(_f935_, _fa08_.Height);
+                        _fa5e_(rkEnv, _f936_, _f937_, _f938_, _fa0b_, _fa0c_);
+                        _fa5e_(rkEnv, _f939_, _f93a_, _f93b_, _fa0d_, _fa0e_);
+                        rkEnv.SetValue(_f93c_, _fa12_.ToString());
+                        rkEnv.SetValue(_f93d_, _fa10_.X); rkEnv.SetValue(_f93e_, _fa10_.Y);
+                        rkEnv.SetValue(_f93f_, _fa11_.Width); rkEnv.SetValue(_f940_, _fa11_.Height);
+                        _fa5e_(rkEnv, _f941_, _f942_, _f943_, _fa14_, _fa15_);
+                        rkEnv.SetValue(_f944_, _fa18_.ToString());
+                        rkEnv.SetValue(_f945_, _fa16_.X); rkEnv.SetValue(_f946_, _fa16_.Y);
+                        rkEnv.SetValue(_f947_, _fa17_.Width); rkEnv.SetValue(_f948_, _fa17_.Height);
+                        rkEnv.SetValue(_f949_, _fa1c_.X); rkEnv.SetValue(_f94a_, _fa1c_.Y);
+                        rkEnv.SetValue(_f94b_, _fa1d_.Width); rkEnv.SetValue(_f94c_, _fa1d_.Height);
+                        rkEnv.SetValue(_f94d_, _fa1a_ ? "Left" : _fa1b_ ? "Right" : "");
+                        rkEnv.SetValue(_f94e_, _fa1e_);
+                        rkEnv.SetValue(_f94f_, _fa21_.X); rkEnv.SetValue(_f950_, _fa21_.Y);
+                        rkEnv.SetValue(_f951_, _fa22_.Width); rkEnv.SetValue(_f952_, _fa22_.Height);
+                        rkEnv.SetValue(_f953_, _fa1f_ ? "Left" : _fa20_ ? "Right" : "");
+                        rkEnv.SetValue(_f954_, _fa23_); rkEnv.SetValue(_f955_, _fa24_);
+                        rkEnv.SetValue(_f956_, _fa25_); rkEnv.SetValue(_f957_, _fa26_);
+                        if (_f9ea_ != null) rkEnv.SetValue(_f985_, _f9ea_);
+                        rkEnv.SetValue(_f958_, _fa35_.ToString());
+                        rkEnv.SetValue(_f959_, _fa2b_.ToString());
+                        rkEnv.SetValue(_f95a_, _fa37_);
+                        if (_fa36_ != null) rkEnv.SetValue(_f95b_, _fa36_);
+                        rkEnv.SetValue(_f95c_, _fa3f_);
+                        rkEnv.SetValue(_f95d_, _fa51_); rkEnv.SetValue(_f95e_, _fa52_);
+                        rkEnv.SetValue(_f95f_, _fa53_); rkEnv.SetValue(_f960_, _fa54_);
+                        rkEnv.SetValue(_f961_, _fa3c_.ToString());
+                        rkEnv.SetValue(_f962_, _fa3d_.ToString());
+                        rkEnv.SetValue(_f963_, _fa3e_.ToString());
+                    }
+                    return true;
+                }
+                catch
+                {
+                    return false;
+                }
+            }
+
+            // One numbered list of column names with their width and index maps; a name missing
+            // from a map gets no value there, as the reader expects.
+            static void _fa5e_(RegistryKey rkEnv, string name_key, string width_key, string index_key, Hashtable widths, Hashtable indexes)
+            {
+                List<object> names = new List<object>();
+                foreach (object key in widths.Keys) names.Add(key);
+                foreach (object key in indexes.Keys) if (!names.Contains(key)) names.Add(key);
+                for (int i = 1; i < 100; i++)
+                {
+                    if (i <= names.Count)
+                    {
+                        object name = names[i - 1];
+                        rkEnv.SetValue(name_key + i.ToString(), name);
+                        if (widths.ContainsKey(name)) rkEnv.SetValue(width_key + i.ToString(), (int)widths[name]);
+                        else rkEnv.DeleteValue(width_key + i.ToString(), false);
+                        if (indexes.ContainsKey(name)) rkEnv.SetValue(index_key + i.ToString(), (int)indexes[name]);
+                        else rkEnv.DeleteValue(index_key + i.ToString(), false);
+                    }
+                    else rkEnv.DeleteValue(name_key + i.ToString(), false);
+                }
             }
 
             public string _f9cc_

@@ -313,10 +313,55 @@ namespace EvviVan
             _s18_ bounds = _c5f_._f1290_(circ._f336_);
             int ref_w = Math.Max(1, (int)Math.Ceiling(bounds.Width));
             int ref_h = Math.Max(1, (int)Math.Ceiling(bounds.Height));
-            ExportDialog dlg = new ExportDialog(Path.ChangeExtension(circ.file_name, null), _f98e_, ref_w, ref_h, false);
+            // PDF export is offered in the partner edition only.
+            ExportDialog dlg = new ExportDialog(Path.ChangeExtension(circ.file_name, null), _f98e_, ref_w, ref_h, _c81_._f1476_);
             if (dlg.ShowDialog(this) != DialogResult.OK)
                 return;
             dlg.CalculateSizes();
+            if (dlg.format.ToUpperInvariant() == "DXF")
+            {
+                // The DXF writer takes a quarter of the zoom as its scale, so 100 % writes one
+                // unit per drawing unit.
+                FTComponent._c8e_._c90_._c91_ options = new FTComponent._c8e_._c90_._c91_(true, true, true, true, true, true, true);
+                options._f1190_ = circ._f1190_;
+                if (!new _cb3_(_f98e_, null)._f1912_(dlg.filename, circ, 4.0 * dlg.scale / 100.0, options))
+                    MessageBox.Show(dlg.filename + "\n" + _c81_._f14bb_("~MessageFailedToSaveFile"), _f8ec_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (dlg.format.ToUpperInvariant() == "PDF")
+            {
+                // The page has the chosen size in points; the drawing is played into it through
+                // the drawing cache while _c81_.PDF holds the document.
+                double page_w = Math.Max(1, dlg.absMillimeterWidth) * 72.0 / 25.4;
+                double page_h = Math.Max(1, dlg.absMillimeterHeight) * 72.0 / 25.4;
+                double pdf_scale = Math.Min(page_w / ref_w, page_h / ref_h);
+                bool written = false;
+                try
+                {
+                    IntPtr pdf = PdfCanvas.FTPDFcreate(dlg.filename, page_w, page_h);
+                    if (pdf != IntPtr.Zero)
+                    {
+                        _c81_.PDF = pdf;
+                        try
+                        {
+                            using (Bitmap bmp = new Bitmap(Math.Max(1, (int)page_w), Math.Max(1, (int)page_h)))
+                            using (Graphics g = Graphics.FromImage(bmp))
+                                circ._f12df_(g, new _s17_(bounds.Left, bounds.Top), pdf_scale, false, true, null);
+                        }
+                        finally
+                        {
+                            _c81_.PDF = IntPtr.Zero;
+                            written = PdfCanvas.FTPDFclose(pdf) != 0;
+                        }
+                    }
+                }
+                catch
+                {
+                }
+                if (!written)
+                    MessageBox.Show(dlg.filename + "\n" + _c81_._f14bb_("~MessageFailedToSaveFile"), _f8ec_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             int w = Math.Max(1, dlg.absPixelWidth);
             int h = Math.Max(1, dlg.absPixelHeight);
             double scale = Math.Min((double)w / ref_w, (double)h / ref_h);
@@ -454,10 +499,13 @@ namespace EvviVan
                         _c5f_._c60_<FTComponent> comps = reader._f1f39_(circ._f1190_);
                         if (comps != null && comps.Count > 0)
                         {
-                            circ._f12c6_();
-                            circ._f12d0_(comps, true, _fa5f_._f9cf_, _fa5f_._f9d0_, true, true, Project, _fa5f_._fa27_, _fa5f_._fa29_, _fa5f_._fa2c_, true);
-                            circ._f12e9_("~ActionPasteObjects", true);
-                            _ffe_(circ, false);
+                            // The pasted objects hang at the mouse, held at their top left corner;
+                            // the click into the window names them, adds them and records the undo
+                            // step (the window's release handler, with no source window = clipboard).
+                            _s18_ bounds = _c5f_._f1290_(comps);
+                            _f9ba_ = null;
+                            _fa75_._ffb_(comps, new Point((int)(bounds.Left / circ._f1190_), (int)(bounds.Top / circ._f1190_)), circ._f1190_, true);
+                            _fa75_.Focus();
                         }
                     }
                 }

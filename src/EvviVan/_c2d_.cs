@@ -314,7 +314,8 @@ namespace EvviVan
 
         public _c2d_(string[] args)
         {
-            _fa70_ = args;
+            // The start changes the current directory, so files named relative to it are made full first.
+            _fa70_ = Array.ConvertAll(args, a => System.IO.File.Exists(a) ? System.IO.Path.GetFullPath(a) : a);
 
             _c81_._f1474_ = false;
             _c81_._f1475_ = true;

@@ -7,6 +7,7 @@ namespace EvviVan
     /// Window of one item of a circuit, keyed by its ID _f48_ and listed in the main window's
     /// _f9bd_ while open. The main window closes an open one when the item it shows is gone.
     /// Nothing in this edition opens it.
+    /// Stands in for the terminal diagram / cable list properties (ucDiagramProperties, left out of the build).
     /// </summary>
     public class _c56_ : Form
     {

@@ -8,6 +8,7 @@ namespace EvviVan
     /// _f9bd_ while open. The main window focuses an open one instead of opening another
     /// window for the component (_f281_) and closes it when the component is gone.
     /// Nothing in this edition opens it.
+    /// Stands in for the cable symbol properties (FormCableSymbolProps, left out of the build).
     /// </summary>
     public class _c5_ : Form
     {

@@ -171,13 +171,12 @@ namespace GalriVia
 				}
 
 				/// <summary>
-				/// A copy with its own primitive and connector arrays. Connectors are cloned and
-				/// moved to the copy; with copy_primitives false the copy has no primitives.
+				/// A copy with its own connector array. Connectors are cloned and moved to the copy;
+				/// with copy_primitives false the copy shares the primitive array of this layer.
 				/// </summary>
 				public _c90_ Clone(bool copy_primitives, bool new_id)
 				{
 					_c90_ copy = (_c90_)MemberwiseClone();
-					copy._f16d3_ = null;
 					if (copy_primitives && _f16d3_ != null)
 					{
 						copy._f16d3_ = new _s20_[_f16d3_.Length];

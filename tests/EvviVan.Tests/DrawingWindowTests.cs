@@ -25,7 +25,10 @@ namespace EvviVan.Tests
         public DrawingWindowTests()
         {
             string file = Path.Combine(Path.GetDirectoryName(typeof(DrawingWindowTests).Assembly.Location), "data", "small.circ");
-            _c5f_ circuit = new _cf4_(null)._f1f13_(file, null);
+            _c5f_ opened = new _cf4_(null)._f1f13_(file, null);
+            // This edition opens a file read-only unless this session saved it (_cf4_ reader), so the
+            // tests work on a new page, which is editable, holding the opened circuit's components.
+            _c5f_ circuit = new _c5f_(null, opened._f336_);
             main = new _c2d_(new string[0]);
             main.Show();
             view = new _c8_(main, circuit);
