@@ -1,7 +1,7 @@
 #pragma warning disable 1591
 
-// The contact table dialog is _c15_; the readable name stays usable in every file.
-global using SwitchingElementsTablePropsDialog = EvviVan._c15_;
+// The contact table dialog is _c15_; the readable name stays usable in this file.
+using SwitchingElementsTablePropsDialog = EvviVan._c15_;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -43,7 +43,8 @@ namespace EvviVan
         /// </summary>
         public void _fc79_(_c5f_ circ, FTComponent comp)
         {
-            SwitchingElementsTablePropsDialog dlg = new SwitchingElementsTablePropsDialog(this, circ, comp.ID);
+            _c15_ dlg = new _c15_(this, circ, comp.ID);
+            dlg.UpdateDialog();
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {
                 circ._f127f_();

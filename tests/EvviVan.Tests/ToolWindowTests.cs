@@ -78,8 +78,13 @@ namespace EvviVan.Tests
             selected.Clear();
             selected.Add(gauge);
             typeof(_cf_).GetMethod("OnCopyClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main._f4fa_, new object[] { null, EventArgs.Empty });
-            // Copy puts the symbol on the clipboard (_c2d_._fb5c_); Edit > Paste inserts it.
+            // Copy puts the symbol on the clipboard (_c2d_._fb5c_); Edit > Paste hangs it at the
+            // mouse, and a click into the drawing places it.
             main._f4c4_(null, EventArgs.Empty);
+            _c8_ view = main.MdiChildren.OfType<_c8_>().Single(v => v._f9f_ == drawing);
+            foreach (string handler in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null)
+                    .Invoke(view.DrawPanel, new object[] { new MouseEventArgs(MouseButtons.Left, handler == "OnMouseMove" ? 0 : 1, 40, 40, 0) });
 
             Assert.Equal(before + 1, drawing._f336_.Count);
         }
