@@ -330,8 +330,9 @@ namespace EvviVan
             }
             if (dlg.format.ToUpperInvariant() == "PDF")
             {
-                // The page has the chosen size in points; the drawing is played into it through
-                // the drawing cache while _c81_.PDF holds the document.
+                // The page has the chosen size in points; the drawing is recorded in a drawing
+                // cache (_c81_._f1478_) and played from it into the page while _c81_.PDF holds
+                // the document.
                 double page_w = Math.Max(1, dlg.absMillimeterWidth) * 72.0 / 25.4;
                 double page_h = Math.Max(1, dlg.absMillimeterHeight) * 72.0 / 25.4;
                 double pdf_scale = Math.Min(page_w / ref_w, page_h / ref_h);
@@ -342,14 +343,21 @@ namespace EvviVan
                     if (pdf != IntPtr.Zero)
                     {
                         _c81_.PDF = pdf;
+                        _cab_ cache = new _cab_(), old_renderer = _c81_._f1478_;
+                        _c81_._f1478_ = cache;
                         try
                         {
                             using (Bitmap bmp = new Bitmap(Math.Max(1, (int)page_w), Math.Max(1, (int)page_h)))
                             using (Graphics g = Graphics.FromImage(bmp))
+                            {
                                 circ._f12df_(g, new _s17_(bounds.Left, bounds.Top), pdf_scale, false, true, null);
+                                cache.Draw(g, 0, 0);
+                            }
                         }
                         finally
                         {
+                            _c81_._f1478_ = old_renderer;
+                            cache.Dispose();
                             _c81_.PDF = IntPtr.Zero;
                             written = PdfCanvas.FTPDFclose(pdf) != 0;
                         }
@@ -610,16 +618,22 @@ namespace EvviVan
             ToolStripButton tab = null;
             if (panel == _f4eb_) tab = (wnd is _c46_) ? ProjectFilesTab1 : CompLibTab1;
             if (panel == _fd68_) tab = (wnd is _c46_) ? ProjectFilesTab2 : CompLibTab2;
-            wnd.Hide();
+            System.Console.WriteLine("DBG fb20 " + wnd.GetType().Name + " wm=" + typeof(Form).GetField("window_manager", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(wnd) + " h=" + wnd.IsHandleCreated + " p=" + wnd.Parent + " mdi=" + wnd.IsMdiChild + " vis=" + wnd.Visible + "\n" + System.Environment.StackTrace);
+            try { wnd.Hide();
+            System.Console.WriteLine("DBG a");
             wnd.MdiParent = null;
+            System.Console.WriteLine("DBG b");
             wnd.FormBorderStyle = FormBorderStyle.None;
+            System.Console.WriteLine("DBG c");
             wnd.TopLevel = false;
+            System.Console.WriteLine("DBG d"); } catch (Exception ex) { System.Console.WriteLine("DBG EX " + ex); throw; }
             wnd.Dock = DockStyle.Fill;
             wnd.Tag = tab;
             if (wnd.Parent != panel)
                 panel.Controls.Add(wnd);
             if (panel == _f4eb_) _fd3d_.Show();
             if (panel == _fd68_) _fd6a_.Show();
+            System.Console.WriteLine("DBG fb20 end wm=" + typeof(Form).GetField("window_manager", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(wnd) + " h=" + wnd.IsHandleCreated + " p=" + wnd.Parent + " mdi=" + wnd.IsMdiChild + " vis=" + wnd.Visible);
             _fb21_(wnd, panel);
         }
 

@@ -545,20 +545,22 @@ namespace GalriVia
 						return _cd2_._f1b0a_(point, snap_point) <= tolerance;
 					}
 
-					// Drawing helpers: each draws straight on the Graphics.
-					public static void DrawLine(Graphics e, Pen pen, PointD p1, PointD p2) { e.DrawLine(pen, (float)p1.X, (float)p1.Y, (float)p2.X, (float)p2.Y); }
-					public static void DrawLine(Graphics e, Pen pen, double x1, double y1, double x2, double y2) { e.DrawLine(pen, (float)x1, (float)y1, (float)x2, (float)y2); }
-					public static void DrawLines(Graphics e, Pen pen, PointF[] points) { if (points.Length > 1) e.DrawLines(pen, points); }
+					// Drawing helpers: each draws on the Graphics.
+					// While a drawing cache is set (_c81_._f1478_, e.g. for a PDF export), the primitives
+					// are recorded into it, as the lines (_c86_) are, instead of drawn.
+					public static void DrawLine(Graphics e, Pen pen, PointD p1, PointD p2) { DrawLine(e, pen, p1.X, p1.Y, p2.X, p2.Y); }
+					public static void DrawLine(Graphics e, Pen pen, double x1, double y1, double x2, double y2) { if (_c81_._f1478_ != null) _c81_._f1478_.AddLine(pen, x1, y1, x2, y2); else e.DrawLine(pen, (float)x1, (float)y1, (float)x2, (float)y2); }
+					public static void DrawLines(Graphics e, Pen pen, PointF[] points) { if (points.Length > 1) { if (_c81_._f1478_ != null) _c81_._f1478_.AddPolyline(pen, points); else e.DrawLines(pen, points); } }
 					public static void DrawLines(Graphics e, Pen pen, PointD[] points)
 					{
 						PointF[] pf = new PointF[points.Length];
 						for (int i = 0; i < points.Length; i++) pf[i] = new PointF((float)points[i].X, (float)points[i].Y);
 						DrawLines(e, pen, pf);
 					}
-					public static void DrawRectangle(Graphics e, Pen pen, double x, double y, double width, double height) { e.DrawRectangle(pen, (float)x, (float)y, (float)width, (float)height); }
-					public static void FillRectangle(Graphics e, Brush brush, double x, double y, double width, double height) { e.FillRectangle(brush, (float)x, (float)y, (float)width, (float)height); }
-					public static void FillPolygon(Graphics e, Brush brush, PointF[] points) { if (points.Length > 2) e.FillPolygon(brush, points); }
-					public static void FillEllipse(Graphics e, Brush brush, double x, double y, double width, double height) { e.FillEllipse(brush, (float)x, (float)y, (float)width, (float)height); }
+					public static void DrawRectangle(Graphics e, Pen pen, double x, double y, double width, double height) { if (_c81_._f1478_ != null) _c81_._f1478_.AddRectangle(pen, new Rectangle((int)x, (int)y, (int)width, (int)height)); else e.DrawRectangle(pen, (float)x, (float)y, (float)width, (float)height); }
+					public static void FillRectangle(Graphics e, Brush brush, double x, double y, double width, double height) { if (_c81_._f1478_ != null && brush is SolidBrush sb) _c81_._f1478_.AddFilledRectangle(sb, new Rectangle((int)x, (int)y, (int)width, (int)height)); else e.FillRectangle(brush, (float)x, (float)y, (float)width, (float)height); }
+					public static void FillPolygon(Graphics e, Brush brush, PointF[] points) { if (points.Length > 2) { if (_c81_._f1478_ != null && brush is SolidBrush sb) _c81_._f1478_.AddFilledPolygon(sb, points); else e.FillPolygon(brush, points); } }
+					public static void FillEllipse(Graphics e, Brush brush, double x, double y, double width, double height) { if (_c81_._f1478_ != null && brush is SolidBrush sb) _c81_._f1478_.AddFilledEllipse(sb, (int)x, (int)y, (int)width, (int)height); else e.FillEllipse(brush, (float)x, (float)y, (float)width, (float)height); }
 				}
 			}
 		}
