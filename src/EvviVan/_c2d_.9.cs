@@ -618,22 +618,23 @@ namespace EvviVan
             ToolStripButton tab = null;
             if (panel == _f4eb_) tab = (wnd is _c46_) ? ProjectFilesTab1 : CompLibTab1;
             if (panel == _fd68_) tab = (wnd is _c46_) ? ProjectFilesTab2 : CompLibTab2;
-            System.Console.WriteLine("DBG fb20 " + wnd.GetType().Name + " wm=" + typeof(Form).GetField("window_manager", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(wnd) + " h=" + wnd.IsHandleCreated + " p=" + wnd.Parent + " mdi=" + wnd.IsMdiChild + " vis=" + wnd.Visible + "\n" + System.Environment.StackTrace);
-            try { wnd.Hide();
-            System.Console.WriteLine("DBG a");
+            wnd.Hide();
+            // Mono's MDI window manager of a child (the project window gets one, the library window
+            // made its handle first) leaves handlers on the form that need the MDI parent; they
+            // go before the form leaves it, or each later move or resize throws.
+            object wm = typeof(Form).GetField("window_manager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(wnd);
+            if (wm != null && wm.GetType().Name == "MdiWindowManager")
+                foreach (string ev in new[] { "SizeChanged", "LocationChanged", "VisibleChanged", "TextChanged" })
+                    typeof(Control).GetEvent(ev).RemoveEventHandler(wnd, Delegate.CreateDelegate(typeof(EventHandler), wm, "Form" + ev + "Handler"));
             wnd.MdiParent = null;
-            System.Console.WriteLine("DBG b");
             wnd.FormBorderStyle = FormBorderStyle.None;
-            System.Console.WriteLine("DBG c");
             wnd.TopLevel = false;
-            System.Console.WriteLine("DBG d"); } catch (Exception ex) { System.Console.WriteLine("DBG EX " + ex); throw; }
             wnd.Dock = DockStyle.Fill;
             wnd.Tag = tab;
             if (wnd.Parent != panel)
                 panel.Controls.Add(wnd);
             if (panel == _f4eb_) _fd3d_.Show();
             if (panel == _fd68_) _fd6a_.Show();
-            System.Console.WriteLine("DBG fb20 end wm=" + typeof(Form).GetField("window_manager", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(wnd) + " h=" + wnd.IsHandleCreated + " p=" + wnd.Parent + " mdi=" + wnd.IsMdiChild + " vis=" + wnd.Visible);
             _fb21_(wnd, panel);
         }
 

@@ -73,7 +73,6 @@ namespace EvviVan
 		}
 		public void _fb83_(GalriVia._ce9_ project)
 		{
-			System.Console.WriteLine("DBG fb83 fa1f=" + mainWindow._fa5f_._fa1f_ + " fa20=" + mainWindow._fa5f_._fa20_ + " t1vis=" + mainWindow.ProjectFilesTab1.Visible + " t2vis=" + mainWindow.ProjectFilesTab2.Visible + " fn=" + (project == null ? "nullprj" : project.file_name) + " wm=" + typeof(Form).GetField("window_manager", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(this) + " p=" + Parent + " vis=" + Visible + "\n" + System.Environment.StackTrace);
 			// initialize project tree
 			projectTree._ffa5_(imageList1);
 			// create nodes; if root node was created, add it to root node of the tree
