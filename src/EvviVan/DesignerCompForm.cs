@@ -59,16 +59,6 @@ namespace EvviVan
         }
 
         void GuiAttributeList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                // Only edits in the value column (1) of a row whose key cell has a string Tag are
-                // mirrored. The Tag holds the attribute key, while the shown key text may be
-                // prefix-adapted.
-                if (e.RowIndex >= 0 && e.ColumnIndex == 1 && _f5fe_.Rows[e.RowIndex].Cells[0].Tag is string)
-                {
-                    string key = (string)_f5fe_.Rows[e.RowIndex].Cells[0].Tag;
-                    string value = (string)_f5fe_.Rows[e.RowIndex].Cells[1].Value;
                     // Keeps the Description and Notes text boxes in step with the grid rows for
                     // those keys.
                     if (key == GalriVia.FTAttributeNames.Description)
@@ -299,28 +289,6 @@ namespace EvviVan
             try
             {
                 GalriVia.FTComponent c = circ.componentFromID(highlightID);
-                if (c == null)
-                {
-                    this.Close();
-                    return;
-                }
-                // Ticks the option only when the proposal is non-empty and has no "?", and the
-                // current designation is empty or still contains "?".
-                if (_f6a6_.Text.Length > 0 && !_f6a6_.Text.Contains("?"))
-                    if (c.designation == null || c.designation.Length < 1 || c.designation.Contains("?"))
-                        _f613_.Checked = true;
-            }
-            catch
-            {
-            }
-        }
-
-        /// <summary>
-        /// Applies the inheritance choice. Index 0 clears inheritance, index 1 inherits from the
-        /// primary symbol, and higher indexes inherit from the parent object. With no source ID
-        /// yet, the typed designation is matched, first in this model and then across the project.
-        /// With an ID, the designation text is filled from that source.
-        /// </summary>
         void CompHighlightUsage_Click(GalriVia.FTComponent c)
         {
             try
@@ -330,17 +298,6 @@ namespace EvviVan
                     GalriVia.FTModel m = circ; // default
                     GalriVia.FTComponent source = null;
                     _f67a_.InheritOption = _f6c4_.SelectedIndex == 1
-                        ? "~OptionInheritFromPrimarySymbol"
-                        : "~OptionInheritFromParentObject";
-                    if (_f4f8_ < 1)
-                    {
-                        if (!string.IsNullOrEmpty(_f6b4_.Text))
-                        {
-                            string lookFor = _f6b4_.Text;
-                            // Candidates must be visible, have detailed designation enabled and
-                            // inherit from nothing themselves. They must not be the component
-                            // itself and must not be hidden in menus or the manual, which prevents
-                            // inheritance chains and self-reference.
                             foreach (GalriVia.FTComponent cs in circ.Components)
                                 if (!cs.hide && cs.detailedDesignation.Enabled && cs.detailedDesignation.inheritFromID <= 0
                                     && cs.ID != c.ID
@@ -403,292 +360,15 @@ namespace EvviVan
                 }
                 else
                     _f67a_.InheritFromID = 0;
-            }
-            catch
-            {
-            }
-        }
-
-        /// <summary>
-        /// Rebuilds the connector grid with rows numbered 1..n and restores selection and scroll.
-        /// The row count spinner's minimum becomes the number of the last row whose button cell has
-        /// a Tag, so rows in use cannot be cut off. For example, a Tag on rows 2 and 5 gives a
-        /// minimum of 5.
-        /// </summary>
-        void attributesShuffleKids()
-        {
-            try
-            {
-                int firstDisplayed = _f697_.FirstDisplayedScrollingRowIndex;
-                int minimum = 0;
-                if (_f697_.Rows.Count > 1)
-                {
-                    List<DataGridViewRow> rows = new List<DataGridViewRow>(_f697_.Rows.Count);
-                    List<DataGridViewRow> selected = new List<DataGridViewRow>(_f697_.SelectedRows.Count);
-                    // The new-row placeholder is left out; the grid supplies it again after
-                    // AddRange.
-                    foreach (DataGridViewRow r in _f697_.Rows)
-                        if (!r.IsNewRow)
-                            rows.Add(r);
-                    foreach (DataGridViewRow r in _f697_.SelectedRows)
-                        if (!r.IsNewRow)
-                            selected.Add(r);
-                    _f697_.Rows.Clear();
-                    int number = 1;
-                    foreach (DataGridViewRow r in rows)
-                    {
-                        if (!r.IsNewRow && r.Cells[4].Tag != null)
-                            minimum = number;
-                        r.Cells[0].Value = (number++).ToString();
-                    }
-                    _f697_.Rows.AddRange(rows.ToArray());
-                    try
-                    {
-                        // Clears the first row's selection so that afterwards only the remembered
-                        // rows are selected.
-                        _f697_.Rows[0].Selected = false;
-                        foreach (DataGridViewRow r in selected)
-                            r.Selected = true;
-                    }
-                    catch
-                    {
-                    }
-                }
-                _f697_.FirstDisplayedScrollingRowIndex = firstDisplayed;
-                _f698_.Minimum = minimum;
-                // Rows.Count includes the new-row placeholder, hence the -1.
-                _f698_.Value = _f697_.Rows.Count - 1;
-            }
-            catch
-            {
-            }
-        }
-
         void BtnRowUp_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // Nothing moves when the first row is selected, since it has no row above. That
-                // also keeps index - 1 at 0 or above below.
-                if (_f697_.Rows.Count > 1 && !_f697_.Rows[0].Selected)
-                {
-                    int firstDisplayed = _f697_.FirstDisplayedScrollingRowIndex;
-                    // Sized without the new-row placeholder; the break below stops before it.
-                    DataGridViewRow[] rows = new DataGridViewRow[_f697_.Rows.Count - 1];
-                    List<DataGridViewRow> selected = new List<DataGridViewRow>(_f697_.SelectedRows.Count);
-                    int index = 0;
-                    foreach (DataGridViewRow r in _f697_.Rows)
-                    {
-                        if (_f697_.SelectedRows.Contains(r))
-                        {
-                            // A selected row swaps with the slot above it. A run of selected rows
-                            // moves up as a block: A, B*, C* becomes B, C, A.
-                            rows[index] = rows[index - 1];
-                            rows[index - 1] = r;
-                            selected.Add(r);
-                        }
-                        else
-                            rows[index] = r;
-                        if (++index >= rows.Length)
-                            break;
-                    }
-                    _f697_.SuspendLayout();
-                    _f697_.Rows.Clear();
-                    try
-                    {
-                        for (int i = 0; i < rows.Length; i++)
-                            rows[i].Cells[0].Value = (i + 1).ToString();
-                        _f697_.Rows.AddRange(rows);
-                        _f697_.Rows[0].Selected = false;
-                        foreach (DataGridViewRow r in selected)
-                            r.Selected = true;
-                    }
-                    catch
-                    {
-                    }
-                    _f697_.FirstDisplayedScrollingRowIndex = firstDisplayed;
-                    _f697_.ResumeLayout();
-                }
-            }
-            catch
-            {
-            }
-        }
-
         void BtnRowDown_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                int count = _f697_.Rows.Count;
-                // Count - 2 is the last real row, because the last grid row is the new-row
-                // placeholder. If it is selected nothing moves.
-                if (count > 1 && !_f697_.Rows[count - 2].Selected)
-                {
-                    int firstDisplayed = _f697_.FirstDisplayedScrollingRowIndex;
-                    DataGridViewRow[] rows = new DataGridViewRow[count - 1];
-                    List<DataGridViewRow> selected = new List<DataGridViewRow>(_f697_.SelectedRows.Count);
-                    // Walks bottom-up so a run of selected rows moves down as a block: A*, B*, C
-                    // becomes C, A, B.
-                    for (int index = count - 2; index >= 0; index--)
-                    {
-                        DataGridViewRow r = _f697_.Rows[index];
-                        if (_f697_.SelectedRows.Contains(r))
-                        {
-                            rows[index] = rows[index + 1];
-                            rows[index + 1] = r;
-                            selected.Add(r);
-                        }
-                        else
-                            rows[index] = r;
-                    }
-                    _f697_.SuspendLayout();
-                    _f697_.Rows.Clear();
-                    try
-                    {
-                        for (int i = 0; i < rows.Length; i++)
-                            rows[i].Cells[0].Value = (i + 1).ToString();
-                        _f697_.Rows.AddRange(rows);
-                        _f697_.Rows[0].Selected = false;
-                        foreach (DataGridViewRow r in selected)
-                            r.Selected = true;
-                    }
-                    catch
-                    {
-                    }
-                    _f697_.FirstDisplayedScrollingRowIndex = firstDisplayed;
-                    _f697_.ResumeLayout();
-                }
-            }
-            catch
-            {
-            }
-        }
-
         void DataGridAttributes_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
         }
 
         void BtnClearRows_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                _f697_.SuspendLayout();
-                DataGridViewCellStyle styleForGreyish = new DataGridViewCellStyle();
-                styleForGreyish.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
-                // Rows without a Tag and the new-row placeholder are skipped. Cleared rows get Tag
-                // 0L, so CellEndEdit still casts it to long but finds no component with that ID.
-                foreach (DataGridViewRow r in _f697_.SelectedRows)
-                    if (r.Tag != null && !r.IsNewRow)
-                    {
-                        r.Tag = 0L;
-                        DataGridViewComboBoxCell modelCell = (DataGridViewComboBoxCell)r.Cells[2];
-                        modelCell.Value = null;
-                        modelCell.Items.Clear();
-                        modelCell.Tag = null;
-                        modelCell.ReadOnly = true;
-                        modelCell.Style = styleForGreyish;
-                        DataGridViewComboBoxCell connectorCell = (DataGridViewComboBoxCell)r.Cells[3];
-                        connectorCell.Value = null;
-                        connectorCell.Items.Clear();
-                        connectorCell.Tag = null;
-                        connectorCell.ReadOnly = true;
-                        connectorCell.Style = styleForGreyish;
-                        DataGridViewButtonCell buttonCell = (DataGridViewButtonCell)r.Cells[4];
-                        buttonCell.Value = null;
-                        buttonCell.Tag = null;
-                        buttonCell.ReadOnly = true;
-                        buttonCell.FlatStyle = FlatStyle.Flat;
-                        buttonCell.Style = styleForGreyish;
-                    }
-                // The minimum is recomputed the same way as in attributesShuffleKids, so cleared
-                // rows no longer hold up the row count.
-                int minimum = 0;
-                int number = 1;
-                foreach (DataGridViewRow r in _f697_.Rows)
-                {
-                    if (!r.IsNewRow && r.Cells[4].Tag != null)
-                        minimum = number;
-                    number++;
-                }
-                _f698_.Minimum = minimum;
-                _f697_.ResumeLayout();
-            }
-            catch
-            {
-            }
-        }
-
         void RowCount_ValueChanged(object sender, EventArgs e)
-        {
-            _f697_.SuspendLayout();
-            try
-            {
-                // Count includes the new-row placeholder. For example, value 5 with 3 rows plus
-                // the placeholder (Count 4) gives added = 2.
-                int added = (int)_f698_.Value - _f697_.Rows.Count + 1;
-                if (added < 0)
-                {
-                    // Shrinking keeps the first Value rows. The spinner minimum keeps used rows
-                    // inside that range.
-                    DataGridViewRow[] keep = new DataGridViewRow[(int)_f698_.Value];
-                    for (int i = 0; i < keep.Length; i++)
-                        keep[i] = _f697_.Rows[i];
-                    _f697_.Rows.Clear();
-                    _f697_.Rows.AddRange(keep);
-                }
-                DataGridViewCellStyle styleForGreyish = new DataGridViewCellStyle();
-                styleForGreyish.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
-                if (added > 0)
-                {
-                    List<DataGridViewRow> rows = new List<DataGridViewRow>(added);
-                    // With the placeholder counted, Count equals the next free number. For
-                    // example, 3 rows plus the placeholder start numbering at 4.
-                    int number = _f697_.Rows.Count;
-                    for (int i = 0; i < added; i++)
-                    {
-                        DataGridViewRow row = new DataGridViewRow();
-                        rows.Add(row);
-                        DataGridViewTextBoxCell numberCell = new DataGridViewTextBoxCell();
-                        DataGridViewTextBoxCell nameCell = new DataGridViewTextBoxCell();
-                        DataGridViewComboBoxCell modelCell = new DataGridViewComboBoxCell();
-                        DataGridViewComboBoxCell connectorCell = new DataGridViewComboBoxCell();
-                        DataGridViewButtonCell buttonCell = new DataGridViewButtonCell();
-                        row.Cells.AddRange(new DataGridViewCell[] { numberCell, nameCell, modelCell, connectorCell, buttonCell });
-                        // Both the number and the name default to the row number. The model,
-                        // connector and button cells start greyed and read-only until a connection
-                        // is set.
-                        numberCell.Value = number;
-                        nameCell.Value = number++;
-                        modelCell.ReadOnly = true;
-                        modelCell.Style = styleForGreyish;
-                        connectorCell.ReadOnly = true;
-                        connectorCell.Style = styleForGreyish;
-                        buttonCell.ReadOnly = true;
-                        buttonCell.FlatStyle = FlatStyle.Flat;
-                        buttonCell.Style = styleForGreyish;
-                    }
-                    _f697_.Rows.AddRange(rows.ToArray());
-                }
-            }
-            catch
-            {
-            }
-            _f697_.ResumeLayout();
-        }
-
         private void DataGridAttributes_CellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if (e.RowIndex < 0 || e.ColumnIndex < 0)
-                    return;
-                var row = _f697_.Rows[e.RowIndex];
-
-                // Only rows bound to a component ID are handled; cleared rows hold 0L.
-                if (row.Tag == null || row.IsNewRow)
-                    return;
-                long id = (long)row.Tag;
-
                 GalriVia.FTModel m = circ;
                 GalriVia.FTComponent c = circ.componentFromID(id);
                 // Falls back to the project, which also reports the model that owns the component;
@@ -756,17 +436,6 @@ namespace EvviVan
         }
 
         void DataGridAttributes_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
-        {
-            // Only the number and name columns get the custom compare; the other columns keep the
-            // default sort.
-            if (e.Column.Index == 0 || e.Column.Index == 1)
-            {
-                try
-                {
-                    string first = e.CellValue1 == null ? "" : e.CellValue1.ToString();
-                    string second = e.CellValue2 == null ? "" : e.CellValue2.ToString();
-                    // Both values go through PadNumbers before comparing; null is compared as an
-                    // empty string.
                     first = GalriVia.FTStringTools.PadNumbers(first);
                     second = GalriVia.FTStringTools.PadNumbers(second);
                     e.SortResult = string.Compare(first, second);
@@ -858,39 +527,7 @@ namespace EvviVan
         }
 
         private void GuiAttributeList_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
-        {
-            try
-            {
-                // The Tag holds the raw text, and it replaces the shown value when editing starts.
-                if (_f5fe_.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag != null
-                    && _f5fe_.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag is string)
-                    _f5fe_.Rows[e.RowIndex].Cells[e.ColumnIndex].Value =
-                        (string)_f5fe_.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag;
-            }
-            catch
-            {
-            }
-        }
-
-        void GuiAttributeCategoryCellStyle(DataGridViewCell cell)
-        {
-        }
-
         void GuiCellReeval(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
-                    GuiAttributeCategoryCellStyle(_f5fe_.Rows[e.RowIndex].Cells[e.ColumnIndex]);
-                // Any cell change disables these two tool strip buttons.
-                toolStripButtonShowTranslationTable.Enabled = false;
-                toolStripDropDownButtonTextBuffer.Enabled = false;
-            }
-            catch
-            {
-            }
-        }
-
         void InheritSource_DropDown(object sender, EventArgs e)
         {
             inheritEventHandling = true;

@@ -20,17 +20,6 @@ namespace EvviVan
 			cellStyle = new DataGridViewCellStyle();
 			cellStyle.BackColor = Color.FromKnownColor(KnownColor.ControlLight);
             String ProjectPath = circ.GetProjectPath(_f36_.Project);
-            int numrows = attribs == null ? 0 : attribs.Count;
-            // When only custom database attributes are refreshed, the general grid keeps its rows
-            // and non-database attributes are skipped below.
-            if (!setup_custom_db_attribs_only)
-			    _f5fe_.Rows.Clear();
-
-            for (int i = 0; i < numrows; i++)
-			{
-				try {
-					bool readonly_cell = false;
-					int height_mult = 1;
 					FTComponent.FT_Attrib attrib = attribs[i];
 					if(setup_custom_db_attribs_only && !attrib.IsDBAttrib) {
 						continue;
@@ -47,62 +36,12 @@ namespace EvviVan
 					// project path and are shown shaded and locked.
 					if(disp_name.StartsWith("~")) {
 						disp_name = Utilities.FullInputFilePath(disp_name, ProjectPath);
-						cell_name.Style = cellStyle;
-						readonly_cell = true;
-					}
-					cell_name.Tag = attrib.name;
-					cell_name.Value = disp_name;
-
-					DataGridViewTextBoxCell cell_value = new DataGridViewTextBoxCell();
-                    String disp_value = attrib.value.ToString();
-                    Utilities.CheckAttribValue(disp_value);
-                    cell_value.Value = disp_value;
-					// Height grows by one row unit per started 80 characters beyond the first
-					// line, e.g. a 170-character value gives 170/80+1 = 3.
-					if(disp_value != null && disp_value.Length > 80)
-						height_mult = Math.Max(height_mult, disp_value.Length/80 + 1);
-
-					DataGridViewCheckBoxCell cell_visible = new DataGridViewCheckBoxCell();
 					// Visible only when a mouse-only attribute exists, is flagged visible and has
 					// a string in the circuit.
 					cell_visible.Value = attrib.mouse_only_attrib != null
 							 && attrib.mouse_only_attrib.attribs.visible
 							 && circ.GetMouseOnlyCAPString(attrib.mouse_only_attrib.ID)!=null;
-
-					DataGridViewTextBoxCell cell_comment = new DataGridViewTextBoxCell();
-					cell_comment.Value = attrib.comment;
-                    Utilities.CheckAttribComment(attrib.comment);
-                    // Comments wrap at 50 characters, so a 120-character comment gives 120/50+1 =
-                    // 3; the larger of the value and comment multipliers wins.
-                    if(attrib.comment != null && attrib.comment.Length > 50)
-						height_mult = Math.Max(height_mult, attrib.comment.Length/50 + 1);
-
-					System.Windows.Forms.DataGridViewRow row = new System.Windows.Forms.DataGridViewRow();
-					row.Tag = attrib;
-					row.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-					if(height_mult > 1)
-						row.Height *= height_mult;
-
-					row.Cells.Add(cell_name);
-					row.Cells.Add(cell_value);
-					if(!this._f4ff_)
-						row.Cells.Add(cell_visible);
-				
-					// Database attributes go to the second grid with only name, value and
-					// visibility cells; the comment cell is added only for general attributes.
 					if(attrib.IsDBAttrib)
-						_f5fc_.Rows.Add(row);
-					else {
-						row.Cells.Add(cell_comment);
-						_f5fe_.Rows.Add(row);
-						// ReadOnly is set after the row is added to the grid, following the add of
-						// the row that holds this cell.
-						if(readonly_cell)
-							cell_name.ReadOnly = true;
-					}
-				}catch {}
-			}
-		}
 
 		private void bOK_Click(object sender, EventArgs e)
 		{

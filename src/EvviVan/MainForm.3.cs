@@ -29,64 +29,16 @@ namespace EvviVan
                 string cache_folder = System.IO.Path.Combine(app_data_folder, "Zallevia" + System.IO.Path.DirectorySeparatorChar.ToString() + "FTCache");
                 if (dest_path != null) cache_folder = dest_path;
                 string db_path1 = System.IO.Path.Combine(GalriVia.AppResources.DATA_PATH, "xdki_" + lang + ".db");
-                string db_path2 = System.IO.Path.Combine(cache_folder, "xdki_" + lang + ".db");
-                string db_path3 = System.IO.Path.Combine(quaterex_install_path, @"data\tables\ado\QUATEREX3RUN_2K.mdb");
-                bool use_installed_db = false;
-                // Runs once; each break leaves dbSymbols null so the cache is rebuilt from XML
-                // after the loop.
-                do
-                {
-                    try
-                    {
-                        if (System.IO.File.Exists(db_path1))
-                        {
                             // A bundled database whose version is at least ModelVersion wins
                             // outright; the flag stops the cache rebuild below and the fallback at
                             // the end then reads the bundled file.
                             if (string.Compare(ModelVersion, DbTool.ReadVersion(db_path1)) <= 0) { dbSymbols = null; use_installed_db = true; break; }
-                        }
-                    }
-                    catch
-                    {
-                    }
-                    if (System.IO.File.Exists(db_path2))
-                    {
-                        // The cache is stale if it is older than the installed parts database or
-                        // the bundled database.
-                        if (System.IO.File.Exists(db_path3)) if (System.IO.File.GetLastWriteTime(db_path2).CompareTo(System.IO.File.GetLastWriteTime(db_path3)) < 0) { dbSymbols = null; break; }
-                        if (System.IO.File.Exists(db_path1)) if (System.IO.File.GetLastWriteTime(db_path2).CompareTo(System.IO.File.GetLastWriteTime(db_path1)) < 0) { dbSymbols = null; break; }
-                        // With the installed database present, a cache written for an older model
-                        // version is discarded; without it, the cache is read whatever its
-                        // version.
                         if (System.IO.File.Exists(db_path3) && string.Compare(DbTool.ReadVersion(db_path2), ModelVersion) < 0) dbSymbols = null;
                         else
                         {
                             try
                             {
                                 dbSymbols = DbTool.Read(db_path2, true, true, null);
-                            }
-                            catch
-                            {
-                                dbSymbols = null;
-                            }
-                        }
-                    }
-                } while (false);
-                // The cache is rebuilt only when no cache was usable and the application data
-                // folder exists; a custom dest_path still depends on that folder existing.
-                if (!use_installed_db && dbSymbols == null && System.IO.Directory.Exists(app_data_folder))
-                {
-
-                    if (!System.IO.Directory.Exists(cache_folder))
-                    {
-                        try
-                        {
-                            System.IO.Directory.CreateDirectory(cache_folder);
-                        }
-                        catch
-                        {
-                            // A failed folder creation is reported but not fatal; the later Save
-                            // then throws and the outer catch falls back to the bundled database.
                             MessageBox.Show(cache_folder + "\n" + GalriVia.AppResources.UI("~MessageFailedToSaveFile"), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -111,31 +63,6 @@ namespace EvviVan
                             }
 
                             DbTool.Save(dbSymbols, ModelVersion, db_path2);
-
-                            try
-                            {
-                                // The cache is stamped with the newer of the two source timestamps
-                                // so the staleness checks above pass on the next start.
-                                if (System.IO.File.Exists(db_path3) && System.IO.File.GetLastWriteTime(db_path1).CompareTo(System.IO.File.GetLastWriteTime(db_path3)) < 0)
-                                    System.IO.File.SetLastWriteTime(db_path2, System.IO.File.GetLastWriteTime(db_path3));
-                                else
-                                    System.IO.File.SetLastWriteTime(db_path2, System.IO.File.GetLastWriteTime(db_path1));
-                            }
-                            catch
-                            {
-                            }
-                        }
-                    }
-                    catch
-                    {
-                        dbSymbols = null;
-                    }
-                }
-            }
-
-            // Fallback for a missing registry key, a usable bundled database or a failed rebuild;
-            // this read is not guarded and may throw to the caller.
-            if (dbSymbols == null)
                 dbSymbols = DbTool.Read(System.IO.Path.Combine(GalriVia.AppResources.DATA_PATH, "xdki_" + lang + ".db"), true, false, null);
 
 

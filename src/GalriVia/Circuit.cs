@@ -1065,19 +1065,6 @@ namespace GalriVia
 			FTComponent parent_comp = comp.Owner;
 			if (parent_comp != null) parent_comp.ConnectedComponents.Remove(comp);//sub-component...
 			foreach (ConnectionLink fnc in comp)
-				if (fnc.connection != null)
-				{
-					if (fnc.line != null)
-						fnc.line = null;
-					else if (fnc.connection.line != null)
-						fnc.connection.line = null;
-					fnc.connection.connection = null;
-					fnc.connection = null;
-				}
-			comps.Remove(comp);
-		}
-		
-		/// <summary>
 		/// makes no changes, always returns false...
 		/// </summary>
 		public static bool ApplyDesignationMap(Circuit.ComponentList<FTComponent> comps, string designation, string description)
@@ -1147,17 +1134,6 @@ namespace GalriVia
 									// widened by 5, so a connector lying exactly on the border is
 									// still inside.
 									cal.Offset(5.0, 5.0);//for correct borders hit, when connectter is exactly on th board line that utilizes mm measure...
-									MINX = Math.Min(MINX, Math.Min(cal.p1.X, cal.p2.X));
-									MINY = Math.Min(MINY, Math.Min(cal.p1.Y, cal.p2.Y));
-									MAXX = Math.Max(MAXX, Math.Max(cal.p1.X, cal.p2.X));
-									MAXY = Math.Max(MAXY, Math.Max(cal.p1.Y, cal.p2.Y));
-								}
-					}
-			}
-			if (MINX >= 1e12 - 1)
-			{
-				MAXY = MINY = MAXX = MINX = 0;
-			}
 			double L = MINX;
 			double T = MINY;
 			double W = MAXX - MINX;

@@ -208,18 +208,6 @@ namespace GalriVia
 						else
 						{
 							this.IsActive = true;
-							int num = 1;
-							string newFile, newFileU;
-							do
-							{
-								newFile =
-									Path.GetFileNameWithoutExtension(circ.file_name) + "_" +
-									(num++).ToString() + Path.GetExtension(circ.file_name);
-								newFileU = newFile.ToLowerInvariant();
-							}
-							while (hs_old_circ_names.ContainsKey(newFileU));
-							circ.file_name = newFile;
-							hs_new_circ_names.Add(newFileU, circ);
 							// The new name also goes into the set of used names, so a later
 							// duplicate cannot pick the same suffix.
 							hs_old_circ_names.Add(newFileU, circ);
@@ -360,17 +348,6 @@ namespace GalriVia
 				foreach (Circuit circuit in this.RootNode)
 				{
 					FTComponent ft_component = circuit.FindComponent(id);
-					if (ft_component != null)
-					{
-						owner = circuit;
-						return ft_component;
-					}
-				}
-			}
-			owner = null;
-			return null;
-		}
-
 		// Найдим компонент атрибута по его ИД и вытащим его из дерева
 		public Wire FindComponentRef(long id, out Circuit owner)
 		{
@@ -379,17 +356,6 @@ namespace GalriVia
 				foreach (Circuit cir in this.RootNode)
 				{
 					Wire comp = cir.FindComponentRef(id);
-					if (comp != null)
-					{
-						owner = cir;
-						return comp;
-					}
-				}
-			}
-			owner = null;
-			return null;
-		}
-
 		// Найдим компонент по его ИД и вытащим его из дерева
 		public FTComponent FindComponentByKey(long key, out Circuit owner)
 		{
@@ -398,17 +364,6 @@ namespace GalriVia
 				foreach (Circuit cir in this.RootNode)
 				{
 					FTComponent comp = cir.FindComponentByKey(key);
-					if (comp != null)
-					{
-						owner = cir;
-						return comp;
-					}
-				}
-			}
-			owner = null;
-			return null;
-		}
-
 		// Найдим компонент по его обозначению и вытащим его из дерева
 		public FTComponent FindComponentByDesignation(string designation, out Circuit owner)
 		{
@@ -417,17 +372,6 @@ namespace GalriVia
 				foreach (Circuit cir in this.RootNode)
 				{
 					FTComponent comp = cir.FindComponentByDesignation(designation, this);
-					if (comp != null)
-					{
-						owner = cir;
-						return comp;
-					}
-				}
-			}
-			owner = null;
-			return null;
-		}
-
 
 		// Найдим сигнал/шину по ID
 		public FTComponent FindItemById(long key, out Circuit owner)
@@ -586,17 +530,6 @@ namespace GalriVia
 				foreach (Circuit cir in this.RootNode)
 				{
 					ConnectionLink info = cir.GetLocation(id);
-					if (info != null)
-					{
-						owner = cir;
-						return info;
-					}
-				}
-			}
-			owner = null;
-			return null;
-		}
-
 		// Вернуть циркуит по его ID
 		public Circuit GetCircuitById(long id)
 		{
@@ -624,17 +557,6 @@ namespace GalriVia
 						// if none are numeric. For example, "3", "12" and "A" give 12.
 						if (!string.IsNullOrEmpty(cir.Version) &&
 							int.TryParse(cir.Version, out n))
-						{
-							if (num < n)
-								num = n;
-						}
-					}
-				}
-			}
-			catch { }
-			return num;
-		}
-
 
 		// Поиск каталога в дереве проектов
 		public ProjectRecord FindNode(long id)
