@@ -593,7 +593,7 @@ namespace EvviVan
 
         /// <summary>
         /// This opens or focuses the property window that fits the component's kind. Kinds _e72_
-        /// and _e53_ are delegated, and tables get nothing.
+        /// and _e53_ are delegated, and tables open their diagram properties (ShowDiagramProperties).
         /// </summary>
         public void _f281_(_c5f_ circ, FTComponent comp)
         {
@@ -620,7 +620,10 @@ namespace EvviVan
                         return;
                     }
                     if (comp._f1579_ == GalriVia._c8a_._f1577_.Table)
+                    {
+                        ShowDiagramProperties(circ, comp);
                         return;
+                    }
 
                     // Any open window of the listed types whose _f48_ equals the component ID is
                     // focused instead of opening a second one. Windows of other types are passed
@@ -728,6 +731,15 @@ namespace EvviVan
                             _c40_ _frmPotential = new _c40_(circ, comp.ID, this);
                             _frmPotential.UpdateDialog();
                             _frmPotential.Show();
+                        }
+                        else if (comp._f1579_ == _c8a_._f1577_._e6f_)
+                        {
+                            //
+                            // Cable symbol
+                            //
+                            _c5_ _frmCable = new _c5_(circ, comp.ID, this);
+                            _frmCable.InitializeControls();
+                            _frmCable.Show();
                         }
                         else
                             if (comp._f1579_ != _c8a_._f1577_._e68_ && comp._f1579_ != _c8a_._f1577_._e6f_ &&

@@ -1,8 +1,9 @@
 using GalriVia;
+using FormCableSymbolProps = EvviVan._c5_;
 
 namespace EvviVan
 {
-	partial class FormCableSymbolProps
+	partial class _c5_
 	{
 		private System.ComponentModel.IContainer components = null;
 

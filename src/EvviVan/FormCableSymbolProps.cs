@@ -6,14 +6,19 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using GalriVia;
+// The cable symbol dialog is _c5_; the readable names of the model stay usable in this file.
+using FTCircuit = GalriVia._c5f_;
+using FTProject = GalriVia._ce9_;
+using FTTerminator = GalriVia._c86_;
+using FTCableConnection = GalriVia._ca3_;
 
 namespace EvviVan
 {
-	public partial class FormCableSymbolProps : Form
+	public partial class _c5_ : Form
 	{
 		long id;
 		private Timer timer_hover = new Timer();
-        GalriVia.FTCircuit circ_hover;
+        FTCircuit circ_hover;
         long id_hover;
         int count_hover = 10;
 
@@ -58,16 +63,16 @@ namespace EvviVan
 			public long ID;
 			public string text;
 
-			public SortableListBoxItemAttribute(GalriVia.FTComponent.Attribute attrib)
+			public SortableListBoxItemAttribute(GalriVia.FTComponent._c97_ attrib)
 			{
 				this.name   = attrib.name;
 				this.ID     = attrib.ID;
-				string text = attrib.displayName;
+				string text = GalriVia._c81_._f14bb_(attrib.name);
 				// Falls back to the attribute name when there is no display name.
 				if (String.IsNullOrEmpty(text)) text = attrib.name;
 				this.text = text;
 				// Appends the current value to the shown text when the value is not empty.
-				if (!String.IsNullOrEmpty(attrib.value)) this.text += " (" + GalriVia.Common.GetLocaleString("~LabelCurrentAttributeValue") + " = " + attrib.value + ")";
+				if (!String.IsNullOrEmpty(attrib.value)) this.text += " (" + GalriVia._c81_._f14bb_("~LabelCurrentAttributeValue") + " = " + attrib.value + ")";
 			}
 
 			public override string ToString()
@@ -78,25 +83,26 @@ namespace EvviVan
 		}
 
 		FTCircuit circ;
-		private EvviVan.FormMain form_main;
+		private _c2d_ form_main;
 		/// <summary>
 		/// A fixed en-US number format, so number text does not depend on the user's locale.
 		/// </summary>
 		public static NumberFormatInfo NumberFormat = new System.Globalization.CultureInfo("en-US", false).NumberFormat;
 
-		public FormCableSymbolProps(FTCircuit circ, long id, EvviVan.FormMain parent_wnd)
+		public _c5_(FTCircuit circ, long id, _c2d_ parent_wnd)
 		{
 			InitializeComponent();
 
-			GalriVia.Common.TranslateControl(this);
+			GalriVia._c81_._fdd0_(this);
 
 			this.circ = circ;
 			this.form_main = parent_wnd;
 
-			this.form_main.ChildForms.Add(this);
+			this.form_main._f9bd_.Add(this);
 
 			this.id = id;
 
+			timer_hover.Tick += new EventHandler(UnHover);
 		}
 
 		private void dataGridViewCableWires_CurrentCellDirtyStateChanged(object sender, EventArgs e)
@@ -116,9 +122,9 @@ namespace EvviVan
 		{
 			// Unregisters the dialog from the main form and removes the terminal highlights it
 			// added.
-			form_main.ChildForms.Remove(this);
+			form_main._f9bd_.Remove(this);
 
-			circ.ClearHighlightTerminals();
+			circ._f127b_();
 		}
 
 		private void buttonCancel_Click(object sender, EventArgs e)
@@ -142,14 +148,14 @@ namespace EvviVan
 		private void buttonHelp_Click(object sender, EventArgs e)
 		{
             if (tabControl1.SelectedTab == tabPage2)
-                GalriVia.Common.ShowHelpMacro(this, "dialog-cable-symbol-props2");
+                GalriVia._c81_._f14b6_(this, "dialog-cable-symbol-props2");
             else
-                GalriVia.Common.ShowHelpMacro(this, "dialog-cable-symbol-props");
+                GalriVia._c81_._f14b6_(this, "dialog-cable-symbol-props");
 		}
 
 		private void ReloadLayers()
 		{
-			FTComponent CC = circ.GetCableById(this.id);
+			FTComponent CC = circ._f1bc_(this.id);
 			if (CC == null)
 			{
 				Close();
@@ -163,14 +169,14 @@ namespace EvviVan
 			{
 				// Fills in missing layer entries, so loading the dialog also changes circ.Layers.
 				if (circ.Layers[i] == null)
-					circ.Layers[i] = new FTCircuit.Layer();
+					circ.Layers[i] = new FTCircuit._c61_();
 				string desc = "";
 				if (circ.Layers[i].description != null)
 					desc = circ.Layers[i].description;
 				comboBoxLayer.Items.Add(i + " " + desc);
 			}
 
-			int sel_layer = CC.commondata.layer;
+			int sel_layer = CC._f1539_.layer;
 			// A layer outside 0 to 255 falls back to layer 1.
 			if (sel_layer < 0 || sel_layer > 255)
 				sel_layer = 1;
@@ -183,7 +189,7 @@ namespace EvviVan
 
 		private void ReloadCableName()
 		{
-			FTComponent CC = circ.GetCableById(id);
+			FTComponent CC = circ._f1bc_(id);
 			FTProject proj   = form_main.Project;
 			if (CC == null)
 			{
@@ -197,14 +203,14 @@ namespace EvviVan
 
 			string cable_designation = "";
 
-			if (CC.cable_data.name != null)
-				cable_designation = CC.cable_data.name;
+			if (CC._e6f_._f1815_ != null)
+				cable_designation = CC._e6f_._f1815_;
 
 
 			List<string> cable_names = new List<string>();
 			// Returns the index of cable_designation in cable_names, or a negative value when it
 			// is not listed. In that case the text is set directly.
-			int sel_item = FTCircuit.ListCableNames(proj, circ, cable_designation, cable_names);
+			int sel_item = FTCircuit._f11cd_(proj, circ, cable_designation, cable_names);
 
 			foreach (string s in cable_names)
 				comboBoxCable.Items.Add(s);
@@ -218,13 +224,13 @@ namespace EvviVan
 		}
 
 
-		private void InitializeControlsWires(FTComponent.CableData CD)
+		private void InitializeControlsWires(FTComponent._c9e_ CD)
 		{
 			if (CD == null)
 				return;
 
-			radioButtonCable .Checked = !CD.is_wiring;
-			radioButtonWiring.Checked =  CD.is_wiring;
+			radioButtonCable .Checked = !CD._f1814_;
+			radioButtonWiring.Checked =  CD._f1814_;
 			dataGridViewCableWires.SuspendLayout();
 
 			// Saves the selected wire IDs before the grid is cleared, so the selection survives a
@@ -245,13 +251,13 @@ namespace EvviVan
 				return;
 
 			bool any_hidden_terminator = false;
-			GalriVia.FTCircuit.HighlightConnectorTerminals(circ.Terminators, circ, form_main.Project, ref any_hidden_terminator, form_main.components_drawing_panel.params1, null);
+			FTCircuit._f139e_(circ._f336_, circ, form_main.Project, form_main.Project._f124f_(circ), null, Terminators(circ), null, ref any_hidden_terminator, null);
 
 			DataGridViewCellStyle styleGrey = new DataGridViewCellStyle();
 			styleGrey.BackColor = Color.FromKnownColor(System.Drawing.KnownColor.ControlLight);
 
 			int WN = 0;
-			foreach (FTComponent.CableData.Wire W in CD.wires)
+			foreach (FTComponent._c9e_._c9f_ W in CD.wires)
 			{
 				try
 				{
@@ -263,9 +269,9 @@ namespace EvviVan
 
 					DataGridViewTextBoxCell cell_id   = new DataGridViewTextBoxCell();
 					
-					GalriVia.FTCircuit circ = this.circ;
+					FTCircuit circ = this.circ;
 
-					FTTerminator FC = circ.GetTerminatorById(W.ID);
+					FTTerminator FC = circ._f1c6_(W._f8dc_);
 					if (FC != null && FC.designation != null)
 					{
 						cell_id.Value = FC.designation;
@@ -275,11 +281,11 @@ namespace EvviVan
 					DataGridViewComboBoxCell cell_cablefrom		= new DataGridViewComboBoxCell();
 
 					List<ComboBoxItemCableData> item_data_list		    = new List<ComboBoxItemCableData>();
-					if (FC != null && FC.cabledata != null && FC.cabledata.from_cables != null)
+					if (FC != null && FC._f151b_ != null && FC._f151b_._f1514_ != null)
 					{
 						// The blank entry (id -1) is added only when there is more than one cable
 						// to choose from, so the user can leave the choice open.
-						if (FC.cabledata.from_cables.Length > 1)
+						if (FC._f151b_._f1514_.Length > 1)
 						{
 							string item_blank = " ";
 							cell_cablefrom.Items.Add(item_blank);
@@ -287,15 +293,15 @@ namespace EvviVan
 							item_data_list.Add(new ComboBoxItemCableData(-1, item_blank));
 						}
 
-						foreach (long id in FC.cabledata.from_cables)
+						foreach (long id in FC._f151b_._f1514_)
 						{
-							FTCableConnection FC2 = circ.GetCableConnectionById(id);
+							FTCableConnection FC2 = circ._f1cb_(id);
 							if (FC2 == null)
 							{
 								// Falls back to a project-wide lookup only when this circuit is a
 								// page of the project, so cables on other pages can be listed.
-								if (form_main.Project != null && form_main.Project.ProjectPages != null && form_main.Project.ProjectPages.Contains(circ))
-										FC2 = form_main.Project.GetCableConnectionById(id);
+								if (form_main.Project != null && form_main.Project._f1bf4_ != null && form_main.Project._f1bf4_._f1202_(circ))
+										FC2 = form_main.Project._f1cb_(id);
 							}
 
 							if (FC2 != null)
@@ -303,7 +309,7 @@ namespace EvviVan
 								string item = (FC2.designation == null) ? FC2.component.designation : FC2.component.designation + " : " + FC2.designation;
 								cell_cablefrom.Items.Add(item);
 								item_data_list.Add(new ComboBoxItemCableData(FC2.ID, item));
-								if (id == FC.cabledata.from_cable)
+								if (id == FC._f151b_._f1510_)
 									cell_cablefrom.Value = item;
 							}
 						}
@@ -314,12 +320,12 @@ namespace EvviVan
 					DataGridViewComboBoxCell cell_cableto		= new DataGridViewComboBoxCell();
 					List<ComboBoxItemCableData> item_data_list1 = new List<ComboBoxItemCableData>();
 					
-					if (FC != null && FC.cabledata != null && FC.cabledata.to_cables != null)
+					if (FC != null && FC._f151b_ != null && FC._f151b_._f151a_ != null)
 					{
 
 						// The blank entry (id -1) is added only when there is more than one cable
 						// to choose from, so the user can leave the choice open.
-						if (FC.cabledata.to_cables.Length > 1)
+						if (FC._f151b_._f151a_.Length > 1)
 						{
 							string item_blank = " ";
 							cell_cableto.Items.Add(item_blank);
@@ -327,15 +333,15 @@ namespace EvviVan
 							item_data_list1.Add(new ComboBoxItemCableData(-1, item_blank));
 						}
 
-						foreach (long id in FC.cabledata.to_cables)
+						foreach (long id in FC._f151b_._f151a_)
 						{
-							FTCableConnection FC2 = circ.GetCableConnectionById(id);
+							FTCableConnection FC2 = circ._f1cb_(id);
 							if (FC2 == null)
 							{
 								// Falls back to a project-wide lookup only when this circuit is a
 								// page of the project, so cables on other pages can be listed.
-								if (form_main.Project != null && form_main.Project.ProjectPages != null && form_main.Project.ProjectPages.Contains(circ))
-										FC2 = form_main.Project.GetCableConnectionById(id);
+								if (form_main.Project != null && form_main.Project._f1bf4_ != null && form_main.Project._f1bf4_._f1202_(circ))
+										FC2 = form_main.Project._f1cb_(id);
 							}
 
 							if (FC2 != null)
@@ -344,7 +350,7 @@ namespace EvviVan
 								cell_cableto.Items.Add(item);
 								item_data_list1.Add(new ComboBoxItemCableData(FC2.ID, item));
 
-								if (id == FC.cabledata.to_cable)
+								if (id == FC._f151b_._f1516_)
 									cell_cableto.Value = item;
 							}
 						}
@@ -355,7 +361,7 @@ namespace EvviVan
 					if (FC != null)
 					{
 						cell_visibility.Tag   =	 FC.ID;
-						cell_visibility.Value = FC.label != null && FC.label.commondata.visible;
+						cell_visibility.Value = FC._f150e_ != null && FC._f150e_._f1539_.visible;
 						cell_visibility.Enabled = true;
 					}
 					else
@@ -370,11 +376,11 @@ namespace EvviVan
 
 					if (FC != null)
 					{
-						button_fine_source.Value = GalriVia.Common.GetLocaleString("~ButtonFind");
+						button_fine_source.Value = GalriVia._c81_._f14bb_("~ButtonFind");
 						button_fine_source.Tag = FC.ID;
 						// The row tag (the wire ID) is set only when the terminator was found.
 						// CellClick relies on a null tag to ignore the row.
-						row.Tag = W.ID;
+						row.Tag = W._f8dc_;
 					}
 
 					row.Cells.Add(cell_num);
@@ -388,7 +394,7 @@ namespace EvviVan
 
 					// Restores the earlier selection by wire ID, because the rows were rebuilt
 					// from scratch.
-					row.Selected = sel_rows.Contains(W.ID);
+					row.Selected = sel_rows.Contains(W._f8dc_);
 					if (cell_id.Tag == null)
 					{
 						cell_id.ReadOnly = true;
@@ -430,12 +436,10 @@ namespace EvviVan
 		}
 
 
-		private void InitializeControlsAttribs(List<GalriVia.FTComponent.Attribute> attribs)
+		private void InitializeControlsAttribs(List<GalriVia.FTComponent._c97_> attribs)
 		{
 			DataGridViewCellStyle styleGrey		 = new DataGridViewCellStyle();
 			styleGrey.BackColor		= Color.FromKnownColor(System.Drawing.KnownColor.ControlLight);
-
-			circ.GetSelectedPinLabels(form_main.Project);
 
 			int attrib_num = attribs == null ? 0 : attribs.Count;
 			listBoxAttributes.Items.Clear();
@@ -443,15 +447,15 @@ namespace EvviVan
 			{
 				try
 				{
-					GalriVia.FTComponent.Attribute attrib = attribs[i];
+					GalriVia.FTComponent._c97_ attrib = attribs[i];
 
 					// The designation attribute is left out of the list; its visibility is set
 					// with checkBoxDisplayObjectID instead.
-					if (attrib.name == GalriVia.AttributeNames.ATTRIBUTE_DESIGNATION)
+					if (attrib.name == GalriVia._cd0_._f1ac7_)
 						continue;
 
 					// The item's check mark shows whether the attribute's view is visible.
-					listBoxAttributes.Items.Add(new SortableListBoxItemAttribute(attrib), attrib.attribView != null && attrib.attribView.commondata.visible);
+					listBoxAttributes.Items.Add(new SortableListBoxItemAttribute(attrib), attrib._f17b8_ != null && attrib._f17b8_._f1539_.visible);
 
 				}
 				catch
@@ -463,7 +467,7 @@ namespace EvviVan
 
 		public void InitializeControls()
 		{
-            FTComponent CC = circ.GetCableById(id);
+            FTComponent CC = circ._f1bc_(id);
 			if (CC == null)
 			{
 				Close();
@@ -472,26 +476,26 @@ namespace EvviVan
 
 			// The circuit stays locked while the controls are rebuilt, and it is unlocked at the
 			// end.
-			circ.Lock();
-			GalriVia.FTCircuit.HighlightCables(circ, form_main.Project, form_main.drawing_params);
+			circ._f127c_();
+			FTCircuit._f44d_(circ, form_main.Project, form_main._f4fd_);
 
 			this.SuspendLayout();
 
 			ReloadLayers();
 			ReloadCableName();
 
-			textBoxArticle.Text = CC.cable_data.name;
+			textBoxArticle.Text = CC._e6f_._f1815_;
 
 
-			FTComponent FCom1 = CC.GetAttributeByIdNotRecursive(GalriVia.AttributeNames.ATTRIBUTE_DESIGNATION);
-			bool display_object_id = FCom1 != null && FCom1.commondata.visible && circ.GetCableById(FCom1.ID) != null;
+			FTComponent FCom1 = CC._f150e_;
+			bool display_object_id = FCom1 != null && FCom1._f1539_.visible && circ._f1bc_(FCom1.ID) != null;
 			checkBoxDisplayObjectID.Checked = display_object_id;
 
-			if (CC.cable_data != null)
-				InitializeControlsWires(CC.cable_data);
+			if (CC._e6f_ != null)
+				InitializeControlsWires(CC._e6f_);
 
 
-			InitializeControlsAttribs(CC.attributes);
+			InitializeControlsAttribs(CC._f17e4_);
 
 			// Runs after the wires are loaded, because it sets the start number and the tab
 			// visibility from the cable and wiring state.
@@ -500,7 +504,7 @@ namespace EvviVan
 			this.ResumeLayout(false);
 			this.PerformLayout();
 
-			circ.Unlock();
+			circ._f127e_();
 		}
 
 		private void UpdateIndexX()
@@ -637,9 +641,9 @@ namespace EvviVan
 			{
 				if (circ_hover != null)
 				{
-					if (!circ_hover.Changed && !circ_hover.IsLocked)
+					if (!circ_hover.Changed && !circ_hover._f127d_)
 					{
-						FTTerminator FCom = circ_hover.GetTerminatorById(id_hover);
+						FTTerminator FCom = circ_hover._f1c6_(id_hover);
 
 						// Countdown for the hover highlight. It runs 10 ticks from CellClick and
 						// then stops the timer, with the highlight set again on every tick,
@@ -653,7 +657,7 @@ namespace EvviVan
 						}
 						
 						if (FCom != null)
-							FCom.commondata.SetState(FTTerminator.LabelView.State.AnimatedHighlighted);
+							FCom._f1539_._f152e_(FTTerminator._c88_._f152a_.AnimatedHighlighted);
 					}
 				}
 			}
@@ -679,18 +683,18 @@ namespace EvviVan
 
 					FTCircuit circ  = this.circ;
 
-					FTTerminator FC  = circ.GetTerminatorById(source_id);
+					FTTerminator FC  = circ._f1c6_(source_id);
 					if (FC != null)
 					{
-						circ.Lock();
+						circ._f127c_();
 
 						// Resets the state of all terminators, so only the clicked one is
 						// highlighted.
-						foreach (FTComponent FCom in circ.Terminators)
+						foreach (FTTerminator FCom in Terminators(circ))
 						{
-							FCom.commondata.ResetState();	
+							FCom._f1539_._f1531_();	
 						}
-						form_main.UpdateViewsOfSameCircuit(circ, false);
+						form_main._ffe_(circ, false);
 
 						// The find button applies the changes first and then moves focus to the
 						// circuit.
@@ -698,7 +702,7 @@ namespace EvviVan
 						{
 							buttonApply_Click(sender, e);
 
-							form_main.FocusAndSelectID(circ);
+							form_main._f2db_(circ);
 						}
 
 						try
@@ -718,7 +722,7 @@ namespace EvviVan
 
 
 
-						FC.commondata.SetState(FTTerminator.LabelView.State.AnimatedHighlighted);
+						FC._f1539_._f152e_(FTTerminator._c88_._f152a_.AnimatedHighlighted);
 
 						circ_hover = circ;
 						id_hover   = FC.ID;
@@ -726,8 +730,8 @@ namespace EvviVan
 						count_hover = 10;
 						timer_hover.Start();
 
-						circ.Invalidate();
-						circ.Unlock();
+						circ._f127f_();
+						circ._f127e_();
 					}
 				}
 			}
@@ -757,8 +761,8 @@ namespace EvviVan
 					string cell2 = (e.CellValue2 == null) ?  "" : e.CellValue2.ToString();
 					// Columns 0 and 1 are compared after GalriVia.StringUtils.IntString is applied.
 					// All other columns use the default sort.
-					cell1 = GalriVia.StringUtils.IntString(cell1);
-					cell2 = GalriVia.StringUtils.IntString(cell2);
+					cell1 = GalriVia._cd2_._f1af1_(cell1);
+					cell2 = GalriVia._cd2_._f1af1_(cell2);
 					e.SortResult = System.String.Compare(cell1, cell2);
 					e.Handled = true;
 				}
@@ -771,46 +775,46 @@ namespace EvviVan
 
 		private void buttonCableReverse_Click(object sender, EventArgs e)
 		{
-            FTComponent CC = circ.GetCableById(id);
+            FTComponent CC = circ._f1bc_(id);
 			if (CC == null)
 			{
 				Close();
 				return;
 			}
-			if (CC.cable_data != null && CC.cable_data.wires != null)
+			if (CC._e6f_ != null && CC._e6f_.wires != null)
 			{
-				circ.Lock();
-				foreach (FTComponent.CableData.Wire W in CC.cable_data.wires)
+				circ._f127c_();
+				foreach (FTComponent._c9e_._c9f_ W in CC._e6f_.wires)
 				{
-					FTTerminator FCom = circ.GetTerminatorById(W.ID);
+					FTTerminator FCom = circ._f1c6_(W._f8dc_);
 					if (FCom == null)
 						continue;
 					
 					// Reversing swaps every from and to field as one set, together with the
 					// direction flag, so the string, id and candidate-list forms stay paired.
-					FCom.cabledata.direction = !FCom.cabledata.direction;
-					string s_from_cable   = FCom.cabledata.from_cable_s;
-					long   i_from_cable   = FCom.cabledata.from_cable;
-					string s_from_cable_u = FCom.cabledata.from_cable_u;
-					string s_from_cable_l = FCom.cabledata.from_cable_l;
-					string s_from_cable_g = FCom.cabledata.from_cable_g;
-					long[] cables_from    = FCom.cabledata.from_cables;
+					FCom._f151b_._f104c_ = !FCom._f151b_._f104c_;
+					string s_from_cable   = FCom._f151b_._f150f_;
+					long   i_from_cable   = FCom._f151b_._f1510_;
+					string s_from_cable_u = FCom._f151b_._f1513_;
+					string s_from_cable_l = FCom._f151b_._f1511_;
+					string s_from_cable_g = FCom._f151b_._f1512_;
+					long[] cables_from    = FCom._f151b_._f1514_;
 
-					FCom.cabledata.from_cable_s = FCom.cabledata.to_cable_s;
-					FCom.cabledata.from_cable   = FCom.cabledata.to_cable;
-					FCom.cabledata.from_cable_u = FCom.cabledata.to_cable_u;
-					FCom.cabledata.from_cable_l = FCom.cabledata.to_cable_l;
-					FCom.cabledata.from_cable_g = FCom.cabledata.to_cable_g;
-					FCom.cabledata.from_cables  = FCom.cabledata.to_cables;
+					FCom._f151b_._f150f_ = FCom._f151b_._f1515_;
+					FCom._f151b_._f1510_   = FCom._f151b_._f1516_;
+					FCom._f151b_._f1513_ = FCom._f151b_._f1519_;
+					FCom._f151b_._f1511_ = FCom._f151b_._f1517_;
+					FCom._f151b_._f1512_ = FCom._f151b_._f1518_;
+					FCom._f151b_._f1514_  = FCom._f151b_._f151a_;
 
-					FCom.cabledata.to_cable_s  = s_from_cable;
-					FCom.cabledata.to_cable    = i_from_cable;
-					FCom.cabledata.to_cable_u  = s_from_cable_u;
-					FCom.cabledata.to_cable_l  = s_from_cable_l;
-					FCom.cabledata.to_cable_g  = s_from_cable_g;
-					FCom.cabledata.to_cables   = cables_from;
+					FCom._f151b_._f1515_  = s_from_cable;
+					FCom._f151b_._f1516_    = i_from_cable;
+					FCom._f151b_._f1519_  = s_from_cable_u;
+					FCom._f151b_._f1517_  = s_from_cable_l;
+					FCom._f151b_._f1518_  = s_from_cable_g;
+					FCom._f151b_._f151a_   = cables_from;
 				}
-				circ.Unlock();
+				circ._f127e_();
 
 				// Applies straight away, so the reversed direction takes effect without pressing
 				// OK.
@@ -823,24 +827,24 @@ namespace EvviVan
 		{
 			try
 			{
-				GalriVia.FTCircuit circ = this.circ;
-				FTComponent CC = circ.GetCableById(id);
+				FTCircuit circ = this.circ;
+				FTComponent CC = circ._f1bc_(id);
 				if (CC == null)
 				{
 					Close();
 					return;
 				}
 
-				GalriVia.Common.TranslateColumns(dataGridViewCableWires.Columns);
-				GalriVia.Common.TranslateControl(toolStrip4.Items);
+				GalriVia._c81_._fdd0_(dataGridViewCableWires.Columns);
+				GalriVia._c81_._fdd0_(toolStrip4.Items);
 				// Activated reloads the controls every time the form regains focus, unless
 				// force_create is set.
 				if (!force_create)
 					InitializeControls();
-				circ.Refresh();
+				circ._f1cd_();
 
-				CC.UpdateCommonData();
-				form_main.UpdateViewsOfSameCircuit(circ, true);
+				CC._f153d_();
+				form_main._ffe_(circ, true);
 			}
 			catch
 			{
@@ -856,8 +860,8 @@ namespace EvviVan
 			{
 				if (!circs_locked.Contains(term_circ))
 				{
-					term_circ.Lock();
-					term_circ.Invalidate();
+					term_circ._f127c_();
+					term_circ._f127f_();
 					circs_locked.Add(term_circ);
 				}
 				if (undo_str != null && !circs_undo.Contains(term_circ))
@@ -865,7 +869,7 @@ namespace EvviVan
 					circs_undo.Add(term_circ);
 					if (!undo_strings.ContainsKey(term_circ))
 						undo_strings[term_circ] = undo_str;
-					term_circ.StartCircuitModifications();
+					term_circ._f12c6_();
 				}
 			}
 		}
@@ -874,33 +878,33 @@ namespace EvviVan
 		{
 			buttonApply_Click(sender, e);
 
-            FTComponent CC = circ.GetCableById(id);
+            FTComponent CC = circ._f1bc_(id);
 			if (CC == null)
 			{
 				Close();
 				return;
 			}
 
-			circ.Lock();
+			circ._f127c_();
 			try
 			{
-				GalriVia.FTCircuit comp_circ = circ;
-				GalriVia.FTComponent FC = form_main.GetComponentByDesignation(comboBoxCable.Text, ref comp_circ);
+				FTCircuit comp_circ = circ;
+				GalriVia.FTComponent FC = comp_circ._fcb3_(comboBoxCable.Text, form_main.Project);
 				if (FC != null && comp_circ != null)
-					form_main.ShowComponentProperties(comp_circ, FC);
+					form_main._f281_(comp_circ, FC);
 			}
 			catch
 			{
  
 			}
-			circ.Unlock();
+			circ._f127e_();
 		}
 
 		private void buttonCableCreate_Click(object sender, EventArgs e)
 		{
 			buttonApply_Click(sender, e);
 
-			GalriVia.FTComponent FC = form_main.CreateNewCable(this, circ);
+			GalriVia.FTComponent FC = form_main._fd03_(this, circ);
 
 			if (!force_create && FC != null)
 			{
@@ -924,7 +928,7 @@ namespace EvviVan
 
 		private void labelX_CheckedChanged()
 		{
-            FTComponent CC = circ.GetCableById(id);
+            FTComponent CC = circ._f1bc_(id);
 			if (CC == null)
 			{
 				Close();
@@ -942,30 +946,30 @@ namespace EvviVan
 				{
 					string cdes = comboBoxCable.Text;
 
-					GalriVia.FTCircuit comp_circ = circ;
-					GalriVia.FTComponent FC = form_main.GetComponentByDesignation(comboBoxCable.Text, ref comp_circ);
-					if (FC == null && form_main.Project != null && form_main.Project.ProjectPages != null && form_main.Project.ProjectPages.Contains(circ))
-						FC = form_main.Project.GetComponentByDesignation(comboBoxCable.Text, out comp_circ);
+					FTCircuit comp_circ = circ;
+					GalriVia.FTComponent FC = comp_circ._fcb3_(comboBoxCable.Text, form_main.Project);
+					if (FC == null && form_main.Project != null && form_main.Project._f1bf4_ != null && form_main.Project._f1bf4_._f1202_(circ))
+						FC = CableByDesignation(comboBoxCable.Text, out comp_circ);
 					if (FC != null && comp_circ != null)
 					{
 						int max_wire_num = 0;
-						foreach (FTComponent.CableInfo.Cable W in FC.cable_info.cables)
+						foreach (FTComponent._ca0_._ca1_ W in FC._e70_.cables)
 						{
 							// Skips this symbol, so its own wires never raise the start number.
-							if (W.ID != id)
+							if (W._f65_ != id)
 							{
-								GalriVia.FTCircuit cable_circ = circ;
-								GalriVia.FTComponent cable = circ.GetCableById(W.ID);
+								FTCircuit cable_circ = circ;
+								GalriVia.FTComponent cable = circ._f1bc_(W._f65_);
 								// Falls back to a project-wide search only when this circuit is
 								// one of the project's pages.
-								if (cable == null && form_main.Project != null && form_main.Project.ProjectPages != null && form_main.Project.ProjectPages.Contains(circ))
-									cable = form_main.Project.GetCableById(W.ID, out cable_circ);
-								if (cable != null && cable.cable_data != null && cable_circ != null)
+								if (cable == null && form_main.Project != null && form_main.Project._f1bf4_ != null && form_main.Project._f1bf4_._f1202_(circ))
+									cable = form_main.Project._f1bc_(W._f65_, out cable_circ);
+								if (cable != null && cable._e6f_ != null && cable_circ != null)
 								{
-									foreach (FTComponent.CableData.Wire WR in cable.cable_data.wires)
+									foreach (FTComponent._c9e_._c9f_ WR in cable._e6f_.wires)
 									{
 										int wire_num = 0;
-										if (int.TryParse(WR.label_to_connector, out wire_num))
+										if (int.TryParse(WR._f1813_, out wire_num))
 											if (wire_num > max_wire_num)
 												max_wire_num = wire_num;
 									}
@@ -995,7 +999,7 @@ namespace EvviVan
 			}
 
 			// The attributes tab is shown only for a cable, not for plain wiring.
-			if (CC.cable_data.is_wiring)
+			if (CC._e6f_._f1814_)
 			{
 				if (tabControl1.TabPages.Contains(tabPage2))
 					tabControl1.TabPages.Remove(tabPage2);
@@ -1029,9 +1033,121 @@ namespace EvviVan
 		{
 			props_changed = true;
 
-			FTComponent CC = circ.GetCableById(id);
+			FTComponent CC = circ._f1bc_(id);
 			if (CC == null)
 				Close();
+			else
+				ApplyCableSymbol(CC);
+		}
+
+		/// <summary>
+		/// Writes the dialog into the cable symbol as one undo step: its layer, cable or wiring
+		/// with the cable name, the wires in the order of the grid with their object IDs, the
+		/// cables chosen at both ends and the shown labels and attributes.
+		/// </summary>
+		private void ApplyCableSymbol(FTComponent CC)
+		{
+			circ._f127c_();
+			circ._f12c6_();
+			try
+			{
+				if (comboBoxLayer.SelectedIndex >= 0)
+					CC._f1539_.layer = comboBoxLayer.SelectedIndex + 1;
+
+				if (CC._e6f_ == null)
+					CC._e6f_ = new FTComponent._c9e_();
+				CC._e6f_._f1814_ = !radioButtonCable.Checked;
+				CC._e6f_._f1815_ = radioButtonCable.Checked ? comboBoxCable.Text : textBoxArticle.Text;
+
+				// The wires take the order of the rows; a wire without a row keeps its place
+				// behind them.
+				List<FTComponent._c9e_._c9f_> rest = new List<FTComponent._c9e_._c9f_>(CC._e6f_.wires);
+				List<FTComponent._c9e_._c9f_> wires = new List<FTComponent._c9e_._c9f_>(rest.Count);
+				foreach (DataGridViewRow row in dataGridViewCableWires.Rows)
+				{
+					if (row.IsNewRow || !(row.Tag is long))
+						continue;
+					FTComponent._c9e_._c9f_ W = rest.Find(w => w._f8dc_ == (long)row.Tag);
+					if (W == null)
+						continue;
+					rest.Remove(W);
+					wires.Add(W);
+
+					FTTerminator FC = circ._f1c6_(W._f8dc_);
+					if (FC == null)
+						continue;
+					string designation = row.Cells[1].Value == null ? null : row.Cells[1].Value.ToString();
+					if (!String.IsNullOrEmpty(designation) && designation != FC.designation)
+						FC.designation = designation;
+					W._f1813_ = FC.designation;
+
+					long from_cable = ChosenCable(row.Cells[2], FC._f151b_._f1510_);
+					if (from_cable != FC._f151b_._f1510_)
+					{
+						FC._f151b_._f1510_ = from_cable;
+						FC._f151b_._f150f_ = CableConnectionDesignation(from_cable);
+					}
+					long to_cable = ChosenCable(row.Cells[3], FC._f151b_._f1516_);
+					if (to_cable != FC._f151b_._f1516_)
+					{
+						FC._f151b_._f1516_ = to_cable;
+						FC._f151b_._f1515_ = CableConnectionDesignation(to_cable);
+					}
+
+					if (FC._f150e_ != null && row.Cells[4].Value is bool)
+						FC._f150e_._f1539_.visible = (bool)row.Cells[4].Value;
+				}
+				wires.AddRange(rest);
+				CC._e6f_.wires = wires;
+
+				List<FTComponent._c97_> attribs = CC._f17e4_;
+				for (int i = 0; i < listBoxAttributes.Items.Count; i++)
+				{
+					SortableListBoxItemAttribute item = listBoxAttributes.Items[i] as SortableListBoxItemAttribute;
+					if (item == null)
+						continue;
+					FTComponent._c97_ attrib = attribs.Find(a => a.ID == item.ID);
+					if (attrib != null && attrib._f17b8_ != null && attrib._f17b8_ != CC)
+						attrib._f17b8_._f1539_.visible = listBoxAttributes.GetItemChecked(i);
+				}
+
+				FTComponent FCom1 = CC._f150e_;
+				if (FCom1 != null && circ._f1bc_(FCom1.ID) != null)
+					FCom1._f1539_.visible = checkBoxDisplayObjectID.Checked;
+
+				circ._f127f_();
+				circ._f12e9_("~ActionEditComponentProperties", true);
+			}
+			catch
+			{
+			}
+			circ._f127e_();
+			form_main._ffe_(circ, true);
+		}
+
+		/// <summary>
+		/// The cable connection ID of the entry shown in a from or to cell, or current when the
+		/// cell shows none of its entries. The blank entry gives -1.
+		/// </summary>
+		private static long ChosenCable(DataGridViewCell cell, long current)
+		{
+			List<ComboBoxItemCableData> items = cell.Tag as List<ComboBoxItemCableData>;
+			if (items != null && cell.Value != null)
+				foreach (ComboBoxItemCableData item in items)
+					if (item.designation == cell.Value.ToString())
+						return item.id;
+			return current;
+		}
+
+		/// <summary>
+		/// The designation of the cable connection with this ID, on this page or on the project's.
+		/// </summary>
+		private string CableConnectionDesignation(long cable_id)
+		{
+			FTCableConnection FC2 = circ._f1cb_(cable_id);
+			if (FC2 == null && form_main.Project != null && form_main.Project._f1bf4_ != null && form_main.Project._f1bf4_._f1202_(circ))
+				FC2 = form_main.Project._f1cb_(cable_id);
+			return FC2 == null ? null : FC2.designation;
 		}
 	}
 }

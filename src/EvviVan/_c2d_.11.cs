@@ -53,6 +53,26 @@ namespace EvviVan
             }
         }
 
+        /// <summary>
+        /// Opens the properties of a terminal assignment diagram, cable map or cable list of the
+        /// circuit, or brings its open window to the front. Other tables get no window.
+        /// </summary>
+        public void ShowDiagramProperties(_c5f_ circ, FTComponent comp)
+        {
+            FTComponent._c8e_._c8f_ table = comp._f1539_._f172f_;
+            if (table == null || (table._f15f9_ == null && table._f15fa_ == null && table._f15fb_ == null))
+                return;
+            foreach (Form form in _f9bd_)
+                if (form is _c56_ && ((_c56_)form)._f48_ == comp.ID)
+                {
+                    form.Activate();
+                    return;
+                }
+            _c56_ dlg = new _c56_(this, circ, comp.ID);
+            dlg.UpdateForms();
+            dlg.Show();
+        }
+
         #endregion
 
         #region background workers
@@ -294,6 +314,33 @@ namespace EvviVan
                 if (Project != null && Project._f1bf4_ != null && Project._f1bf4_._f1202_(circ))
                     foreach (_c5f_ other in Project._f1bf4_)
                         foreach (FTComponent comp in other._f1343_())
+                            if (comp.designation == designation)
+                            {
+                                circ = other;
+                                return comp;
+                            }
+            }
+            catch
+            {
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Finds a cable by its designation, like _fcb2_ does for terminal strips: first in the
+        /// given circuit, then in the project the circuit belongs to; circ is then the circuit it
+        /// was found in. Null when nothing matches.
+        /// </summary>
+        public FTComponent SearchSchaltplanForComponentWithLogicValue(string designation, ref _c5f_ circ)
+        {
+            try
+            {
+                foreach (FTComponent comp in circ._f1346_())
+                    if (comp.designation == designation)
+                        return comp;
+                if (Project != null && Project._f1bf4_ != null && Project._f1bf4_._f1202_(circ))
+                    foreach (_c5f_ other in Project._f1bf4_)
+                        foreach (FTComponent comp in other._f1346_())
                             if (comp.designation == designation)
                             {
                                 circ = other;

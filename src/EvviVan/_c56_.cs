@@ -4,27 +4,12 @@ using GalriVia;
 namespace EvviVan
 {
     /// <summary>
-    /// Window of one item of a circuit, keyed by its ID _f48_ and listed in the main window's
-    /// _f9bd_ while open. The main window closes an open one when the item it shows is gone.
-    /// Nothing in this edition opens it.
-    /// Stands in for the terminal diagram / cable list properties (ucDiagramProperties, left out of the build).
+    /// Properties of a terminal assignment diagram, cable map or cable list (a table component);
+    /// the dialog itself is ucDiagramProperties.cs. The main window matches its open windows to
+    /// items by _f48_ and closes this one when the component it shows is gone.
     /// </summary>
-    public class _c56_ : Form
+    public partial class _c56_ : Form
     {
-        private _c2d_ parentWindow;
-        private long itemId;
-
-        public long _f48_
-        {
-            get { return itemId; }
-        }
-
-        public _c56_(_c5f_ circuit, long id, _c2d_ parent_wnd)
-        {
-            itemId = id;
-            parentWindow = parent_wnd;
-            parentWindow._f9bd_.Add(this);
-            FormClosed += delegate { parentWindow._f9bd_.Remove(this); };
-        }
+        public long _f48_ => ID;
     }
 }

@@ -1,31 +1,52 @@
-using System.Windows.Forms;
+using System.Collections.Generic;
 using GalriVia;
 
 namespace EvviVan
 {
     /// <summary>
-    /// Window of one component of a circuit, keyed by its ID _f48_ and listed in the main window's
-    /// _f9bd_ while open. The main window focuses an open one instead of opening another
-    /// window for the component (_f281_) and closes it when the component is gone.
-    /// Nothing in this edition opens it.
-    /// Stands in for the cable symbol properties (FormCableSymbolProps, left out of the build).
+    /// The cable symbol properties (FormCableSymbolProps.cs): the window of one cable symbol of a
+    /// circuit, keyed by its ID _f48_ and listed in the main window's _f9bd_ while open. The main
+    /// window focuses an open one instead of opening another window for the symbol (_f281_) and
+    /// closes it when the symbol is gone.
     /// </summary>
-    public class _c5_ : Form
+    public partial class _c5_
     {
-        private _c2d_ parentWindow;
-        private long itemId;
-
         public long _f48_
         {
-            get { return itemId; }
+            get { return id; }
         }
 
-        public _c5_(_c5f_ circuit, long id, _c2d_ parent_wnd)
+        /// <summary>
+        /// The wire lines of the circuit (the lines at the components' connectors), each once.
+        /// </summary>
+        private static _c86_[] Terminators(_c5f_ c)
         {
-            itemId = id;
-            parentWindow = parent_wnd;
-            parentWindow._f9bd_.Add(this);
-            FormClosed += delegate { parentWindow._f9bd_.Remove(this); };
+            List<_c86_> lines = new List<_c86_>();
+            foreach (FTComponent comp in c._f336_)
+                foreach (_ca3_ con in comp)
+                    if (con.line != null && !lines.Contains(con.line))
+                        lines.Add(con.line);
+            return lines.ToArray();
+        }
+
+        /// <summary>
+        /// The cable of this designation on the project's pages, and the page it is on.
+        /// </summary>
+        private FTComponent CableByDesignation(string designation, out _c5f_ owner)
+        {
+            _ce9_ prj = form_main.Project;
+            if (prj != null && prj._f1bf4_ != null)
+                foreach (_c5f_ page in prj._f1bf4_)
+                {
+                    FTComponent cable = page._fcb3_(designation, prj);
+                    if (cable != null)
+                    {
+                        owner = page;
+                        return cable;
+                    }
+                }
+            owner = null;
+            return null;
         }
     }
 }

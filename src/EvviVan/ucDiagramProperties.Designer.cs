@@ -1,6 +1,9 @@
+// The terminal diagram / cable list properties dialog is _c56_; the readable name stays usable in this file.
+using ucDiagramProperties = EvviVan._c56_;
+
 namespace EvviVan
 {
-    partial class ucDiagramProperties
+    partial class _c56_
     {
         // <summary>
         // Required designer variable.

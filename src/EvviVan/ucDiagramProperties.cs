@@ -6,15 +6,15 @@ using System.Globalization;
 
 namespace EvviVan
 {
-    public partial class ucDiagramProperties : Form
+    public partial class _c56_ : Form
     {
         /// <summary>
         /// Id of the edited component inside circ; every handler looks the component up again by
         /// this id and closes the dialog once it is gone.
         /// </summary>
         private long m_id;
-        private ucSchaltplanCAD.SchaltplanCAD m_parent_wnd;
-        private GalriVia.FTDocument circ;
+        private _c2d_ m_parent_wnd;
+        private GalriVia._c5f_ circ;
 
 
         public List<long> m_nCircuitFiles = null;
@@ -25,35 +25,35 @@ namespace EvviVan
         /// so the two must stay paired. The title starts from the designer text and is changed only
         /// for cable maps and cable lists.
         /// </summary>
-        public ucDiagramProperties(ucSchaltplanCAD.SchaltplanCAD parent_wnd, GalriVia.FTDocument _circ, long id)
+        public _c56_(_c2d_ parent_wnd, GalriVia._c5f_ _circ, long id)
         {
             InitializeComponent();
-            GalriVia.FTComponent c = _circ.GetComponent(id);
+            GalriVia.FTComponent c = _circ._f1bc_(id);
             // The empty catch also covers a null component, since GetComponent is not checked
             // here. The dialog then keeps the default title.
             try
             {
-                if (!(c._Data._LogicValue._ElectericCableMap == null))
+                if (!(c._f1539_._f172f_._f15fa_ == null))
                 {
                     this.Text = "~MenuItemDrawElectricCableMap";
                     lab_type.Text = "~TabElectricCable";
                 }
-                else if (!(c._Data._LogicValue._ElectericCableList == null)) this.Text = "~MenuItemDrawElectricCableList";
+                else if (!(c._f1539_._f172f_._f15fb_ == null)) this.Text = "~MenuItemDrawElectricCableList";
             }
             catch
             {
             }
-            GalriVia.General.RelocateFormOnScreen(this);
+            GalriVia._c81_._fdd0_(this);
             m_parent_wnd = parent_wnd;
             circ = _circ;
-            m_parent_wnd._PropertyForms.Add(this);
+            m_parent_wnd._f9bd_.Add(this);
             m_id = id;
         }
 
         /// <summary>
         /// Working copies of the appearance values. UpdateForms loads them from the component, the
-        /// edit handlers change them, and the preview draws them onto a clone, so the document
-        /// itself is not touched by these fields.
+        /// edit handlers change them, and the preview draws them onto a clone; only Apply writes
+        /// them into the component.
         /// </summary>
         public FontStyle font_style = FontStyle.Regular;
         public bool align_right = false;
@@ -88,8 +88,8 @@ namespace EvviVan
         /// </summary>
         private void ucDiagrammProperties_Load(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
-            GalriVia.FTProject doc = m_parent_wnd.Project;
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
+            GalriVia._ce9_ doc = m_parent_wnd.Project;
             if (c == null)
             {
                 Close();
@@ -100,7 +100,7 @@ namespace EvviVan
             colorSelLattice.defineLineColorCallback = new LineCtrls.ActivateCallBackDelegate(
                 DefineLineColorCallback);
             tabControl.TabPages.Remove(tabPageParts);
-            if (c._Data._LogicValue._ElectericCableList != null)
+            if (c._f1539_._f172f_._f15fb_ != null)
             {
                 lab_type.Visible = false;
                 comboBoxProp_prop_name.Visible = false;
@@ -117,8 +117,8 @@ namespace EvviVan
         /// </summary>
         private void ComputeTermStripFileTypeInfo()
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
-            GalriVia.FTProject doc = m_parent_wnd.Project;
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
+            GalriVia._ce9_ doc = m_parent_wnd.Project;
             if (c == null)
             {
                 Close();
@@ -127,10 +127,10 @@ namespace EvviVan
             comboBoxProp_prop_name.SuspendLayout();
             comboBoxProp_prop_name.Items.Clear();
             string preselect = "";
-            if (c._Data._LogicValue._LetterField._PropertyName != null)
-                preselect = c._Data._LogicValue._LetterField._PropertyName;
+            if (c._f1539_._f172f_._f15f9_._f386_ != null)
+                preselect = c._f1539_._f172f_._f15f9_._f386_;
             List<string> NameList = new List<string>();
-            int index = GalriVia.FTDocument.GetIndexOfElecCableComponentWithPropertyName(doc, circ, preselect, NameList);
+            int index = GalriVia._c5f_._f11ca_(doc, circ, preselect, NameList);
             foreach(string s in NameList)
                 comboBoxProp_prop_name.Items.Add(s);
             if (index >= 0) comboBoxProp_prop_name.SelectedIndex = index;
@@ -147,8 +147,8 @@ namespace EvviVan
         /// </summary>
         private void ComputeCableFileTypeInfo()
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
-            GalriVia.FTProject doc = m_parent_wnd.Project;
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
+            GalriVia._ce9_ doc = m_parent_wnd.Project;
             if (c == null)
             {
                 Close();
@@ -157,10 +157,10 @@ namespace EvviVan
             comboBoxProp_prop_name.SuspendLayout();
             comboBoxProp_prop_name.Items.Clear();
             string preselect = "";
-            if (c._Data._LogicValue._ElectericCableMap._PropertyName != null)
-                preselect = c._Data._LogicValue._ElectericCableMap._PropertyName;
+            if (c._f1539_._f172f_._f15fa_._f11fa_ != null)
+                preselect = c._f1539_._f172f_._f15fa_._f11fa_;
             List<string> NameList = new List<string>();
-            int index = GalriVia.FTDocument.GetIndexOfElecCableListComponentWithPropertyName(doc, circ, preselect, NameList);
+            int index = GalriVia._c5f_._f11cd_(doc, circ, preselect, NameList);
             foreach (string s in NameList)
                 comboBoxProp_prop_name.Items.Add(s);
             if (index >= 0) comboBoxProp_prop_name.SelectedIndex = index;
@@ -183,11 +183,11 @@ namespace EvviVan
             {
                 // Empty layer slots are filled with a new layer object, so after this call every
                 // slot from 1 to 255 is non-null.
-                if (circ.Layers[i] == null) circ.Layers[i] = new GalriVia.FTDocument.Layer();
+                if (circ.Layers[i] == null) circ.Layers[i] = new GalriVia._c5f_._c61_();
                 string desc = circ.Layers[i].description != null ? circ.Layers[i].description : "";
                 comboBoxLayer.Items.Add(i.ToString() + " " + desc);
             }
-            int act_layer = circuit._Data.layer;
+            int act_layer = circuit._f1539_.layer;
             // Out-of-range layers fall back to layer 1, which keeps SelectedIndex inside the 255
             // items.
             if (act_layer < 0 || act_layer > 255) act_layer = 1;
@@ -203,23 +203,22 @@ namespace EvviVan
         /// Shows the file-inclusion mode of a cable list and which project files it covers. A null
         /// list leaves the controls unchanged.
         /// </summary>
-        private void UpdateProperties(GalriVia.FTDocument.ElectricCableList circuit, GalriVia.FTProject prj)
+        private void UpdateProperties(GalriVia._c5f_._c6c_ circuit, GalriVia._ce9_ prj)
         {
             if (!(circuit == null))
             {
                 checkedListBoxIncludedCircuits.SuspendLayout();
                 checkedListBoxIncludedCircuits.Items.Clear();
 
-                radioButtonIncludeAllFiles.Checked = circuit._ElectericSymbol._DisplayType == GalriVia.FTDocument.ElectricCableSymbol.ElectricCableSymbolFormat.IncludeAll;
-                radioButtonIncludeSelectedFilesOnly.Checked = circuit._ElectericSymbol._DisplayType == GalriVia.FTDocument.ElectricCableSymbol.ElectricCableSymbolFormat.IncludeSelectedFiles;
-                radioButtonIncludeSymbolOnly.Checked = circuit._ElectericSymbol._DisplayType == GalriVia.FTDocument.ElectricCableSymbol.ElectricCableSymbolFormat.IncludeSymbol;
+                radioButtonIncludeAllFiles.Checked = circuit._f120e_._f11fd_ == GalriVia._c5f_._c68_._f11fc_._e4e_;
+                radioButtonIncludeSelectedFilesOnly.Checked = circuit._f120e_._f11fd_ == GalriVia._c5f_._c68_._f11fc_._e4f_;
+                radioButtonIncludeSymbolOnly.Checked = circuit._f120e_._f11fd_ == GalriVia._c5f_._c68_._f11fc_._e4d_;
 
-                if (prj != null && prj._Circuits != null)
+                if (prj != null && prj._f1bf4_ != null)
                 {
-                    foreach (GalriVia.FTDocument c2 in prj._Circuits)
+                    foreach (GalriVia._c5f_ c2 in prj._f1bf4_)
                     {
-                        if (c2._Hidden == false)
-                            checkedListBoxIncludedCircuits.Items.Add(c2, radioButtonIncludeAllFiles.Checked || circuit._ElectericSymbol.IncludesFile(c2, prj));
+                        checkedListBoxIncludedCircuits.Items.Add(c2, radioButtonIncludeAllFiles.Checked || circuit._f120e_._f1202_(c2, prj));
                     }
                 }
                 else
@@ -240,64 +239,67 @@ namespace EvviVan
         /// </summary>
         public void UpdateForms()
         {
-            GalriVia.FTComponent circuit = circ.GetComponent(m_id);
+            GalriVia.FTComponent circuit = circ._f1bc_(m_id);
             if (circuit == null)
             { Close(); return; }
             // Modification is suspended here and enabled again after layout, so the layer refresh
             // and control setup run between the two calls.
-            circ.SuspendModify();
-            GalriVia.FTDocument.UpdateLayerList(circ, m_parent_wnd.Project, m_parent_wnd.m_ucSearchControl1);
+            circ._f127c_();
+            GalriVia._c5f_._f44d_(circ, m_parent_wnd.Project, m_parent_wnd._f4fd_);
             this.SuspendLayout();
             InitializeCircuitInputControls(circuit);
             // The first non-null of letter field, cable map and cable list decides the source; all
             // three store the same set of appearance fields.
-            if (!(circuit._Data._LogicValue._LetterField == null))
+            if (!(circuit._f1539_._f172f_._f15f9_ == null))
             {
                 ComputeTermStripFileTypeInfo();
-                font_name = circuit._Data._LogicValue._LetterField.font_name;
-                font_size = circuit._Data._LogicValue._LetterField.font_size;
-                font_style = circuit._Data._LogicValue._LetterField.font_style;
-                line_color = circuit._Data._LogicValue._LetterField.line_color;
-                cell_spacing_x = circuit._Data._LogicValue._LetterField.cell_spacing_x;
-                cell_spacing_y = circuit._Data._LogicValue._LetterField.cell_spacing_y;
-                lattice_color = circuit._Data._LogicValue._LetterField.lattice_color;
-                color_text = circuit._Data._LogicValue._LetterField.color_text;
-                align_right = circuit._Data._LogicValue._LetterField.align_right;
-                align_bottom = circuit._Data._LogicValue._LetterField.align_bottom;
+                font_name = circuit._f1539_._f172f_._f15f9_.font_name;
+                font_size = circuit._f1539_._f172f_._f15f9_._f6e3_;
+                font_style = circuit._f1539_._f172f_._f15f9_._f6e4_;
+                line_color = circuit._f1539_._f172f_._f15f9_._f6e5_;
+                cell_spacing_x = circuit._f1539_._f172f_._f15f9_._fecc_;
+                cell_spacing_y = circuit._f1539_._f172f_._f15f9_._fecd_;
+                lattice_color = circuit._f1539_._f172f_._f15f9_._fece_;
+                color_text = circuit._f1539_._f172f_._f15f9_._f1085_;
+                align_right = circuit._f1539_._f172f_._f15f9_._f6e7_;
+                align_bottom = circuit._f1539_._f172f_._f15f9_._f6e8_;
+                lattice_defined = circuit._f1539_._f172f_._f15f9_._fed0_;
             }
-            else if (!(circuit._Data._LogicValue._ElectericCableMap == null))
+            else if (!(circuit._f1539_._f172f_._f15fa_ == null))
             {
                 ComputeCableFileTypeInfo();
-                font_name = circuit._Data._LogicValue._ElectericCableMap.font_name;
-                font_size = circuit._Data._LogicValue._ElectericCableMap.font_size;
-                font_style = circuit._Data._LogicValue._ElectericCableMap.font_style;
-                line_color = circuit._Data._LogicValue._ElectericCableMap.line_color;
-                cell_spacing_x = circuit._Data._LogicValue._ElectericCableMap.cell_spacing_x;
-                cell_spacing_y = circuit._Data._LogicValue._ElectericCableMap.cell_spacing_y;
-                lattice_color = circuit._Data._LogicValue._ElectericCableMap.lattice_color;
-                color_text = circuit._Data._LogicValue._ElectericCableMap.color_text;
-                align_right = circuit._Data._LogicValue._ElectericCableMap.align_right;
-                align_bottom = circuit._Data._LogicValue._ElectericCableMap.align_bottom;
+                font_name = circuit._f1539_._f172f_._f15fa_.font_name;
+                font_size = circuit._f1539_._f172f_._f15fa_._f6e3_;
+                font_style = circuit._f1539_._f172f_._f15fa_._f6e4_;
+                line_color = circuit._f1539_._f172f_._f15fa_._f6e5_;
+                cell_spacing_x = circuit._f1539_._f172f_._f15fa_._fecc_;
+                cell_spacing_y = circuit._f1539_._f172f_._f15fa_._fecd_;
+                lattice_color = circuit._f1539_._f172f_._f15fa_._fece_;
+                color_text = circuit._f1539_._f172f_._f15fa_._f1085_;
+                align_right = circuit._f1539_._f172f_._f15fa_._f6e7_;
+                align_bottom = circuit._f1539_._f172f_._f15fa_._f6e8_;
+                lattice_defined = circuit._f1539_._f172f_._f15fa_._fed0_;
             }
             else
-            if (!(circuit._Data._LogicValue._ElectericCableList == null))
+            if (!(circuit._f1539_._f172f_._f15fb_ == null))
             {
-                UpdateProperties(circuit._Data._LogicValue._ElectericCableList, m_parent_wnd.Project);
-                font_name = circuit._Data._LogicValue._ElectericCableList.font_name;
-                font_size = circuit._Data._LogicValue._ElectericCableList.font_size;
-                font_style = circuit._Data._LogicValue._ElectericCableList.font_style;
-                line_color = circuit._Data._LogicValue._ElectericCableList.line_color;
-                cell_spacing_x = circuit._Data._LogicValue._ElectericCableList.cell_spacing_x;
-                cell_spacing_y = circuit._Data._LogicValue._ElectericCableList.cell_spacing_y;
-                lattice_color = circuit._Data._LogicValue._ElectericCableList.lattice_color;
-                color_text = circuit._Data._LogicValue._ElectericCableList.color_text;
-                align_right = circuit._Data._LogicValue._ElectericCableList.align_right;
-                align_bottom = circuit._Data._LogicValue._ElectericCableList.align_bottom;
+                UpdateProperties(circuit._f1539_._f172f_._f15fb_, m_parent_wnd.Project);
+                font_name = circuit._f1539_._f172f_._f15fb_.font_name;
+                font_size = circuit._f1539_._f172f_._f15fb_._f6e3_;
+                font_style = circuit._f1539_._f172f_._f15fb_._f6e4_;
+                line_color = circuit._f1539_._f172f_._f15fb_._f6e5_;
+                cell_spacing_x = circuit._f1539_._f172f_._f15fb_._fecc_;
+                cell_spacing_y = circuit._f1539_._f172f_._f15fb_._fecd_;
+                lattice_color = circuit._f1539_._f172f_._f15fb_._fece_;
+                color_text = circuit._f1539_._f172f_._f15fb_._f1085_;
+                align_right = circuit._f1539_._f172f_._f15fb_._f6e7_;
+                align_bottom = circuit._f1539_._f172f_._f15fb_._f6e8_;
+                lattice_defined = circuit._f1539_._f172f_._f15fb_._fed0_;
             }
 
-            checkBoxEditPages.Visible = textBoxEditPages.Visible = !(circuit._Data._LogicValue._ElectericCableList == null && circuit._Data._LogicValue._LetterField == null) || circuit._Data._LogicValue._ElectericCableMap != null;
+            checkBoxEditPages.Visible = textBoxEditPages.Visible = !(circuit._f1539_._f172f_._f15fb_ == null && circuit._f1539_._f172f_._f15f9_ == null) || circuit._f1539_._f172f_._f15fa_ != null;
 
-            fontDialog.Font = GalriVia.General.PropertyFontGet(null, font_name, font_size, font_style);
+            fontDialog.Font = GalriVia._c81_._f14d6_(null, font_name, font_size, font_style);
             colorDialog.Color = line_color;
             // Spacing is stored as a fraction and shown as a whole percent, cut off toward zero:
             // 0.255 becomes "25".
@@ -320,9 +322,9 @@ namespace EvviVan
             colorSel2.colorChangedCallback = new LineCtrls.ColorCallBackDelegate(
                 LineColorChangedCallback);
 
-            ScaleX = circuit._Data.ScaleX;
-            ScaleY = circuit._Data.ScaleY;
-            rotation = circuit._Data.rotation;
+            ScaleX = circuit._f1539_.ScaleX;
+            ScaleY = circuit._f1539_.ScaleY;
+            rotation = circuit._f1539_.rotation;
 
             // The page-header controls are always hidden in this dialog.
             groupBoxPageHeader.Visible = false;
@@ -337,7 +339,7 @@ namespace EvviVan
             textBoxAngle.Text = string.Format(EnUsNumberFormat, "{0:G}", (rotation));
             this.ResumeLayout(false);
             this.PerformLayout();
-            circ.EnableModify();
+            circ._f127e_();
             // The preview is redrawn after EnableModify, from the working fields that were just
             // loaded.
             UpdateFormPreviewBitmap(circuit);
@@ -365,66 +367,25 @@ namespace EvviVan
                     using (Graphics bmpg = Graphics.FromImage(bmp))
                     {
                         bmpg.Clear(Color.FromKnownColor(KnownColor.Window));
-                        GalriVia.FTDocument doc = new GalriVia.FTDocument(m_parent_wnd.m_ucSearchControl1);
+                        GalriVia._c5f_ doc = new GalriVia._c5f_(m_parent_wnd._f4fd_);
                         GalriVia.FTComponent c = (GalriVia.FTComponent)(comp.Clone(true, true, true));
-                        if (!(c._Data._LogicValue._LetterField == null))
-                        {
-                            GalriVia.FTDocument.LetterField ct = c._Data._LogicValue._LetterField;
-                            ct.font_name = font_name;
-                            ct.font_size = font_size;
-                            ct.font_style = font_style;
-                            ct.line_color = line_color;
-                            ct.cell_spacing_x = cell_spacing_x;
-                            ct.cell_spacing_y = cell_spacing_y;
-                            // An unchecked lattice box is stored as a transparent colour, the same
-                            // convention UpdateForms reads back.
-                            ct.lattice_color = checkBoxLattice.Checked ? lattice_color : Color.Transparent;
-                            ct.color_text = color_text;
-                            ct.lattice_defined = lattice_defined;
-                        }
-                        else if (!(c._Data._LogicValue._ElectericCableMap == null))
-                        {
-                            GalriVia.FTDocument.ElectricCableMap ct = c._Data._LogicValue._ElectericCableMap;
-                            ct.font_name = font_name;
-                            ct.font_size = font_size;
-                            ct.font_style = font_style;
-                            ct.line_color = line_color;
-                            ct.cell_spacing_x = cell_spacing_x;
-                            ct.cell_spacing_y = cell_spacing_y;
-                            ct.lattice_color = checkBoxLattice.Checked ? lattice_color : Color.Transparent;
-                            ct.color_text = color_text;
-                            ct.lattice_defined = lattice_defined;
-                        }
-                        else
-                        if (!(c._Data._LogicValue._ElectericCableList == null))
-                        {
-                            GalriVia.FTDocument.ElectricCableList ct = c._Data._LogicValue._ElectericCableList;
-                            ct.font_name = font_name;
-                            ct.font_size = font_size;
-                            ct.font_style = font_style;
-                            ct.line_color = line_color;
-                            ct.cell_spacing_x = cell_spacing_x;
-                            ct.cell_spacing_y = cell_spacing_y;
-                            ct.lattice_color = checkBoxLattice.Checked ? lattice_color : Color.Transparent;
-                            ct.color_text = color_text;
-                            ct.lattice_defined = lattice_defined;
-                        }
+                        StoreTableValues(c);
 
                         // Origin, rotation and scale are reset so the preview always draws
                         // unrotated at size 1 from the top-left corner, whatever the placement in
                         // the drawing.
-                        c._Data.origin = new GalriVia.PointD(0, 0);
-                        c._Data.rotation = 0.0;
-                        c._Data.ScaleX = c._Data.ScaleY = 1.0;
+                        c._f1539_.origin = new GalriVia.PointD(0, 0);
+                        c._f1539_.rotation = 0.0;
+                        c._f1539_.ScaleX = c._f1539_.ScaleY = 1.0;
 
-                        doc._Circ.Add(c);
+                        doc._f336_.Add(c);
 
                         bool use_layer_visibility;
                         // Macro views are rebuilt against the real document and project, so the
                         // clone shows the same linked content.
-                        doc._Circ = GalriVia.FTDocument.UpdateAllMacroViews(doc._Circ, circ, m_parent_wnd.Project,
-                            out use_layer_visibility, null, m_parent_wnd._resources._Resources, null);
-                        doc._PaintComponents(bmpg, new GalriVia.VectorD(0, 0), 1.0, false, true, null);
+                        doc._f336_ = GalriVia._c5f_._f1312_(doc._f336_, circ, m_parent_wnd.Project,
+                            out use_layer_visibility, null, m_parent_wnd._fa5f_._fa33_, null);
+                        doc._f12df_(bmpg, new GalriVia._s17_(0, 0), 1.0, false, true, null);
                     }
                     pictureBoxPreview.Image = bmp;
 
@@ -437,6 +398,62 @@ namespace EvviVan
         }
 
         /// <summary>
+        /// Writes the working appearance values into the table data of c: the preview's clone, or
+        /// the component itself on Apply.
+        /// </summary>
+        private void StoreTableValues(GalriVia.FTComponent c)
+        {
+            if (!(c._f1539_._f172f_._f15f9_ == null))
+            {
+                GalriVia._c5f_._c66_ ct = c._f1539_._f172f_._f15f9_;
+                ct.font_name = font_name;
+                ct._f6e3_ = font_size;
+                ct._f6e4_ = font_style;
+                ct._f6e5_ = line_color;
+                ct._fecc_ = cell_spacing_x;
+                ct._fecd_ = cell_spacing_y;
+                // An unchecked lattice box is stored as a transparent colour, the same
+                // convention UpdateForms reads back.
+                ct._fece_ = checkBoxLattice.Checked ? lattice_color : Color.Transparent;
+                ct._f1085_ = color_text;
+                ct._fed0_ = lattice_defined;
+                ct._f6e7_ = align_right;
+                ct._f6e8_ = align_bottom;
+            }
+            else if (!(c._f1539_._f172f_._f15fa_ == null))
+            {
+                GalriVia._c5f_._c67_ ct = c._f1539_._f172f_._f15fa_;
+                ct.font_name = font_name;
+                ct._f6e3_ = font_size;
+                ct._f6e4_ = font_style;
+                ct._f6e5_ = line_color;
+                ct._fecc_ = cell_spacing_x;
+                ct._fecd_ = cell_spacing_y;
+                ct._fece_ = checkBoxLattice.Checked ? lattice_color : Color.Transparent;
+                ct._f1085_ = color_text;
+                ct._fed0_ = lattice_defined;
+                ct._f6e7_ = align_right;
+                ct._f6e8_ = align_bottom;
+            }
+            else
+            if (!(c._f1539_._f172f_._f15fb_ == null))
+            {
+                GalriVia._c5f_._c6c_ ct = c._f1539_._f172f_._f15fb_;
+                ct.font_name = font_name;
+                ct._f6e3_ = font_size;
+                ct._f6e4_ = font_style;
+                ct._f6e5_ = line_color;
+                ct._fecc_ = cell_spacing_x;
+                ct._fecd_ = cell_spacing_y;
+                ct._fece_ = checkBoxLattice.Checked ? lattice_color : Color.Transparent;
+                ct._f1085_ = color_text;
+                ct._fed0_ = lattice_defined;
+                ct._f6e7_ = align_right;
+                ct._f6e8_ = align_bottom;
+            }
+        }
+
+        /// <summary>
         /// Runs every time the window gets focus, including after a font or colour dialog closes.
         /// This reloads from the component unless m_bLocked is set, and then syncs the parts list
         /// and the selection in the drawing.
@@ -445,19 +462,19 @@ namespace EvviVan
         {
             try
             {
-                GalriVia.FTComponent c = circ.GetComponent(m_id);
+                GalriVia.FTComponent c = circ._f1bc_(m_id);
                 if (c == null)
                 {
                     Close();
                     return;
                 }
-                GalriVia.General.RelocateFormOnScreen(this);
+                GalriVia._c81_._fdd0_(this);
 
                 if (m_bLocked == false)
                     UpdateForms();
-                circ.ResyncPartListArray();
-                c.UpdateValidBitmap();
-                m_parent_wnd.Activate_SelectComponents(circ, true);
+                circ._f1cd_();
+                c._f153d_();
+                m_parent_wnd._ffe_(circ, true);
             }
             catch
             {
@@ -465,7 +482,7 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Only checks that the component still exists, then gives focus back to the drawing and
+        /// Applies the values (Property_Activated), then gives focus back to the drawing and
         /// closes.
         /// </summary>
         private void Button_ok_Click(object sender, EventArgs e)
@@ -476,14 +493,79 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Also used as the Apply click handler; it only closes the dialog when the component has
-        /// been deleted.
+        /// Also used as the Apply click handler. It writes the edited values into the component as
+        /// one undoable edit, or only closes the dialog when the component has been deleted.
         /// </summary>
         private void Property_Activated(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
+            {
                 Close();
+                return;
+            }
+
+            circ._f127c_();
+            circ._f127f_();
+            circ._f12c6_();
+
+            c._f1539_.layer = comboBoxLayer.SelectedIndex + 1;
+            try
+            {
+                // Commas are read as points, so both separators give the same value; text that
+                // does not parse keeps the values loaded by UpdateForms.
+                ScaleX = double.Parse(textBoxScaleX.Text.Replace(',', '.'), EnUsNumberFormat);
+                ScaleY = double.Parse(textBoxScaleY.Text.Replace(',', '.'), EnUsNumberFormat);
+                rotation = double.Parse(textBoxAngle.Text.Replace(',', '.'), EnUsNumberFormat);
+            }
+            catch
+            {
+            }
+            c._f1539_.ScaleX = ScaleX;
+            c._f1539_.ScaleY = ScaleY;
+            c._f1539_.rotation = rotation;
+
+            align_right = radioButtonRightMargin.Checked;
+            align_bottom = radioButtonBottom.Checked;
+            StoreTableValues(c);
+
+            // A changed linked name drops the stored link id, so the name is resolved again.
+            if (c._f1539_._f172f_._f15f9_ != null)
+            {
+                if (comboBoxProp_prop_name.Text != (c._f1539_._f172f_._f15f9_._f386_ ?? ""))
+                {
+                    c._f1539_._f172f_._f15f9_._f386_ = comboBoxProp_prop_name.Text;
+                    c._f1539_._f172f_._f15f9_._f11f8_ = 0;
+                }
+            }
+            else if (c._f1539_._f172f_._f15fa_ != null)
+            {
+                if (comboBoxProp_prop_name.Text != (c._f1539_._f172f_._f15fa_._f11fa_ ?? ""))
+                {
+                    c._f1539_._f172f_._f15fa_._f11fa_ = comboBoxProp_prop_name.Text;
+                    c._f1539_._f172f_._f15fa_._f11fb_ = 0;
+                }
+            }
+            else if (c._f1539_._f172f_._f15fb_ != null)
+            {
+                GalriVia._c5f_._c68_ files = c._f1539_._f172f_._f15fb_._f120e_;
+                if (radioButtonIncludeAllFiles.Checked) files._f11fd_ = GalriVia._c5f_._c68_._f11fc_._e4e_;
+                else if (radioButtonIncludeSelectedFilesOnly.Checked) files._f11fd_ = GalriVia._c5f_._c68_._f11fc_._e4f_;
+                else files._f11fd_ = GalriVia._c5f_._c68_._f11fc_._e4d_;
+                files._f11ff_ = new List<long>();
+                files._f11fe_ = new List<string>();
+                if (radioButtonIncludeSelectedFilesOnly.Checked)
+                    foreach (GalriVia._c5f_ c2 in checkedListBoxIncludedCircuits.CheckedItems)
+                    {
+                        files._f11ff_.Add(c2.ID);
+                        files._f11fe_.Add(m_parent_wnd.Project._f1bf4_._f1be0_(c2));
+                    }
+            }
+
+            c._f11ef_();
+            circ._f12e9_("~ActionEditProperties", true);
+            circ._f127e_();
+            m_parent_wnd._ffe_(circ, true);
         }
 
         private void Button_cancel_Click(object sender, EventArgs e)
@@ -497,8 +579,8 @@ namespace EvviVan
         /// </summary>
         private void UcTableProperties_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m_parent_wnd._PropertyForms.Remove(this);
-            circ.ResyncFoundObjects();
+            m_parent_wnd._f9bd_.Remove(this);
+            circ._f127b_();
         }
         #endregion
 
@@ -510,7 +592,7 @@ namespace EvviVan
             m_bLocked = true;
             try
             {
-                GalriVia.FTComponent c = circ.GetComponent(m_id);
+                GalriVia.FTComponent c = circ._f1bc_(m_id);
                 if (c == null)
                 {
                     Close();
@@ -537,7 +619,7 @@ namespace EvviVan
             m_bLocked = true;
             try
             {
-                GalriVia.FTComponent c = circ.GetComponent(m_id);
+                GalriVia.FTComponent c = circ._f1bc_(m_id);
                 if (c == null)
                 {
                     Close();
@@ -563,7 +645,7 @@ namespace EvviVan
         public void DefineLineColorCallback(bool do_lock) { m_bLocked = do_lock; }
         public void ColorChangedCallback(Color color)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
             {
                 Close();
@@ -574,7 +656,7 @@ namespace EvviVan
         }
         public void LineColorChangedCallback(Color color)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
             {
                 Close();
@@ -587,7 +669,7 @@ namespace EvviVan
 
         private void checkBoxLattice_CheckedChanged(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
             {
                 Close();
@@ -620,36 +702,36 @@ namespace EvviVan
         {
             Property_Activated(sender, e);
 
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
             {
                 Close();
                 return;
             }
 
-            circ.SuspendModify();
+            circ._f127c_();
             try
             {
-                GalriVia.FTDocument doc = circ;
+                GalriVia._c5f_ doc = circ;
                 GalriVia.FTComponent comp = null;
 
-                if (c._Data._LogicValue._ElectericCableMap != null)
+                if (c._f1539_._f172f_._f15fa_ != null)
                     comp = m_parent_wnd.SearchSchaltplanForComponentWithLogicValue(comboBoxProp_prop_name.Text, ref doc);
-                else comp = m_parent_wnd.SearchSchaltplanForLetterfieldWithLogicValue(comboBoxProp_prop_name.Text, ref doc);
-                if (comp != null && doc != null) m_parent_wnd.ActivateCircuitPropertyWindow(doc, comp);
+                else comp = m_parent_wnd._fcb2_(comboBoxProp_prop_name.Text, ref doc);
+                if (comp != null && doc != null) m_parent_wnd._f281_(doc, comp);
             }
             catch
             {
             }
 
 
-            circ.EnableModify();
+            circ._f127e_();
 
         }
 
         private void textBox_line_between_lines_TextChanged(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
             {
                 Close();
@@ -678,7 +760,7 @@ namespace EvviVan
 
         private void textBox_cell_between_cell_TextChanged(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
             {
                 Close();
@@ -726,7 +808,7 @@ namespace EvviVan
 
         private void button_Help_Click(object sender, EventArgs e)
         {
-            GalriVia.FTComponent c = circ.GetComponent(m_id);
+            GalriVia.FTComponent c = circ._f1bc_(m_id);
             if (c == null)
             {
                 Close();
@@ -735,13 +817,13 @@ namespace EvviVan
             // The included-files tab has its own help topic; otherwise the topic follows the
             // component type, in the same order as UpdateForms.
             if (tabControl.SelectedTab == tabPageRef)
-                GalriVia.General.ShowHelpFile(this, "dialog-cable-list2");
-            else if (!(c._Data._LogicValue._LetterField == null))
-                GalriVia.General.ShowHelpFile(this, "dialog-terminal-assignment-diagram");
-            else if (!(c._Data._LogicValue._ElectericCableMap == null))
-                GalriVia.General.ShowHelpFile(this, "dialog-cable-map");
-            else if (!(c._Data._LogicValue._ElectericCableList == null))
-GalriVia.General.ShowHelpFile(this, "dialog-cable-list");
+                GalriVia._c81_._f14b6_(this, "dialog-cable-list2");
+            else if (!(c._f1539_._f172f_._f15f9_ == null))
+                GalriVia._c81_._f14b6_(this, "dialog-terminal-assignment-diagram");
+            else if (!(c._f1539_._f172f_._f15fa_ == null))
+                GalriVia._c81_._f14b6_(this, "dialog-cable-map");
+            else if (!(c._f1539_._f172f_._f15fb_ == null))
+GalriVia._c81_._f14b6_(this, "dialog-cable-list");
 
         }
 

@@ -10,7 +10,8 @@ using Xunit;
 namespace EvviVan.Tests
 {
     /// <summary>
-    /// The contact table dialog (_c15_), opened through the main window's properties dispatcher.
+    /// The contact table dialog (_c15_) and the cable symbol dialog (_c5_), opened through the main
+    /// window's properties dispatcher.
     /// </summary>
     [Collection("DrawingWindow")]
     public class CableDialogTests
@@ -55,6 +56,32 @@ namespace EvviVan.Tests
                 Assert.Equal(2.5, table._f1539_._f17b_);
                 Assert.True(table._f1539_._f172f_.SwitchingElementsTable._f6e7_);
                 Assert.Empty(main._f9bd_.OfType<_c15_>());
+            }
+        }
+
+        [Fact]
+        public void OkInTheCableSymbolDialogWritesTheRenumberedWiresToTheSymbolAndItsLines()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
+                _c86_ wire = circuit._f336_.SelectMany(c => c.Cast<_ca3_>()).First(con => con.line != null).line;
+                var symbol = new FTComponent(_c8a_._f1577_._e6f_);
+                symbol._e6f_ = new FTComponent._c9e_();
+                symbol._e6f_.wires.Add(new FTComponent._c9e_._c9f_ { _f8dc_ = wire.ID });
+                circuit._f336_.Add(symbol);
+
+                main._f281_(circuit, symbol);
+                Application.DoEvents();
+                _c5_ dialog = main._f9bd_.OfType<_c5_>().Single(d => d._f48_ == symbol.ID);
+                Field<NumericUpDown>(dialog, "numericUpDownStartNum").Value = 5;
+                Field<Button>(dialog, "buttonCableRenumber").PerformClick();
+                Field<Button>(dialog, "ButtonOK").PerformClick();
+
+                Assert.Equal("5", wire.designation);
+                Assert.Equal("5", symbol._e6f_.wires[0]._f1813_);
+                Assert.Empty(main._f9bd_.OfType<_c5_>());
             }
         }
     }

@@ -43,6 +43,32 @@ namespace EvviVan.Tests
             }
         }
 
+        [Fact]
+        public void OkInTheTerminalDiagramPropertiesWritesScaleSpacingAndAnchorToTheDiagram()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
+                var diagram = new FTComponent(_c8a_._f1577_.Table);
+                diagram._f1539_._f172f_ = new FTComponent._c8e_._c8f_ { _f12fc_ = new[] { "<...>" }, _f1602_ = true, _f15f9_ = new _c5f_._c66_() };
+                circuit._f336_.Add(diagram);
+
+                main._f281_(circuit, diagram);
+                Application.DoEvents();
+                _c56_ dialog = main._f9bd_.OfType<_c56_>().Single(d => d._f48_ == diagram.ID);
+                Field<TextBox>(dialog, "textBoxScaleX").Text = "2.5";
+                Field<TextBox>(dialog, "textBox_line_between_lines").Text = "150";
+                Field<RadioButton>(dialog, "radioButtonBottom").Checked = true;
+                dialog.ButtonOK.PerformClick();
+
+                Assert.Equal(2.5, diagram._f1539_._f17b_);
+                Assert.Equal(1.5, diagram._f1539_._f172f_._f15f9_._fecc_);
+                Assert.True(diagram._f1539_._f172f_._f15f9_._f6e8_);
+                Assert.DoesNotContain(dialog, main._f9bd_);
+            }
+        }
+
         static FTComponent Potential(_c5f_ circuit, string name)
         {
             var p = new FTComponent(_c8a_._f1577_._e67_) { designation = name, _f1585_ = true };
