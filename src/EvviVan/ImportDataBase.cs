@@ -103,7 +103,7 @@ namespace EvviVan
 					names.Add("");
 					names.Add(GalriVia._cd0_.TextIdToken);
 					foreach (GalriVia._c5d_._sc_ vp in languages)
-						names.Add(vp._f1154_);
+						names.Add(vp.ident);
 					_attribute_names = names.ToArray();
 				}
 			}

@@ -70,7 +70,7 @@ namespace EvviVan
                     {
                         lock (circ)
                         {
-                            FTComponent[] cmps = circ._f1343_();
+                            FTComponent[] cmps = circ._f336_.ToArray();
                             if (null != cmps && cmps.Length > 0)
                             {
                                 foreach (FTComponent cmp in cmps)
@@ -102,7 +102,7 @@ namespace EvviVan
         /// </summary>
         static FTComponent[] FindByTargetLabel(FTDrawing circ, string label)
         {
-            return Array.FindAll(circ._f1343_() ?? new FTComponent[0], c => c._f1583_ == label);
+            return circ._f336_.FindAll(c => c._f1583_ == label).ToArray();
         }
 
         /// <summary>

@@ -533,8 +533,77 @@ namespace EvviVan
             return null;
         }
 
+        /// <summary>
+        /// Adds the texts of the project's circuits (of the open circuits without a project) to the
+        /// open translation table: a row for each text not listed yet, keyed by the text, with the
+        /// text itself (a "~" key: its translation) under the language of each circuit holding it.
+        /// </summary>
         private void ButtonExtractTexts_Click(object sender, EventArgs e)
         {
+            DataSet dataSet = (DataSet)gridWords.DataSource;
+            if (dataSet == null || !dataSet.Tables.Contains(_cd0_._f1aae_)) return;
+            DataTable table = dataSet.Tables[_cd0_._f1aae_];
+
+            _ce9_ prj = mainWindow.Project;
+            List<_c5f_> circuits = new List<_c5f_>();
+            if (prj != null && prj._f1bf4_ != null)
+                foreach (_c5f_ circ in prj._f1bf4_) circuits.Add(circ);
+            else
+                foreach (_c8_ view in mainWindow._f99f_)
+                    if (view._f9f_ != null && !circuits.Contains(view._f9f_)) circuits.Add(view._f9f_);
+
+            Dictionary<string, List<string>> text_dic = new Dictionary<string, List<string>>();
+            Dictionary<string, Dictionary<string, string>> all_trans = new Dictionary<string, Dictionary<string, string>>();
+            List<string> langs = new List<string>();
+            foreach (_c5f_ circ in circuits)
+            {
+                string lang = circ._f125b_(prj);
+                if (!langs.Contains(lang)) langs.Add(lang);
+                Dictionary<string, string> translations = GalriVia._c81_.language_list != null && GalriVia._c81_.language_list.ContainsKey(lang) ? GalriVia._c81_.language_list[lang] : null;
+                foreach (FTComponent comp in circ._f336_)
+                {
+                    // the lines of the text objects and the descriptions of the components
+                    if (comp._f1579_ == _c8a_._f1577_.Text && comp._f1539_._f172f_ != null && comp._f1539_._f172f_._f12fc_ != null)
+                        foreach (string line in comp._f1539_._f172f_._f12fc_)
+                            if (!string.IsNullOrEmpty(line) && line.Trim().Length > 0)
+                                AddText(line.Trim(), lang, text_dic, all_trans, translations);
+                    if (comp._f150d_ != null && !string.IsNullOrEmpty(comp._f150d_.description) && comp._f150d_.description.Trim().Length > 0)
+                        AddText(comp._f150d_.description.Trim(), lang, text_dic, all_trans, translations);
+                }
+            }
+
+            // The grid's selection and data-error handlers stay quiet while the table is filled.
+            textsExtracted = true;
+            try
+            {
+                if (!table.Columns.Contains(_cd0_.TextIdToken)) table.Columns.Add(_cd0_.TextIdToken, typeof(string));
+                foreach (string lang in langs)
+                    if (!table.Columns.Contains(lang)) table.Columns.Add(lang, typeof(string));
+
+                List<string> listed = new List<string>(table.Rows.Count);
+                foreach (DataRow row in table.Rows)
+                    if (row.RowState != DataRowState.Deleted && row[_cd0_.TextIdToken] is string)
+                        listed.Add((string)row[_cd0_.TextIdToken]);
+
+                foreach (string text in text_dic.Keys)
+                {
+                    if (listed.Contains(text)) continue;
+                    DataRow row = table.NewRow();
+                    row[_cd0_.TextIdToken] = text;
+                    foreach (string lang in text_dic[text])
+                    {
+                        string translation = GetTranslation(text, lang, all_trans);
+                        row[lang] = translation != null ? translation : text;
+                    }
+                    table.Rows.Add(row);
+                }
+                GalriVia._c81_._fdd0_(gridWords.Columns);
+            }
+            catch
+            {
+            }
+            textsExtracted = false;
+            UpdateButtons();
         }
 
 

@@ -89,10 +89,9 @@ namespace EvviVan
 
     public bool _fff_(_c5f_ circ, bool force_refresh)
     {
-      // Passing true skips the change number and uses -1, so the comparison below always differs
-      // and every dependent view is refreshed, unless a stored value of -1 happens to match.
+      // Passing true skips the change number and uses -1, and every dependent view is refreshed.
       long siNr = force_refresh ? -1 : circ._f1244_._f1227_(circ, this.Project);
-      if (circ._f1244_._f1219_ != siNr)
+      if (force_refresh || circ._f1244_._f1219_ != siNr)
       {				//modifiziert?
         foreach (_c8_ formView in this._f99f_)
         {

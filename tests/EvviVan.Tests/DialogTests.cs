@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GalriVia;
 using Xunit;
@@ -11,7 +12,8 @@ namespace EvviVan.Tests
 {
     /// <summary>
     /// The main window's dialogs: options _c3a_, find symbol _c23_, new terminal strip _c39_,
-    /// database import and export, renumbering of designations.
+    /// database import and export, renumbering of designations, parts-list properties _c3e_,
+    /// cross references.
     /// </summary>
     [Collection("DrawingWindow")]
     public class DialogTests
@@ -128,6 +130,79 @@ namespace EvviVan.Tests
             }
             Assert.Equal("K1", circuit._f336_.Single(c => c._f1539_.origin.X == 10 && c._f1539_.origin.Y == 10).designation);
             Assert.Equal("K2", circuit._f336_.Single(c => c._f1539_.origin.X == 60).designation);
+        }
+
+        [Fact]
+        public void ThePartsListPropertiesChangeTheList()
+        {
+            // A new page (editable) holding the small circuit's components; Draw > Parts list and
+            // a click on the page place the list.
+            _c5f_ circuit = new _c5f_(null, SmallCircuit()._f336_);
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                var view = new _c8_(main, circuit);
+                main._f99f_.Add(view);
+                view.Show();
+                Application.DoEvents();
+                view._f251_();
+                foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null)
+                        .Invoke(view.DrawPanel, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 200, 200, 0) });
+                FTComponent list = circuit._f336_.Single(c => c._f1579_ == _c8a_._f1577_._e53_);
+
+                // A double click on the list opens its window; one row a part.
+                main._f2d9_(circuit, list);
+                _c3c_ window = main._f9bd_.OfType<_c3c_>().Single();
+                DataGridView grid = Find<DataGridView>(window, "dataGridView1");
+                Assert.Equal(3, grid.Rows.Count);
+
+                // The main window's timer takes the calculated page in, as it does between a user's clicks.
+                for (int i = 0; i < 300 && circuit._f1244_._f1219_ == -1; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+
+                // Its properties: the accumulated list merges equal parts into one row and counts them.
+                EventHandler answer = null;
+                answer = (s, e) =>
+                {
+                    _c3e_ dlg = Application.OpenForms.OfType<_c3e_>().FirstOrDefault(d => d.Visible);
+                    if (dlg == null) return;
+                    Application.Idle -= answer;
+                    dlg._ff01_.Checked = true;
+                    dlg.ButtonOK.PerformClick();
+                };
+                Application.Idle += answer;
+                Find<Button>(window, "buttonProperties").PerformClick();
+
+                DataGridViewRow row = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("3", row.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => (string)c.Tag == _cd0_._f1ac1_).Index].Value);
+                window.Close();
+            }
+        }
+
+        [Fact]
+        public void CrossReferencesOfTheProjectAreListed()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                // the project loader of File > Open Project, then Project > Manage cross references
+                typeof(_c2d_).GetMethod("_fb9d_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { Data("xref.prj") });
+                typeof(_c2d_).GetMethod("_fd07_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                ManageCrossReferences dialog = main._f9bd_.OfType<ManageCrossReferences>().Single();
+                // the window fills its list when it is activated
+                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { EventArgs.Empty });
+
+                // One row a label, with the pages that hold it.
+                DataGridView grid = dialog.dataGridView1;
+                Assert.Equal(new[] { "K1", "K2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Assert.Equal(new[] { "Page 1", "Page 2" }, ((DataGridViewComboBoxCell)grid.Rows[0].Cells[1]).Items.Cast<string>());
+                dialog.Close();
+            }
         }
     }
 }
