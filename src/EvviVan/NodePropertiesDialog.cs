@@ -511,7 +511,7 @@ namespace EvviVan
 
 		private void OnInheritReferencesCheckedChanged(object sender, global::System.EventArgs e)
 		{
-		
+			referencesControl.Enabled = !(checkBoxInheritReferences.Checked);
 		}
 
 		/// <summary>
@@ -1337,6 +1337,14 @@ namespace EvviVan
 
 				circ._f123f_ = textBoxPageNumber.Text;
 
+				// Installation, circuit and location, and the inherit flags of the designation and
+				// reference tabs (the main window compares them to rescale the labels).
+				circ._f11a0_ = OwnText(checkBoxInheritInstallation, textBoxInstallation, circ._f11a0_);
+				circ._f11a2_ = OwnText(checkBoxInheritCircuit, textBoxCircuit, circ._f11a2_);
+				circ._f11a1_ = OwnText(checkBoxInheritLocation, textBoxLocation, circ._f11a1_);
+				circ._f119e_.inherit = checkBoxInheritDesignation.Checked;
+				circ._f119f_ = checkBoxInheritReferences.Checked;
+
 				layout = circ._f1247_;
 
 				System.Collections.Generic.List<GalriVia.FTComponent._c97_> oldAttributes = null;
@@ -1447,6 +1455,12 @@ namespace EvviVan
 					node.text = System.IO.Path.GetFileNameWithoutExtension(prj.file_name);
 
 				layout = node._f1247_;
+
+				node._f11a0_ = OwnText(checkBoxInheritInstallation, textBoxInstallation, node._f11a0_);
+				node._f11a2_ = OwnText(checkBoxInheritCircuit, textBoxCircuit, node._f11a2_);
+				node._f11a1_ = OwnText(checkBoxInheritLocation, textBoxLocation, node._f11a1_);
+				node._f119e_.inherit = checkBoxInheritDesignation.Checked;
+				node._f119f_ = checkBoxInheritReferences.Checked;
 
 				System.Collections.Generic.List<GalriVia.FTComponent._c97_> oldAttributes = null;
 
@@ -1977,6 +1991,18 @@ namespace EvviVan
 
 		private void OnInheritDesignationCheckedChanged(object sender, global::System.EventArgs e)
 		{		
+			designationControl.Enabled = !(checkBoxInheritDesignation.Checked);
+		}
+
+		/// <summary>
+		/// The value OK stores for an inheritable text: null while its box inherits, and also when
+		/// the field stays empty where nothing of its own was set before.
+		/// </summary>
+		private static string OwnText(global::System.Windows.Forms.CheckBox inherit, global::System.Windows.Forms.TextBox box, string old)
+		{
+			if (inherit.Checked || (old == null && box.Text.Length < 1))
+				return null;
+			return box.Text;
 		}
 
 		/// <summary>

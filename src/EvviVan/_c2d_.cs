@@ -26,7 +26,7 @@ namespace EvviVan
             if (_f9a3_.InvokeRequired)
             {
                 SetProgressBarValueDelegate setValueDelegate = new SetProgressBarValueDelegate(_f3eb_);
-                Invoke(setValueDelegate, new object[] { value });
+                _f9a3_.Invoke(setValueDelegate, new object[] { value });
             }
             else _f9a3_.SetValue(value);
         }

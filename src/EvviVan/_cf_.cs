@@ -47,7 +47,7 @@ namespace EvviVan
                 if (waitBox.InvokeRequired)
                 {
                     SetProgressBarValueDelegate del = new SetProgressBarValueDelegate(SetProgressValue);
-                    this.Invoke(del, new object[] { value });
+                    waitBox.Invoke(del, new object[] { value });
                 }
                 else
                     waitBox.SetValue(value);
@@ -3814,8 +3814,32 @@ namespace EvviVan
                 EditCircuitDescription(selectedCircuits[0]);
         }
 
+        /// <summary>
+        /// An entry of the project's unplaced library keeps in _f1191_ the id of the object it
+        /// stands for on a page of the project (a component, or a linked connector: see _ffb_ and
+        /// _f43e_). The page that holds it is opened and the component highlighted.
+        /// </summary>
         private void OnOpenTargetPageClick(object sender, EventArgs e)
         {
+            if (MainWindow.Project == null)
+                return;
+            foreach (_c5f_ circ in selectedCircuits)
+                if (circ._f1191_ > 0)
+                {
+                    _c5f_ owner;
+                    FTComponent target = MainWindow.Project._f1bc_(circ._f1191_, out owner);
+                    if (target == null)
+                    {
+                        _ca3_ conn = MainWindow.Project._f1cb_(circ._f1191_, out owner);
+                        if (conn != null)
+                            target = conn.component;
+                    }
+                    if (target != null)
+                    {
+                        MainWindow._fa72_(target);
+                        return;
+                    }
+                }
         }
 
         void OnKeyPressed(object sender, System.Windows.Forms.KeyPressEventArgs e)

@@ -48,6 +48,23 @@ namespace EvviVan.Tests
             return view;
         }
 
+        /// <summary>Runs the action on the modal dialog of type T as soon as it shows.</summary>
+        static void WhenShown<T>(Action<T> action) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                action(dialog);
+            };
+            timer.Start();
+        }
+
+        static void Call(object target, string method, params object[] args) =>
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+
         [Fact]
         public void TheLibraryListsTheSymbolsOfTheShippedFile()
         {
@@ -140,6 +157,94 @@ namespace EvviVan.Tests
             Assert.Equal("Renamed circuit", dialog.description);
             Assert.Equal(new_file, dialog.file_name);
             File.Delete(new_file);
+        }
+
+        [Fact]
+        public void RenamingALibrarySymbolTakesTheDescriptionTypedInTheDialog()
+        {
+            // A writable copy: a library file that is read-only opens locked and refuses renames.
+            string copy = Path.Combine(Path.GetTempPath(), "rename_" + Guid.NewGuid().ToString("N") + ".lib");
+            File.Copy(Data("sym.lib"), copy);
+            _ce9_ library = main._f4fa_._f42e_(copy);
+            _c5f_ valve = library._f1bf4_.Cast<_c5f_>().Single(c => c.description == "Check valve");
+            valve._f11e8_.state = FTComponent._c8e_.State.Selected;
+            var selected = (List<_c5f_>)typeof(_cf_).GetField("selectedCircuits", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main._f4fa_);
+            selected.Clear();
+            selected.Add(valve);
+
+            // the context menu's Rename opens the symbol description dialog _c2b_
+            WhenShown<_c2b_>(dialog => { dialog._f94_.Text = "Non-return valve"; dialog.ButtonOK.PerformClick(); });
+            Call(main._f4fa_, "OnRenameSymbolClick", null, EventArgs.Empty);
+
+            Assert.Equal("Non-return valve", valve.description);
+            Assert.True(library._f1281_);
+            File.Delete(copy);
+        }
+
+        [Fact]
+        public void OpenTargetPageShowsAndHighlightsTheObjectOfTheEntry()
+        {
+            Call(main, "_fb9d_", Data("small.prj"));
+            _c5f_ page = main.Project._f1bf4_.Cast<_c5f_>().Single();
+            _c8_ page_view = new _c8_(main, page) { MdiParent = main };
+            main._f99f_.Add(page_view);
+            page_view.Show();
+            main._fb56_(null);   // another drawing is active
+            Application.DoEvents();
+            Assert.NotSame(page, main._fa75_._f9f_);
+
+            // An entry of the project's unplaced library that stands for a component of the page.
+            FTComponent target = page._f336_[0];
+            _c5f_ entry = new _c5f_(main._f4fd_) { description = "K1", _f1191_ = target.ID };
+            _ce6_ unplaced = new _ce6_(null) { text = "Unplaced" };
+            unplaced._f1bed_(entry);
+            main._f4fa_._f42e_(unplaced, main.Project.file_name, true);
+            var selected = (List<_c5f_>)typeof(_cf_).GetField("selectedCircuits", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main._f4fa_);
+            selected.Add(entry);
+
+            Call(main._f4fa_, "OnOpenTargetPageClick", null, EventArgs.Empty);
+            Application.DoEvents();
+
+            Assert.Same(page, main._fa75_._f9f_);
+            Assert.True(target._f1539_._f152d_(FTComponent._c8e_._f152a_.AnimatedHighlighted));
+        }
+
+        [Fact]
+        public void TheDrawingLayersDialogHidesALayer()
+        {
+            _c8_ view = OpenSmallCircuit();
+            Assert.True(view._f9f_.Layers[1].visible);
+
+            // View > Drawing layers
+            WhenShown<_c2a_>(dialog =>
+            {
+                DataGridView grid = Find<DataGridView>(dialog, "dataGrid1");
+                grid.Rows[1].Cells["LayerDisplay"].Value = false;
+                dialog.ButtonOK.PerformClick();
+            });
+            Call(main, "_fbbc_", null, EventArgs.Empty);
+
+            Assert.False(view._f9f_.Layers[1].visible);
+        }
+
+        [Fact]
+        public void AClickIntoTheNavigationPaneScrollsTheDrawing()
+        {
+            _c8_ view = OpenSmallCircuit();
+            view._f10e_(3.0, new PointD(0, 0));
+            Application.DoEvents();
+            Point before = view._ff3_;
+
+            // View > Navigation pane, then a click at its right-hand side
+            Call(main, "_fbc4_", null, EventArgs.Empty);
+            Application.DoEvents();
+            _c37_ pane = Application.OpenForms.OfType<_c37_>().Single();
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null)
+                    .Invoke(pane, new object[] { new MouseEventArgs(MouseButtons.Left, 1, pane.ClientSize.Width - 10, pane.ClientSize.Height / 2, 0) });
+
+            Assert.True(view._ff3_.X < before.X);
+            pane.Close();
         }
     }
 }
