@@ -1019,7 +1019,28 @@ namespace EvviVan
             //  members
             public void _fa5e_(string reg_path)
             {
+                // Writes both file lists under the numbered keys the constructor reads; the keys
+                // after the last file are removed.
+                if (reg_path == null)
+                    return;
+                _fa5e_(reg_path + Path.DirectorySeparatorChar + _f992_, _fa65_);
+                _fa5e_(reg_path + Path.DirectorySeparatorChar + _f993_, _fa66_);
+            }
 
+            static void _fa5e_(string key_prefix, List<string> files)
+            {
+                for (int i = 0; i < 100; i++)
+                {
+                    try
+                    {
+                        if (i < files.Count)
+                            using (RegistryKey rkEnv = Registry.CurrentUser.CreateSubKey(key_prefix + i.ToString()))
+                                rkEnv.SetValue(_f97d_, files[i]);
+                        else
+                            Registry.CurrentUser.DeleteSubKey(key_prefix + i.ToString(), false);
+                    }
+                    catch { }
+                }
             }
 
             // public data members

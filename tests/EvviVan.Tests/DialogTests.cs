@@ -42,6 +42,23 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void DatabaseAndTranslationFileListsAreSavedForTheNextStart()
+        {
+            const string key = @"SOFTWARE\EvviVanTests\Settings\DataBase";
+            string db = Data("products.csv"), trans = Data("netlist.xml");
+            var lists = new _c2d_._c31_(null);
+            lists._fa65_.AddRange(new[] { db, trans });
+            lists._fa66_.Add(trans);
+            lists._fa5e_(key);
+            lists._fa65_.RemoveAt(1);
+            lists._fa5e_(key);
+
+            var read = new _c2d_._c31_(key);
+            Assert.Equal(new[] { db }, read._fa65_);
+            Assert.Equal(new[] { trans }, read._fa66_);
+        }
+
+        [Fact]
         public void FindSymbolFindsASymbolByAMisspeltName()
         {
             _ce9_ library = new _cf4_(null)._f1f33_(Data("sym.lib"), null);
