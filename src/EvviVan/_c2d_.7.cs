@@ -948,6 +948,39 @@ namespace EvviVan
             //  members
             public bool _fa5e_(string reg_path, _ce9_ sel_lib, bool _fa62_)
             {
+                // Writes the libraries of _fa61_ in the form the constructor reads: the index of the
+                // selected library, the show-all flag and per library its file and its list. Each
+                // library key is rewritten whole, so no list value of an earlier save stays behind.
+                if (reg_path == null)
+                    return false;
+                try
+                {
+                    int n = 0;
+                    for (int i = 0; i < _fa61_.Count; i++)
+                        if (sel_lib != null && ((_c30_)_fa61_[i]).file_name == sel_lib.file_name) n = i;
+                    using (RegistryKey rkEnv = Registry.CurrentUser.CreateSubKey(reg_path))
+                    {
+                        rkEnv.SetValue(_f97f_, n);
+                        rkEnv.SetValue(_f980_, _fa62_.ToString());
+                        for (int i = 0; i < 100; i++)
+                            rkEnv.DeleteSubKeyTree(_f991_ + i.ToString(), false);
+                        for (int i = 0; i < _fa61_.Count; i++)
+                        {
+                            _c30_ lp = (_c30_)_fa61_[i];
+                            using (RegistryKey rkLib = rkEnv.CreateSubKey(_f991_ + i.ToString()))
+                            {
+                                if (lp.file_name != null) rkLib.SetValue(_f97d_, lp.file_name);
+                                using (RegistryKey rkList = rkLib.CreateSubKey(_f994_))
+                                    for (int j = 0; j < lp._f3f0_.Count; j++)
+                                        rkList.SetValue(_f97e_ + (j + 1).ToString(), lp._f3f0_[j]);
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                    return false;
+                }
                 return (true);
             }
             //  public data members

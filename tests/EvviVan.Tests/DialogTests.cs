@@ -59,6 +59,24 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void OpenLibrariesWithTheirExpandedFoldersAreSavedForTheNextStart()
+        {
+            const string key = @"SOFTWARE\EvviVanTests\Settings\Libraries";
+            var libs = new _c2d_._c2f_(null);
+            foreach (string file in new[] { "a.lib", "b.lib" })
+                libs._fa61_.Add(new _c2d_._c2f_._c30_ { file_name = file, _f3f0_ = { "Valves", "Actuators" } });
+            Assert.True(libs._fa5e_(key, new _ce9_("b.lib"), true));
+            ((_c2d_._c2f_._c30_)libs._fa61_[1])._f3f0_.RemoveAt(1);
+            Assert.True(libs._fa5e_(key, new _ce9_("b.lib"), true));
+
+            var read = new _c2d_._c2f_(key);
+            Assert.Equal("b.lib", read._fa60_);
+            Assert.True(read._fa62_);
+            Assert.Equal(new[] { "a.lib", "b.lib" }, read._fa61_.Cast<_c2d_._c2f_._c30_>().Select(l => l.file_name));
+            Assert.Equal(new[] { "Valves" }, ((_c2d_._c2f_._c30_)read._fa61_[1])._f3f0_);
+        }
+
+        [Fact]
         public void FindSymbolFindsASymbolByAMisspeltName()
         {
             _ce9_ library = new _cf4_(null)._f1f33_(Data("sym.lib"), null);
