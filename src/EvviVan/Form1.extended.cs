@@ -855,6 +855,8 @@ namespace EvviVan
 					if (_fa75_ != null && _fa75_._f9f_ != null)
 					{
 						_c50_ new_dlg = new _c50_(_fa75_._fae_, false, false, true, 0, _fa5f_._f9da_, _fa5f_._f9e0_(_fa75_._f9f_._f1190_), FTComponent._c8e_._f15bc_.Undefined, FTComponent._c8e_._f15bc_.Undefined, false, false, false, false);
+						if (new_dlg.ShowDialog(this) != DialogResult.OK)
+							return;
 
 						_fa75_._f2d0_();
 						if (!_fdca_.Checked)

@@ -98,9 +98,23 @@ namespace EvviVan
         }
         private void _f5ed_(object sender, EventArgs e)
         {
+            // Inheriting shows the circuit's custom language; without it the label's own one (at
+            // first the inherited one) is chosen in the combo box.
+            FTComponent comp = circ._f1bc_(_f46_); if (comp == null || comp._f1539_._f172f_ == null) return;
+            string lang = (_f6c9_.Checked ? null : comp._f1539_._f172f_._f9d5_) ?? circ._f125a_(_f36_.Project);
+            int index = -1;
+            for (int i = 0; i < _f6ca_.Items.Count; i++) if (((_c5d_._sc_)_f6ca_.Items[i]).ident == lang) index = i;
+            _f6ca_.SelectedIndex = index;
+            _f6ca_.Enabled = !_f6c9_.Checked;
+            _f5ef_(sender, e);
         }
         private void _f5ef_(object sender, EventArgs e)
         {
+            FTComponent comp = circ._f1bc_(_f46_);
+            if (_f45_ || comp == null || comp._f1539_._f172f_ == null) return;
+            // The label keeps a language of its own only while it does not inherit the circuit's.
+            comp._f1539_._f172f_._f9d5_ = (!_f6c9_.Checked && _f6ca_.SelectedIndex >= 0) ? ((_c5d_._sc_)_f6ca_.SelectedItem).ident : null;
+            circ._f127f_();
         }
         private void _f5f0_(object sender, DataGridViewCellEventArgs e)
         {

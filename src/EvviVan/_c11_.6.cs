@@ -185,6 +185,14 @@ namespace EvviVan
                     _f606_.Checked = label._f15fd_ == FTComponent._c8e_._f15b9_.Bottom;
                     _f3c4_.Checked = label._f37e_;
                     _f6a7_.Checked = !label._f15ef_;
+
+                    // Custom translation: the label's own language is chosen from the languages the
+                    // dialog was given; without one it inherits the circuit's (_f5ed_ selects it).
+                    _f6ca_.Items.Clear();
+                    foreach (_c5d_._sc_ l in designationLanguages ?? new _c5d_._sc_[0])
+                        _f6ca_.Items.Add(new _c5d_._sc_ { ident = l.ident, _f1153_ = l._f1153_, _f1154_ = _c81_._f14bb_(l._f1153_) });
+                    _f6c9_.Checked = label._f9d5_ == null;
+                    _f5ed_(null, EventArgs.Empty);
                 }
                 _f60f_.Enabled = _f6a5_.Enabled = _f610_.Checked;
 

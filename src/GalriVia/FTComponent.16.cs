@@ -206,7 +206,7 @@ namespace GalriVia
 		/// </summary>
 		public void _f183b_(string id_str, FTComponent comp)
 		{
-			_f1521_(id_str, comp == null ? "" : comp.ID.ToString(), "");
+			_f1521_(id_str, comp == null ? "" : comp.ID.ToString(), "")._f17b8_ = comp;
 			if (comp != null)
 				comp._f17e3_ = this;
 		}
@@ -222,6 +222,10 @@ namespace GalriVia
 				return null;
 			if (_f150e_ != null && _f150e_.ID == id)
 				return _f150e_;
+			// A label linked through the attribute (_f183b_, or read from file) hangs on it.
+			foreach (_c97_ param in _f17e4_)
+				if (param.name == id_str && param._f17b8_ != null && param._f17b8_.ID == id)
+					return param._f17b8_;
 			foreach (FTComponent c in _f17cd_)
 				if (c.ID == id)
 					return c;

@@ -44,6 +44,37 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void LabelTakesItsOwnCustomLanguageUntilItInheritsTheCircuitsAgain()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                main._f500_ = new[] { new _c5d_._sc_ { ident = "DE", _f1153_ = "~LanguageGerman" }, new _c5d_._sc_ { ident = "ENUS", _f1153_ = "~LanguageEnglish" } };
+                _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
+                circuit._f9d5_ = "ENUS";
+                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+                v1._f1539_._f172f_ = new FTComponent._c8e_._c8f_ { _f12fc_ = new[] { "~Valve" } };
+
+                main._f281_(circuit, v1);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                CheckBox inherit = Field<CheckBox>(dialog, "_f6c9_");
+                ComboBox language = Field<ComboBox>(dialog, "_f6ca_");
+                Assert.True(inherit.Checked);
+                Assert.Equal("ENUS", ((_c5d_._sc_)language.SelectedItem).ident);
+
+                inherit.Checked = false;
+                language.SelectedIndex = 0;
+                Assert.Equal("DE", v1._f1539_._f172f_._f9d5_);
+
+                inherit.Checked = true;
+                Assert.Null(v1._f1539_._f172f_._f9d5_);
+                Assert.Equal("ENUS", ((_c5d_._sc_)language.SelectedItem).ident);
+                Assert.False(language.Enabled);
+                dialog.Close();
+            }
+        }
+
+        [Fact]
         public void OkInTheTerminalDiagramPropertiesWritesScaleSpacingAndAnchorToTheDiagram()
         {
             using (var main = new _c2d_(new string[0]))
@@ -103,6 +134,210 @@ namespace EvviVan.Tests
                 Link(main, circuit, p3, p2);
                 Assert.Equal(key, p3._f1525_(_cd0_._f1ad6_));
                 Assert.Empty(p1._f1525_(_cd0_._f1ad6_));
+            }
+        }
+
+        // A new page (editable) holding the small circuit's components.
+        static _c5f_ Page() => new _c5f_(null, new _cf4_(null)._f1f13_(Data("small.circ"), null)._f336_);
+
+        // Runs open, which shows a modal dialog of type T; fill gets the dialog once it is shown.
+        static void Modal<T>(Action open, Action<T> fill) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(d => d.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                fill(dialog);
+            };
+            Application.Idle += idle;
+            open();
+            Application.Idle -= idle;
+        }
+
+        [Fact]
+        public void OkInTheConnectorPropertiesNamesThePinAndShowsItsLabel()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                _ca3_ pin = circuit._f336_.Single(c => c.designation == "V1").Cast<_ca3_>().First(c => c.connection == null);
+
+                main._f282_(circuit, pin);
+                _c14_ dialog = main._f9bd_.OfType<_c14_>().Single();
+                Field<TextBox>(dialog, "textBoxID").Text = "1P";
+                dialog.ButtonOK.PerformClick();
+
+                Assert.Equal("1P", pin.designation);
+                Assert.Contains(pin._f1854_, circuit._f336_);
+                Assert.True(pin._f1854_._f1539_.visible);
+                Assert.DoesNotContain(dialog, main._f9bd_);
+            }
+        }
+
+        [Fact]
+        public void OkInTheDimensionPropertiesStoresTheTypedValueAndAddsItsValueText()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                var dimension = new FTComponent(_c8a_._f1577_._e71_);
+                dimension._f1539_.extent = new _s17_(40, 10);
+                var lines = new FTComponent._c8e_._c90_._s20_[3];
+                for (int i = 0; i < 3; i++)
+                    lines[i].AddLine(i == 1 ? 40 : 0, 0, i == 0 ? 0 : 40, 10, 0.25, System.Drawing.Color.Black, LineStyle.STY_STDLINE, _f1a25_.CAP_NONE, _f1a25_.CAP_NONE);
+                var layer = new FTComponent._c8e_._c90_();
+                layer._f16f5_(lines);
+                dimension._f1539_.Layers = new[] { layer };
+                dimension._f1521_("~DimensionUnit", "mm", "");
+                circuit._f336_.Add(dimension);
+
+                main._f281_(circuit, dimension);
+                _c19_ dialog = main._f9bd_.OfType<_c19_>().Single();
+                Field<CheckBox>(dialog, "checkBoxAuto").Checked = false;
+                Field<TextBox>(dialog, "textBoxValue").Text = "42";
+                Field<Button>(dialog, "ButtonOK").PerformClick();
+
+                Assert.Equal("42", dimension._f12ef_("~DimensionValue"));
+                Assert.Contains(dimension._f1526_("~DimensionValueString"), circuit._f336_);
+                Assert.DoesNotContain(dialog, main._f9bd_);
+            }
+        }
+
+        [Fact]
+        public void OkInTheCrossReferencePropertiesLinksTheReference()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                var text = new FTComponent(_c8a_._f1577_.Text) { _f17c4_ = true };
+                circuit._f336_.Add(text);
+
+                main._f281_(circuit, text);
+                _c17_ dialog = main._f9bd_.OfType<_c17_>().Single();
+                Field<TextBox>(dialog, "textReference").Text = "=A1";
+                Field<CheckBox>(dialog, "checkLink").Checked = true;
+                Field<Button>(dialog, "ButtonOK").PerformClick();
+
+                Assert.Equal("=A1", text._f1583_);
+                Assert.True(text._f1584_);
+                Assert.DoesNotContain(dialog, main._f9bd_);
+            }
+        }
+
+        [Fact]
+        public void OkInTheLabelPropertiesTurnsAndAlignsTheLabel()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+                v1._f1782_(circuit, false, 3.5);
+                FTComponent label = v1._f150e_;
+
+                main._f281_(circuit, label);
+                _c1a_ dialog = main._f9bd_.OfType<_c1a_>().Single();
+                Field<TextBox>(dialog, "EditBoxRotation").Text = "90";
+                Field<RadioButton>(dialog, "RadioButtonHorizontalRight").Checked = true;
+                Field<Button>(dialog, "ButtonOK").PerformClick();
+
+                Assert.Equal(90, label._f1539_.rotation);
+                Assert.Equal(FTComponent._c8e_._f15b8_.Right, label._f1539_._f172f_._f15fc_);
+                Assert.DoesNotContain(dialog, main._f9bd_);
+            }
+        }
+
+        [Fact]
+        public void OkInTheTerminalPropertiesNamesTheTerminalAndShowsItsArrow()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                var terminal = new FTComponent(_c8a_._f1577_._e68_) { _e68_ = new FTComponent._c9b_() };
+                circuit._f336_.Add(terminal);
+
+                main._f281_(circuit, terminal);
+                _c57_ dialog = main._f9bd_.OfType<_c57_>().Single();
+                Field<TextBox>(dialog, "TextBoxDescription").Text = "3";
+                Field<CheckBox>(dialog, "CheckBoxShowDirectionArrow").Checked = true;
+                Field<Button>(dialog, "ButtonOK").PerformClick();
+
+                Assert.Equal("3", terminal._e68_.designation);
+                Assert.True(terminal._e68_._f383_);
+                Assert.DoesNotContain(dialog, main._f9bd_);
+            }
+        }
+
+        [Fact]
+        public void OkInTheLineAttributesWritesTheNewRowToTheLine()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                _c86_ wire = circuit._f336_.SelectMany(c => c.Cast<_ca3_>()).First(con => con.line != null).line;
+
+                main._f2d8_(circuit, wire);
+                _c2c_ dialog = main._f9bd_.OfType<_c2c_>().Single();
+                Field<DataGridView>(dialog, "gridAttributes").Rows.Add("Medium", "Oil", "");
+                Field<Button>(dialog, "ButtonOK").PerformClick();
+
+                Assert.Equal("Oil", wire._f12ef_("Medium"));
+                Assert.DoesNotContain(dialog, main._f9bd_);
+            }
+        }
+
+        [Fact]
+        public void OkInThePropertiesOfSeveralSelectedObjectsTurnsThemAll()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                var view = new _c8_(main, circuit);
+                main._f99f_.Add(view);
+                view.Show();
+                Application.DoEvents();
+                FTComponent[] valves = circuit._f336_.Where(c => c.designation == "V1" || c.designation == "V2").ToArray();
+                foreach (FTComponent v in valves)
+                    v._f1539_.state = FTComponent._c8e_.State.Selected;
+
+                Modal<_ce_>(() => view._f2d4_(false), dialog =>
+                {
+                    Field<TextBox>(dialog, "textBoxRotation").Text = "90";
+                    dialog.AcceptButton.PerformClick();
+                });
+
+                Assert.All(valves, v => Assert.Equal(90, v._f1539_.rotation));
+            }
+        }
+
+        [Fact]
+        public void DefineElectricalPotentialAsksForTheTypeAndPutsTheWindowInThatMode()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                var view = new _c8_(main, Page());
+                main._f99f_.Add(view);
+                view.Show();
+                Application.DoEvents();
+
+                Modal<_c50_>(() => Press(main, "_fd13_"), dialog =>
+                {
+                    Field<RadioButton>(dialog, "m_OptionElectricConnector").Checked = true;
+                    dialog.ButtonOK.PerformClick();
+                });
+
+                Assert.True(view._f272_());
+                Assert.Equal(_c8a_._f1578_.Electric, view._fae_);
             }
         }
     }
