@@ -60,6 +60,13 @@ namespace EvviVan.Tests
 
         FTComponent V1 => view._f9f_._f336_.Single(c => c.designation == "V1");
 
+        // A Draw menu command of the main window, clicked on its menu item.
+        void DrawMenu(string handler, string menuItem)
+        {
+            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+            typeof(_c2d_).GetMethod(handler, any).Invoke(main, new[] { typeof(_c2d_).GetField(menuItem, any).GetValue(main), EventArgs.Empty });
+        }
+
         [Fact]
         public void DrawingALineWithTheMouseAddsItToTheCircuit()
         {
@@ -71,6 +78,51 @@ namespace EvviVan.Tests
             FTComponent line = view._f9f_._f336_.Last();
             Assert.Equal(_c8a_._f1577_._e6e_, line._f1579_);
             Assert.InRange(line._f1539_.extent.Width, 55, 65);
+        }
+
+        [Fact]
+        public void DrawRectangleFromTheMenuAddsTheDraggedBox()
+        {
+            int before = view._f9f_._f336_.Count;
+            DrawMenu("_fc9f_", "MenuItemDrawRectangle");
+            Drag(100, 100, 160, 140);
+
+            Assert.Equal(before + 1, view._f9f_._f336_.Count);
+            FTComponent rectangle = view._f9f_._f336_.Last();
+            Assert.Equal(_c8a_._f1577_._e6b_, rectangle._f1579_);
+            Assert.Equal(100, rectangle._f1539_.origin.X, 3);
+            Assert.InRange(rectangle._f1539_.extent.Width, 50, 70);
+            Assert.InRange(rectangle._f1539_.extent.Height, 30, 50);
+        }
+
+        [Fact]
+        public void AnEllipseTakesTheDragForOneRadiusAndAFurtherClickForTheOther()
+        {
+            int before = view._f9f_._f336_.Count;
+            DrawMenu("_fca1_", "MenuItemDrawEllipse");
+            Drag(100, 100, 140, 100);
+            Assert.Equal(before, view._f9f_._f336_.Count);
+
+            Mouse("OnMouseMove", 100, 120);
+            Mouse("OnMouseDown", 100, 120);
+            Mouse("OnMouseUp", 100, 120);
+            FTComponent ellipse = view._f9f_._f336_.Last();
+            Assert.Equal(_c8a_._f1577_._e6d_, ellipse._f1579_);
+            Assert.InRange(ellipse._f1539_.extent.Width, 70, 100);
+            Assert.InRange(ellipse._f1539_.extent.Height, 35, 45);
+        }
+
+        [Fact]
+        public void TextIsPlacedAtTheClickAndOpensItsPropertyWindow()
+        {
+            DrawMenu("_fca2_", "MenuItemDrawText");
+            Mouse("OnMouseDown", 100, 100);
+            Mouse("OnMouseUp", 100, 100);
+
+            FTComponent text = view._f9f_._f336_.Last();
+            Assert.Equal(_c8a_._f1577_.Text, text._f1579_);
+            Assert.Equal(100, text._f1539_.origin.X, 3);
+            Assert.Contains(main._f9bd_.OfType<_c11_>(), w => w._f48_ == text.ID);
         }
 
         [Fact]

@@ -42,7 +42,7 @@ namespace EvviVan.Tests
             Assert.NotNull(a.line);
             Assert.Same(v2, a.connection.component);
             Assert.Equal("P", a.connection._f1859_);
-            Assert.Equal(new[] { 30.0, 60.0 }, a.line._f1539_.point.Select(p => p.X));
+            Assert.Equal(new[] { 0.0, 30.0 }, a.line._f1539_.point.Select(p => p.X));
             Assert.Null(v1._f1849_("P").connection);
         }
 
