@@ -9,6 +9,27 @@ namespace EvviVan
     {
         #region drawing tools
 
+        // The Draw menu's tools and their toolbar buttons, in the same order (null: no button).
+        private ToolStripMenuItem[] DrawToolItems()
+        {
+            return new ToolStripMenuItem[] {
+                    MenuItemDrawLine, MenuItemDrawPolyLine, MenuItemDrawRectangle, MenuItemDrawCircle,
+                    MenuItemDrawEllipse, MenuItemDrawText, MenuItemDrawImage, MenuItemDrawPartsList,
+                    MenuItemDrawConductionLine, MenuItemDrawTerm, MenuItemDrawTerms, MenuItemDrawCable,
+                    MenuItemDrawTerminalAssignmentDiagram, MenuItemDrawCableMap, MenuItemDrawCableList,
+                    MenuItemDimH, MenuItemDimV, MenuItemDimD, MenuItemDimA, MenuItemDimF, _fdb1_ };
+        }
+
+        private ToolStripButton[] DrawToolButtons()
+        {
+            return new ToolStripButton[] {
+                    ToolStripButtonDrawLine, ToolStripButtonDrawPolyLine, ToolStripButtonDrawRectangle, ToolStripButtonDrawCircle,
+                    ToolStripButtonDrawEllipse, ToolStripButtonDrawText, ToolStripButtonDrawImage, ToolStripButtonDrawPartsList,
+                    _fd75_, ToolStripButtonDrawSingleTerminal, ToolStripButtonDrawMultipleTerminals, ToolStripButtonDrawCable,
+                    null, null, null,
+                    ToolStripButtonDimH, ToolStripButtonDimV, ToolStripButtonDimD, ToolStripButtonDimA, ToolStripButtonDimF, null };
+        }
+
         /// <summary>
         /// Clicking an unchecked drawing tool checks it and its toolbar button; clicking a checked
         /// one, or passing null, leaves no tool checked. Nothing happens without an active window.
@@ -17,18 +38,8 @@ namespace EvviVan
         {
             if (_fa75_ == null)
                 return;
-            ToolStripMenuItem[] items = new ToolStripMenuItem[] {
-                MenuItemDrawLine, MenuItemDrawPolyLine, MenuItemDrawRectangle, MenuItemDrawCircle,
-                MenuItemDrawEllipse, MenuItemDrawText, MenuItemDrawImage, MenuItemDrawPartsList,
-                MenuItemDrawConductionLine, MenuItemDrawTerm, MenuItemDrawTerms, MenuItemDrawCable,
-                MenuItemDrawTerminalAssignmentDiagram, MenuItemDrawCableMap, MenuItemDrawCableList,
-                MenuItemDimH, MenuItemDimV, MenuItemDimD, MenuItemDimA, MenuItemDimF, _fdb1_ };
-            ToolStripButton[] buttons = new ToolStripButton[] {
-                ToolStripButtonDrawLine, ToolStripButtonDrawPolyLine, ToolStripButtonDrawRectangle, ToolStripButtonDrawCircle,
-                ToolStripButtonDrawEllipse, ToolStripButtonDrawText, ToolStripButtonDrawImage, ToolStripButtonDrawPartsList,
-                _fd75_, ToolStripButtonDrawSingleTerminal, ToolStripButtonDrawMultipleTerminals, ToolStripButtonDrawCable,
-                null, null, null,
-                ToolStripButtonDimH, ToolStripButtonDimV, ToolStripButtonDimD, ToolStripButtonDimA, ToolStripButtonDimF, null };
+            ToolStripMenuItem[] items = DrawToolItems();
+            ToolStripButton[] buttons = DrawToolButtons();
             _c8_ wnd = _fa75_;
             // the drawing mode of the window that each tool sets
             Action[] tools = new Action[] {

@@ -93,6 +93,9 @@ namespace EvviVan.Tests
             Assert.Equal(100, rectangle._f1539_.origin.X, 3);
             Assert.InRange(rectangle._f1539_.extent.Width, 50, 70);
             Assert.InRange(rectangle._f1539_.extent.Height, 30, 50);
+            // the finished one-shot tool is unchecked again once the menus are updated
+            main._fa81_();
+            Assert.False(((ToolStripMenuItem)typeof(_c2d_).GetField("MenuItemDrawRectangle", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Checked);
         }
 
         [Fact]
