@@ -889,7 +889,7 @@ namespace EvviVan
 			try
 			{
 				FTCircuit comp_circ = circ;
-				GalriVia.FTComponent FC = comp_circ._fcb3_(comboBoxCable.Text, form_main.Project);
+				GalriVia.FTComponent FC = form_main.SearchSchaltplanForComponentWithLogicValue(comboBoxCable.Text, ref comp_circ);
 				if (FC != null && comp_circ != null)
 					form_main._f281_(comp_circ, FC);
 			}
@@ -947,9 +947,7 @@ namespace EvviVan
 					string cdes = comboBoxCable.Text;
 
 					FTCircuit comp_circ = circ;
-					GalriVia.FTComponent FC = comp_circ._fcb3_(comboBoxCable.Text, form_main.Project);
-					if (FC == null && form_main.Project != null && form_main.Project._f1bf4_ != null && form_main.Project._f1bf4_._f1202_(circ))
-						FC = CableByDesignation(comboBoxCable.Text, out comp_circ);
+					GalriVia.FTComponent FC = form_main.SearchSchaltplanForComponentWithLogicValue(comboBoxCable.Text, ref comp_circ);
 					if (FC != null && comp_circ != null)
 					{
 						int max_wire_num = 0;

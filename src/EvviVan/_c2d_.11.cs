@@ -327,30 +327,21 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Finds a cable by its designation, like _fcb2_ does for terminal strips: first in the
-        /// given circuit, then in the project the circuit belongs to; circ is then the circuit it
-        /// was found in. Null when nothing matches.
+        /// Finds a cable by its designation (_fcb3_, which also knows its formatted designation):
+        /// first in the given circuit, then, when that circuit belongs to the project, on the
+        /// project's pages; circ is then the circuit it was found in. Null when nothing matches.
         /// </summary>
         public FTComponent SearchSchaltplanForComponentWithLogicValue(string designation, ref _c5f_ circ)
         {
-            try
-            {
-                foreach (FTComponent comp in circ._f1346_())
-                    if (comp.designation == designation)
-                        return comp;
-                if (Project != null && Project._f1bf4_ != null && Project._f1bf4_._f1202_(circ))
-                    foreach (_c5f_ other in Project._f1bf4_)
-                        foreach (FTComponent comp in other._f1346_())
-                            if (comp.designation == designation)
-                            {
-                                circ = other;
-                                return comp;
-                            }
-            }
-            catch
-            {
-            }
-            return null;
+            FTComponent cable = circ._fcb3_(designation, Project);
+            if (cable == null && Project != null && Project._f1bf4_ != null && Project._f1bf4_._f1202_(circ))
+                foreach (_c5f_ other in Project._f1bf4_)
+                    if ((cable = other._fcb3_(designation, Project)) != null)
+                    {
+                        circ = other;
+                        break;
+                    }
+            return cable;
         }
 
         /// <summary>

@@ -28,25 +28,5 @@ namespace EvviVan
                         lines.Add(con.line);
             return lines.ToArray();
         }
-
-        /// <summary>
-        /// The cable of this designation on the project's pages, and the page it is on.
-        /// </summary>
-        private FTComponent CableByDesignation(string designation, out _c5f_ owner)
-        {
-            _ce9_ prj = form_main.Project;
-            if (prj != null && prj._f1bf4_ != null)
-                foreach (_c5f_ page in prj._f1bf4_)
-                {
-                    FTComponent cable = page._fcb3_(designation, prj);
-                    if (cable != null)
-                    {
-                        owner = page;
-                        return cable;
-                    }
-                }
-            owner = null;
-            return null;
-        }
     }
 }
