@@ -1,6 +1,6 @@
 namespace EvviVan
 {
-  partial class FTFluidStylePicker
+  partial class _c5a_
   {
     private System.ComponentModel.IContainer components = null;
 

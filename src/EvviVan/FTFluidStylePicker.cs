@@ -9,13 +9,18 @@ using _ENUM_FT_LINE_MODE = GalriVia.FTComponent._c8e_._f15bc_;
 
 namespace EvviVan
 {
-  public partial class FTFluidStylePicker : UserControl
+  public partial class _c5a_ : UserControl
   {
     public bool _bShowNone;
     public bool ShowNone
     {
         get { return _bShowNone; }
         set { _bShowNone = value; }
+    }
+    public bool _f113a_
+    {
+        get { return ShowNone; }
+        set { ShowNone = value; }
     }
     public _ENUM_FT_LINE_MODE style
     {
@@ -37,7 +42,7 @@ namespace EvviVan
     }
     
     private _ENUM_FT_LINE_MODE _eStyle = _ENUM_FT_LINE_MODE.None;
-    public FTFluidStylePicker()
+    public _c5a_()
     {
       InitializeComponent();
     }
