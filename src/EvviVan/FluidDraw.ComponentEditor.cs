@@ -103,6 +103,7 @@ private void _f7b_(object sender, System.EventArgs e)
 		(component._f1579_==_c8a_._f1577_._e6c_));
 
 	component._f37c_=_f3c2_.Checked;
+	component._f1539_._f9ca_=_f3c7_.style;
 
 	component._f150d_.part_nr=_f600_.Text;
 	component.designation=_f612_.Text;

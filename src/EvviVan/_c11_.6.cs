@@ -240,6 +240,19 @@ namespace EvviVan
                     component._f1579_ != _c8a_._f1577_._e6d_ && component._f1579_ != _c8a_._f1577_._e6e_ &&
                     component._f1579_ != _c8a_._f1577_._e6c_)
                     _f5f9_.TabPages.Remove(_f611_);
+
+                // The representation tab only for junctions; it offers the styles that fit the
+                // sides their lines leave by (_f1861_: 8 north, 2 south, 6 east, 4 west).
+                _f3c7_.style = component._f1539_._f9ca_;
+                _f3c7_.north = _f3c7_.south = _f3c7_.east = _f3c7_.west = false;
+                foreach (_ca3_ con in component)
+                {
+                    int side = con._f1861_();
+                    _f3c7_.north |= side == 8; _f3c7_.south |= side == 2; _f3c7_.east |= side == 6; _f3c7_.west |= side == 4;
+                }
+                _f3c7_.Setup();
+                if (component._f1579_ != _c8a_._f1577_._e67_)
+                    _f5f9_.TabPages.Remove(_f6af_);
             }
             finally
             {

@@ -44,6 +44,27 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void OkInTheObjectPropertiesWritesTheJunctionStyleChosenForItsSides()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                var junction = new FTComponent(_c8a_._f1577_._e67_);
+                circuit._f336_.Add(junction);
+
+                main._f281_(circuit, junction);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                _c59_ panel = Field<_c59_>(dialog, "_f3c7_");
+                Assert.False(Field<RadioButton>(panel, "radioButtonSNW").Enabled); // no lines leave it
+                Field<RadioButton>(panel, "radioButtonSmall").Checked = true;
+                Press(dialog, "_f22_");
+
+                Assert.Equal(FTComponent._c8e_._f15bc_.Small, junction._f1539_._f9ca_);
+            }
+        }
+
+        [Fact]
         public void LabelTakesItsOwnCustomLanguageUntilItInheritsTheCircuitsAgain()
         {
             using (var main = new _c2d_(new string[0]))
