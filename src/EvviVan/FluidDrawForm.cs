@@ -216,6 +216,41 @@ namespace EvviVan
 			_f247_ = _f383_;
 		}
 
+		/// <summary>
+		/// A click of the terminal tools (_ed_ one terminal, _ee_ several) on a line splits the line
+		/// with a terminal (_f1563_) at the point the mouse move took (_faf_). The multiple tool puts
+		/// it on the strip with the settings of _f248_ (_f11ac_) and stays on with the next number;
+		/// a single terminal opens in its properties dialog. Returns the undo index, or -1.
+		/// </summary>
+		private int PlaceTerminal(int mouseX, int mouseY, ref EditMode newMode)
+		{
+			int hitIndex;
+			GalriVia._c86_ hitLine = _f1c6_(mouseX / _fa0_, mouseY / _fa0_, out hitIndex, false, null, GalriVia._c8a_._f1578_.Electric);
+			newMode = (hitLine == null || _fab_ == EditMode._ee_) ? _fab_ : EditMode._e0_;
+			if (hitLine == null)
+				return -1;
+			_f9f_._f12c6_();
+			GalriVia.FTComponent terminal = hitLine._f1563_(_f9f_, hitIndex, _faf_.X, _faf_.Y, _ff8_._fa5f_._f9c5_, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c4_);
+			if (_fab_ == EditMode._ed_)
+			{
+				if (!_f9f_._f11e6_) terminal._f1539_.layer = _f9f_._f11e5_;
+				_f281_(terminal);
+			}
+			else
+			{
+				terminal._f1539_.layer = _f245_;
+				terminal._e68_._f104c_ = _f244_;
+				terminal._e68_._f383_ = _f247_;
+				terminal._e68_.designation = _f241_;
+				_f9f_._f11ac_(_f240_, terminal, _ff8_.Project, _ff8_._fa5f_._fa29_, _ff8_._fa5f_._fa2a_, _f246_, _f241_, _f242_, _f243_);
+				// the next click takes the next number: "X9" is followed by "X10"
+				System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(_f241_ ?? "", @"^(.*?)(\d+)(\D*)$");
+				if (m.Success) _f241_ = m.Groups[1].Value + (long.Parse(m.Groups[2].Value) + 1) + m.Groups[3].Value;
+			}
+			_f9f_._f127f_();
+			return _f9f_._f12e9_("~ActionInsertObjects", true);
+		}
+
 		public void _f249_(GalriVia._c8a_._f1578_ type, bool permanent_mode)
 		{
 			// Only this tool and the _ec_/_e10_ setters honour permanent_mode; all other tool

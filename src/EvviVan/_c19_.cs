@@ -277,6 +277,7 @@ namespace EvviVan
 				}
 			}
 
+			c._f1828_(true);
 			circ._f12e9_("~ActionEditDimensionProperties", true);
 
 			circ._f12cd_();

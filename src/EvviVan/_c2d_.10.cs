@@ -45,7 +45,7 @@ namespace EvviVan
             Action[] tools = new Action[] {
                 wnd._f24a_, wnd._f24c_, wnd._f24d_, wnd._f24e_,
                 wnd._f24f_, wnd._f250_, wnd._f255_, wnd._f251_,
-                () => wnd._f249_(wnd._fae_, false), null, null, wnd._f24b_,
+                () => wnd._f249_(wnd._fae_, false), wnd._f273_, wnd._f275_, wnd._f24b_,
                 wnd._f252_, wnd._f253_, wnd._f254_,
                 wnd._f256_, wnd._f257_, wnd._f258_, wnd._f259_, wnd._f25a_, wnd._f26f_ };
             bool select = menu_item != null && !menu_item.Checked;
@@ -170,15 +170,25 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// Multiple terminals: the terminal strip dialog places them.
+        /// Multiple terminals: the dialog's settings go to the active window, whose tool then places
+        /// a terminal on each click on a line until it is left; a checked tool is left at once.
         /// </summary>
         private void _fcb8_(object sender, EventArgs e)
         {
             _f9b8_ = _f9b7_ = _f9b9_ = false;
             if (_fa75_ != null && _fa75_._f9f_ != null)
             {
-                PantSetMultipleTerminals dlg = new PantSetMultipleTerminals(_fa75_._f9f_, this);
-                dlg.ShowDialog(this);
+                if (MenuItemDrawTerms.Checked)
+                    _fc9a_(MenuItemDrawTerms);
+                else
+                {
+                    PantSetMultipleTerminals dlg = new PantSetMultipleTerminals(_fa75_._f9f_, this);
+                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                    {
+                        _fa75_._f248_(dlg.comp_designation, dlg.StartNumber, dlg.DisplayDesignation, dlg.terminal_da_display, dlg.DirectionExtInt, dlg.terminal_layer, dlg.EnumerateManually, dlg.ShowDirectionArrow);
+                        _fc9a_(MenuItemDrawTerms);
+                    }
+                }
                 _ffe_(_fa75_._f9f_, false);
                 _fa81_();
             }

@@ -129,13 +129,13 @@ namespace EvviVan
                 _fd74_.Enabled = writable;
                 _fd44_.Enabled = has_circuit;
                 // A tool is checked while the window is in its mode, so one that has finished its
-                // shape and gone back to editing is unchecked. Tools without a mode keep their mark.
+                // shape and gone back to editing is unchecked; define connector keeps its mark.
                 if (wnd != null)
                 {
                     Func<bool>[] modes = new Func<bool>[] {
                         wnd._f25c_, wnd._f25e_, wnd._f25f_, wnd._f260_,
                         wnd._f261_, wnd._f262_, wnd._f267_, wnd._f263_,
-                        wnd._f25b_, null, null, wnd._f25d_,
+                        wnd._f25b_, wnd._f274_, wnd._f276_, wnd._f25d_,
                         wnd._f264_, wnd._f265_, wnd._f266_,
                         wnd._f268_, wnd._f269_, wnd._f26a_, wnd._f26b_, wnd._f26c_, null };
                     ToolStripMenuItem[] items = DrawToolItems();

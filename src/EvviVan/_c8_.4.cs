@@ -294,6 +294,8 @@ namespace EvviVan
                         }
                         catch { }
                     }
+                    else if (_fab_ == EditMode._ed_ || _fab_ == EditMode._ee_)
+                        undoIndex = PlaceTerminal(mouseX, mouseY, ref newMode);
                     if (_fab_ == EditMode._ef_)
                     {
                         // A connection line is only finished in the two drag states; any other
@@ -550,6 +552,138 @@ namespace EvviVan
                                 newMode = EditMode.DrawEllipse;
                                 if (!_fac_) newMode = EditMode._e0_;
                             }
+                    }
+                    else if (_fab_ == EditMode._e1d_ || _fab_ == EditMode._e1e_ || _fab_ == EditMode._e1f_)
+                    {
+                        // A dimension takes the two measured points and a third point for the
+                        // place of its dimension line. Releasing a drag from point 1 gives point 2.
+                        if (_fb1_ == _fad_._e27_)
+                        {
+                            if (draw_point2.X == 0 && draw_point2.Y == 0) draw_point2 = new PointD(mouseX / _fa0_, mouseY / _fa0_);
+                            _fb1_ = _fad_._e28_;
+                            return;
+                        }
+                        else if (_fb1_ == _fad_._e28_ || _fb1_ == _fad_._e29_)
+                        {
+                            _f9f_._f12c6_();
+                            if (draw_point3.X == 0 && draw_point3.Y == 0) draw_point3 = new PointD(mouseX / _fa0_, mouseY / _fa0_);
+                            _fb1_ = _fad_._e26_;
+                            // As in the preview, the points are turned into the frame of the
+                            // dimension line (phi 0 horizontal, 90 vertical, aligned along point 1
+                            // to 2), where point 1 is (0,0), point 2 is (dx,dy) and the line lies
+                            // at the height fy of point 3.
+                            double phi = 0;
+                            if (_fab_ == EditMode._e1e_) phi = 90;
+                            else if (_fab_ == EditMode._e1f_) phi = (360 - Math.Atan2(draw_point2.Y - _faf_.Y, draw_point2.X - _faf_.X) / Math.PI * 180) % 360;
+                            double dx = GalriVia._c8a_._f157e_(1, -phi, draw_point2.X - _faf_.X, draw_point2.Y - _faf_.Y);
+                            double dy = GalriVia._c8a_._f157e_(0, -phi, draw_point2.X - _faf_.X, draw_point2.Y - _faf_.Y);
+                            double fy = GalriVia._c8a_._f157e_(0, -phi, draw_point3.X - _faf_.X, draw_point3.Y - _faf_.Y);
+                            if (!GalriVia._cd2_._f1b02_(dx))
+                            {
+                                // Shapes 0 and 1 are the two reference lines, shape 2 the
+                                // dimension line, all around the centre of their box.
+                                double left = Math.Min(0, dx);
+                                double top = Math.Min(Math.Min(0, dy), fy);
+                                double width = Math.Abs(dx);
+                                double height = Math.Max(Math.Max(0, dy), fy) - top;
+                                double cx = left + width / 2.0;
+                                double cy = top + height / 2.0;
+                                FTComponent._c8e_._c90_._s20_[] shapes = new FTComponent._c8e_._c90_._s20_[3];
+                                shapes[0].AddLine(-cx, -cy, -cx, fy - cy, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c5_, _ff8_._fa5f_._f9c4_, GalriVia._f1a25_.CAP_NONE, GalriVia._f1a25_.CAP_NONE);
+                                shapes[1].AddLine(dx - cx, dy - cy, dx - cx, fy - cy, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c5_, _ff8_._fa5f_._f9c4_, GalriVia._f1a25_.CAP_NONE, GalriVia._f1a25_.CAP_NONE);
+                                shapes[2].AddLine(-cx, fy - cy, dx - cx, fy - cy, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c5_, _ff8_._fa5f_._f9c4_, GalriVia._f1a25_.CAP_ARROW1, GalriVia._f1a25_.CAP_ARROW1);
+
+                                FTComponent dimension = new FTComponent(GalriVia._c8a_._f1577_._e71_);
+                                dimension._f1539_._f15bb_ = FTComponent._c8e_._f15ba_.Foreground;
+                                dimension._f37c_ = false;
+                                dimension._f1539_._f15d0_("default");
+                                dimension._f1539_._f16f6_(shapes, 0);
+                                dimension._f1539_.rotation = phi;
+                                dimension._f1539_.origin = new PointD(_faf_.X + GalriVia._c8a_._f157e_(1, phi, cx, cy) - width / 2.0, _faf_.Y + GalriVia._c8a_._f157e_(0, phi, cx, cy) - height / 2.0);
+                                dimension._f1539_.extent = new GalriVia._s17_(width, height);
+                                if (!_f9f_._f11e6_) dimension._f1539_.layer = _f9f_._f11e5_;
+                                if (_ff8_._fa5f_._f9f5_ > 0) dimension._f1539_.layer = _ff8_._fa5f_._f9f5_;
+                                dimension._f1521_("~DimensionUnit", GalriVia._cd4_._f1b2b_(_ff8_._fa5f_._f9f0_), "");
+                                dimension._f1521_("~DimensionDecimals", _ff8_._fa5f_._f9f2_.ToString(), "");
+                                dimension._f1521_("~DimensionScale", _ff8_._fa5f_._f9f3_.ToString(System.Globalization.CultureInfo.InvariantCulture), "");
+                                if (_ff8_._fa5f_._f9f1_) dimension._f1521_("~ShowUnit", "true", "");
+                                _f9f_._f336_.Add(dimension);
+                                // The value text hangs on "~DimensionValueString" and shows the
+                                // measured value.
+                                _f9f_._f336_.Add(dimension._f183c_(_ff8_._fa5f_._fa2d_));
+                                dimension._f1828_(true);
+                                undoIndex = _f9f_._f12e9_("~ActionDrawDimension", true);
+                            }
+                            this.draw_point3 = this.draw_point2 = this._faf_ = new PointD(new System.Double(), new System.Double());
+                            newMode = _fab_;
+                            if (!_fac_) newMode = EditMode._e0_;
+                        }
+                    }
+                    else if (_fab_ == EditMode._e20_)
+                    {
+                        // An angular dimension takes the vertex, a point on each leg and a fourth
+                        // point for the radius and the side of its arc. A drag gives the next point
+                        // at the release.
+                        if (_fb1_ == _fad_._e27_ || _fb1_ == _fad_._e28_)
+                        {
+                            if (_fb1_ == _fad_._e27_ && draw_point2.X == 0 && draw_point2.Y == 0) draw_point2 = new PointD(mouseX / _fa0_, mouseY / _fa0_);
+                            if (_fb1_ == _fad_._e28_ && draw_point3.X == 0 && draw_point3.Y == 0) draw_point3 = new PointD(mouseX / _fa0_, mouseY / _fa0_);
+                            _fb1_ = _fb1_ == _fad_._e27_ ? _fad_._e28_ : _fad_._e29_;
+                            return;
+                        }
+                        _f9f_._f12c6_();
+                        if (draw_point4.X == 0 && draw_point4.Y == 0) draw_point4 = new PointD(mouseX / _fa0_, mouseY / _fa0_);
+                        _fb1_ = _fad_._e26_;
+                        double radius = GalriVia._cd2_._f1b0a_(_faf_, draw_point4);
+                        if (!GalriVia._cd2_._f1b02_(radius))
+                        {
+                            // Start and sweep as in the preview (screen degrees, clockwise): the
+                            // arc runs from leg 1 to leg 2 on the side of the fourth point.
+                            double start = Math.Atan2(draw_point2.Y - _faf_.Y, draw_point2.X - _faf_.X) / Math.PI * 180;
+                            double f3 = Math.Atan2(draw_point3.Y - _faf_.Y, draw_point3.X - _faf_.X) / Math.PI * 180;
+                            double cursor = Math.Atan2(draw_point4.Y - _faf_.Y, draw_point4.X - _faf_.X) / Math.PI * 180;
+                            while (start < 0) start += 360;
+                            while (f3 < 0) f3 += 360;
+                            while (cursor < 0) cursor += 360;
+                            if (f3 < start) f3 += 360;
+                            double angle = f3 - start;
+                            if (angle > 180) { if (cursor >= f3 - 360 && cursor <= start || f3 <= 360 && cursor >= f3 && cursor <= start + 360) angle = -(360 - angle); }
+                            else if (!(cursor >= start && cursor <= f3) && !(f3 >= 360 && start <= cursor + 360 && cursor + 360 <= f3)) angle = -(360 - angle);
+                            // The shapes use counter-clockwise degrees around the vertex, which is
+                            // the centre of the component: shapes 0 and 1 run from the legs to the
+                            // arc ends, shape 2 is the arc.
+                            double arcStart = (720 - Math.Max(start, start + angle)) % 360;
+                            double arcEnd = (720 - Math.Min(start, start + angle)) % 360;
+                            PointD leg1 = new PointD(draw_point2.X - _faf_.X, draw_point2.Y - _faf_.Y);
+                            PointD leg2 = new PointD(draw_point3.X - _faf_.X, draw_point3.Y - _faf_.Y);
+                            FTComponent._c8e_._c90_._s20_[] shapes = new FTComponent._c8e_._c90_._s20_[3];
+                            shapes[0].AddLine(leg1.X, leg1.Y, Math.Cos(start * Math.PI / 180) * radius, Math.Sin(start * Math.PI / 180) * radius, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c5_, _ff8_._fa5f_._f9c4_, GalriVia._f1a25_.CAP_NONE, GalriVia._f1a25_.CAP_NONE);
+                            shapes[1].AddLine(leg2.X, leg2.Y, Math.Cos(f3 * Math.PI / 180) * radius, Math.Sin(f3 * Math.PI / 180) * radius, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c5_, _ff8_._fa5f_._f9c4_, GalriVia._f1a25_.CAP_NONE, GalriVia._f1a25_.CAP_NONE);
+                            shapes[2]._f162d_(new PointD(0, 0), radius, arcStart, arcEnd, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c5_, Color.Transparent, _ff8_._fa5f_._f9c4_, GalriVia._f1a25_.CAP_ARROW1, GalriVia._f1a25_.CAP_ARROW1);
+                            double halfWidth = Math.Max(radius, Math.Max(Math.Abs(leg1.X), Math.Abs(leg2.X)));
+                            double halfHeight = Math.Max(radius, Math.Max(Math.Abs(leg1.Y), Math.Abs(leg2.Y)));
+
+                            FTComponent dimension = new FTComponent(GalriVia._c8a_._f1577_._e71_);
+                            dimension._f1539_._f15bb_ = FTComponent._c8e_._f15ba_.Foreground;
+                            dimension._f37c_ = false;
+                            dimension._f1539_._f15d0_("default");
+                            dimension._f1539_._f16f6_(shapes, 0);
+                            dimension._f1539_.origin = new PointD(_faf_.X - halfWidth, _faf_.Y - halfHeight);
+                            dimension._f1539_.extent = new GalriVia._s17_(2 * halfWidth, 2 * halfHeight);
+                            if (!_f9f_._f11e6_) dimension._f1539_.layer = _f9f_._f11e5_;
+                            if (_ff8_._fa5f_._f9f5_ > 0) dimension._f1539_.layer = _ff8_._fa5f_._f9f5_;
+                            dimension._f1521_("~DimensionUnit", GalriVia._cd4_._f1b1f_()[0], "");
+                            dimension._f1521_("~DimensionDecimals", _ff8_._fa5f_._f9f2_.ToString(), "");
+                            dimension._f1521_("~DimensionScale", "1", "");
+                            if (_ff8_._fa5f_._f9f1_) dimension._f1521_("~ShowUnit", "true", "");
+                            _f9f_._f336_.Add(dimension);
+                            _f9f_._f336_.Add(dimension._f183c_(_ff8_._fa5f_._fa2d_));
+                            dimension._f1828_(true);
+                            undoIndex = _f9f_._f12e9_("~ActionDrawDimension", true);
+                        }
+                        this.draw_point4 = this.draw_point3 = this.draw_point2 = this._faf_ = new PointD(new System.Double(), new System.Double());
+                        newMode = _fab_;
+                        if (!_fac_) newMode = EditMode._e0_;
                     }
                     else if (_fab_ == EditMode._e12_)
                     {

@@ -217,15 +217,16 @@ namespace GalriVia
 		/// </summary>
 		public FTComponent _f1526_(string id_str)
 		{
+			// A label linked through the attribute (_f183b_, or read from file) hangs on it, also
+			// once the attribute holds the label's text (a dimension's value string).
+			foreach (_c97_ param in _f17e4_)
+				if (param.name == id_str && param._f17b8_ != null)
+					return param._f17b8_;
 			long id = _f183a_(id_str);
 			if (id == 0)
 				return null;
 			if (_f150e_ != null && _f150e_.ID == id)
 				return _f150e_;
-			// A label linked through the attribute (_f183b_, or read from file) hangs on it.
-			foreach (_c97_ param in _f17e4_)
-				if (param.name == id_str && param._f17b8_ != null && param._f17b8_.ID == id)
-					return param._f17b8_;
 			foreach (FTComponent c in _f17cd_)
 				if (c.ID == id)
 					return c;
@@ -319,15 +320,6 @@ namespace GalriVia
 				if (c._f17e3_ == this || (owner_con != null && owner_con.component == this))
 					_f17d2_(c, scale_x, scale_y, rotation, cx, cy, false, false);
 			}
-		}
-
-		/// <summary>
-		/// The kind of a parameterised symbol is refreshed from its graphics when asked to.
-		/// </summary>
-		public void _f1828_(bool refresh)
-		{
-			if (refresh && _f1539_._f172f_ != null)
-				_f1539_._f172f_._f15f1_();
 		}
 
 		/// <summary>

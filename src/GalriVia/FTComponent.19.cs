@@ -158,7 +158,8 @@ namespace GalriVia
 
 		/// <summary>
 		/// The value a dimension shows, in unit: the stored ~DimensionValue unless automatic,
-		/// otherwise the measured length (the longer side of the scaled extent, in mm).
+		/// otherwise the measured angle of the arc or length (the scaled width along the dimension
+		/// line; 4 drawing units are 1 mm).
 		/// </summary>
 		public double _f1825_(bool automatic, string unit)
 		{
@@ -166,9 +167,19 @@ namespace GalriVia
 			string stored = _f12ef_("~DimensionValue");
 			if (!automatic && stored != null && double.TryParse(stored, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value))
 				return value;
-			double length = Math.Max(Math.Abs(_f1539_.extent.Width * _f1539_._f17b_), Math.Abs(_f1539_.extent.Height * _f1539_._f17c_));
+			_c8e_._c90_._s20_[] prims = _f1539_.Layers != null && _f1539_.Layers.Length > 0 ? _f1539_.Layers[0]._f16f1_ : null;
+			if (!string.IsNullOrEmpty(unit) && _cd4_.IsAngleUnit(unit) && prims != null && prims.Length > 2)
+			{
+				// An angle is the span of the arc in shape 2, wrapped into 0 to 360: a start of
+				// 350 and an end of 10 give 20.
+				double span = prims[2].end - prims[2]._f12b0_;
+				if (span < 0)
+					span += 360;
+				return _cd4_._f1b25_(span, _f14fa_.Degree, unit);
+			}
+			double length = Math.Abs(_f1539_.extent.Width * _f1539_._f17b_);
 			if (!string.IsNullOrEmpty(unit) && _cd4_.IsLengthUnit(unit))
-				length = length / _cd4_.ToMillimeter(1d, _cd4_.ParseLengthUnit(unit));
+				length = _cd4_._f1b31_(length, _cd4_.ParseLengthUnit(unit));
 			return length;
 		}
 
@@ -470,7 +481,14 @@ namespace GalriVia
 					Matrix matrix = new Matrix();
 					if ((int)(rotation * 100d) != 0)
 						matrix.RotateAt(-(float)rotation, new PointF((float)(x + w / 2d), (float)(y + h / 2d)));
-					_c90_._s20_._f1652_(g, matrix, _c81_._f14de_(draw_color), x, y, w, h, font_name, height * zoom, _f15fc_, _f15fd_, _f6e4_, lines, ref _f1606_, false, false, false, 0d, 0d, show_grid ? Color.Gray : Color.Transparent, Color.Transparent);
+					// _f1652_ draws in the current transform and leaves the one it is given, so the
+					// turn is set on g for the call and g's own transform is put back afterwards.
+					matrix.Multiply(g.Transform, MatrixOrder.Append);
+					GraphicsState state = g.Save();
+					g.Transform = matrix;
+					// A transparent colour (the component's default) means no override: the text's own colour.
+					_c90_._s20_._f1652_(g, matrix, _c81_._f14de_(_cd2_._f1b04_(draw_color, Color.Transparent) ? color : draw_color), x, y, w, h, font_name, height * zoom, _f15fc_, _f15fd_, _f6e4_, lines, ref _f1606_, false, false, false, 0d, 0d, show_grid ? Color.Gray : Color.Transparent, Color.Transparent);
+					g.Restore(state);
 					return true;
 				}
 			}

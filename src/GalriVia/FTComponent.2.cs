@@ -751,35 +751,6 @@ namespace GalriVia
             return 0.0;
         }
 
-        public void UpdateDimensionText(bool update_dim_text)
-        {
-            string dim_str = "?";
-            double scale = 1.0;
-            try
-            {
-                scale = Double.Parse(GetAttribute("~DimensionScale").Replace(',', '.'), Globals.culture);
-                string dec = GetAttribute("~DimensionDecimals");
-                string unit = GetAttribute("~DimensionUnit");
-                if (Units.IsMetric(unit))
-                    dim_str = String.Format("{0:F" + dec + "}", GetDimension(false, Units.MetricUnit(unit)) * scale, 0);
-                else if (Units.IsAngular(unit))
-                    dim_str = String.Format("{0:F" + dec + "}", GetDimension(false, Units.AngularUnit(unit)) * scale, 0);
-                if (GetAttribute("~ShowUnit") != null)
-                    dim_str += " " + unit;
-                SetAttribute("~DimensionValueString", dim_str, "");
-            }
-            catch (Exception e)
-            {
-                SetAttribute("~DimensionValueString", (dim_str = "?"), "");
-            }
-            if (update_dim_text)
-            {
-                FTComponent txt_comp = GetAttribsComp("~DimensionValueString");
-                if (txt_comp != null && txt_comp._f1539_.text_attribs != null)
-                    txt_comp._f1539_.text_attribs.text_array = new string[] { dim_str }; 
-            }
-        }
-
         public static string GetDivisionName(FTComponent comp, PageDivision divider)
         {
             string res = "";

@@ -93,6 +93,40 @@ namespace GalriVia
         }
 
         /// <summary>
+        /// Writes the dimension's value (scaled, with its decimals and, when shown, its unit) into
+        /// "~DimensionValueString" and, if asked, into the value text linked there.
+        /// </summary>
+        public void _f1828_(bool update_dim_text)
+        {
+            string dim_str = "?";
+            double scale = 1.0;
+            try
+            {
+                scale = Double.Parse(_f12ef_("~DimensionScale").Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
+                string dec = _f12ef_("~DimensionDecimals");
+                string unit = _f12ef_("~DimensionUnit");
+                dim_str = String.Format("{0:F" + dec + "}", _f1825_(false, unit) * scale, 0);
+                if (_f12ef_("~ShowUnit") != null)
+                    dim_str += " " + unit;
+                _f1521_("~DimensionValueString", dim_str, "");
+            }
+            catch (Exception e)
+            {
+                _f1521_("~DimensionValueString", (dim_str = "?"), "");
+            }
+            if (update_dim_text)
+            {
+                FTComponent txt_comp = _f1526_("~DimensionValueString");
+                if (txt_comp != null && txt_comp._f1539_._f172f_ != null)
+                {
+                    txt_comp._f1539_._f172f_._f12fc_ = new string[] { dim_str }; 
+                    // The box is fitted to the new text about its anchor.
+                    txt_comp._f1539_._f15cb_();
+                }
+            }
+        }
+
+        /// <summary>
         /// Removes the first parameter with an exact, case-sensitive name match. Returns false when
         /// the list is null or no name matches.
         /// </summary>

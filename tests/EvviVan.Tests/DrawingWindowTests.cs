@@ -116,6 +116,28 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void AHorizontalDimensionTakesTwoClicksAndTheOffsetClickAndShowsTheMeasuredValue()
+        {
+            int before = view._f9f_._f336_.Count;
+            DrawMenu("_fca5_", "MenuItemDimH");
+            foreach (var p in new[] { new[] { 100, 100 }, new[] { 180, 130 }, new[] { 150, 160 } })
+            {
+                Mouse("OnMouseMove", p[0], p[1]);
+                Mouse("OnMouseDown", p[0], p[1]);
+                Mouse("OnMouseUp", p[0], p[1]);
+            }
+
+            Assert.Equal(before + 2, view._f9f_._f336_.Count);
+            FTComponent dimension = view._f9f_._f336_.Single(c => c._f1579_ == _c8a_._f1577_._e71_);
+            double width = dimension._f1539_.extent.Width;
+            Assert.InRange(width, 70 / view._fa0_, 90 / view._fa0_);
+            FTComponent valueText = dimension._f1526_("~DimensionValueString");
+            Assert.Contains(valueText, view._f9f_._f336_);
+            // 4 drawing units are 1 mm; the default unit is mm with 3 decimals
+            Assert.Equal((width / 4).ToString("F3"), valueText._f1539_._f172f_._f12fc_[0].Split(' ')[0]);
+        }
+
+        [Fact]
         public void TextIsPlacedAtTheClickAndOpensItsPropertyWindow()
         {
             DrawMenu("_fca2_", "MenuItemDrawText");
@@ -141,6 +163,46 @@ namespace EvviVan.Tests
             Assert.Equal(10, V1._f1539_.origin.X, 3);
             Assert.Equal(10, V1._f1539_.origin.Y, 3);
         }
+
+        [Fact]
+        public void MultipleTerminalsPutOneOnTheStripAtEachClickOnTheWireWithTheNextNumber()
+        {
+            // strip X1 with four terminals, as the new-strip command makes it
+            var strip = new FTComponent(_c8a_._f1577_._e69_) { designation = "X1", _e69_ = new FTComponent._c9c_() };
+            strip._e69_.terminals = Enumerable.Range(1, 4).Select(i => new FTComponent._c9c_._c9d_ { _f180b_ = i.ToString() }).ToArray();
+            view._f9f_._f336_.Add(strip);
+            // the wire V1-V2 made 100 longer, for two terminals
+            V2._f1539_.origin.X += 100;
+            V1.Cast<_ca3_>().First(c => c.line != null).line._f1539_.point[1] = new PointD(130, 0);
+            // the dialog's answer: strip X1, numbered by hand from 3
+            const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var dlg = Application.OpenForms.OfType<PantSetMultipleTerminals>().FirstOrDefault();
+                if (dlg == null) return;
+                timer.Stop();
+                ((ComboBox)typeof(PantSetMultipleTerminals).GetField("comboTerminalStrip", any).GetValue(dlg)).SelectedIndex = 0;
+                ((CheckBox)typeof(PantSetMultipleTerminals).GetField("checkEnumerateManually", any).GetValue(dlg)).Checked = true;
+                ((TextBox)typeof(PantSetMultipleTerminals).GetField("textBoxStartNumber", any).GetValue(dlg)).Text = "3";
+                dlg.ButtonOK.PerformClick();
+            };
+            timer.Start();
+            DrawMenu("_fcb8_", "MenuItemDrawTerms");
+            foreach (int x in new[] { 60, 120 })
+            {
+                Mouse("OnMouseMove", x, 15);
+                Mouse("OnMouseDown", x, 15);
+                Mouse("OnMouseUp", x, 15);
+            }
+
+            FTComponent[] terminals = view._f9f_._f336_.Where(c => c._f1579_ == _c8a_._f1577_._e68_).ToArray();
+            Assert.Equal(new[] { "3", "4" }, terminals.Select(t => t._e68_.designation));
+            Assert.All(terminals, t => Assert.Equal("X1", t._e68_._f1808_));
+            Assert.Equal(terminals[1].ID, strip._e69_.terminals[3]._f65_);
+        }
+
+        FTComponent V2 => view._f9f_._f336_.Single(c => c.designation == "V2");
 
         [Fact]
         public void RotateTurnsTheSelectedComponentOnly()

@@ -215,6 +215,7 @@ namespace EvviVan.Tests
                 layer._f16f5_(lines);
                 dimension._f1539_.Layers = new[] { layer };
                 dimension._f1521_("~DimensionUnit", "mm", "");
+                dimension._f1521_("~DimensionScale", "1", "");
                 circuit._f336_.Add(dimension);
 
                 main._f281_(circuit, dimension);
@@ -225,6 +226,7 @@ namespace EvviVan.Tests
 
                 Assert.Equal("42", dimension._f12ef_("~DimensionValue"));
                 Assert.Contains(dimension._f1526_("~DimensionValueString"), circuit._f336_);
+                Assert.StartsWith("42", dimension._f1526_("~DimensionValueString")._f1539_._f172f_._f12fc_[0]);
                 Assert.DoesNotContain(dialog, main._f9bd_);
             }
         }
