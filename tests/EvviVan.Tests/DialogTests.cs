@@ -239,5 +239,49 @@ namespace EvviVan.Tests
                 dialog.Close();
             }
         }
+
+        [Fact]
+        public void AProductChosenFromTheCatalogueIsInsertedWithItsPartNumber()
+        {
+            // Insert > Find product on a new page; the list comes from the shipped db\xdki_ENUS.db.
+            _c5f_ circuit = new _c5f_(null, new _c5f_._c60_<FTComponent>());
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                var view = new _c8_(main, circuit);
+                main._f99f_.Add(view);
+                view.Show();
+                // Under the test runner the program's folder is the test output folder: the catalogue
+                // the start read from the runner's folder is dropped, and the command reads it again.
+                for (int i = 0; i < 3000 && !main._f9b5_.ContainsKey("ENUS"); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                _c81_._f148f_ = Path.GetDirectoryName(typeof(DialogTests).Assembly.Location);
+                main._f9b5_.Remove("ENUS");
+                // The dialog fills its list when it loads; then the product is chosen and OK pressed.
+                int ticks = 0;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    _c26_ dlg = Application.OpenForms.OfType<_c26_>().FirstOrDefault(d => d.Visible);
+                    if (dlg == null || (Find<DataGridView>(dlg, "dataGridView1").Rows.Count == 0 && ticks++ < 100)) return;
+                    timer.Stop();
+                    DataGridView grid = Find<DataGridView>(dlg, "dataGridView1");
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => ((_cf4_._cf8_)r.Tag)._f1ed6_ == "100003").Selected = true;
+                    dlg.ButtonOK.PerformClick();
+                };
+                timer.Start();
+                typeof(_c2d_).GetMethod("_fc17_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+
+                // The runner's start loaded no symbol library, so the product stands on the page as
+                // the placeholder the insert falls back to; it carries the chosen part number.
+                FTComponent comp = Assert.Single(circuit._f336_);
+                Assert.Equal("100003", comp._f150d_.part_nr);
+                Assert.Equal("checkvalve", comp._f150d_.sym_name);
+            }
+        }
     }
 }
