@@ -219,7 +219,7 @@ namespace EvviVan
 		/// <summary>
 		/// A click of the terminal tools (_ed_ one terminal, _ee_ several) on a line splits the line
 		/// with a terminal (_f1563_) at the point the mouse move took (_faf_). The multiple tool puts
-		/// it on the strip with the settings of _f248_ (_f11ac_) and stays on with the next number;
+		/// it on the strip with the settings of _f248_ (_f11ac_) and stays on;
 		/// a single terminal opens in its properties dialog. Returns the undo index, or -1.
 		/// </summary>
 		private int PlaceTerminal(int mouseX, int mouseY, ref EditMode newMode)
@@ -242,10 +242,8 @@ namespace EvviVan
 				terminal._e68_._f104c_ = _f244_;
 				terminal._e68_._f383_ = _f247_;
 				terminal._e68_.designation = _f241_;
-				_f9f_._f11ac_(_f240_, terminal, _ff8_.Project, _ff8_._fa5f_._fa29_, _ff8_._fa5f_._fa2a_, _f246_, _f241_, _f242_, _f243_);
-				// the next click takes the next number: "X9" is followed by "X10"
-				System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(_f241_ ?? "", @"^(.*?)(\d+)(\D*)$");
-				if (m.Success) _f241_ = m.Groups[1].Value + (long.Parse(m.Groups[2].Value) + 1) + m.Groups[3].Value;
+				// with manual numbering the strip hands back the next number for the next click
+				_f9f_._f11ac_(_f240_, terminal, _ff8_.Project, _ff8_._fa5f_._fa29_, _ff8_._fa5f_._fa2a_, _f246_, ref _f241_, _f242_, _f243_);
 			}
 			_f9f_._f127f_();
 			return _f9f_._f12e9_("~ActionInsertObjects", true);

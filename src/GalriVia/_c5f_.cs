@@ -143,7 +143,7 @@ namespace GalriVia {
 		/// <param name="last_pin">Last pin number.</param>
 		/// <param name="show_pins">Option to display pin numbers.</param>
 		/// <param name="show_labels">Option to display reference labels.</param>
-		public void _f11ac_(string reference, FTComponent term, _ce9_ prj, double pin_size, double label_size, bool increment, string last_pin, bool show_pins, bool show_labels) {
+		public void _f11ac_(string reference, FTComponent term, _ce9_ prj, double pin_size, double label_size, bool increment, ref string last_pin, bool show_pins, bool show_labels) {
 			// Everything down to the pin counter runs only when the reference actually changes;
 			// the visible labels below are refreshed on every call.
 			if (term._e68_._f1808_ != reference)	{
@@ -211,12 +211,10 @@ namespace GalriVia {
 
 					if (increment) {
 						// PCB assigns terminal label based on last entered.
-						Match m = Regex.Match(last_pin, @"(.*\D*)(\d+)(\D*.*)");
+						Match m = Regex.Match(last_pin, @"(.*?)(\d+)(\D*)$");
 						if (m.Success && m.Groups.Count > 2) {
 							int num;
 							if (int.TryParse(m.Groups[2].ToString(), out num)) {
-								// last_pin is a by-value parameter, so the new value is not seen
-								// by the caller.
 								last_pin = m.Groups[1].ToString() + (num + 1) + m.Groups[3].ToString();
 							}
 						}
