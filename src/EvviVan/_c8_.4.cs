@@ -910,7 +910,7 @@ namespace EvviVan
                         if (unchanged && (Control.ModifierKeys & Keys.Control) != Keys.Control)
                         {
                             ArrayList selection = _f9f_._f143a_();
-                            if (selection.Count == 1)
+                            if (selection.Count == 1 && ((FTComponent)selection[0])._f17b5_ != null)
                             {
                                 FTComponent selected = (FTComponent)selection[0];
                                 foreach (FTComponent._c95_ item in selected._f17b5_)

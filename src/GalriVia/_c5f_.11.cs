@@ -369,13 +369,16 @@ namespace GalriVia
                 foreach (FTComponent comp in component_list)
                     if (comp._f17bd_ != null)
                     {
-                        // Parts that point to another owner are moved to this component. Each move
-                        // is also reported through _cd5_.Error.
+                        // Parts with no owner yet (a new group) or that point to another owner
+                        // are moved to this component. Each move is also reported through _cd5_.Error.
                         foreach (FTComponent part in comp._f17bd_)
                             if (part._f17be_ != comp)
                             {
-                                part._f17be_._f17bd_.Remove(part);
-                                part._f17be_._f1539_._f15a4_.Remove(part._f1539_);
+                                if (part._f17be_ != null)
+                                {
+                                    part._f17be_._f17bd_.Remove(part);
+                                    part._f17be_._f1539_._f15a4_.Remove(part._f1539_);
+                                }
                                 part._f1539_._f15a5_ = comp._f1539_;
                                 part._f17be_ = comp;
                                 _cd5_.Error("_f17be_");

@@ -712,6 +712,9 @@ namespace GalriVia
                       if (result == null) return null;
 
                       result._f125f_(new_basic_scale);
+                      // The read positions are also the start of the paste move, which keeps
+                      // the copied layout.
+                      result._f12c8_();
                       // When the version check fails, a list of more than ten components loses one
                       // entry.
                       if (!_f1e46_)

@@ -214,5 +214,75 @@ namespace EvviVan.Tests
             Assert.Equal(90, V1._f1539_.rotation % 360, 3);
             Assert.Equal(0, view._f9f_._f336_.Single(c => c.designation == "V2")._f1539_.rotation, 3);
         }
+
+        void Click(int x, int y)
+        {
+            Mouse("OnMouseMove", x, y);
+            Mouse("OnMouseDown", x, y);
+            Mouse("OnMouseUp", x, y);
+        }
+
+        void EditMenu(string handler)
+        {
+            typeof(_c2d_).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+        }
+
+        [Fact]
+        public void ClickingADrawnShapeAfterAnotherSelectsOnlyIt()
+        {
+            DrawMenu("_fc9f_", "MenuItemDrawRectangle");
+            Drag(100, 100, 160, 140);
+            FTComponent a = view._f9f_._f336_.Last();
+            DrawMenu("_fc9f_", "MenuItemDrawRectangle");
+            Drag(200, 100, 260, 140);
+            FTComponent b = view._f9f_._f336_.Last();
+
+            Click(100, 120);
+            Click(400, 400);
+            Click(200, 120);
+
+            Assert.Equal(FTComponent._c8e_.State.Selected, b._f1539_.state);
+            Assert.NotEqual(FTComponent._c8e_.State.Selected, a._f1539_.state);
+        }
+
+        [Fact]
+        public void PastedObjectsKeepTheirCopiedLayout()
+        {
+            var before = view._f9f_._f336_.ToList();
+            EditMenu("_f5ad_");
+            EditMenu("_f4c2_");
+            EditMenu("_f4c4_");
+            Click(300, 300);
+
+            var pasted = view._f9f_._f336_.Except(before).ToList();
+            Assert.Equal(before.Count, pasted.Count);
+            Func<IEnumerable<FTComponent>, string> layout = list => string.Join(";", list.Select(c => new PointD(c._f1539_.origin.X - list.Min(o => o._f1539_.origin.X), c._f1539_.origin.Y - list.Min(o => o._f1539_.origin.Y))).Select(o => o.X.ToString("F0") + "," + o.Y.ToString("F0")).OrderBy(t => t));
+            Assert.Equal(layout(before), layout(pasted));
+        }
+
+        [Fact]
+        public void TwoSymbolsFromTheLibraryGroup()
+        {
+            _c5f_ drawing = main._fb56_(null);
+            Application.DoEvents();
+            _c8_ page = main.MdiChildren.OfType<_c8_>().Single(v => v._f9f_ == drawing);
+            _ce9_ library = main._f4fa_._f42e_(Path.Combine(Path.GetDirectoryName(typeof(DrawingWindowTests).Assembly.Location), "data", "sym.lib"));
+            var selected = (List<_c5f_>)typeof(_cf_).GetField("selectedCircuits", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main._f4fa_);
+            selected.Clear();
+            selected.Add(library._f1bf4_.Cast<_c5f_>().Single(c => c.description == "Pressure gauge"));
+            // each symbol dragged in from the library, as the library's mouse move hands it over
+            foreach (int x in new[] { 40, 140 })
+            {
+                page._ffb_(main._f4fa_._f448_(), new System.Drawing.Point(0, 0), 1.0, false);
+                foreach (string handler in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                    typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null)
+                        .Invoke(page.DrawPanel, new object[] { new MouseEventArgs(MouseButtons.Left, handler == "OnMouseMove" ? 0 : 1, x, 40, 0) });
+            }
+            EditMenu("_f5ad_");
+            EditMenu("_fbcd_");
+
+            FTComponent group = drawing._f336_.Single(c => c._f17bd_ != null && c._f17bd_.Count == 2);
+            Assert.All(group._f17bd_, part => Assert.Same(group, part._f17be_));
+        }
     }
 }
