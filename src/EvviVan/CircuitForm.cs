@@ -350,12 +350,13 @@ public partial class _c8_: System.Windows.Forms.Form
     double max_w = Math.Max(10000, circuit._ff4c_._f1505_ + 10);
     double max_h = Math.Max(10000, circuit._ff4c_._f1508_ + 10);
     DrawPanel.AutoScrollMinSize = new Size((int)(max_w * zoom_factor), (int)(max_h * zoom_factor));
-    this.Invalidate();
 
     // Setting ScrollPos only on a real change avoids moving the view through the rounding that the
     // ScrollPos getter applies.
     if(scroll_changed)
       ScrollPos = new FT.PointD(scroll_pos.X, scroll_pos.Y);
+    // Invalidated after the scroll, which would otherwise copy the old pixels into the new view.
+    this.Invalidate();
 
     MainForm._fa81_();
     return zoom_factor;

@@ -705,6 +705,10 @@ namespace EvviVan
                             _f9f_._f336_.Add(text);
                             // _f281_ is called after the object has been added to the drawing.
                             _f281_(text);
+                            // Cancel in its properties window takes the still empty text away again.
+                            foreach (Form window in _ff8_._f9bd_)
+                                if (window is _c11_ && ((_c11_)window)._f48_ == text.ID)
+                                    window.FormClosed += delegate { if (window.DialogResult == DialogResult.Cancel && text._f1539_._f172f_._f12fc_ == null) { _f9f_._f336_.Remove(text); _ffe_(true); } };
 
                             this.draw_point3 = this.draw_point2 = this._faf_ = new PointD(new System.Double(), new System.Double());
                             newMode = EditMode._e12_;

@@ -284,5 +284,29 @@ namespace EvviVan.Tests
             FTComponent group = drawing._f336_.Single(c => c._f17bd_ != null && c._f17bd_.Count == 2);
             Assert.All(group._f17bd_, part => Assert.Same(group, part._f17be_));
         }
+
+        [Fact]
+        public void CancelInTheNewTextsPropertyWindowTakesTheTextAway()
+        {
+            int before = view._f9f_._f336_.Count;
+            DrawMenu("_fca2_", "MenuItemDrawText");
+            Mouse("OnMouseDown", 100, 100);
+            Mouse("OnMouseUp", 100, 100);
+            FTComponent text = view._f9f_._f336_.Last();
+
+            main._f9bd_.OfType<_c11_>().Single(w => w._f48_ == text.ID).ButtonCancel.PerformClick();
+
+            Assert.Equal(before, view._f9f_._f336_.Count);
+        }
+
+        [Fact]
+        public void TheContextMenuShowsACaptionOnEveryItem()
+        {
+            ContextMenuStrip menu = view.ContextMenuStrip;
+            typeof(ToolStripDropDown).GetMethod("OnOpening", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, new object[] { new System.ComponentModel.CancelEventArgs() });
+
+            var items = menu.Items.OfType<ToolStripMenuItem>().Where(i => i.Available).SelectMany(i => new[] { i }.Concat(i.DropDownItems.OfType<ToolStripMenuItem>()));
+            Assert.All(items, i => Assert.False(string.IsNullOrEmpty(i.Text), i.Name));
+        }
     }
 }
