@@ -414,7 +414,6 @@ namespace EvviVan
             // ButtonOK
             // 
             this.ButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ButtonOK.Location = new System.Drawing.Point(321, 380);
             this.ButtonOK.Name = "ButtonOK";
             this.ButtonOK.Size = new System.Drawing.Size(75, 23);
@@ -2269,9 +2268,6 @@ namespace EvviVan
                 if (!btnOK_clicked)
                 {
                     btnOK_clicked=true;
-                    // DialogResult.None cancels the close that ButtonOK's DialogResult.OK would
-                    // otherwise trigger.
-                    DialogResult=DialogResult.None;
                     return;
                 }
             }
@@ -2371,6 +2367,8 @@ namespace EvviVan
 				GalriVia._c5d_._sc_ li=(GalriVia._c5d_._sc_)cmbCatalogLanguage.SelectedItem;
 				options._f9d4_=li.ident;
 			}
+			// ButtonOK carries no DialogResult: setting it closes the dialog at once under Mono.
+			DialogResult=DialogResult.OK;
 		}
         
         /// <summary>

@@ -61,7 +61,6 @@ namespace EvviVan
             textBoxCount.Text = "1";
             ButtonOK.SetBounds(216, 222, 75, 23);
             ButtonOK.Text = "~ButtonOK";
-            ButtonOK.DialogResult = DialogResult.OK;
             ButtonOK.Click += new EventHandler(ButtonOK_Click);
             ButtonCancel.SetBounds(297, 222, 75, 23);
             ButtonCancel.Text = "~ButtonCancel";
@@ -96,6 +95,7 @@ namespace EvviVan
                 return;
             }
             users_item = listVariants.Items.Count > 1 ? listVariants.SelectedItem as _cf4_._cf8_._cf9_ : null;
+            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -98,7 +98,6 @@ namespace EvviVan
             // ButtonNext
             // 
             this.ButtonNext.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ButtonNext.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ButtonNext.Location = new System.Drawing.Point(98, 443);
             this.ButtonNext.Name = "ButtonNext";
             this.ButtonNext.Size = new System.Drawing.Size(80, 23);
@@ -110,7 +109,6 @@ namespace EvviVan
             // ButtonPrevious
             // 
             this.ButtonPrevious.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ButtonPrevious.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ButtonPrevious.Location = new System.Drawing.Point(12, 443);
             this.ButtonPrevious.Name = "ButtonPrevious";
             this.ButtonPrevious.Size = new System.Drawing.Size(80, 23);
@@ -122,7 +120,6 @@ namespace EvviVan
             // ButtonFinish
             // 
             this.ButtonFinish.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ButtonFinish.DialogResult = System.Windows.Forms.DialogResult.Abort;
             this.ButtonFinish.Location = new System.Drawing.Point(290, 443);
             this.ButtonFinish.Name = "ButtonFinish";
             this.ButtonFinish.Size = new System.Drawing.Size(80, 23);

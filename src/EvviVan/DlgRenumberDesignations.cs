@@ -125,30 +125,31 @@ namespace EvviVan
 
     /// <summary>
     /// Applies the designation shown in the suggested-ID box, with the edited designation parts,
-    /// to the component. An empty designation keeps the dialog open.
+    /// to the component. An empty designation keeps the dialog open (the buttons carry no
+    /// DialogResult: under Mono setting one closes the dialog before the Click handler runs).
     /// </summary>
-    void ValidateInput(object sender)
+    bool ValidateInput(object sender)
     {
-      if (!DesignationControl.Visible) return;
+      if (!DesignationControl.Visible) return true;
       if (string.IsNullOrEmpty(TextSuggestedObjectID.Text))
       {
         MessageBox.Show(GalriVia._c81_._f14bb_("~ErrorInvalidInput"), "FluidDraw Demo", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-        DialogResult = DialogResult.None;
-        return;
+        return false;
       }
       c._f17f6_ = DesignationControl.Designation;
       c.designation = TextSuggestedObjectID.Text;
       circ._f1281_ = true;
+      return true;
     }
 
     private void ButtonNext_Click(object sender, System.EventArgs e)
     {
-      ValidateInput(sender);
+      if (ValidateInput(sender)) DialogResult = DialogResult.OK;
     }
 
     private void ButtonFinish_Click(object sender, System.EventArgs e)
     {
-      ValidateInput(sender);
+      if (ValidateInput(sender)) DialogResult = DialogResult.Abort;
     }
 
     private void ButtonSkip_Click(object sender, System.EventArgs e)

@@ -185,7 +185,7 @@ namespace EvviVan
 
 					// Allowed ranges: scale 1..1000 %, mm 1..10000, px 10..50000, res 10..1200
 					// dpi. Abs lets negative entries through when their magnitude is in range.
-					// Setting None keeps the dialog open after the OK button's preset result.
+					// A value out of range keeps the dialog open after the warning.
 					if(Math.Abs(scale) > 1000 || Math.Abs(scale) < 1 ||
 						Math.Abs(absMillimeterWidth) > 10000 || Math.Abs(absMillimeterWidth) < 1 ||
 						Math.Abs(absMillimeterHeight) > 10000 || Math.Abs(absMillimeterHeight) < 1 ||
@@ -200,8 +200,9 @@ namespace EvviVan
 						// DXF ignores the resolution box, so a fixed value is stored.
 						if(radioDxf.Checked) res = 100;		// dxf: fixed resolution
 
-						// Success leaves DialogResult as OK from the button and skips the warning
-						// below.
+						// Success closes the dialog (ButtonOK carries no DialogResult: under Mono it
+						// would close the dialog before this check) and skips the warning below.
+						DialogResult = DialogResult.OK;
 						return;
 					}
 				}
@@ -931,7 +932,6 @@ namespace EvviVan
 			// ButtonOK
 			//
 			this.ButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ButtonOK.Location = new System.Drawing.Point(214, 270);
 			this.ButtonOK.Name = "ButtonOK";
 			this.ButtonOK.Size = new System.Drawing.Size(75, 23);

@@ -76,7 +76,6 @@ namespace EvviVan
 			if (textBoxDesignation.Text.Length < 1)
 			{
 				MessageBox.Show(GalriVia._c81_._f14bb_("~ErrorInvalidInput"), "FluidDraw Demo", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				// Setting None keeps the dialog open despite the button's OK result.
 				DialogResult = DialogResult.None;
 				return;
 			}
@@ -92,6 +91,7 @@ namespace EvviVan
 			// The fields are only updated on accepted input. Cancel leaves the constructor values.
 			designation = textBoxDesignation.Text;
 			numberOfTerminals = (int)(numericNumberOfTerminals.Value);
+			DialogResult = DialogResult.OK;
 		}
 
 		private void HelpButton_Click(object sender, EventArgs e)
@@ -154,7 +154,6 @@ namespace EvviVan
 			// ButtonOK
 			// 
 			ButtonOK.Anchor = (AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right);
-			ButtonOK.DialogResult = DialogResult.OK;
 			ButtonOK.Location = new System.Drawing.Point(57, 130);
 			ButtonOK.Name = "ButtonOK";
 			ButtonOK.Size = new System.Drawing.Size(75, 23);

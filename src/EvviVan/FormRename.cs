@@ -58,8 +58,7 @@ namespace EvviVan
                 {
                     try
                     {
-                        // Setting DialogResult to None cancels the OK button's close, so the user
-                        // stays in the dialog to choose another name.
+                        // A refused name keeps the user in the dialog to choose another name.
                         if (File.Exists(textBoxFileName.Text))
                         {
                             DialogResult dr = MessageBox.Show(_c81_._f14bb_("~QuestionConfirmReplace"), "FluidDraw Demo", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
@@ -103,6 +102,7 @@ namespace EvviVan
             catch
             {
             }
+            DialogResult = DialogResult.OK;
         }
 
         private void ButtonBrowse_Click(object sender, EventArgs e)
@@ -158,7 +158,6 @@ namespace EvviVan
             // ButtonOK
             // 
             this.ButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ButtonOK.Location = new System.Drawing.Point(268, 99);
             this.ButtonOK.Name = "ButtonOK";
             this.ButtonOK.Size = new System.Drawing.Size(75, 23);

@@ -80,7 +80,6 @@ namespace EvviVan
 			// ButtonOK
 			//
 			this.ButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.ButtonOK.Location = new System.Drawing.Point(158, 264);
 			this.ButtonOK.Name = "ButtonOK";
 			this.ButtonOK.Size = new System.Drawing.Size(75, 23);

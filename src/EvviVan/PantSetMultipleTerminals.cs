@@ -166,8 +166,7 @@ namespace EvviVan
 			if (string.IsNullOrEmpty(comboTerminalStrip.Text))
 			{
 				MessageBox.Show(GalriVia._c81_._f14bb_("~MessageSelectTerminalStripOrCreateNew"), "FluidDraw Demo", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				// ButtonOK carries DialogResult.OK. Resetting the result to None keeps the dialog
-				// open until a strip is chosen or created.
+				// The dialog stays open until a strip is chosen or created.
 				this.DialogResult = DialogResult.None;
 				return;
 			}
@@ -181,6 +180,7 @@ namespace EvviVan
 			// 5.
 			terminal_layer = comboLayer.SelectedIndex + 1;
 			EnumerateManually = checkEnumerateManually.Checked;
+			DialogResult = DialogResult.OK;
 		}
 
 		void comboTerminalStripSelectedIndexChanged(object sender, EventArgs e)

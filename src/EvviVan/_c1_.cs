@@ -50,7 +50,6 @@ namespace EvviVan
             labelType.Visible = comboType.Visible = with_type && languages == null;
             ButtonOK.SetBounds(196, 74, 75, 23);
             ButtonOK.Text = "~ButtonOK";
-            ButtonOK.DialogResult = DialogResult.OK;
             ButtonOK.Click += new EventHandler(ButtonOK_Click);
             ButtonCancel.SetBounds(277, 74, 75, 23);
             ButtonCancel.Text = "~ButtonCancel";
@@ -79,6 +78,7 @@ namespace EvviVan
             }
             _f1b_ = name;
             _f1c_ = comboType.SelectedIndex == 1 ? typeof(double) : comboType.SelectedIndex == 2 ? typeof(int) : typeof(string);
+            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -42,6 +42,45 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void OptionsWithAMissingFolderStayOpenAfterTheWarning()
+        {
+            var dialog = new _c3a_(new _c2d_._c2e_(), null, null, null, null);
+            bool warned = false, open_after_warning = false;
+            // the second timer answers the warning that the first one's click shows (a timer does
+            // not tick again while its own handler runs)
+            var click = new Timer { Interval = 100 };
+            var answer = new Timer { Interval = 100 };
+            click.Tick += (s, e) =>
+            {
+                click.Stop();
+                answer.Start();
+                Find<TextBox>(dialog, "edtProjectPath").Text = Path.Combine(Path.GetTempPath(), "no-such-folder");
+                dialog.ButtonOK.PerformClick();
+            };
+            answer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().DeclaringType == typeof(MessageBox));
+                if (box != null)
+                {
+                    warned = true;
+                    box.Close();
+                }
+                else if (warned)
+                {
+                    answer.Stop();
+                    open_after_warning = dialog.Visible;
+                    dialog.Close();
+                }
+            };
+            click.Start();
+            dialog.ShowDialog();
+            answer.Stop();
+
+            Assert.True(warned);
+            Assert.True(open_after_warning);
+        }
+
+        [Fact]
         public void DatabaseAndTranslationFileListsAreSavedForTheNextStart()
         {
             const string key = @"SOFTWARE\EvviVanTests\Settings\DataBase";
