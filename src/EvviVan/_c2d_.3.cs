@@ -830,7 +830,7 @@ namespace EvviVan
             return GalriVia._c81_._f1490_;
         }
         /// <summary>
-        /// Remembers the full path of the last file used per extension. Project files are never
+        /// Remembers the folder of the last file used per extension. Project files are never
         /// remembered, so .PRJ always uses its configured folder.
         /// </summary>
         public void _faeb_(string file)
@@ -846,10 +846,10 @@ namespace EvviVan
             }
             if (_f9b6_.ContainsKey(extension))
             {
-                _f9b6_[extension] = Path.GetFullPath(file);
+                _f9b6_[extension] = Path.GetDirectoryName(Path.GetFullPath(file));
                 return;
             }
-            _f9b6_.Add(extension, Path.GetFullPath(file));
+            _f9b6_.Add(extension, Path.GetDirectoryName(Path.GetFullPath(file)));
         }
         private void _faec_(object sender, EventArgs e)
         {

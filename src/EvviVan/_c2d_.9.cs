@@ -331,6 +331,9 @@ namespace EvviVan
                 return;
             _c5f_ circ = _fa75_._f9f_;
             _s18_ bounds = _c5f_._f1290_(circ._f336_);
+            // A margin of 2 mm (8 drawing units) keeps the edge lines and texts that reach past
+            // the bounds on the picture.
+            bounds = new _s18_(bounds.Left - 8, bounds.Top - 8, bounds.Width + 16, bounds.Height + 16);
             int ref_w = Math.Max(1, (int)Math.Ceiling(bounds.Width));
             int ref_h = Math.Max(1, (int)Math.Ceiling(bounds.Height));
             // PDF export is offered in the partner edition only.
@@ -340,11 +343,11 @@ namespace EvviVan
             dlg.CalculateSizes();
             if (dlg.format.ToUpperInvariant() == "DXF")
             {
-                // The DXF writer takes a quarter of the zoom as its scale, so 100 % writes one
-                // unit per drawing unit.
+                // The DXF writer takes a quarter of the zoom as its scale, so 100 % writes mm
+                // (four drawing units per mm).
                 FTComponent._c8e_._c90_._c91_ options = new FTComponent._c8e_._c90_._c91_(true, true, true, true, true, true, true);
                 options._f1190_ = circ._f1190_;
-                if (!new _cb3_(_f98e_, null)._f1912_(dlg.filename, circ, 4.0 * dlg.scale / 100.0, options))
+                if (!new _cb3_(_f98e_, null)._f1912_(dlg.filename, circ, dlg.scale / 100.0, options))
                     MessageBox.Show(dlg.filename + "\n" + _c81_._f14bb_("~MessageFailedToSaveFile"), _f8ec_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
@@ -388,6 +391,12 @@ namespace EvviVan
                 }
                 if (!written)
                     MessageBox.Show(dlg.filename + "\n" + _c81_._f14bb_("~MessageFailedToSaveFile"), _f8ec_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            // Mono's GDI+ (libgdiplus) records nothing into a Metafile, so no WMF can be written.
+            if (dlg.format.ToUpperInvariant() == "WMF")
+            {
+                MessageBox.Show(dlg.filename + "\n" + _c81_._f14bb_("~MessageFailedToSaveFile"), _f8ec_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             int w = Math.Max(1, dlg.absPixelWidth);

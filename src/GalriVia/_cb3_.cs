@@ -961,9 +961,8 @@ namespace GalriVia
                         }
                     }
                 }
-                // WriteHeader is called with these positions, so its minX/maxX/minY/maxY
-                // parameters receive 0, 0, width and height in that order.
-                WriteHeader(0, 0, bounds.Width, bounds.Height, circuit._ff4c_._f14ff_, circuit._ff4c_._f1500_);
+                // Entities keep their x and have y flipped against the bottom, so y runs from 0.
+                WriteHeader(bounds.Left, bounds.Right, 0, bounds.Height, circuit._ff4c_._f14ff_, circuit._ff4c_._f1500_);
 
                 WriteTables("7", layerNames);
 

@@ -1,11 +1,14 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using GalriVia;
 using Xunit;
 
 namespace EvviVan.Tests
@@ -77,6 +80,54 @@ namespace EvviVan.Tests
                     for (int y = 0; y < picture.Height; y++)
                         if (picture.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
                 Assert.InRange(dark, 20, picture.Width * picture.Height / 2);
+            }
+        }
+
+        [Fact]
+        public void PngExportShowsTheRightEdgeOfTheRightmostValveAndTheWholeText()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evvivan-export-test.png");
+            Export("PNG", file);
+
+            using (Bitmap picture = new Bitmap(file))
+            {
+                int right = -1, bottom = -1, edge = 0;
+                for (int x = 0; x < picture.Width; x++)
+                    for (int y = 0; y < picture.Height; y++)
+                        if (picture.GetPixel(x, y).GetBrightness() < 0.5f) { right = Math.Max(right, x); bottom = Math.Max(bottom, y); }
+                for (int y = 0; y < picture.Height; y++)
+                    if (picture.GetPixel(right, y).GetBrightness() < 0.5f) edge++;
+                // the valve's right edge is a vertical line, and white lies beyond it and below the text
+                Assert.True(edge > 10, "right edge: " + edge);
+                Assert.True(right < picture.Width - 1 && bottom < picture.Height - 1, right + "," + bottom + " in " + picture.Size);
+            }
+        }
+
+        const string Coordinates = @"\n 10\n([-0-9.]+)\n 20\n([-0-9.]+)";
+
+        static PointF Point(Match m) =>
+            new PointF(float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture));
+
+        [Fact]
+        public void DxfExportImportedBackKeepsItsSizeAndItsHeaderExtentsHoldTheDrawing()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evvivan-export-test.dxf");
+            Export("DXF", file);
+
+            // the valves' boxes (the import adds texts and wires as components without height)
+            Func<_c5f_, _s18_[]> boxes = c => c._f336_.Cast<FTComponent>().Select(f => f._f1539_._f1290_()).Where(b => b.Height > 0).ToArray();
+            _s18_[] before = boxes(new _cf4_(null)._f1f13_(SmallCircuit, null));
+            _s18_[] after = boxes(new _cb3_(null, null)._f1952_(file, null, 4.0));
+            Assert.Equal(before.Max(b => b.Right) - before.Min(b => b.Left), after.Max(b => b.Right) - after.Min(b => b.Left), 1);
+            Assert.Equal(before.Max(b => b.Height), after.Max(b => b.Height), 1);
+
+            string dxf = File.ReadAllText(file).Replace("\r", "");
+            PointF min = Point(Regex.Match(dxf.Substring(dxf.IndexOf("$EXTMIN")), Coordinates));
+            PointF max = Point(Regex.Match(dxf.Substring(dxf.IndexOf("$EXTMAX")), Coordinates));
+            foreach (Match m in Regex.Matches(dxf.Substring(dxf.IndexOf("ENTITIES")), Coordinates))
+            {
+                PointF p = Point(m);
+                Assert.True(p.X >= min.X - 0.01 && p.X <= max.X + 0.01 && p.Y >= min.Y - 0.01 && p.Y <= max.Y + 0.01, p + " outside " + min + " - " + max);
             }
         }
     }

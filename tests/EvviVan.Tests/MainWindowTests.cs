@@ -63,6 +63,45 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void OpenDialogStartsInTheFolderOfTheLastOpenedFile()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "evvivan-open-test");
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, "small.circ");
+            File.Copy(SmallCircuit, file, true);
+            using (_c2d_ main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                var started_in = new System.Collections.Generic.List<string>();
+                // Mono's file dialog is a form holding its dialog in "owner"; the file's path is
+                // typed into the name box and Open clicked. The notice that a file without the
+                // program's signature opens read-only is closed.
+                EventHandler idle = (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (form != null)
+                        form.Close();
+                    form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (form == null)
+                        return;
+                    FileDialog dialog = (FileDialog)form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    started_in.Add(dialog.InitialDirectory);
+                    Func<string, object> control = name => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                    ((ComboBox)control("fileNameComboBox")).Text = file;
+                    ((Button)control("openSaveButton")).PerformClick();
+                };
+                Application.Idle += idle;
+                Call(main, "_fb28_");
+                Call(main, "_fb28_");
+                Application.Idle -= idle;
+
+                Assert.Equal(2, started_in.Count);
+                Assert.Equal(folder, started_in[1]);
+            }
+        }
+
+        [Fact]
         public void ZoomComboAcceptsPercentagesAndRejectsOutOfRange()
         {
             using (_c2d_ main = new _c2d_(new[] { SmallCircuit }))
