@@ -168,8 +168,9 @@ namespace EvviVan
                 _fd9d_.Enabled = _f99f_.Count > 0;
 
                 // library
-                bool has_library = _f4fa_ != null && _f4fa_._f3db_ != null;
-                MenuItemRemoveActiveLibrary.Enabled = MenuItemRenameActiveLibrary.Enabled = _fd99_.Enabled = has_library;
+                MenuItemRemoveActiveLibrary.Enabled = _f4fa_ != null && _f4fa_._f42f_(true);
+                MenuItemRenameActiveLibrary.Enabled = _f4fa_ != null && _f4fa_._f439_(true);
+                _fd99_.Enabled = _f4fa_ != null && _f4fa_._f43a_(true);
 
                 // pen toolbar previews
                 toolStripPenWidth.Invalidate();
