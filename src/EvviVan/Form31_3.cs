@@ -577,6 +577,8 @@ namespace EvviVan
             catch
             {
             }
+            // The wait box goes once the lists are filled (under Mono, Activated does not come).
+            buttonWorking_Off(this, EventArgs.Empty);
         }
 
         private void FillChecklist()
@@ -1829,15 +1831,14 @@ namespace EvviVan
             {
             }
 
-            // Blocks RowsRemoved from rebuilding the selection from the grid while the grid is
-            // cleared and refilled.
-            in_setup = true;
-
             try
             {
                 dataGridView2.SuspendLayout();
 
                 FillColumns(dataGridView2, cart_list);
+                // Blocks RowsRemoved from rebuilding the selection from the grid while the grid is
+                // cleared and refilled (FillColumns has just lowered it).
+                in_setup = true;
 
                 DataGridViewRow selected_row;
                 // The selection grid is rebuilt from cart_list with its amounts.
