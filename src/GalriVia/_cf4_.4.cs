@@ -631,6 +631,9 @@ namespace GalriVia
                                                                                     // An attribute with no name is dropped. A missing
                                                                                     // value becomes "".
                                                                                     if (attrib_name != null) attribs.Add(new string[] { attrib_name, attrib_value });
+                                                                                    // The ident codes the insert hands to the ident scan.
+                                                                                    if (attrib_name == _cd0_._f1abd_) item._fc24_ = attrib_value;
+                                                                                    if (attrib_name == _cd0_._f1abe_) item._fc25_ = attrib_value;
                                                                                 }
                                                                             }
                                                                             else _f1f2c_();
