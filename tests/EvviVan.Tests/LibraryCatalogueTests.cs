@@ -9,8 +9,9 @@ using Xunit;
 namespace EvviVan.Tests
 {
     /// <summary>
-    /// Insert from the product catalogue (_c26_), the ident-code scan and the drawing check with the
-    /// knowledge base, on the data the program ships (its root folder is the test output folder).
+    /// The library commands, Insert from the product catalogue (_c26_), the ident-code scan and the
+    /// drawing check with the knowledge base, on the data the program ships (its root folder is the
+    /// test output folder).
     /// </summary>
     [Collection("DrawingWindow")]
     public class LibraryCatalogueTests : IDisposable
@@ -70,6 +71,17 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void TheLibraryCommandsFollowTheActiveLibrary()
+        {
+            // Library > Add Existing Library leaves the added library's tab active.
+            main._f4fa_._f42e_(Path.Combine(Root, "data", "sym.lib"));
+            main._fa81_();
+
+            foreach (string item in new[] { "MenuItemRemoveActiveLibrary", "MenuItemRenameActiveLibrary", "_fd99_" })
+                Assert.True(((ToolStripMenuItem)typeof(_c2d_).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).Enabled, item);
+        }
+
+        [Fact]
         public void TwoProductsAddedToTheSelectionAreBothInserted()
         {
             InsertFromCatalogue((dlg, grid) =>
@@ -81,7 +93,7 @@ namespace EvviVan.Tests
                 dlg.ButtonOK.PerformClick();
             });
 
-            // (each product comes with its designation label)
+            // Each product comes with its designation label, which has no part number.
             Assert.Equal(new[] { "100001", "100004" }, circuit._f336_.Select(c => c._f150d_.part_nr).Where(p => p != null).OrderBy(p => p).ToArray());
         }
 
