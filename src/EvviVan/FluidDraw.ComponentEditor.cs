@@ -261,7 +261,7 @@ private void _f7b_(object sender, System.EventArgs e)
 			FTComponent._c8e_._c90_._s20_[] paths=component._f1539_.Layers[0]._f16f1_;
 			// The margin between the extent and the line length is kept, so the selection border
 			// survives the resize.
-			double old_sel_border=component._f1539_.extent.Width-paths[0].w;
+			double old_sel_border=component._f1539_.extent.Width-(paths[0].x2-paths[0].x1);
 			// The left and top values are reused below as the new origin, so the move step at line
 			// 236 places the centred line.
 			new_left_rx=Cx-new_width/2-old_sel_border/2;
@@ -286,7 +286,7 @@ private void _f7b_(object sender, System.EventArgs e)
 			double moveX=(new_left_rx-component._f1539_.origin.X);
 			double moveY=(new_top_cy-component._f1539_.origin.Y);
 
-			component._f1539_._f15d2_(moveX,moveY);
+			// _f17de_ moves the origin itself (with the label), so _f15d2_ would move it twice.
 			component._f17de_(moveX,moveY);
 		}
 	}

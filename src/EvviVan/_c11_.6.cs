@@ -123,9 +123,9 @@ namespace EvviVan
                 if (component._f1579_ == _c8a_._f1577_._e6e_ && paths != null && paths.Length > 0)
                 {
                     // A line shows its two end points: the centre of the extent plus half the
-                    // length along the rotation.
+                    // length (x2, the line running from -x2 to x2) along the rotation.
                     double cx = old_left_cx + old_width_rx / 2, cy = old_top_cy + old_height_ry / 2;
-                    double half = paths[0].w / 2, a = component._f1539_.rotation * Math.PI / 180.0;
+                    double half = paths[0].x2, a = component._f1539_.rotation * Math.PI / 180.0;
                     old_left_cx = cx - half * Math.Cos(a);
                     old_top_cy = cy + half * Math.Sin(a);
                     old_width_rx = cx + half * Math.Cos(a);
@@ -345,6 +345,8 @@ namespace EvviVan
         private void _f22_(object sender, EventArgs e)
         {
             _f7b_(sender, e);
+            // _f7b_ clears _f2e_ when the user refused a question; the dialog then stays open.
+            if (!_f2e_) return;
             _f36_.Activate();
             Close();
         }
