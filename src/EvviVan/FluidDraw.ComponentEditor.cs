@@ -53,11 +53,14 @@ private void _f7b_(object sender, System.EventArgs e)
 					answer=MessageBox.Show(GalriVia._c81_._f14bb_("~QuestionAcceptDuplicatedIdentificationLabel"),"FluidDraw Demo",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 					_f45_=false;
 					// Yes accepts the duplicate and stops searching, so only the first clash is
-					// asked about. No undoes the pending state and leaves the dialog open.
+					// asked about. No undoes the pending state and leaves the dialog open. Under
+					// Mono the dialog is activated again only after this returns: _f45_ stays set
+					// till then, so that _f71_ keeps the fields as the user typed them.
 					if(answer==DialogResult.Yes)
 						break;
 					else
 					{
+						_f45_=true;
 					    circ._f127e_();
 	_f2e_=false;
 
@@ -88,6 +91,7 @@ private void _f7b_(object sender, System.EventArgs e)
 				break;
 			else
 			{
+				_f45_=true;
 			    circ._f127e_();
 	_f2e_=false;
 
@@ -842,6 +846,8 @@ private void _f71_(object sender, System.EventArgs e)
 
 			if(!_f45_)
 				_f5c_();
+			else if(!_f2e_)
+				_f45_=false; // the activation that follows a question _f7b_ was refused at
 			circ._f1cd_();
 			if(component._f1539_.visible)
 				component._f153d_();
