@@ -218,6 +218,8 @@ namespace EvviVan
 
                 _f508_(component._f150d_);
                 _f5a_(component._f1838_, false);
+                FTComponent._c97_ desc = component._f1524_(_cd0_._f1ab8_);
+                _f6b5_.Checked = desc != null && desc._f17b8_ != null && desc._f17b8_._f1539_.visible && circ._f1bc_(desc._f17b8_.ID) != null;
                 if (component._e69_ != null)
                     FillTerminalsGrid(component._e69_);
                 else
@@ -537,14 +539,29 @@ namespace EvviVan
             _f6c6_.Enabled = _f4f8_ > 0;
         }
 
-        /// <summary>The second "display" box mirrors into the attribute grid's display column.</summary>
+        /// <summary>
+        /// The second "display" box mirrors into the display column of the description's row in
+        /// the attribute grids. Ticked without such a row (a library symbol), it adds one to the
+        /// user grid, from which _f7b_ (_f1444_) draws the description.
+        /// </summary>
         private void _f5e8_(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in _f5fe_.Rows)
+            bool found = false;
+            foreach (DataGridView grid in new DataGridView[] { _f5fe_, _f5fc_ })
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    FTComponent._c97_ p = row.Tag as FTComponent._c97_;
+                    if (p != null && (p.name == _cd0_._f1ab8_ || p.id == _cd0_._f1ab8_) && row.Cells.Count > 2)
+                    {
+                        row.Cells[2].Value = _f6b5_.Checked;
+                        found = true;
+                    }
+                }
+            if (!found && _f6b5_.Checked)
             {
-                FTComponent._c97_ p = row.Tag as FTComponent._c97_;
-                if (p != null && p.name == _cd0_._f1ab8_ && row.Cells.Count > 2)
-                    row.Cells[2].Value = _f6b5_.Checked;
+                DataGridViewRow row = _f5fe_.Rows[_f5fe_.Rows.Add(_c81_._f14bd_(_cd0_._f1ab8_, circ._f125b_(_f36_.Project)), _f94_.Text, true, "")];
+                row.Cells[0].Tag = _cd0_._f1ab8_;
+                row.Tag = new FTComponent._c97_(_cd0_._f1ab8_, _f94_.Text, "");
             }
             FTComponent comp = circ._f1bc_(_f46_); if (comp == null) { Close(); return; }
             _f510_(comp);

@@ -932,6 +932,9 @@ namespace GalriVia
 				}
 			}
 
+			Dictionary<long, FTComponent> by_id = new Dictionary<long, FTComponent>();
+			foreach (FTComponent comp in originals)
+				by_id[comp.ID] = (FTComponent)map[comp];
 			foreach (FTComponent comp in originals)
 			{
 				FTComponent copy = (FTComponent)map[comp];
@@ -946,6 +949,16 @@ namespace GalriVia
 					copy._f17e3_ = map.ContainsKey(comp._f17e3_) ? (_c8a_)map[comp._f17e3_] : null;
 				if (comp._f150e_ != null)
 					copy._f150e_ = map.ContainsKey(comp._f150e_) ? (FTComponent)map[comp._f150e_] : null;
+				// The labels of connectors and attributes too, found by ID: without copy_params
+				// the attributes are shared, and a worker's result may have been dropped after
+				// they were pointed at its labels.
+				FTComponent label;
+				foreach (_ca3_ con in copy)
+					if (con._f1854_ != null && by_id.TryGetValue(con._f1854_.ID, out label))
+						con._f1854_ = label;
+				foreach (FTComponent._c97_ a in copy._f17e4_)
+					if (a._f17b8_ != null && by_id.TryGetValue(a._f17b8_.ID, out label))
+						a._f17b8_ = label;
 			}
 			foreach (object o in new List<object>(map.Values))
 			{

@@ -363,5 +363,120 @@ namespace EvviVan.Tests
                 Assert.Equal(_c8a_._f1578_.Electric, view._fae_);
             }
         }
+    
+
+        [Fact]
+        public void DescriptionDisplayedInTheObjectPropertiesIsDrawnAndReopensTicked()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+
+                main._f281_(circuit, v1);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                Field<TextBox>(dialog, "_f94_").Text = "Check valve";
+                Field<CheckBox>(dialog, "_f6b5_").Checked = true;
+                Press(dialog, "_f22_");
+                circuit._f336_ = _c5f_._f13f1_(circuit.Clone(false, false, false), null); // as the main window's calculation does
+
+                FTComponent label = circuit._f1bc_(v1.ID)._f1524_(_cd0_._f1ab8_)._f17b8_;
+                Assert.Contains(label, circuit._f336_);
+                Assert.True(label._f1539_.visible);
+                main._f281_(circuit, label._f17e3_ as FTComponent);
+                Assert.True(Field<CheckBox>(main._f9bd_.OfType<_c11_>().Single(), "_f6b5_").Checked);
+            }
+        }
+
+        [Fact]
+        public void ConnectorLabelDisplayReopensTickedAndUntickingHidesIt()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                long pin = circuit._f336_.Single(c => c.designation == "V1").Cast<_ca3_>().First(c => c.connection == null).ID;
+
+                main._f282_(circuit, circuit._f1cb_(pin));
+                _c14_ dialog = main._f9bd_.OfType<_c14_>().Single();
+                Field<TextBox>(dialog, "textBoxID").Text = "P2";
+                dialog.ButtonOK.PerformClick();
+                circuit._f336_ = _c5f_._f13f1_(circuit.Clone(false, false, false), null); // as the main window's calculation does
+
+                main._f282_(circuit, circuit._f1cb_(pin));
+                dialog = main._f9bd_.OfType<_c14_>().Single();
+                CheckBox display = Field<CheckBox>(dialog, "doDisplay");
+                Assert.True(display.Checked);
+                display.Checked = false;
+                dialog.ButtonOK.PerformClick();
+
+                Assert.False(circuit._f336_.Single(c => c._f1539_._f172f_ != null && c._f1539_._f172f_._f12fc_ != null && c._f1539_._f172f_._f12fc_[0] == "P2")._f1539_.visible);
+            }
+        }
+
+        [Fact]
+        public void LineEndPointsAreShownAndWrittenInTheObjectProperties()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                // A line from (63,45) to (75,45) mm (4 units a mm) as Draw > Line makes it.
+                var segment = new FTComponent._c8e_._c90_._s20_();
+                segment.AddLine(new PointD(-24, 0), new PointD(24, 0), 0.25, System.Drawing.Color.Black, LineStyle.STY_STDLINE, _f1a25_.CAP_NONE, _f1a25_.CAP_NONE);
+                var line = new FTComponent(_c8a_._f1577_._e6e_);
+                line._f1539_._f15d0_("default");
+                line._f1539_._f16f6_(new[] { segment }, 0);
+                line._f1539_.origin = new PointD(251, 178);
+                line._f1539_.extent = new _s17_(50, 4);
+                circuit._f336_.Add(line);
+                string[] ends = { "_f689_", "_f68a_", "_f67f_", "_f680_" };
+
+                main._f281_(circuit, line);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                Assert.Equal(new[] { "63", "45", "75", "45" }, ends.Select(f => Field<TextBox>(dialog, f).Text));
+                foreach (var end in ends.Zip(new[] { "66", "45", "72", "50" }, (f, v) => new { f, v }))
+                    Field<TextBox>(dialog, end.f).Text = end.v;
+                Press(dialog, "_f22_");
+
+                main._f281_(circuit, line);
+                dialog = main._f9bd_.OfType<_c11_>().Single();
+                Assert.Equal(new[] { "66", "45", "72", "50" }, ends.Select(f => Field<TextBox>(dialog, f).Text));
+                dialog.Close();
+            }
+        }
+
+        [Fact]
+        public void ObjectPropertiesStayOpenWithTheEditsWhenADuplicateIdIsRefused()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+
+                main._f281_(circuit, v1);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                Field<TextBox>(dialog, "_f612_").Text = "V2";
+                EventHandler no = null;
+                no = (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box == null)
+                        return;
+                    Application.Idle -= no;
+                    box.DialogResult = DialogResult.No;
+                };
+                Application.Idle += no;
+                Press(dialog, "_f22_");
+                Press(dialog, "_f71_"); // activated again once the question has gone
+
+                Assert.Equal("V1", v1.designation);
+                Assert.Contains(dialog, main._f9bd_);
+                Assert.Equal("V2", Field<TextBox>(dialog, "_f612_").Text);
+                dialog.Close();
+            }
+        }
     }
 }
