@@ -322,7 +322,6 @@ private void _f7b_(object sender, System.EventArgs e)
 					}
 			}
 
-			component._f1539_._f15d2_(moveX,moveY);
 			component._f17de_(moveX,moveY);
 		}
 

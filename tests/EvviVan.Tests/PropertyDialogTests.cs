@@ -448,6 +448,31 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void ADrawnRectangleGoesWhereItsPositionFieldsSay()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                var shape = new FTComponent._c8e_._c90_._s20_();
+                shape._f1629_(new PointD(-20, -10), new _s17_(40, 20), 0.25, System.Drawing.Color.Black, System.Drawing.Color.Transparent, LineStyle.STY_STDLINE);
+                var rectangle = new FTComponent(_c8a_._f1577_._e6b_);
+                rectangle._f1539_._f15d0_("default");
+                rectangle._f1539_._f16f6_(new[] { shape }, 0);
+                rectangle._f1539_.origin = new PointD(100, 100);
+                rectangle._f1539_.extent = new _s17_(40, 20);
+                circuit._f336_.Add(rectangle);
+
+                main._f281_(circuit, rectangle);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                Field<TextBox>(dialog, "_f689_").Text = "35"; // mm, 4 units a mm
+                Press(dialog, "_f22_");
+
+                Assert.Equal(140, rectangle._f1539_.origin.X, 6);
+            }
+        }
+
+        [Fact]
         public void ObjectPropertiesStayOpenWithTheEditsWhenADuplicateIdIsRefused()
         {
             using (var main = new _c2d_(new string[0]))
