@@ -53,11 +53,14 @@ private void _f7b_(object sender, System.EventArgs e)
 					answer=MessageBox.Show(GalriVia._c81_._f14bb_("~QuestionAcceptDuplicatedIdentificationLabel"),"FluidDraw Demo",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
 					_f45_=false;
 					// Yes accepts the duplicate and stops searching, so only the first clash is
-					// asked about. No undoes the pending state and leaves the dialog open.
+					// asked about. No undoes the pending state and leaves the dialog open. Under
+					// Mono the dialog is activated again only after this returns: _f45_ stays set
+					// till then, so that _f71_ keeps the fields as the user typed them.
 					if(answer==DialogResult.Yes)
 						break;
 					else
 					{
+						_f45_=true;
 					    circ._f127e_();
 	_f2e_=false;
 
@@ -88,6 +91,7 @@ private void _f7b_(object sender, System.EventArgs e)
 				break;
 			else
 			{
+				_f45_=true;
 			    circ._f127e_();
 	_f2e_=false;
 
@@ -261,7 +265,7 @@ private void _f7b_(object sender, System.EventArgs e)
 			FTComponent._c8e_._c90_._s20_[] paths=component._f1539_.Layers[0]._f16f1_;
 			// The margin between the extent and the line length is kept, so the selection border
 			// survives the resize.
-			double old_sel_border=component._f1539_.extent.Width-paths[0].w;
+			double old_sel_border=component._f1539_.extent.Width-(paths[0].x2-paths[0].x1);
 			// The left and top values are reused below as the new origin, so the move step at line
 			// 236 places the centred line.
 			new_left_rx=Cx-new_width/2-old_sel_border/2;
@@ -286,7 +290,7 @@ private void _f7b_(object sender, System.EventArgs e)
 			double moveX=(new_left_rx-component._f1539_.origin.X);
 			double moveY=(new_top_cy-component._f1539_.origin.Y);
 
-			component._f1539_._f15d2_(moveX,moveY);
+			// _f17de_ moves the origin itself (with the label), so _f15d2_ would move it twice.
 			component._f17de_(moveX,moveY);
 		}
 	}
@@ -318,7 +322,6 @@ private void _f7b_(object sender, System.EventArgs e)
 					}
 			}
 
-			component._f1539_._f15d2_(moveX,moveY);
 			component._f17de_(moveX,moveY);
 		}
 
@@ -842,6 +845,8 @@ private void _f71_(object sender, System.EventArgs e)
 
 			if(!_f45_)
 				_f5c_();
+			else if(!_f2e_)
+				_f45_=false; // the activation that follows a question _f7b_ was refused at
 			circ._f1cd_();
 			if(component._f1539_.visible)
 				component._f153d_();
