@@ -249,6 +249,29 @@ namespace EvviVan
 			return _f9f_._f12e9_("~ActionInsertObjects", true);
 		}
 
+		/// <summary>
+		/// A click of the potential tool (_e10_) on a line of its type splits the line with a
+		/// junction (_f1561_) at the point the mouse move took (_faf_) and makes that a potential
+		/// (_f1585_) with its designation and target labels (AddTriConLabels). The tool stays on
+		/// when no line was hit or when it was chosen for several (_fac_). Returns the undo index,
+		/// or -1.
+		/// </summary>
+		private int PlacePotential(int mouseX, int mouseY, ref EditMode newMode)
+		{
+			int hitIndex;
+			GalriVia._c86_ hitLine = _f1c6_(mouseX / _fa0_, mouseY / _fa0_, out hitIndex, false, null, _fae_);
+			newMode = (hitLine == null || _fac_) ? _fab_ : EditMode._e0_;
+			if (hitLine == null)
+				return -1;
+			_f9f_._f12c6_();
+			GalriVia.FTComponent potential = hitLine._f1561_(_f9f_, hitIndex, _faf_.X, _faf_.Y, _ff8_._fa5f_._f9c5_, _ff8_._fa5f_._f9c3_, _ff8_._fa5f_._f9c4_, GalriVia.FTComponent._c8e_._f15bc_.Normal);
+			potential._f1585_ = true;
+			if (!_f9f_._f11e6_) potential._f1539_.layer = _f9f_._f11e5_;
+			AddTriConLabels(new GalriVia._c5f_._c60_<GalriVia.FTComponent>(new[] { potential }), true, true);
+			_f9f_._f127f_();
+			return _f9f_._f12e9_("~ActionInsertObjects", true);
+		}
+
 		public void _f249_(GalriVia._c8a_._f1578_ type, bool permanent_mode)
 		{
 			// Only this tool and the _ec_/_e10_ setters honour permanent_mode; all other tool

@@ -146,6 +146,7 @@ namespace EvviVan
                             items[i].Checked = modes[i]();
                             if (buttons[i] != null) buttons[i].Checked = items[i].Checked;
                         }
+                    _fdca_.Checked = wnd._f272_();
                     toolStripButtonEditMode.Checked = wnd._f26d_();
                 }
 

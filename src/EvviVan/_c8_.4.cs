@@ -296,6 +296,8 @@ namespace EvviVan
                     }
                     else if (_fab_ == EditMode._ed_ || _fab_ == EditMode._ee_)
                         undoIndex = PlaceTerminal(mouseX, mouseY, ref newMode);
+                    else if (_fab_ == EditMode._e10_)
+                        undoIndex = PlacePotential(mouseX, mouseY, ref newMode);
                     if (_fab_ == EditMode._ef_)
                     {
                         // A connection line is only finished in the two drag states; any other

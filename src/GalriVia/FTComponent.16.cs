@@ -189,47 +189,35 @@ namespace GalriVia
 		}
 
 		/// <summary>
-		/// The id of another object stored in the attribute with this id, or 0 when the value is
-		/// missing or no number.
+		/// The id of the attribute with this name (what a reference text binds to), or 0 when
+		/// there is none.
 		/// </summary>
 		public long _f183a_(string id_str)
 		{
-			long id;
-			string value = _f12ef_(id_str);
-			if (value != null && long.TryParse(value.TrimStart('O'), out id))
-				return id;
-			return 0;
+			_c97_ a = _f1524_(id_str);
+			return a == null ? 0 : a.ID;
 		}
 
 		/// <summary>
-		/// Stores the id of the component (or null) in the attribute with this id.
+		/// Hangs the component (or null) on the attribute with this name, adding the attribute
+		/// when missing; its value stays.
 		/// </summary>
 		public void _f183b_(string id_str, FTComponent comp)
 		{
-			_f1521_(id_str, comp == null ? "" : comp.ID.ToString(), "")._f17b8_ = comp;
+			(_f1524_(id_str) ?? _f1521_(id_str, "", ""))._f17b8_ = comp;
 			if (comp != null)
 				comp._f17e3_ = this;
 		}
 
 		/// <summary>
-		/// The member of this group (or the attached label) whose id is stored in the attribute
-		/// with this id.
+		/// The label hung on the attribute with this name, or null.
 		/// </summary>
 		public FTComponent _f1526_(string id_str)
 		{
-			// A label linked through the attribute (_f183b_, or read from file) hangs on it, also
-			// once the attribute holds the label's text (a dimension's value string).
+			// A label linked through the attribute (_f183b_, or read from file) hangs on it.
 			foreach (_c97_ param in _f17e4_)
 				if (param.name == id_str && param._f17b8_ != null)
 					return param._f17b8_;
-			long id = _f183a_(id_str);
-			if (id == 0)
-				return null;
-			if (_f150e_ != null && _f150e_.ID == id)
-				return _f150e_;
-			foreach (FTComponent c in _f17cd_)
-				if (c.ID == id)
-					return c;
 			return null;
 		}
 
