@@ -107,6 +107,9 @@ namespace EvviVan
                 button_prop_prop_name.Visible = false;
                 return;
             }
+            // The page to show is selected before the first page goes, so that it is shown (Mono
+            // leaves a page that moves into the selected place hidden, and the tab stayed empty).
+            tabControl.SelectedTab = tabPage1;
             tabControl.TabPages.Remove(tabPageRef);
         }
 

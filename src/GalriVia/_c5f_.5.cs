@@ -174,11 +174,68 @@ namespace GalriVia
             catch { }
             return ids;
         }
+        // A terminal assignment diagram (_f15f9_) lists the terminals of its strip in the strip's
+        // order under a row of column headings: what is wired to the terminal's first side, its
+        // number (the slot's while no terminal is placed there), what is wired to its other side.
+        // The strip is found by its id, else by name.
         private static _c5f_._c60_<FTComponent> _f1334_(_c5f_._c60_<FTComponent> comps, _c5f_ circuit, _ce9_ prj, Hashtable idTable
                                                                   , Dictionary<string, string> translations
                                                                   , BackgroundWorker worker)
         {
+            foreach (FTComponent table in comps)
+            {
+                if (table._f1579_ != _c8a_._f1577_.Table || table._f1539_._f172f_ == null || table._f1539_._f172f_._f15f9_ == null)
+                    continue;
+                _c5f_._c66_ src = table._f1539_._f172f_._f15f9_;
+                FTComponent strip = idTable[src._f11f8_] as FTComponent;
+                if (strip == null || strip._e69_ == null)
+                    foreach (object o in idTable.Values)
+                        if (o is FTComponent && ((FTComponent)o)._e69_ != null && ((FTComponent)o).designation == src._f386_)
+                            strip = (FTComponent)o;
+                if (strip == null || strip._e69_ == null)
+                    continue;
+                List<string> rows = new List<string>();
+                rows.Add(_c81_._f14bb_("~ColumnHeaderExternalTarget") + "\t" + _c81_._f14bb_("~TerminalDesignation") + "\t" + _c81_._f14bb_("~ColumnHeaderInternalTarget"));
+                foreach (FTComponent._c9c_._c9d_ slot in strip._e69_.terminals)
+                {
+                    string[] sides = new string[] { "", "" };
+                    FTComponent term = slot._f65_ > 0 ? idTable[slot._f65_] as FTComponent : null;
+                    if (term != null)
+                    {
+                        int side = 0;
+                        foreach (_ca3_ con in term)
+                            if (side < 2) sides[side++] = TerminalTargets(con, new Hashtable());
+                    }
+                    rows.Add(sides[0] + "\t" + (term != null && term._e68_ != null ? term._e68_.designation : slot._f180b_) + "\t" + sides[1]);
+                }
+                table._f1539_._f172f_._f12fc_ = rows.ToArray();
+                table._f1539_._f15cb_();
+            }
             return comps;
+        }
+
+        // What con is wired to, through junctions: "V1:A" for connector A of V1, "XT:7" for
+        // terminal 7 of strip XT, a potential by its designation; several separated by ", ".
+        private static string TerminalTargets(_ca3_ con, Hashtable visited)
+        {
+            if (con.connection == null || con.connection.component == null || visited.ContainsKey(con.connection.component))
+                return "";
+            FTComponent comp = con.connection.component;
+            visited.Add(comp, true);
+            if (comp._f1585_)
+                return comp._f1525_(_cd0_._f1ad4_);
+            if (comp._e68_ != null)
+                return comp._e68_._f1808_ + ":" + comp._e68_.designation;
+            if (comp._f1579_ != _c8a_._f1577_._e67_)
+                return string.IsNullOrEmpty(con.connection.designation) ? comp.designation : comp.designation + ":" + con.connection.designation;
+            List<string> targets = new List<string>();
+            foreach (_ca3_ other in comp)
+                if (other != con.connection)
+                {
+                    string target = TerminalTargets(other, visited);
+                    if (target.Length > 0) targets.Add(target);
+                }
+            return string.Join(", ", targets.ToArray());
         }
 
         public FTComponent[] _f1343_()

@@ -58,7 +58,7 @@ namespace EvviVan.Tests
                 Application.Idle -= idle;
                 fill(dialog);
             };
-            Application.Idle += idle;
+            if (fill != null) Application.Idle += idle;
             typeof(_c2d_).GetMethod(handler, any).Invoke(main, new[] { typeof(_c2d_).GetField(item, any).GetValue(main), EventArgs.Empty });
             Application.Idle -= idle;
         }
@@ -92,13 +92,13 @@ namespace EvviVan.Tests
             Assert.Contains(potential._f1526_(_cd0_._f1ad4_), view._f9f_._f336_);
         }
 
-        [Fact]
-        public void MultipleTerminalsShowTheirNumbers()
+        // Strip XT of ten terminals, and terminals 7, 8 and 9 of it placed on the wire (made 100
+        // longer) with Insert > Multiple Electric Terminals.
+        void PlaceThreeTerminals()
         {
             var strip = new FTComponent(_c8a_._f1577_._e69_) { designation = "XT", _e69_ = new FTComponent._c9c_() };
             strip._e69_.terminals = Enumerable.Range(1, 10).Select(i => new FTComponent._c9c_._c9d_ { _f180b_ = i.ToString() }).ToArray();
             view._f9f_._f336_.Add(strip);
-            // the wire made 100 longer, for three terminals
             view._f9f_._f336_.Single(c => c.designation == "V2")._f1539_.origin.X += 100;
             view._f9f_._f336_.Single(c => c.designation == "V1").Cast<_ca3_>().First(c => c.line != null).line._f1539_.point[1] = new PointD(130, 0);
             Menu<PantSetMultipleTerminals>("_fcb8_", "MenuItemDrawTerms", dialog =>
@@ -111,9 +111,34 @@ namespace EvviVan.Tests
             });
             foreach (int x in new[] { 60, 90, 120 })
                 Click(x, 15);
+            Menu<Form>("_fcb8_", "MenuItemDrawTerms", null); // the tool is left
             Redraw();
+        }
+
+        [Fact]
+        public void MultipleTerminalsShowTheirNumbers()
+        {
+            PlaceThreeTerminals();
 
             Assert.Equal(new[] { "7", "8", "9" }, Components(_c8a_._f1577_.Text).Where(c => c._f17e3_ is FTComponent && c._f1539_._f172f_._f15f6_[0].EndsWith(_cd0_._f1acf_)).Select(Shown));
+        }
+
+        [Fact]
+        public void TheTerminalAssignmentDiagramListsTheStripsTerminals()
+        {
+            PlaceThreeTerminals();
+            Menu<Form>("_fcad_", "MenuItemDrawTerminalAssignmentDiagram", null);
+            Click(100, 150);
+            _c56_ dialog = main._f9bd_.OfType<_c56_>().Single();
+            Assert.True(Field<TabPage>(dialog, "tabPage1").Visible); // the appearance tab shows its controls
+            Field<ComboBox>(dialog, "comboBoxProp_prop_name").SelectedItem = "XT";
+            Field<Button>(dialog, "ButtonOK").PerformClick();
+            Redraw();
+
+            string[] rows = Components(_c8a_._f1577_.Table).Single()._f1539_._f172f_._f12fc_;
+            Assert.Equal(11, rows.Length); // the column headings and the strip's ten terminals
+            Assert.Equal(new[] { "6", "7", "8", "9", "10" }, rows.Skip(6).Select(r => r.Split('\t')[1]));
+            Assert.Contains("V1", rows[7]);
         }
 
         [Fact]
