@@ -124,9 +124,8 @@ namespace EvviVan.Tests
             // the part attributes answer by id when no parameter has the name
             comp._f150d_._f1521_("~Order", "Order number", "4711", "");
             Assert.Equal("4711", comp._f12ef_("~Order"));
-            // a stored object id may carry the O prefix of the files
-            comp._f1521_("~Link", "O12", "");
-            Assert.Equal(12, comp._f183a_("~Link"));
+            // a reference text binds to the attribute's own id
+            Assert.Equal(first.ID, comp._f183a_("~DimensionUnit"));
         }
 
         static Kb LoadKb()

@@ -68,11 +68,17 @@ namespace EvviVan.Tests
         // What the window shows, once it has brought its texts up to date.
         static string Shown(FTComponent text) => text._f1539_._f172f_._f12fc_[0];
 
-        void Redraw()
+        // The main window's timer takes the recalculated page in (a new component list), as it
+        // does between a user's clicks.
+        void Recalculated()
         {
+            var before = view._f9f_._f336_;
             view._ffe_(true);
-            view.DrawPanel.Refresh();
-            Application.DoEvents();
+            for (int i = 0; i < 300 && view._f9f_._f336_ == before; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         [Fact]
@@ -112,7 +118,7 @@ namespace EvviVan.Tests
             foreach (int x in new[] { 60, 90, 120 })
                 Click(x, 15);
             Menu<Form>("_fcb8_", "MenuItemDrawTerms", null); // the tool is left
-            Redraw();
+            Recalculated();
         }
 
         [Fact]
@@ -133,7 +139,7 @@ namespace EvviVan.Tests
             Assert.True(Field<TabPage>(dialog, "tabPage1").Visible); // the appearance tab shows its controls
             Field<ComboBox>(dialog, "comboBoxProp_prop_name").SelectedItem = "XT";
             Field<Button>(dialog, "ButtonOK").PerformClick();
-            Redraw();
+            Recalculated();
 
             string[] rows = Components(_c8a_._f1577_.Table).Single()._f1539_._f172f_._f12fc_;
             Assert.Equal(11, rows.Length); // the column headings and the strip's ten terminals
@@ -154,7 +160,7 @@ namespace EvviVan.Tests
             Field<TextBox>(dialog, "textBoxValue").Text = "75";
             Field<NumericUpDown>(dialog, "numericDecimals").Value = 1;
             Field<Button>(dialog, "ButtonOK").PerformClick();
-            Redraw();
+            Recalculated();
 
             Assert.StartsWith("75.0 ", Shown(dimension._f1526_("~DimensionValueString")));
         }
