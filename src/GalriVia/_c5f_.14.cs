@@ -966,14 +966,6 @@ namespace GalriVia
 				if (line != null && line._f150e_ != null)
 					line._f150e_ = map.ContainsKey(line._f150e_) ? (FTComponent)map[line._f150e_] : null;
 			}
-			// A label hung on an attribute follows the copy by its id, also when the attribute is
-			// shared with the original (no copy_params) or already points at an earlier copy.
-			Dictionary<long, FTComponent> by_id = new Dictionary<long, FTComponent>();
-			foreach (FTComponent copy in result) by_id[copy.ID] = copy;
-			foreach (FTComponent copy in result)
-				foreach (FTComponent._c97_ param in copy._f17e4_)
-					if (param._f17b8_ != null && by_id.ContainsKey(param._f17b8_.ID))
-						param._f17b8_ = by_id[param._f17b8_.ID];
 			return result;
 		}
 
