@@ -969,7 +969,7 @@ namespace EvviVan
                 {
                     prj = GalriVia._cce_._f1a64_(file_name, _f4fd_, _fa5f_._f9f7_, new GalriVia._ce5_.SetProgressBarValueDelegate(_f3eb_));
 
-                    if (prj._f1bf4_ == null || (prj._f1bf4_._f1bbb_.Count < 1 && prj._f1bf4_._f1bba_ == null))
+                    if (prj._f1bf4_ == null || (prj._f1bf4_._f1bbb_.Count < 1 && (prj._f1bf4_._f1bba_ == null || prj._f1bf4_._f1bba_.Count < 1)))
                         prj = null;
                 }
 				

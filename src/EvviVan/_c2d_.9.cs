@@ -621,7 +621,8 @@ namespace EvviVan
         /// </summary>
         private void _fb5b_(object sender, EventArgs e)
         {
-            if (_fb4d_ || _fa5f_ == null)
+            // A collapsed panel is hidden; the 1 px its window reports then is no width to keep.
+            if (_fb4d_ || _fa5f_ == null || !((Control)sender).Visible)
                 return;
             if (sender == _f4eb_ && _f4eb_.Width > 0)
                 _fa5f_._fa23_ = _fac0_ = _f4eb_.Width;
