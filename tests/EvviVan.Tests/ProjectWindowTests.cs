@@ -132,5 +132,45 @@ namespace EvviVan.Tests
                 Assert.Equal(before + 1, page._f336_.Count);
             }
         }
+
+        [Fact]
+        public void ViewProjectOpensThePaneAtItsWidthAfterHidingIt()
+        {
+            using (_c2d_ main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                typeof(_c2d_).GetMethod("_fb9d_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { SmallProject });
+                Panel panel = (Panel)main.prj_wnd.Parent;
+
+                // View > Project: show, hide, show
+                for (int i = 0; i < 3; i++)
+                {
+                    main._fba9_();
+                    Application.DoEvents();
+                }
+
+                Assert.True(main.prj_wnd.Visible);
+                Assert.True(panel.Width > 100);
+                Assert.Equal(panel.ClientSize.Width, main.prj_wnd.Width);
+            }
+        }
+
+        [Fact]
+        public void AProjectFileThatIsNoProjectIsRefused()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "broken.prj");
+            File.WriteAllText(file, "not a project\n");
+            using (_c2d_ main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                Assert.False((bool)typeof(_c2d_).GetMethod("_fb9d_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { file }));
+                Assert.NotEqual(file, main.Project.file_name);
+            }
+            Directory.Delete(dir, true);
+        }
     }
 }
