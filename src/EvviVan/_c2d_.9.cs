@@ -52,6 +52,12 @@ namespace EvviVan
                 MenuItemSaveProjectAsComponentLibrary.Enabled = has_project;
                 MenuItemAddActiveWindowToProject.Enabled = has_project && has_circuit && !Project._f1bf4_._f1202_(circ);
                 MenuItemRemoveActiveWindowFromProject.Enabled = has_project && has_circuit && Project._f1bf4_._f1202_(circ);
+                // side tabs: a window's tab shows only on the side it is docked in, the project's
+                // only while a project is open
+                ProjectFilesTab1.Enabled = ProjectFilesTab1.Visible = has_project && prj_wnd != null && prj_wnd.Tag == ProjectFilesTab1;
+                ProjectFilesTab2.Enabled = ProjectFilesTab2.Visible = has_project && prj_wnd != null && prj_wnd.Tag == ProjectFilesTab2;
+                CompLibTab1.Visible = _f4fa_ != null && _f4fa_.Tag == CompLibTab1;
+                CompLibTab2.Visible = _f4fa_ != null && _f4fa_.Tag == CompLibTab2;
 
                 // undo/redo: each drop-down item carries its history level in Name
                 ToolStripSplitButtonUndo.DropDownItems.Clear();
@@ -652,6 +658,8 @@ namespace EvviVan
             wnd.TopLevel = false;
             wnd.Dock = DockStyle.Fill;
             wnd.Tag = tab;
+            // _fa81_ keeps the tabs of the side panels after this
+            tab.Visible = true;
             if (wnd.Parent != panel)
                 panel.Controls.Add(wnd);
             if (panel == _f4eb_) _fd3d_.Show();

@@ -121,7 +121,9 @@ namespace EvviVan
 			        // afterwards and the comparisons below need it.
 			        Panel p = (Panel)this.Parent;
 			        mainWindow._fb21_(this, (Panel)this.Parent);
-					mainWindow._fba9_();
+					// _fba9_ toggles, so it runs only to hide a shown window (closing the
+					// project may have hidden it already).
+					if (this.Visible) mainWindow._fba9_();
 					// Records which tab held the window so a later call docks it back into the
 					// same panel.
 					if (p == mainWindow._f4eb_) mainWindow._fa5f_._fa1f_ = true;

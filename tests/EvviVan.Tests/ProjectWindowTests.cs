@@ -157,6 +157,28 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void ClosingTheProjectHidesItsPaneAndItsTab()
+        {
+            using (_c2d_ main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                typeof(_c2d_).GetMethod("_fb9d_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { SmallProject });
+                ToolStripButton tab = (ToolStripButton)main.prj_wnd.Tag;
+                Assert.True(tab.Available);
+                main._fba9_();
+                Application.DoEvents();
+
+                // File > Close > Project
+                typeof(_c2d_).GetMethod("_fba1_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
+
+                Assert.False(main.prj_wnd.Visible);
+                Assert.False(tab.Available);
+            }
+        }
+
+        [Fact]
         public void AProjectFileThatIsNoProjectIsRefused()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
