@@ -1298,7 +1298,8 @@ namespace EvviVan
             // at the requested width.
             if (width < 1)
             {
-                if (panel.Width > 0)
+                // An already collapsed panel is hidden and keeps its stored width (Mono reports 1 px).
+                if (panel.Visible && panel.Width > 0)
                 {
                     if (panel == this._f4eb_)
                         _fac0_ = panel.Width;

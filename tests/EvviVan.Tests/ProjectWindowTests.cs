@@ -143,10 +143,12 @@ namespace EvviVan.Tests
                 typeof(_c2d_).GetMethod("_fb9d_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { SmallProject });
                 Panel panel = (Panel)main.prj_wnd.Parent;
 
-                // View > Project: show, hide, show
+                // View > Project: show, hide, (the side panels are tidied when windows open) show
                 for (int i = 0; i < 3; i++)
                 {
                     main._fba9_();
+                    Application.DoEvents();
+                    main._fac3_();
                     Application.DoEvents();
                 }
 
