@@ -436,15 +436,18 @@ namespace GalriVia
 					}
 
 					/// <summary>
-					/// Draws a table cell character by character from x, each character scaled by
-					/// scale, aligned in the cell width.
+					/// Draws a table cell character by character, each character scaled by scale: the
+					/// line of the given width starts at x, ends at x or is centred on x as hAlign says.
+					/// Each character is placed by the format's alignment in its own place of the line.
 					/// </summary>
 					static void _f164b_(Graphics e, Brush brush, double x, double y, double width, _c8e_._f15b8_ hAlign, string text, Font font, StringFormat format, double[] widths, double scale)
 					{
-						double px = x;
+						// A drawing cache (e.g. of a PDF export) takes the whole line at x with its alignment.
+						if (_c81_._f1478_ != null && brush is SolidBrush sb) { _c81_._f1478_.AddText(text, font, sb, x, y, format, e.Transform); return; }
+						double px = hAlign == _c8e_._f15b8_.Right ? x - width : hAlign == _c8e_._f15b8_.Center ? x - width / 2d : x;
 						for (int i = 0; i < text.Length; i++)
 						{
-							e.DrawString(text.Substring(i, 1), font, brush, (float)px, (float)y, format);
+							e.DrawString(text.Substring(i, 1), font, brush, (float)(px + widths[i] * scale * (int)format.Alignment / 2d), (float)y, format);
 							px += widths[i] * scale;
 						}
 					}
@@ -471,7 +474,7 @@ namespace GalriVia
 				/// Draws the text block in the box (origin, extent) turned by rotation about its
 				/// centre, at the given zoom and offset.
 				/// </summary>
-				public bool Draw(Graphics g, PointD origin, _s17_ extent, double scale_x, double scale_y, double rotation, double zoom, PointF offset, Color draw_color, bool show_grid)
+				public bool Draw(Graphics g, PointD origin, _s17_ extent, double scale_x, double scale_y, double rotation, double zoom, PointF offset, Color draw_color, bool use_cache)
 				{
 					string[] lines = _f12fc_;
 					if (lines == null || lines.Length < 1) return false;
@@ -487,8 +490,17 @@ namespace GalriVia
 					GraphicsState state = g.Save();
 					g.Transform = matrix;
 					// A transparent colour (the component's default) means no override: the text's own colour.
-					_c90_._s20_._f1652_(g, matrix, _c81_._f14de_(_cd2_._f1b04_(draw_color, Color.Transparent) ? color : draw_color), x, y, w, h, font_name, height * zoom, _f15fc_, _f15fd_, _f6e4_, lines, ref _f1606_, false, false, false, 0d, 0d, show_grid ? Color.Gray : Color.Transparent, Color.Transparent);
+					// The lines are placed at the point of the box their alignment names: left edge, centre or right edge.
+					_c90_._s20_._f1652_(g, matrix, _c81_._f14de_(_cd2_._f1b04_(draw_color, Color.Transparent) ? color : draw_color), _f15fc_ == _c8e_._f15b8_.Right ? x + w : _f15fc_ == _c8e_._f15b8_.Center ? x + w / 2d : x, y, w, h, font_name, height * zoom, _f15fc_, _f15fd_, _f6e4_, lines, ref _f1606_, false, false, false, 0d, 0d, _f1601_ ? _f1244_._fece_ : Color.Transparent, Color.Transparent);
 					g.Restore(state);
+					// A frame is drawn when _f37e_ is set, or when an explicit frame
+					// colour that is not transparent is present.
+					if (_f37e_ || _f1601_ && !_cd2_._f1b04_(_f1244_._fece_, Color.Transparent))
+					{
+						Pen pen = _c81_._f14db_(zoom, !_cd2_._f1b04_(draw_color, Color.Transparent) ? draw_color : _f1601_ ? _f1244_._fece_ : color, _c81_.MediumLineWidth * zoom, LineStyle.STY_STDLINE);
+						PointD[] frame_corners = _f1581_(new _s18_(x, y, w, h), rotation);
+						_c90_._s20_.DrawLines(g, pen, new PointD[] { frame_corners[0], frame_corners[1], frame_corners[2], frame_corners[3], frame_corners[0] });
+					}
 					return true;
 				}
 			}

@@ -247,34 +247,6 @@ namespace GalriVia
 									}
 								}
 							}
-							// A frame is drawn when _f37e_ is set, or when an explicit frame
-							// colour that is not transparent is present.
-							if (_f37e_ || _f1601_ && !UtilityHelper.ColorEquals(_f1244_.frame_color, Color.Transparent))
-							{
-								double line_width = FTParameters.frame_line_width * zoom;
-								Pen pen;
-								if (_f1601_) pen = FTParameters.GetPen(zoom, !UtilityHelper.ColorEquals(draw_color, Color.Transparent) ? draw_color : _f1244_.frame_color, line_width, LineStyle.STY_STDLINE);
-								else pen = FTParameters.GetPen(zoom, !UtilityHelper.ColorEquals(draw_color, Color.Transparent) ? draw_color : color, line_width, LineStyle.STY_STDLINE);
-								// In cached mode, frame drawing is sent into the same render cache
-								// as the text, provided paste mode is on.
-								if (!direct) FTParameters.active_render_cache = FTParameters.draw_bitmap_paste_mode ? _f131_ : null;
-								// The frame uses the original size times the scale about the
-								// original centre. A negative scale therefore gives a negative
-								// extent here, not the normalised box.
-								double frame_width = box_size.Width * scale_x;
-								double frame_height = box_size.Height * scale_y;
-								RectangleD frame = new RectangleD((ori_point.X + box_size.Width / 2d - frame_width / 2d) * zoom + offset.X, (ori_point.Y + box_size.Height / 2d - frame_height / 2d) * zoom + offset.Y, frame_width * zoom, frame_height * zoom);
-								if (UtilityHelper.AreEquals(rotation, 0f)) FTLayer.FTPrimitive.DrawRectangle(g, pen, frame);
-								else
-								{
-									PointD[] frame_corners = GetRotatedCorners(frame, rotation);
-									PointF[] frame_points = new PointF[] { frame_corners[0].ToPointF(), frame_corners[1].ToPointF(), frame_corners[2].ToPointF(), frame_corners[3].ToPointF(), frame_corners[0].ToPointF() };
-									FTLayer.FTPrimitive.DrawLines(g, pen, frame_points);
-								}
-								// Outside PDF output the capture ends here. When writing to PDF
-								// the cache stays active, so it is pasted and cleared just below.
-								if (FTParameters.PDF == IntPtr.Zero) FTParameters.active_render_cache = null;
-							}
 						}
 					}
 					if (!direct && _f131_ != null)
