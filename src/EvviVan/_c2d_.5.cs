@@ -438,6 +438,10 @@ namespace EvviVan
                         // The page counter must be reset before Print, because the page handler
                         // uses it for progress.
                         _fbf2_ = 0;
+                        // Mono's PostScript printing places texts without the scale of the page
+                        // unit (the printer's pixels), so pages are printed at 72 dpi, where a
+                        // pixel is a point.
+                        _fd4f_.DefaultPageSettings.PrinterResolution = new PrinterResolution { Kind = PrinterResolutionKind.Custom, X = 72, Y = 72 };
                         _fd4f_.Print();
                     }
                     catch{

@@ -304,8 +304,12 @@ namespace GalriVia
 								format.Alignment = hAlign == _c8e_._f15b8_.Right ? StringAlignment.Far : hAlign == _c8e_._f15b8_.Center ? StringAlignment.Center : StringAlignment.Near;
 								format.LineAlignment = vAlign == _c8e_._f15b9_.Bottom ? StringAlignment.Far : vAlign == _c8e_._f15b9_.Center ? StringAlignment.Center : StringAlignment.Near;
 								if (ldots) format.Trimming = StringTrimming.EllipsisCharacter;
+								// The box is the line's size as measured on the screen; a device that sets it a little wider (a printer) neither wraps nor clips it.
+								format.FormatFlags = StringFormatFlags.NoWrap | StringFormatFlags.NoClip;
 								float left = (float)Math.Min(x, x + w), top = (float)Math.Min(y, y + h);
-								e.DrawString(text, font, brush, new RectangleF(left, top, (float)Math.Abs(w), (float)Math.Abs(h)), format);
+								// A drawing cache (e.g. of a PDF export) takes the text at the point of the box its alignment names.
+								if (_c81_._f1478_ != null && brush is SolidBrush sb) _c81_._f1478_.AddText(text, font, sb, left + Math.Abs(w) * (int)format.Alignment / 2d, top + Math.Abs(h) * (int)format.LineAlignment / 2d, (StringFormat)format.Clone(), e.Transform);
+								else e.DrawString(text, font, brush, new RectangleF(left, top, (float)Math.Abs(w), (float)Math.Abs(h)), format);
 							}
 						}
 						finally { e.Restore(state); }
@@ -447,7 +451,11 @@ namespace GalriVia
 						double px = hAlign == _c8e_._f15b8_.Right ? x - width : hAlign == _c8e_._f15b8_.Center ? x - width / 2d : x;
 						for (int i = 0; i < text.Length; i++)
 						{
-							e.DrawString(text.Substring(i, 1), font, brush, (float)(px + widths[i] * scale * (int)format.Alignment / 2d), (float)y, format);
+							GraphicsState state = e.Save();
+							e.TranslateTransform((float)px, (float)y);
+							e.ScaleTransform((float)Math.Abs(scale), 1f);
+							e.DrawString(text.Substring(i, 1), font, brush, (float)(widths[i] * (int)format.Alignment / 2d), 0f, format);
+							e.Restore(state);
 							px += widths[i] * scale;
 						}
 					}

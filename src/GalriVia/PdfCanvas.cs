@@ -1320,10 +1320,11 @@ namespace GalriVia
 
 								PointF[] points={new PointF(t.x+dx,t.y+dy)};
 
-								// The font size is scaled by 100, then by FontScale, and divided
-								// by Workspace._f147a_. Size 10 with FontScale 1 and _f147a_ 100
-								// gives 10.
-								double fontsize=(t.font.Size*100)*FontScale/Workspace._f147a_;
+								// The font size is the font's em in the units of g, the Graphics the
+								// drawing was made on (one unit per PDF point), scaled by 100 and
+								// divided by Workspace._f147a_. 9 points at 96 dpi and _f147a_ 100
+								// give 12.
+								double fontsize=(t.font.SizeInPoints*g.DpiY/72*100)/Workspace._f147a_;
 
 								// Reset comes before the font and matrix so nothing from the
 								// previous item is combined with this one.
