@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -101,7 +102,60 @@ namespace EvviVan.Tests
             Assert.True(text.Success);
             Assert.Matches(@"/Font << /F\d+ \d+ 0 R", content);
             // its size follows the drawing: 4 units high on a page that shows the circuit's 36 units in 25.5 points
-            Assert.InRange(double.Parse(text.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 2.5, 5.5);
+            Assert.InRange(double.Parse(text.Groups[1].Value, CultureInfo.InvariantCulture), 2.5, 5.5);
+        }
+
+        [Fact]
+        public void PrintToFileHoldsTheTextOfTheCircuit()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evvivan-text-test.ps");
+            File.Delete(file);
+            using (_c2d_ main = new _c2d_(new[] { SmallCircuit }))
+            {
+                main.Show();
+                Application.DoEvents();
+                main._f99f_.Cast<_c8_>().Single().Activate();
+                Application.DoEvents();
+                // File > Print with "Print to file" ticked, then the file named in the save dialog
+                Timer timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    _c43_ print = Application.OpenForms.OfType<_c43_>().FirstOrDefault(f => f.Visible);
+                    Form save = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                    if (print != null)
+                    {
+                        ((CheckBox)typeof(_c43_).GetField("checkBoxPrintToFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(print)).Checked = true;
+                        print.DialogResult = DialogResult.OK;
+                    }
+                    else if (save != null && Controls(save).OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".bin")) is ComboBox name)
+                    {
+                        timer.Stop();
+                        name.Text = file;
+                        Controls(save).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                    }
+                };
+                timer.Start();
+                typeof(_c2d_).GetMethod("_fbeb_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+                timer.Stop();
+            }
+
+            // the PostScript shows the text in pieces of a kerned array, [(P)-95(r)...]TJ, starting
+            // where the first valve starts (both lie at x = 10 in the circuit)
+            string ps = File.ReadAllText(file, Encoding.GetEncoding("ISO-8859-1"));
+            Match text = Regex.Match(ps, @"[-0-9.]+ [-0-9.]+ [-0-9.]+ [-0-9.]+ ([-0-9.]+) [-0-9.]+ Tm\n[^\n]+ Tf\n\[((?:\([^)]*\)[-0-9.\s]*)+)\]TJ");
+            Assert.StartsWith("Pressure", string.Concat(Regex.Matches(text.Groups[2].Value, @"\(([^)]*)\)").Cast<Match>().Select(m => m.Groups[1].Value)));
+            double valve = double.Parse(Regex.Match(ps, @"([0-9.]+) [0-9.]+ [0-9.]+ [0-9.]+ re S").Groups[1].Value, CultureInfo.InvariantCulture);
+            Assert.InRange(double.Parse(text.Groups[1].Value, CultureInfo.InvariantCulture), valve - 1, valve + 1);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Controls(c))
+                    yield return d;
+            }
         }
     }
 }
