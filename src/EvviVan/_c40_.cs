@@ -44,6 +44,7 @@ namespace EvviVan {
 
 		public _c40_( GalriVia._c5f_ circuit, long id, _c2d_ parent_wnd) {
 			InitializeComponent( );
+			_c81_._fdd0_( this);
 			circ     = circuit;
 			parentWnd    = parent_wnd;
 			// The dialog registers itself with the parent window here and removes itself in

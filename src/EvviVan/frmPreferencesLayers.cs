@@ -59,6 +59,7 @@ namespace EvviVan
          allCirc = all_circuits;
          InitializeComponent();
          GalriVia._c81_._fdd0_(this);
+         GalriVia._c81_._fdd0_(dataGrid1.Columns);
          foreach (DataGridViewColumn column in dataGrid1.Columns) column.SortMode = DataGridViewColumnSortMode.Automatic;  // Set up the grid view
       }
       private void LayerDescriptionComboBox_Change()
