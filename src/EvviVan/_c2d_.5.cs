@@ -326,6 +326,13 @@ namespace EvviVan
                 if(_fa75_ != null){
                     _fd4f_.DocumentName = _fa75_._f9f_.description;
                     printPreview.Document = _fd4f_;
+                    // the close button of the preview's tool bar takes the program's caption and grows to
+                    // fit it (at its given height Mono draws no caption)
+                    foreach(Control close in printPreview.Controls[0].Controls)
+                        if(close is Button){
+                            close.Text = _c81_._f14bb_("~ButtonClose");
+                            close.AutoSize = true;
+                        }
                     printPreview.ShowDialog();
                 }
             }
