@@ -94,6 +94,8 @@ namespace EvviVan
 			InitializeComponent();
 
 			GalriVia._c81_._fdd0_(this);
+			GalriVia._c81_._fdd0_(dataGridViewCableWires.Columns);
+			GalriVia._c81_._fdd0_(toolStrip4.Items);
 
 			this.circ = circ;
 			this.form_main = parent_wnd;
