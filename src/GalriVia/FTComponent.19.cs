@@ -442,19 +442,22 @@ namespace GalriVia
 					/// <summary>
 					/// Draws a table cell character by character, each character scaled by scale: the
 					/// line of the given width starts at x, ends at x or is centred on x as hAlign says.
-					/// Each character is placed by the format's alignment in its own place of the line.
+					/// Each character is drawn from the start of its own place of the line (Mono misplaces a
+					/// centred or far-aligned character drawn in the shrinking scale).
 					/// </summary>
 					static void _f164b_(Graphics e, Brush brush, double x, double y, double width, _c8e_._f15b8_ hAlign, string text, Font font, StringFormat format, double[] widths, double scale)
 					{
 						// A drawing cache (e.g. of a PDF export) takes the whole line at x with its alignment.
 						if (_c81_._f1478_ != null && brush is SolidBrush sb) { _c81_._f1478_.AddText(text, font, sb, x, y, format, e.Transform); return; }
 						double px = hAlign == _c8e_._f15b8_.Right ? x - width : hAlign == _c8e_._f15b8_.Center ? x - width / 2d : x;
+						StringFormat near = (StringFormat)format.Clone();
+						near.Alignment = StringAlignment.Near;
 						for (int i = 0; i < text.Length; i++)
 						{
 							GraphicsState state = e.Save();
 							e.TranslateTransform((float)px, (float)y);
 							e.ScaleTransform((float)Math.Abs(scale), 1f);
-							e.DrawString(text.Substring(i, 1), font, brush, (float)(widths[i] * (int)format.Alignment / 2d), 0f, format);
+							e.DrawString(text.Substring(i, 1), font, brush, 0f, 0f, near);
 							e.Restore(state);
 							px += widths[i] * scale;
 						}

@@ -601,6 +601,10 @@ namespace GalriVia
 										if(_f15fd_==FTComponent._c8e_._f15b9_.Top)		line_offset+=h/lines;
 										if(_f15fd_==FTComponent._c8e_._f15b9_.Bottom)	line_offset-=h/lines;
 									}
+									// The anchor is the point of the text's box that its alignment names, so
+									// each line's box is drawn that far up and left of it.
+									double box_x=_f15fc_==FTComponent._c8e_._f15b8_.Right?1d:_f15fc_==FTComponent._c8e_._f15b8_.Center?0.5d:0d;
+									double box_y=_f15fd_==FTComponent._c8e_._f15b9_.Bottom?1d:_f15fd_==FTComponent._c8e_._f15b9_.Center?0.5d:0d;
 									for(int n=0;n<lines;n++)
 									{
 										int index=reversed?lines-1-n:n;
@@ -617,7 +621,7 @@ namespace GalriVia
 												text=(string)options._f11e0_[text];
 												text_width=g.MeasureString(text,font).Width;
 											}
-											DrawString(g,matrix,brush,(text_x+ori_point.X+ref_point.X+layer_ref.X)*zoom+shift_x,(text_y+ori_point.Y+ref_point.Y+layer_ref.Y+line_offset)*zoom+shift_y,text_width*zoom*Math.Sign(_f160b_),h*zoom,font_name,font_size*zoom,_f15fc_,_f15fd_,_f6e4_,text,false,false);
+											DrawString(g,matrix,brush,(text_x+ori_point.X+ref_point.X+layer_ref.X)*zoom+shift_x-box_x*text_width*zoom*Math.Sign(_f160b_),(text_y+ori_point.Y+ref_point.Y+layer_ref.Y+line_offset-box_y*h)*zoom+shift_y,text_width*zoom*Math.Sign(_f160b_),h*zoom,font_name,font_size*zoom,_f15fc_,_f15fd_,_f6e4_,text,false,false);
 										}
 										line_offset+=h/lines;
 									}

@@ -39,10 +39,10 @@ namespace EvviVan.Tests
         {
             var text = new FTComponent._c8e_._c8f_(new[] { "iWiW" }, "Arial", 40.0, FontStyle.Regular, 0.0, Color.Black,
                 FTComponent._c8e_._f15b8_.Center, FTComponent._c8e_._f15b9_.Top, FTComponent._c8e_._c8f_._f15fe_.Normal);
-            using (Bitmap picture = Draw(text, 0, 0, 400, 100))
+            using (Bitmap picture = Draw(text, 100, 0, 60, 100))
             {
-                // the columns with ink form one run per character, the narrow and the wide ones
-                // apart, and the line sits in the middle of the box
+                // the line, shrunk to the box, keeps one run of inked columns per character,
+                // the narrow and the wide ones apart, and sits in the middle of the box
                 var runs = new System.Collections.Generic.List<int[]>();
                 for (int x = 0; x < picture.Width; x++)
                     if (Enumerable.Range(0, picture.Height).Any(y => Dark(picture, x, y)))
@@ -51,7 +51,7 @@ namespace EvviVan.Tests
                         else runs.Add(new[] { x, x });
                     }
                 Assert.Equal(4, runs.Count);
-                Assert.InRange((runs[0][0] + runs[3][1]) / 2, 190, 210);
+                Assert.InRange((runs[0][0] + runs[3][1]) / 2, 125, 135);
             }
         }
 
