@@ -305,6 +305,9 @@ namespace EvviVan
                     else
                         this.m_apply_succeeded = false;
                 }
+                // The labels show these attributes, as the multiple-terminal tool sets them (_f11ac_).
+                c._f1521_(GalriVia._cd0_._f1ace_, c._e68_.designation, "");
+                c._f1521_(GalriVia._cd0_._f1ad0_, c._e68_._f1808_, "");
 
                 this.circ._f127f_();
                 this.circ._f12e9_("~ActionEditComponentProperties", true);
