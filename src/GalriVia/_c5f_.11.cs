@@ -377,7 +377,7 @@ namespace GalriVia
                                 if (part._f17be_ != null)
                                 {
                                     part._f17be_._f17bd_.Remove(part);
-                                    part._f17be_._f1539_._f15a4_.Remove(part._f1539_);
+                                    part._f17be_._f1539_._f15a4_?.Remove(part._f1539_);
                                 }
                                 part._f1539_._f15a5_ = comp._f1539_;
                                 part._f17be_ = comp;

@@ -286,6 +286,16 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void ACrossReferenceOfAGroupOpensItsProperties()
+        {
+            EditMenu("_f5ad_");
+            EditMenu("_fbcd_");
+            EditMenu("_fbd0_");
+
+            Assert.Single(main._f9bd_.OfType<_c17_>());
+        }
+
+        [Fact]
         public void CancelInTheNewTextsPropertyWindowTakesTheTextAway()
         {
             int before = view._f9f_._f336_.Count;
