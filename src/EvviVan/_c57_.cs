@@ -331,6 +331,7 @@ namespace EvviVan
         /// </summary>
         private void ShowTerminalLabel(GalriVia.FTComponent c, string id_str, bool show)
         {
+            GalriVia.FTComponent._c97_ attr = c._f1521_(id_str, id_str == GalriVia._cd0_._f1ace_ ? c._e68_.designation : c._e68_._f1808_, "");
             GalriVia.FTComponent label = c._f1526_(id_str);
             if (label != null && this.circ._f1bc_(label.ID) != null)
             {
@@ -348,6 +349,8 @@ namespace EvviVan
                 "Arial", this.th._fa5f_._fa2b_, System.Drawing.FontStyle.Regular, 0.0, System.Drawing.Color.Black,
                 GalriVia.FTComponent._c8e_._f15b8_.Center, GalriVia.FTComponent._c8e_._f15b9_.Top,
                 GalriVia.FTComponent._c8e_._c8f_._f15fe_._e86_);
+            text._f1539_._f172f_._f15f8_ = new long[] { attr.ID };
+            text._f1539_._f172f_._f12fc_ = new string[] { attr.value };
             this.circ._f336_.Add(text);
             c._f183b_(id_str, text);
         }

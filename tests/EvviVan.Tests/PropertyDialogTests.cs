@@ -299,6 +299,26 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void TheTerminalsDisplayedDescriptionIsDrawn()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                var terminal = new FTComponent(_c8a_._f1577_._e68_) { _e68_ = new FTComponent._c9b_() };
+                circuit._f336_.Add(terminal);
+
+                main._f281_(circuit, terminal);
+                _c57_ dialog = main._f9bd_.OfType<_c57_>().Single();
+                Field<TextBox>(dialog, "TextBoxDescription").Text = "T5";
+                Field<CheckBox>(dialog, "CheckBoxDisplayDescription").Checked = true;
+                Field<Button>(dialog, "ButtonOK").PerformClick();
+
+                Assert.Equal("T5", terminal._f1526_(_cd0_._f1ace_)._f1539_._f172f_._f12fc_[0]);
+            }
+        }
+
+        [Fact]
         public void OkInTheLineAttributesWritesTheNewRowToTheLine()
         {
             using (var main = new _c2d_(new string[0]))
