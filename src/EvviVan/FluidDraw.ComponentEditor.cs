@@ -806,6 +806,31 @@ component._f17b5_=_pre_defined_connections;
 	_f510_(component);
 }
 /// <summary>
+/// Translates the captions of the dialog, its lists, grids and tool bar (from the constructor and
+/// on Activated).
+/// </summary>
+void TranslateCaptions()
+{
+	GalriVia._c81_._fdd0_(this);
+	GalriVia._c81_._fdd0_(_f4e7_.Items);
+	GalriVia._c81_._f14bb_(_f5f8_.Columns);
+	GalriVia._c81_._f14bb_(_f5fc_.Columns);
+	GalriVia._c81_._f14bb_(_f5fe_.Columns);
+	GalriVia._c81_._f14bb_(_f697_.Columns);
+	GalriVia._c81_._f14bb_(_f6b7_.Columns);
+	GalriVia._c81_._fdd0_(_f677_.Items);
+	GalriVia._c81_._fdd0_(_f678_.Items);
+	GalriVia._c81_._fdd0_(toolStrip3.Items);
+	// Selector entries are replaced by index only when they exist, so a shorter list does
+	// not throw.
+	if(_f6c4_.Items.Count>0)
+		_f6c4_.Items[0]=(object)GalriVia._c81_._f14bb_("~PrimarySymbol");
+	if(_f6c4_.Items.Count>1)
+		_f6c4_.Items[1]=(object)GalriVia._c81_._f14bb_("~SecondarySymbol");
+	if(_f6c4_.Items.Count>2)
+		_f6c4_.Items[2]=(object)GalriVia._c81_._f14bb_("~SubSymbol");
+}
+/// <summary>
 /// Relocalises all texts after a language change. The comment text is saved first and put back
 /// afterwards, because the translation pass can overwrite it.
 /// </summary>
@@ -823,23 +848,7 @@ private void _f71_(object sender, System.EventArgs e)
 			}
 
 			string txtComments=_f60c_.Text;
-			GalriVia._c81_._fdd0_(this);
-			GalriVia._c81_._fdd0_(_f4e7_.Items);
-			GalriVia._c81_._f14bb_(_f5fc_.Columns);
-			GalriVia._c81_._f14bb_(_f5fe_.Columns);
-			GalriVia._c81_._f14bb_(_f697_.Columns);
-			GalriVia._c81_._f14bb_(_f6b7_.Columns);
-			GalriVia._c81_._fdd0_(_f677_.Items);
-			GalriVia._c81_._fdd0_(_f678_.Items);
-			GalriVia._c81_._fdd0_(toolStrip3.Items);
-			// Selector entries are replaced by index only when they exist, so a shorter list does
-			// not throw.
-			if(_f6c4_.Items.Count>0)
-				_f6c4_.Items[0]=(object)GalriVia._c81_._f14bb_("~PrimarySymbol");
-			if(_f6c4_.Items.Count>1)
-				_f6c4_.Items[1]=(object)GalriVia._c81_._f14bb_("~SecondarySymbol");
-			if(_f6c4_.Items.Count>2)
-				_f6c4_.Items[2]=(object)GalriVia._c81_._f14bb_("~SubSymbol");
+			TranslateCaptions();
 			
 			_f60c_.Text=txtComments;
 

@@ -382,18 +382,7 @@ namespace EvviVan
             _f11_();
 
             // translated here as the other dialogs are; _f71_ repeats it only on Activated
-            GalriVia._c81_._fdd0_(this);
-            GalriVia._c81_._fdd0_(_f4e7_.Items);
-            GalriVia._c81_._f14bb_(_f5f8_.Columns);
-            GalriVia._c81_._f14bb_(_f5fc_.Columns);
-            GalriVia._c81_._f14bb_(_f5fe_.Columns);
-            GalriVia._c81_._f14bb_(_f697_.Columns);
-            GalriVia._c81_._f14bb_(_f6b7_.Columns);
-            GalriVia._c81_._fdd0_(_f677_.Items);
-            GalriVia._c81_._fdd0_(_f678_.Items);
-            GalriVia._c81_._fdd0_(toolStrip3.Items);
-            for (int i = 0; i < _f6c4_.Items.Count; i++)
-                _f6c4_.Items[i] = GalriVia._c81_._f14bb_((string)_f6c4_.Items[i]);
+            TranslateCaptions();
 
             _f3a8_._f207b_ = GalriVia._c81_._f14d8_();
 
