@@ -677,7 +677,7 @@ namespace GalriVia
                     bool mirrored = prim._f160b_ < 0;
                     bool flipped = false;
                     double widthFactor = Math.Abs(prim._f160b_);
-                    _s18_ textBounds = prim._f1290_(0, 1, 1);
+                    _s18_ textBounds = prim._f1290_(0, drawingScale, drawingScale);
                     // Each line gets an equal share of the measured text height. A text with zero
                     // lines divides by zero here.
                     double lineHeight = textBounds.Height / prim._f12fc_.Length;

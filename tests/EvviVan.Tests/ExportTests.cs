@@ -24,10 +24,10 @@ namespace EvviVan.Tests
         /// <summary>
         /// File > Export of the small circuit, the modal export dialog answered from the idle loop.
         /// </summary>
-        static void Export(string format, string file)
+        static void Export(string format, string file, string circuit = null)
         {
             File.Delete(file);
-            using (_c2d_ main = new _c2d_(new[] { SmallCircuit }))
+            using (_c2d_ main = new _c2d_(new[] { circuit ?? SmallCircuit }))
             {
                 main.Show();
                 Application.DoEvents();
@@ -112,12 +112,23 @@ namespace EvviVan.Tests
         public void DxfExportImportedBackKeepsItsSizeAndItsHeaderExtentsHoldTheDrawing()
         {
             string file = Path.Combine(Path.GetTempPath(), "evvivan-export-test.dxf");
-            Export("DXF", file);
+            string circuit = Path.Combine(Path.GetTempPath(), "evvivan-export-test.circ");
+            File.WriteAllText(circuit, File.ReadAllText(SmallCircuit).Replace("Pressure line", "Supply 6 bar\nLine two"));
+            Export("DXF", file, circuit);
 
-            // the valves' boxes (the import adds texts and wires as components without height)
+            // the boxes with height: the valves' (the imported texts' lie within their span and height)
             Func<_c5f_, _s18_[]> boxes = c => c._f336_.Cast<FTComponent>().Select(f => f._f1539_._f1290_()).Where(b => b.Height > 0).ToArray();
-            _s18_[] before = boxes(new _cf4_(null)._f1f13_(SmallCircuit, null));
-            _s18_[] after = boxes(new _cb3_(null, null)._f1952_(file, null, 4.0));
+            _s18_[] before = boxes(new _cf4_(null)._f1f13_(circuit, null)), after;
+            using (_c2d_ main = new _c2d_(new[] { file }))
+            {
+                main.Show();
+                Application.DoEvents();
+                _c5f_ imported = main._f99f_.Cast<_c8_>().Single()._f9f_;
+                after = boxes(imported);
+                // the two lines of the text, one line apart as drawn
+                _s18_[] lines = imported._f336_.Cast<FTComponent>().Where(f => f._f1539_._f172f_ != null).Select(f => f._f1539_._f1290_()).OrderBy(b => b.Y).ToArray();
+                Assert.Equal(lines[0].Height, lines[1].Y - lines[0].Y, 1);
+            }
             Assert.Equal(before.Max(b => b.Right) - before.Min(b => b.Left), after.Max(b => b.Right) - after.Min(b => b.Left), 1);
             Assert.Equal(before.Max(b => b.Height), after.Max(b => b.Height), 1);
 
