@@ -263,8 +263,8 @@ namespace EvviVan
 
         private void ManageCrossReferences_Activated(object sender, EventArgs e)
         {
-            // Runs on every activation so the titles and label list reflect edits made in other
-            // windows meanwhile.
+            // Runs on loading and on every activation so the titles and label list reflect edits
+            // made in other windows meanwhile.
             InitializeContents();
             RefreshInterface();
         }
@@ -691,6 +691,7 @@ namespace EvviVan
             this.Name = "ManageCrossReferences";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ManageCrossReferences";
+            this.Load += new System.EventHandler(this.ManageCrossReferences_Activated);
             this.Activated += new System.EventHandler(this.ManageCrossReferences_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.EditDrives_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

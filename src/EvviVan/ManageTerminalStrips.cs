@@ -114,7 +114,7 @@ namespace EvviVan
 
         /// <summary>
         /// The circuit and project are stored after the first UpdateTexts call, so that call shows
-        /// no name. The Activated handler later sets the real title.
+        /// no name. Load later sets the real title.
         /// </summary>
         public ManageTerminalStrips(GalriVia._c5f_ circuit, GalriVia._ce9_ project, _c2d_ parent_wnd, bool cables)
             : base()
@@ -280,6 +280,8 @@ namespace EvviVan
 
         private void ManageTerminalStrips_Load(object sender, System.EventArgs e)
         {
+            UpdateTexts();
+            this.FillGrid();
         }
 
         private void ManageTerminalStrips_Activated(object sender, System.EventArgs e)

@@ -268,8 +268,6 @@ namespace EvviVan.Tests
                 typeof(_c2d_).GetMethod("_fb9d_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { Data("xref.prj") });
                 typeof(_c2d_).GetMethod("_fd07_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
                 ManageCrossReferences dialog = main._f9bd_.OfType<ManageCrossReferences>().Single();
-                // the window fills its list when it is activated
-                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { EventArgs.Empty });
 
                 // One row a label, with the pages that hold it.
                 DataGridView grid = dialog.dataGridView1;

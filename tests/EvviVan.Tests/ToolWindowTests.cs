@@ -210,6 +210,23 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void OKInTheTerminalStripsManagerKeepsTheStripsOfThePage()
+        {
+            _c5f_ page = main._fb56_(null);
+            Application.DoEvents();
+            var strip = new FTComponent(_c8a_._f1577_._e69_) { designation = "XT", _e69_ = new FTComponent._c9c_() };
+            page._f336_.Add(strip);
+
+            // Page > Terminal Strips…, then OK with no edits
+            Call(main, "_fd02_", null, EventArgs.Empty);
+            ManageTerminalStrips window = main._f9bd_.OfType<ManageTerminalStrips>().Single();
+            Assert.Equal("XT", window.dataGridView.Rows[0].Cells[0].Value);
+            window.ButtonOK.PerformClick();
+
+            Assert.Contains(strip, page._f336_);
+        }
+
+        [Fact]
         public void TheDrawingLayersDialogHidesALayer()
         {
             _c8_ view = OpenSmallCircuit();
