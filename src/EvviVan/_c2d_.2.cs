@@ -418,6 +418,7 @@ namespace EvviVan
       _fb9f_();
       this._f3ea_.SetValue(100);
       _f3ea_.Close();
+      _fc04_();
       _fac3_();
       // The newly built defaults are stored at the end, once the library and views have been
       // reloaded.

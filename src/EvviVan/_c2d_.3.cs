@@ -751,7 +751,6 @@ namespace EvviVan
             }
             GalriVia._c81_.SymbolSpecification = FTSymbolSpecs;
             _f4fa_ = new _cf_(this, FTSymbolSpecs);
-            _f4fa_.MdiParent = this;
             if (_fa5f_._fa1a_)
             {
                 _fb20_(_f4fa_, _f4eb_);
@@ -762,6 +761,7 @@ namespace EvviVan
             }
             else
             {
+                _f4fa_.MdiParent = this;
                 _f4fa_.FormBorderStyle = FormBorderStyle.SizableToolWindow;
                 _f4fa_.Show();
                 _f4fa_.Location = _fa5f_._fa1c_;

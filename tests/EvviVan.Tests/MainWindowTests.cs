@@ -123,5 +123,33 @@ namespace EvviVan.Tests
                 Assert.Equal(System.Drawing.Color.Red, zoom.ForeColor);
             }
         }
+
+        [Fact]
+        public void RestoreDefaultsWithADrawingWindowOpenRebuildsTheLibraryWindow()
+        {
+            using (_c2d_ main = new _c2d_(new[] { SmallCircuit }))
+            {
+                main.Show();
+                Application.DoEvents();
+                _cf_ old_library = Field<_cf_>(main, "_f4fa_");
+                // Yes to restoring the defaults, No to any question of saving
+                int asked = 0;
+                EventHandler answer = (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box != null && box.DialogResult == DialogResult.None)
+                        box.DialogResult = asked++ == 0 ? DialogResult.Yes : DialogResult.No;
+                };
+                Application.Idle += answer;
+                Call(main, "_facb_");
+                Application.Idle -= answer;
+                Application.DoEvents();
+
+                _cf_ library = Field<_cf_>(main, "_f4fa_");
+                Assert.NotSame(old_library, library);
+                Assert.True(library.Visible && !library.IsDisposed);
+                Assert.Single(main._f99f_);
+            }
+        }
     }
 }
