@@ -20,8 +20,8 @@ namespace EvviVan
         double font_size = _ff8_._fa5f_._fa2c_;
         int count = 0;
         foreach (FTComponent tricon in tricon_list) {
-          // count grows only for components that pass this test, so default identifiers are
-          // numbered 1, 2, 3… across these points alone.
+          // count grows only for components that pass this test, and skips the numbers that the
+          // circuit's potentials already carry in their names.
           if (tricon._f1579_ == _c8a_._f1577_._e67_ && tricon._f1585_) {
             count++;
             bool horizontal = true;
@@ -101,8 +101,11 @@ namespace EvviVan
 
             List<_ca3_> ident_connectors = tricon._f1845_();
             // The default identifier is "L" for electric points and "P" otherwise, followed by the
-            // running count, e.g. "P3". Indexing [0] assumes at least one entry is returned.
-            string ident = (tricon._f1846_(false, false)[0]._f102f_ == _c8a_._f1578_.Electric ? "L" : "P") + count.ToString();
+            // first count that no potential of the circuit is named with, e.g. "P3". Indexing [0]
+            // assumes at least one entry is returned.
+            string prefix = tricon._f1846_(false, false)[0]._f102f_ == _c8a_._f1578_.Electric ? "L" : "P";
+            while (_f9f_._f336_.Exists(c => c._f1585_ && c._f1525_(_cd0_._f1ad4_) == prefix + count)) count++;
+            string ident = prefix + count.ToString();
             if (ident_connectors != null && ident_connectors.Count == 1 && ident_connectors[0].connection != null) {
               string connected_ident = ident_connectors[0].connection.component._f12ef_(_cd0_._f1ad4_);
               // An identifier already on the connected component takes priority, so both ends

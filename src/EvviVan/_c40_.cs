@@ -100,7 +100,7 @@ namespace EvviVan {
             if (tri == null) { Close(); return; }
 			suppressUpdate = true;
 			FillLayerList( );
-			textObjectId.Text = tri.designation;
+			textObjectId.Text = tri._f1525_( _cd0_._f1ad4_);
 			FTComponent label = tri._f1526_( _cd0_._f1ad4_);
 			checkDisplay.Checked = label != null && label._f1539_.visible && circ._f1bc_( label.ID) != null;
 			stylePreview.style = tri._f1539_._f9ca_;
@@ -198,7 +198,7 @@ namespace EvviVan {
 			circ._f12c6_( );
 			try {
 				if( comboLayer.SelectedIndex >= 0) tri._f1539_.layer = comboLayer.SelectedIndex + 1;
-				if( textObjectId.Text.Length > 0) tri.designation = textObjectId.Text;
+				if( textObjectId.Text.Length > 0) tri._f1521_( _cd0_._f1ad4_, textObjectId.Text, "");
 				FTComponent label = tri._f1526_( _cd0_._f1ad4_);
 				if( label != null && circ._f1bc_( label.ID) != null) label._f1539_.visible = checkDisplay.Checked;
 

@@ -98,6 +98,42 @@ namespace EvviVan.Tests
             Assert.Contains(potential._f1526_(_cd0_._f1ad4_), view._f9f_._f336_);
         }
 
+        // Insert > Electrical Potential, OK (pneumatic, as the test circuit's wire), and a click
+        // on the wire at x, y.
+        void PlacePotential(int x, int y)
+        {
+            Menu<_c50_>("_fd13_", "_fdca_", dialog => dialog.ButtonOK.PerformClick());
+            Click(x, y);
+        }
+
+        [Fact]
+        public void PotentialsOnTwoWiresGetDifferentNames()
+        {
+            Menu<Form>("_fc9e_", "MenuItemDrawConductionLine", null); // a second wire, below the first
+            Click(30, 60);
+            Click(90, 60);
+            PlacePotential(45, 15);
+            PlacePotential(45, 60);
+            Recalculated();
+
+            Assert.Equal(new[] { "P1", "P2" }, view._f9f_._f336_.Where(c => c._f1585_).Select(c => Shown(c._f1526_(_cd0_._f1ad4_))));
+        }
+
+        [Fact]
+        public void APotentialRenamedInItsDialogIsDrawnWithTheNewName()
+        {
+            PlacePotential(45, 15);
+            FTComponent potential = view._f9f_._f336_.Single(c => c._f1585_);
+            main._f281_(view._f9f_, potential);
+            _c40_ dialog = main._f9bd_.OfType<_c40_>().Single();
+            Assert.Equal("P1", Field<TextBox>(dialog, "textObjectId").Text);
+            Field<TextBox>(dialog, "textObjectId").Text = "P7";
+            dialog.ButtonOK.PerformClick();
+            Recalculated();
+
+            Assert.Equal("P7", Shown(potential._f1526_(_cd0_._f1ad4_)));
+        }
+
         // Strip XT of ten terminals, and terminals 7, 8 and 9 of it placed on the wire (made 100
         // longer) with Insert > Multiple Electric Terminals.
         void PlaceThreeTerminals()
