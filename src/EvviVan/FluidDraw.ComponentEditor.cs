@@ -111,6 +111,7 @@ private void _f7b_(object sender, System.EventArgs e)
 
 	component._f150d_.part_nr=_f600_.Text;
 	component.designation=_f612_.Text;
+	component._f17f6_=_f67a_.Designation;
 	// Only items whose _f1853_ has _f184c_ set follow the new component label.
 	foreach(_ca3_ item in component) if(item._f1853_!=null && item._f1853_._f184c_) item.designation=component.designation;
 	component._f150d_.description=_f94_.Text;
@@ -762,8 +763,6 @@ component._f17b5_=_pre_defined_connections;
 	string circuitDesignation= circ.description;
 	if(old_designation!=component.designation)
 	{
-		component._f17f6_._f17ef_=false;
-
 		// Renames are propagated both as a plain label and as a label qualified by the circuit
 		// description. The project list is updated as well when it holds this circuit.
 		GalriVia._c5f_._f1287_(circ._f336_,old_designation,component.designation);

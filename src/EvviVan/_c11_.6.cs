@@ -89,7 +89,7 @@ namespace EvviVan
                 _f600_.Text = component._f150d_.part_nr;
                 _f94_.Text = component._f150d_.description;
                 _f3c2_.Checked = component._f37c_;
-                _f613_.Checked = component._f150e_ != null ? component._f150e_._f1539_.visible : component._f1539_.visible;
+                _f613_.Checked = component._f150e_ != null && component._f150e_._f1539_.visible;
 
                 // Layers 1..255; layer L sits at index L - 1.
                 _f93_.Items.Clear();

@@ -523,5 +523,48 @@ namespace EvviVan.Tests
                 dialog.Close();
             }
         }
+
+        [Fact]
+        public void OkInTheObjectPropertiesKeepsTheChosenDesignationConvention()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+
+                main._f281_(circuit, v1);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                Field<DsgnCtrl.DetailedDesignationControl>(dialog, "_f67a_").comboBoxDesignationSystem.SelectedIndex = 1; // Fluidics
+                Press(dialog, "_f22_");
+
+                Assert.True(v1._f17f6_._f17ef_);
+                Assert.Equal(FTComponent._f17e5_._e94_, v1._f17f6_._f17ee_);
+                main._f281_(circuit, v1);
+                dialog = main._f9bd_.OfType<_c11_>().Single();
+                Assert.Equal(1, Field<DsgnCtrl.DetailedDesignationControl>(dialog, "_f67a_").comboBoxDesignationSystem.SelectedIndex);
+                dialog.Close();
+            }
+        }
+
+        [Fact]
+        public void OkInTheObjectPropertiesWithoutChangesAddsNoIdLabel()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+                int count = circuit._f336_.Count;
+
+                main._f281_(circuit, v1);
+                _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
+                Assert.False(Field<CheckBox>(dialog, "_f613_").Checked);
+                Press(dialog, "_f22_");
+
+                Assert.Null(v1._f150e_);
+                Assert.Equal(count, circuit._f336_.Count);
+            }
+        }
     }
 }
