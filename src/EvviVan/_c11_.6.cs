@@ -76,7 +76,7 @@ namespace EvviVan
                 Text = component.designation + "  " + _c81_._f14bb_("~TitleObjectProperties");
 
                 _f612_.Text = component.designation;
-                _f6a6_.Text = component.designation;
+                _f6a6_.Text = component._f17f6_._f17ef_ ? component._f17f6_._f17e9_ : component.designation;
                 _f4f8_ = component._f17f6_._f4f8_;
                 if (isFirst)
                 {

@@ -535,9 +535,15 @@ namespace EvviVan.Tests
 
                 main._f281_(circuit, v1);
                 _c11_ dialog = main._f9bd_.OfType<_c11_>().Single();
-                Field<DsgnCtrl.DetailedDesignationControl>(dialog, "_f67a_").comboBoxDesignationSystem.SelectedIndex = 1; // Fluidics
+                var panel = Field<DsgnCtrl.DetailedDesignationControl>(dialog, "_f67a_");
+                panel.comboBoxDesignationSystem.SelectedIndex = 1; // Fluidics
+                panel.textBoxInstallation.Text = "A";
+                Press(dialog, "_f7b_"); // Apply, then OK
+                string applied = v1.designation;
                 Press(dialog, "_f22_");
 
+                Assert.Equal("A-V1", applied);
+                Assert.Equal(applied, v1.designation);
                 Assert.True(v1._f17f6_._f17ef_);
                 Assert.Equal(FTComponent._f17e5_._e94_, v1._f17f6_._f17ee_);
                 main._f281_(circuit, v1);
