@@ -685,9 +685,9 @@ namespace GalriVia
 
                     if (vAlign == FTComponent._c8e_._f15b9_.Center)
                     {
-                        // Centred text starts one line above the middle, since each line first
-                        // steps down by lineHeight.
-                        yy = ((y1 + textY2) / 2) + lineHeight;
+                        // The block of lines is centred on the middle: the first line stands half
+                        // the other lines above it, plus one line, since each line first steps down.
+                        yy = ((y1 + textY2) / 2) + (prim._f12fc_.Length + 1) * lineHeight / 2;
                         foreach (string textLine in prim._f12fc_)
                         {
                             string s = textLine;

@@ -128,6 +128,8 @@ namespace EvviVan.Tests
                 // the two lines of the text, one line apart as drawn
                 _s18_[] lines = imported._f336_.Cast<FTComponent>().Where(f => f._f1539_._f172f_ != null).Select(f => f._f1539_._f1290_()).OrderBy(b => b.Y).ToArray();
                 Assert.Equal(lines[0].Height, lines[1].Y - lines[0].Y, 1);
+                // centred on the text's anchor as drawn: O3's centre, 33 below the valves' top
+                Assert.Equal(33, (lines[0].Top + lines[1].Bottom) / 2 - after.Min(b => b.Top), 1);
             }
             Assert.Equal(before.Max(b => b.Right) - before.Min(b => b.Left), after.Max(b => b.Right) - after.Min(b => b.Left), 1);
             Assert.Equal(before.Max(b => b.Height), after.Max(b => b.Height), 1);
