@@ -2133,7 +2133,7 @@ namespace EvviVan
 			else if (options._f9da_==GalriVia._f14f9_._e59_) 
                 cmbGridUnit.SelectedIndex=2;
 			else if (options._f9da_==GalriVia._f14f9_._e5b_) 
-                cmbGridUnit.SelectedIndex=3;
+                cmbGridUnit.SelectedIndex=-1;
 
 			cmbGridStyle.Items.Add(GalriVia._c81_._f14bb_("~LabelGridStylePoint"));
 			cmbGridStyle.Items.Add(GalriVia._c81_._f14bb_("~LabelGridStyleCross"));
