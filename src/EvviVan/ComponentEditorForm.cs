@@ -1033,7 +1033,7 @@ namespace EvviVan
             dropd.Items.Clear();
             dropd.Items.AddRange(UnitConverter.GetStringUnits());
             if (doc.DrawingSettings.dg_metric == LengthUnit.METRIC)
-                dropd.Text = UnitConverter.ConvertUnitToString(LengthUnit.INCH);
+                dropd.Text = UnitConverter.ConvertUnitToString(LengthUnit.METRIC);
             else
                 dropd.Text = UnitConverter.ConvertUnitToString(doc.DrawingSettings.dg_metric);
         }
