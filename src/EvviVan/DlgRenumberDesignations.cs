@@ -154,7 +154,7 @@ namespace EvviVan
 
     private void ButtonSkip_Click(object sender, System.EventArgs e)
     {
-      skip_component = false;
+      skip_component = true;
     }
 
     private void ButtonHelp_Click(object sender, System.EventArgs e)
