@@ -376,7 +376,8 @@ namespace EvviVan
 				}
 
 				// Only the width updates scale and mm; the height handler updates only the mm
-				// height.
+				// height. A resolution of 0 leaves them as they are.
+				if(res == 0) return;
 				scale = (int)(absPixelWidth * 10000 / res / refWidth + 0.5);
 				textScale.Text = scale.ToString();
 				absMillimeterWidth = (int)(absPixelWidth * 25.4 / res + 0.5);
@@ -394,6 +395,7 @@ namespace EvviVan
 					textPixelWidth.Text = absPixelWidth.ToString();
 				}
 
+				if(res == 0) return;
 				absMillimeterHeight = (int)(absPixelHeight * 25.4 / res + 0.5);
 				textMillimeterHeight.Text = absMillimeterHeight.ToString();
 			}
@@ -436,7 +438,7 @@ namespace EvviVan
 		{
 			// Runs only while the user types in this box; programmatic text changes during Load
 			// are ignored here.
-			if(textResolution.Focused && GetValues())
+			if(textResolution.Focused && GetValues() && res != 0)
 			{
 				// The size mode held in fields picks which values stay fixed: pixels fixed → scale
 				// and mm follow; percent fixed → pixels follow; mm fixed → pixels follow.
