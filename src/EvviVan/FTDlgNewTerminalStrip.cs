@@ -58,10 +58,10 @@ namespace EvviVan
 		{
 			if(circuitName!=null) textBoxCircuit.Text = circuitName;
 			textBoxDesignation.Text = designation;
-			// Value is set before Maximum is lowered. A preset count above the new maximum is
-			// therefore clamped instead of being rejected.
-			numericNumberOfTerminals.Value = numberOfTerminals;
+			// Maximum is set before Value. A preset count above the new maximum is
+			// clamped instead of being rejected.
 			numericNumberOfTerminals.Maximum = maxTerminals;
+			numericNumberOfTerminals.Value = Math.Min((decimal)numberOfTerminals, numericNumberOfTerminals.Maximum);
 			// The range label is built after Maximum is set so it shows the caller's limit.
 			labelRange.Text = String.Format("({0}..{1})", numericNumberOfTerminals.Minimum, numericNumberOfTerminals.Maximum);
 			if (isCable)
