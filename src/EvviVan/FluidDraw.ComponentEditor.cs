@@ -118,10 +118,20 @@ private void _f7b_(object sender, System.EventArgs e)
 
 	// A comma is turned into a dot before parsing with _f40_, so "1,5" reads as 1.5. Text that
 	// still fails to parse throws out of this handler.
-	double new_x=double.Parse(_f3bd_.Text.Replace(',','.'),_f40_);
-	double new_y=double.Parse(_f3be_.Text.Replace(',','.'),_f40_);
+	double new_x,new_y,new_angle;
+	try
+	{
+		new_x=double.Parse(_f3bd_.Text.Replace(',','.'),_f40_);
+		new_y=double.Parse(_f3be_.Text.Replace(',','.'),_f40_);
 
-	double new_angle=double.Parse(_f3b9_.Text.Replace(',','.'),_f40_);
+		new_angle=double.Parse(_f3b9_.Text.Replace(',','.'),_f40_);
+	}
+	catch
+	{
+		circ._f127e_();
+		_f2e_=false;
+		throw;
+	}
 
 	double new_left_rx=_f541_(_f689_.Text,_f693_);
 	double new_top_cy=_f541_(_f68a_.Text,_f692_);
