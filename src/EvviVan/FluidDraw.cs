@@ -116,11 +116,12 @@ public partial class FluidDraw : Form
             if(success)
                 Project.modified = false;
         }
-        catch
+        catch(Exception ex)
         {
+            MessageBox.Show(Project.file_name + "\n" + GalriVia.CompLib.GetTranslatedMessage("~MessageFailedToSaveFile") + "\n" + ex.Message, _f8ec_, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         // The progress window is closed after any outcome, including exceptions, which are
-        // swallowed.
+        // reported.
         _f3ea_.SetValue(100);
         _f3ea_.Close();
 
