@@ -141,7 +141,7 @@ namespace EvviVan
 					c = connector.connection;
 				// The rectangle list is capped at 200 entries; above that, no further per-segment
 				// rectangles are added.
-				if (rects != null && rects.Count < 200)
+				if (rects != null && rects.Count < 200 && c.line != null && c.line._f1539_.point != null)
 					c.line._f154c_(rects);
 				if (c != null && c.line != null && c.line._f1539_.point != null)
 				{
