@@ -627,12 +627,8 @@ namespace EvviVan
             return true;
           }
         }
-        if (selection.Count > 1) {
+        if (selection.Count > 1 || (cross_reference && selection.Count > 0 && !(selection.Count == 1 && selection[0]._f17c4_))) {
           if (only_check) return true;
-          // The undo action is named before the group is built.
-          if (create_macro) _f9f_._f12e9_("~ActionCreateMacroObject", true);
-          else _f9f_._f12e9_("~ActionGroupObjects", true);
-          _f9f_._f127f_();
           var group = new FTComponent(_c8a_._f1577_._e6a_);
           group._f17bd_ = selection;
           group._f1539_.state = FTComponent._c8e_.State.Selected;
@@ -645,6 +641,10 @@ namespace EvviVan
           _f9f_._f336_.Add(group);
           _c5f_._f13f7_(_f9f_._f336_);
           group._f17d8_();
+          // The undo action is named after the group is built.
+          if (create_macro) _f9f_._f12e9_("~ActionCreateMacroObject", true);
+          else _f9f_._f12e9_("~ActionGroupObjects", true);
+          _f9f_._f127f_();
           _ffe_(false);
           return true;
         }
@@ -670,7 +670,7 @@ namespace EvviVan
                 if (reference != null) {
                   // The reference and target get a named, bound text property and a Label copied
                   // from the group, unless they already have one.
-                  if (!reference._f1539_._f172f_._f1600_) {
+                  if (reference._f1539_._f172f_ != null && !reference._f1539_._f172f_._f1600_) {
                     string text = reference._f1539_._f172f_ != null && reference._f1539_._f172f_._f12fc_ != null && reference._f1539_._f172f_._f12fc_.Length > 0 ? reference._f1539_._f172f_._f12fc_[0] : "";
                     reference._f1521_("Reference", text, "");
                     reference._f1539_._f172f_._f15f6_ = new string[] { "Reference" };
@@ -679,7 +679,7 @@ namespace EvviVan
                   if (reference._f12ef_("Label") == null) reference._f1521_("Label", group._f1583_, "");
                 }
                 if (target != null) {
-                  if (!target._f1539_._f172f_._f1600_) {
+                  if (target._f1539_._f172f_ != null && !target._f1539_._f172f_._f1600_) {
                     string text = target._f1539_._f172f_ != null && target._f1539_._f172f_._f12fc_ != null && target._f1539_._f172f_._f12fc_.Length > 0 ? target._f1539_._f172f_._f12fc_[0] : "";
                     target._f1521_("Target", text, "");
                     target._f1539_._f172f_._f15f6_ = new string[] { "Target" };
