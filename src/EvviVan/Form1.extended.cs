@@ -295,6 +295,7 @@ namespace EvviVan
 					}
 					catch
 					{
+						return;
 					}
 				}
 				else return;
