@@ -73,7 +73,7 @@ namespace EvviVan
         // didn't found the format, check main-list for similar alternative
         private string CheckAlternativeArtNr(string s_name, List<_cf4_._cf8_> list)
         {
-            if (string.IsNullOrEmpty(s_name))
+            if (string.IsNullOrEmpty(s_name) || list == null)
                 return s_name;
 
             // Both the list check and the table lookup work on the upper-case form. The unchanged
@@ -1821,9 +1821,9 @@ namespace EvviVan
                     else
                     {
                         uint count_item = list_item.count + list_item._f1ef8_;
-                        list_item = AddDetailUserNeeds(list_item, true, ref count_item, cart_list);
-                        if (!cart_list.Contains(list_item) && count_item > 0)
-                            cart_list.Add(list_item);
+                        _cf4_._cf8_ detail_item = AddDetailUserNeeds(list_item, true, ref count_item, cart_list);
+                        if (detail_item != list_item && !cart_list.Contains(detail_item) && count_item > 0)
+                            cart_list.Add(detail_item);
                     }
                 }
             }
@@ -2008,7 +2008,7 @@ namespace EvviVan
                         p1 = double.Parse(((string)e.CellValue1).Replace(',', '.'), _nfi);
                     if (((string)e.CellValue2).IndexOfAny(letters) < 0)
                         p2 = double.Parse(((string)e.CellValue2).Replace(',', '.'), _nfi);
-                    e.SortResult = (int)((p1 - p2) * 100.0);
+                    e.SortResult = (int)Math.Round((p1 - p2) * 100.0);
                     e.Handled = true;
                 }
                 catch
