@@ -137,6 +137,7 @@ namespace EvviVan
                     if (pc != null)
                     {
                         CopyToClipboard(pc, this.ActiveCadForm.fd.Layers, this.ActiveCadForm.fd.mmval_cur, 0);
+                        this.ActiveCadForm.fd.EliminateSelectedPoints_UndoBase(false);
 
                         foreach (CadForm child in this.arrCADwindows)
                         {
