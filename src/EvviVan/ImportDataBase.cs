@@ -106,6 +106,8 @@ namespace EvviVan
 						names.Add(vp.ident);
 					_attribute_names = names.ToArray();
 				}
+				else
+					_attribute_names = new string[] { "", GalriVia._cd0_.TextIdToken };
 			}
 			else
 			{
@@ -570,7 +572,7 @@ namespace EvviVan
 		{
 			RadioButton rb = (RadioButton)sender;
 			if (rb.Checked)
-				ReadFile(true, false);
+				ReloadColumns();
 		}
 
 		private void textBoxOtherDelimiter_TextChanged(object sender, EventArgs e)
