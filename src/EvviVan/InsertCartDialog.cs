@@ -260,8 +260,8 @@ namespace EvviVan {
 						value2 = double.Parse(e.CellValue2.ToString().Replace(',', '.'), invariantNumberFormat);
 					}
 					// Scaling by 100 keeps cent differences. For example, 12.50 against 12.49
-					// gives 1 and not 0 after truncation.
-					e.SortResult = (int) ((value1 - value2) * 100.0);
+					// gives 1 and not 0 after rounding.
+					e.SortResult = (int) Math.Round((value1 - value2) * 100.0);
 					e.Handled = true;
 					return;
 				} catch {
