@@ -12,9 +12,9 @@ namespace EvviVan
 
         public static long smartcall(string file , string cmd, ref string result)
         {
-            // Each separator yields its own token, so adjacent separators produce empty tokens
-            // that are still sent to the lookup.
-            string[] t = cmd.Split(new Char[] { ' ', ';', ',', '\t', '-','.', '/' });
+            // Each separator yields its own token; empty tokens from adjacent separators
+            // are dropped before the lookup.
+            string[] t = cmd.Split(new Char[] { ' ', ';', ',', '\t', '-','.', '/' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string x in t)
             {
 				// The trailing asterisk turns each token into a prefix pattern.
