@@ -668,8 +668,7 @@ namespace EvviVan
                             GalriVia.Log.Error("ConvertTo8bppFormat");
                         }
                     }
-                    // A save failure is swallowed, so the bitmap is still returned and no error is
-                    // shown.
+                    // A save failure disposes the bitmap and returns null, so an error is shown.
                     if (!w.CancellationPending)
                         if (sformat == "BMP") bmp.Save(filename, System.Drawing.Imaging.ImageFormat.Bmp); else
                             if (sformat == "GIF") bmp.Save(filename, System.Drawing.Imaging.ImageFormat.Gif); else
@@ -680,14 +679,16 @@ namespace EvviVan
             }
             catch
             {
+                if (bmp != null) bmp.Dispose();
+                bmp = null;
             }
             e.Result = bmp;
         }
         private void SaveBitmapWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             Bitmap bmp = (Bitmap)e.Result;
-            // A null result means no bitmap was given.
-            if (bmp != null) bmp.Dispose(); else MessageBox.Show(GalriVia.AppResources.UI("~MessageFailedToSaveFile"), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            // A null result means no bitmap was given or saving failed; the dialog then stays open.
+            if (bmp != null) bmp.Dispose(); else { MessageBox.Show(GalriVia.AppResources.UI("~MessageFailedToSaveFile"), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
             // A cancelled save leaves the dialog open.
             if (e.Cancelled) return;
             // Close window
