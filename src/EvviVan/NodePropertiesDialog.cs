@@ -617,6 +617,7 @@ namespace EvviVan
 
 							global::System.Windows.Forms.DataGridViewRow rw = new global::System.Windows.Forms.DataGridViewRow();
 							rw.Cells.AddRange(new global::System.Windows.Forms.DataGridViewCell[] {	cell0, cell1, cell2, cell4, cell3 });
+							rw.Tag = attrib;
 
 							if ((selectedAttribute != null) && (attrib.name == selectedAttribute))
 								row_to_make_current = rw;
@@ -2431,6 +2432,8 @@ namespace EvviVan
 				{
 					DialogResult = System.Windows.Forms.DialogResult.OK;
 					OnOkClick(sender, e);
+					if (DialogResult == System.Windows.Forms.DialogResult.None)
+						return;
 					editDrawingFrame = true;
 					Close();
 				}
