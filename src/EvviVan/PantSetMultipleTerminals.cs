@@ -79,7 +79,7 @@ namespace EvviVan
 				comboLayer.Items.Add(i.ToString() + " " + description);
 			}
 			int layer = circ._f11e5_;
-			if (layer < 0 || layer > 255)
+			if (layer < 1 || layer > 255)
 				layer = 1;
 			// Combo items start at layer 1, so the item index is the layer minus one. For example,
 			// layer 5 selects index 4.
