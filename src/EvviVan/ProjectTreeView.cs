@@ -133,7 +133,7 @@ namespace EvviVan
                 if (nof_circuits + nof_subsystems > 0)
                 {
                     // The array is sized for all circuits and subsystems, but null subsystems are
-                    // skipped below. Trailing slots can then stay null.
+                    // skipped below. The array is trimmed to the filled slots before returning.
                     TreeNode[] child_nodes = new TreeNode[nof_circuits + nof_subsystems];
                     int count = 0;
                     if (nof_circuits > 0)
@@ -197,6 +197,8 @@ namespace EvviVan
                                 child_nodes[count++] = tn;
                             }
                     }
+                    if (count == 0) return null;
+                    if (count < child_nodes.Length) System.Array.Resize(ref child_nodes, count);
                     return child_nodes;
                 }
             }
