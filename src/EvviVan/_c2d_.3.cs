@@ -977,10 +977,10 @@ namespace EvviVan
 
         private void _faf6_(object sender, RunWorkerCompletedEventArgs e)
         {
-            object[] result = (object[])e.Result;
-            string lang = (string)result[0];
+            object[] result = (e.Cancelled || e.Error != null) ? null : (object[])e.Result;
+            string lang = result != null ? (string)result[0] : _fa5f_._f9d4_;
             // On cancel or error the cached entry for the language is removed. In that case
-            // e.Result throws, so reading it first as done above breaks.
+            // e.Result throws, so it is not read and the language the load started with is used.
             if (e.Cancelled || e.Error != null)
             {
                 if (_f9b5_.ContainsKey(lang))
