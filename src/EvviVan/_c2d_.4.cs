@@ -197,7 +197,7 @@ namespace EvviVan
                 // Names are compared case-insensitively, as paths are on Windows. If several
                 // windows match, the last one found is returned.
                 foreach (_c8_ window in _f99f_)
-                    if (window._f9f_.file_name.ToUpperInvariant() == file_name.ToUpperInvariant())
+                    if (window._f9f_.file_name != null && window._f9f_.file_name.ToUpperInvariant() == file_name.ToUpperInvariant())
                     {
                         child = window;
                         window.BringToFront();
@@ -660,6 +660,7 @@ namespace EvviVan
 		{
 			try
 			{
+				string removed_file_name = ct_file_name;
 				if (Project._fc3c_)
 				{
 					GalriVia._c5f_ circ = Project._f1bf4_._f1be4_(ct_file_name);
@@ -688,9 +689,13 @@ namespace EvviVan
 							MessageBox.Show(ct_file_name+"\n"+GalriVia._c81_._f14bb_("~MessageFailedToSaveFile"), _f8ec_, MessageBoxButtons.OK, MessageBoxIcon.Error);
 							return;
 						}
+						// An export written under the circuit's own name is not deleted below.
+						if (string.Equals(ct_file_name, removed_file_name, StringComparison.OrdinalIgnoreCase)) removed_file_name = null;
 					}
 				}
 
+				// A successful export renames the circuit to the exported file, so it is removed
+				// under that name.
 				if (Project._f1c02_(ct_file_name))
 				{
 					Project._f1281_ = true;
@@ -701,11 +706,11 @@ namespace EvviVan
 
 				try
 				{
-					// After removal, the file is deleted only when it lies in the project folder
-					// and the attribute call agrees. Files outside the project are never deleted
-					// here.
-					if (Path.GetDirectoryName(Project.file_name).ToLower() == Path.GetDirectoryName(ct_file_name).ToLower() && GalriVia._cd1_._f1aed_(ct_file_name))
-						File.Delete(ct_file_name);
+					// After removal, the circuit's own file (never the fresh export) is deleted
+					// only when it lies in the project folder and the backup call agrees. Files
+					// outside the project are never deleted here.
+					if (removed_file_name != null && Path.GetDirectoryName(Project.file_name).ToLower() == Path.GetDirectoryName(removed_file_name).ToLower() && GalriVia._cd1_._f1aed_(removed_file_name))
+						File.Delete(removed_file_name);
 				}
 				catch
 				{
