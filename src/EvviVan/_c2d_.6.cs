@@ -47,9 +47,9 @@ namespace EvviVan
             {
                 bool found = false;
                 string ftype = _fa5f_._fa36_;
-                // The passes run in order. Every pass that returns components places another copy,
-                // so one entry can be inserted more than once if several lookups succeed.
-                for (int pass = 0; pass < passes; pass++)
+                // The passes run in order, and the first pass that returns components ends the
+                // lookup, so each entry is inserted once.
+                for (int pass = 0; pass < passes && !found; pass++)
                 {
                     _c5f_._c60_<FTComponent> components = null;
 
@@ -309,16 +309,17 @@ namespace EvviVan
                 foreach (FTComponent comp in comps)
                     if (comp._f17e3_ == null && !comp._f17ce_ && !comp._f17c3_)
                     {
+                        bool has_attr = false;
                         if (_f9b5_ != null)
                         {
-                            // If any component carries an _f1ab0_ value in any loaded language,
-                            // the method returns at once and stops marking the remaining
-                            // components.
+                            // If a component carries an _f1ab0_ value in any loaded language,
+                            // that component is skipped and left unmarked.
                             foreach (string key in _f9b5_.Keys)
                             {
-                                if (!string.IsNullOrEmpty(comp._f12ef_(_c81_._f14bd_(_cd0_._f1ab0_, key)))) return;
+                                if (!string.IsNullOrEmpty(comp._f12ef_(_c81_._f14bd_(_cd0_._f1ab0_, key)))) { has_attr = true; break; }
                             }
                         }
+                        if (has_attr) continue;
 
                         // An empty _f1ab0_ attribute is added so the component shows up as
                         // unassigned.
@@ -500,8 +501,8 @@ namespace EvviVan
                 foreach (_c8_ lider in _f99f_)
                     lider._f9f_._f127f_();
 
-                // Assumes Project is not null here. It is dereferenced without a check.
-                if (Project._f1bf4_ != null && _fa5f_._f9fc_ != temp_ftm) Project._f1281_ = true;
+                // Only an open project is flagged as modified.
+                if (Project != null && Project._f1bf4_ != null && _fa5f_._f9fc_ != temp_ftm) Project._f1281_ = true;
 
                 // Changing _f9d2_ rebuilds the dependent UI and passes the new value to the search
                 // control.
