@@ -317,9 +317,9 @@ namespace EvviVan
                                 {
                                     break;
                                 }
-                                // Entries are appended to the existing default list, and a path
-                                // already present is not added twice.
-                                if (!_fa0f_.Contains(f)) _fa0f_.Add(f);
+                                // Entries are collected into a new list that replaces the defaults,
+                                // and a path already present is not added twice.
+                                if (!RecOpen.Contains(f)) RecOpen.Add(f);
                             }
                             if (RecOpen.Count > 0) _fa0f_ = RecOpen;
                         }
