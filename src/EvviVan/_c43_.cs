@@ -793,6 +793,7 @@ namespace EvviVan
 			{
 				if (PrinterName != comboBoxPrinter.Text)
 					PrinterName = Document.PrinterSettings.PrinterName = comboBoxPrinter.Text;
+				ClearPageCache();
 				CheckMarginsChanged();
 				NeedsRepaint = true;
 			}
