@@ -272,11 +272,11 @@ namespace EvviVan
 			GalriVia._c81_._fdd0_(mnuList.Items);
 
 			// Both active-window items are enabled only when there is an active window with a file
-			// and the top node holds the project; otherwise both are disabled.
+			// and the first root node holds the project; otherwise both are disabled.
 			if (mainWindow._fa75_ != null && mainWindow._fa75_._f9f_ != null)
 			{
 			   	// current TreeNode has a project file
-				TreeNode topNode = projectTree.TopNode;
+				TreeNode topNode = projectTree.Nodes.Count > 0 ? projectTree.Nodes[0] : null;
 				if (topNode != null && topNode.Tag != null && topNode.Tag is GalriVia._ce9_)
 				{
 				   	// look at root project
@@ -642,8 +642,8 @@ namespace EvviVan
 				   	// get new file name for duplicate file
 					GalriVia._c5f_ duplicate = mainWindow._fd14_(file);
 					// get project window
-					TreeNode topNode = projectTree.TopNode;
-					// The top node is assumed to hold the project; if it holds anything else the
+					TreeNode topNode = projectTree.Nodes[0];
+					// The first root node is assumed to hold the project; if it holds anything else the
 					// cast throws and the catch ends the duplication silently.
 					GalriVia._ce9_ rootProject = (GalriVia._ce9_)topNode.Tag;
 				   	// get folder object for selected file
