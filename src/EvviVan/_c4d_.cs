@@ -73,15 +73,15 @@ namespace EvviVan
 		{
 			treeViewFrames._ffa5_( imageList1 );
 
-			// The user project's frame node is appended to the child list of the main project's
-			// node, so the tree shows it alongside the other frames and slot 0 of that list
-			// becomes the user's node.
+			// The user project's frame node is inserted at the front of the child list of the main
+			// project's node, so the tree shows it alongside the other frames and slot 0 of that
+			// list becomes the user's node.
 			if ((userProject != null) && (userProject._f1bf4_ != null)) {
 				// The child list is created here when it is still null, so after this step slot 0
-				// of the list holds the user's frame node if no other children existed.
+				// of the list holds the user's frame node.
 				if (prj._f1bf4_._f1bba_ == null)
 					prj._f1bf4_._f1bba_ = new List<GalriVia._ce6_>(1);
-				prj._f1bf4_._f1bba_.Add( userProject._f1bf4_ );
+				prj._f1bf4_._f1bba_.Insert( 0, userProject._f1bf4_ );
 				treeViewFrames.AllowDrop = true;
 			} else {
 				treeViewFrames.AllowDrop = false;
@@ -163,11 +163,9 @@ namespace EvviVan
 						height = height / 10.0;
 					} else
 						if (comboBoxUnit.SelectedIndex == 2) {
-						// Inch reads the raw extent divided by 100, e.g. 840 units give 8.40, not
-						// the mm value divided by 25.4 (8.27); mm and cm keep the 2.5 / 10
-						// scaling.
-						width  = rc.Width  / 100.0;
-						height = rc.Height / 100.0;
+						// Inch is the millimetre figure divided by 25.4, so 840 units give 8.27.
+						width  = width  / 25.4;
+						height = height / 25.4;
 					}
 					// The fixed en-US number format always shows a dot as the decimal separator,
 					// whatever the user's culture is.
@@ -192,9 +190,9 @@ namespace EvviVan
 			GalriVia._ce6_ nodeitem = treeViewFrames._ffa7_;
 			// Remove and rename only apply to frames held by slot 0 of the child list, the node
 			// added in FormLoad; frames elsewhere in the tree stay read-only here.
-			buttonRemove.Enabled = menuItemRemoveFile.Enabled = ((selitem != null) && (prj._f1bf4_ != null) && (prj._f1bf4_._f1bba_ != null) && (prj._f1bf4_._f1bba_[0]._f1202_(selitem)));
+			buttonRemove.Enabled = menuItemRemoveFile.Enabled = ((selitem != null) && (userProject != null) && (prj._f1bf4_ != null) && (prj._f1bf4_._f1bba_ != null) && (prj._f1bf4_._f1bba_[0]._f1202_(selitem)));
 			menuItemRenameFile.Enabled = ( ( (userProject != null) && (userProject._f1bf4_ != null) && (nodeitem == userProject._f1bf4_) )
-							|| ((selitem != null) && (prj._f1bf4_ != null) && (prj._f1bf4_._f1bba_ != null) && (prj._f1bf4_._f1bba_[0]._f1202_(selitem))) );
+							|| ((selitem != null) && (userProject != null) && (prj._f1bf4_ != null) && (prj._f1bf4_._f1bba_ != null) && (prj._f1bf4_._f1bba_[0]._f1202_(selitem))) );
 			menuItemAddExistingFiles.Enabled = ( (userProject != null) && (userProject._f1bf4_ != null) );
 			buttonCreateCopy.Enabled = ( (userProject != null) && (userProject._f1bf4_ != null) && (selitem != null) );
 		}
@@ -328,7 +326,7 @@ namespace EvviVan
 		{
 			try {
 				GalriVia._c5f_ selitem = treeViewFrames._ffa8_;
-				if (     (selitem != null) && (prj._f1bf4_ != null) 
+				if (     (selitem != null) && (userProject != null) && (prj._f1bf4_ != null) 
 					&& (prj._f1bf4_._f1bba_ != null)
 					&& (prj._f1bf4_._f1bba_[0]._f1202_(selitem)) && (prj._f1bf4_._f1bba_[0]._f1be9_(selitem)) ) {
 					// Removal only happens when the frame is in slot 0 of the child list and the
