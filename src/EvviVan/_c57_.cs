@@ -486,7 +486,7 @@ namespace EvviVan
                 return;
             }
 
-            if (string.IsNullOrEmpty(c._e68_.designation)) this.TextBoxDescription.Text = this.GetHavingDescriptionFromTerminalStrip();
+            if (c._e68_ == null || string.IsNullOrEmpty(c._e68_.designation)) this.TextBoxDescription.Text = this.GetHavingDescriptionFromTerminalStrip();
         }
 
         private void TextBoxDescription_TextChanged(object sender, EventArgs e)
@@ -499,7 +499,7 @@ namespace EvviVan
                 return;
             }
 
-            if (!string.IsNullOrEmpty(this.TextBoxDescription.Text) && string.IsNullOrEmpty(c._e68_.designation))
+            if (!string.IsNullOrEmpty(this.TextBoxDescription.Text) && (c._e68_ == null || string.IsNullOrEmpty(c._e68_.designation)))
                 this.CheckBoxDisplayDescription.Checked = true;
         }
 
