@@ -191,7 +191,7 @@ namespace EvviVan
                                 // Ties in draw order are broken by the larger of the x and y
                                 // distances from the box centre. For example, a point 3 right and
                                 // 5 down of the centre scores 5.
-                                if (find == null || bestDistance > distance)
+                                if (find == null || c._f1539_._f15b7_ > find._f1539_._f15b7_ || bestDistance > distance)
                                 {
                                     find = c;
                                     bestDistance = distance;
