@@ -88,7 +88,7 @@ namespace EvviVan
                                 // When the base's _f1600_ flag is false, the first entry of
                                 // _f12fc_ replaces the "Reference" attribute, or an empty string
                                 // if there is none.
-                                if(!cmp_base._f1539_._f172f_._f1600_) {
+                                if(cmp_base._f1539_._f172f_ == null || !cmp_base._f1539_._f172f_._f1600_) {
                                     key_value_ref = (cmp_base._f1539_._f172f_ != null
                                             && cmp_base._f1539_._f172f_._f12fc_ != null
                                             && cmp_base._f1539_._f172f_._f12fc_.Length > 0) ?
@@ -608,9 +608,10 @@ namespace EvviVan
                                 if((pt_indx == (l_cmp._f1539_.point.Count - 1))) {
                                     l_cmp._f1539_.point.Add(l_cmp._f1539_._f152b_[l_cmp._f1539_._f152b_.Length - 1]);
                                 }
-                                // The same applies at the start. A point is inserted at index 0,
-                                // and the stored index is incremented first so that it still
-                                // addresses the same segment after the shift.
+                                // The same applies at the start. The point 0,0, where a line's
+                                // points start at its connector, is inserted at index 0, and the
+                                // stored index is incremented first so that it still addresses the
+                                // same segment after the shift.
                                 if(pt_indx == 1) {
                                     l_cmp._f1539_._f8dd_++;
                                     l_cmp._f1539_.point.Insert(0, new GalriVia.PointD(0, 0));
