@@ -1012,7 +1012,7 @@ namespace EvviVan
 												// In the final arc stage the cursor or the fourth
 												// point decides the radius and which side the arc
 												// sweeps.
-												if (draw_point3.X!=0 || draw_point3.Y!=0) p5=new System.Drawing.PointF((float)(draw_point4.X*zoom+orig.X),(float)(draw_point4.Y*zoom+orig.Y));
+												if (draw_point4.X!=0 || draw_point4.Y!=0) p5=new System.Drawing.PointF((float)(draw_point4.X*zoom+orig.X),(float)(draw_point4.Y*zoom+orig.Y));
 												GalriVia.PointD mouse=new GalriVia.PointD(p5);
 												double rad=GalriVia._cd2_._f1b0a_(o,mouse);
 												GalriVia._s18_ _s18_=new GalriVia._s18_(new GalriVia.PointD(o.X-rad,o.Y-rad),new GalriVia._s17_(2*rad,2*rad));
