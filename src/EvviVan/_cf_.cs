@@ -242,10 +242,11 @@ namespace EvviVan
         {
             try
             {
-                // All three result fields are cleared first, because each completion handler
-                // closes the wait box only once the other two fields are non-null. Stale values
-                // from an earlier load would close it too early.
+                // All three result fields and the main load flag are cleared first, because each
+                // completion handler closes the wait box only once the other two loads have
+                // finished. Stale values from an earlier load would close it too early.
                 loadedLibrary = null; loadedExtraLibrary = null; loadedSecondLibrary = null;
+                libraryLoadDone = false;
                 waitBox = new _ce5_(_c81_._f14bb_("~TitleWaitWhileLoading"));
 
                 byte[] r2m_data;
@@ -342,8 +343,8 @@ namespace EvviVan
             // itself.
             if (e.Cancelled) return;
 
-            loadedSecondLibrary = (_ce9_)e.Result;
-            if (waitBox != null && loadedLibrary != null && loadedExtraLibrary != null)
+            loadedSecondLibrary = (_ce9_)e.Result ?? new _ce9_("");
+            if (waitBox != null && libraryLoadDone && loadedExtraLibrary != null)
             {
                 waitBox.DialogResult = DialogResult.OK;
                 waitBox.Close();
@@ -361,8 +362,8 @@ namespace EvviVan
         {
             if (e.Cancelled) return;
 
-            loadedExtraLibrary = (_ce9_)e.Result;
-            if (waitBox != null && loadedLibrary != null && loadedSecondLibrary != null)
+            loadedExtraLibrary = (_ce9_)e.Result ?? new _ce9_("");
+            if (waitBox != null && libraryLoadDone && loadedSecondLibrary != null)
             {
                 waitBox.DialogResult = DialogResult.OK;
                 waitBox.Close();
@@ -402,6 +403,7 @@ namespace EvviVan
             }
 
             loadedLibrary = (_ce9_)e.Result;
+            libraryLoadDone = true;
             if (waitBox != null && loadedExtraLibrary != null && loadedSecondLibrary != null)
             {
                 waitBox.DialogResult = DialogResult.OK;
@@ -503,6 +505,7 @@ namespace EvviVan
         BackgroundWorker libraryWorker, folderWorker;
         _ce9_ loadedLibrary, loadedExtraLibrary, loadedSecondLibrary;
         _ce5_ waitBox;
+        bool libraryLoadDone;
         FileSystemWatcher fileWatcher;
 
         _c5f_ hoverCircuit;
@@ -2155,8 +2158,8 @@ namespace EvviVan
                             {
                                 // Dropping a folder on another folder's header moves it in front
                                 // of that folder, under the same parent. Dropping on the root
-                                // header does nothing.
-                                if (new_parent != activeProject._f1bf4_)
+                                // header, or on a header inside the dragged folder, does nothing.
+                                if (new_parent != activeProject._f1bf4_ && !new_parent._f1be6_(dragNode))
                                 {
                                     dragNode.Parent._f1bba_.Remove(dragNode);
                                     _ce6_ parent = new_parent.Parent;
