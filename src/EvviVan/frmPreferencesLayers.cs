@@ -74,7 +74,7 @@ namespace EvviVan
             // layer k+1. Lines 283, 336 and 359 depend on this offset of one.
             for (int i = 1; i < 256; i++)
             {
-               string rowDesc = (string)dataGrid1.Rows[i].Cells["LayerDescription"].Value;
+               string rowDesc = (string)dataGrid1.Rows.Cast<DataGridViewRow>().First(r => RowLayer(r.Index) == i).Cells["LayerDescription"].Value;
                string CLdesc = rowDesc == null ? "" : rowDesc.ToString();
                // Descriptions beginning with "~" are resource keys and are shown translated.
                if (CLdesc.StartsWith("~")) CLdesc = _c81_._f14bb_(CLdesc);
@@ -222,14 +222,15 @@ namespace EvviVan
             // Writes back all 256 layers, including layer zero.
             for (int i = 0; i < 256; ++i)
             {
-               string Description = (string)dataGrid1.Rows[i].Cells["LayerDescription"].Value;
+               DataGridViewRow layerRow = dataGrid1.Rows.Cast<DataGridViewRow>().First(r => RowLayer(r.Index) == i);
+               string Description = (string)layerRow.Cells["LayerDescription"].Value;
                // Empty descriptions are stored as null.
                if (Description != null && Description.Length < 1) Description = null; 	                                      // Change empty string to null
-               string linestyle = dataGrid1.Rows[i].Cells["LayerLineStyle"].Value.ToString();
-               string linewidth = dataGrid1.Rows[i].Cells["LayerLineWidth"].Value.ToString();	 			                     // This has "Width" at the very least
-               string colorname = dataGrid1.Rows[i].Cells["LayerLineColor"].Value.ToString();
-               bool editable = (bool)dataGrid1.Rows[i].Cells["LayerEdit"].Value;
-               bool visible = (bool)dataGrid1.Rows[i].Cells["LayerDisplay"].Value;
+               string linestyle = layerRow.Cells["LayerLineStyle"].Value.ToString();
+               string linewidth = layerRow.Cells["LayerLineWidth"].Value.ToString();	 			                     // This has "Width" at the very least
+               string colorname = layerRow.Cells["LayerLineColor"].Value.ToString();
+               bool editable = (bool)layerRow.Cells["LayerEdit"].Value;
+               bool visible = (bool)layerRow.Cells["LayerDisplay"].Value;
                if (circ.Layers[i] == null) circ.Layers[i] = new _c5f_._c61_();
                // Write data to the circuit layer structure
                if ((circ.Layers[i].description == null) || (Description == null) || _c81_._f14bb_(circ.Layers[i].description) != Description)
@@ -269,13 +270,14 @@ namespace EvviVan
       {
          try
          {
-            // Row zero has no entry in the default-layer combo, so it is skipped.
-            if (e.RowIndex > 0 && dataGrid1.Columns[e.ColumnIndex].Name == "LayerDescription")
+            // Layer zero has no entry in the default-layer combo, so it is skipped.
+            int layer = RowLayer(e.RowIndex);
+            if (layer > 0 && dataGrid1.Columns[e.ColumnIndex].Name == "LayerDescription")
             {
                string layerDesc = (string)dataGrid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
                // A null description compares as the bare number; otherwise as "n: text".
-               string new_desc = layerDesc == null ? e.RowIndex.ToString() : e.RowIndex.ToString() + titleDelim + dataGrid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(); 	// Test for empty
-               string old_desc = LayerDescriptionComboBox.Items[e.RowIndex - 1].ToString();
+               string new_desc = layerDesc == null ? layer.ToString() : layer.ToString() + titleDelim + dataGrid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(); 	// Test for empty
+               string old_desc = LayerDescriptionComboBox.Items[layer - 1].ToString();
                // Rebuilds the combo only when the shown text actually changed.
                if (new_desc != old_desc)
                   LayerDescriptionComboBox_Change();
@@ -298,10 +300,10 @@ namespace EvviVan
          {
             // Hiding a layer also clears its edit flag, while a layer that can be edited must be
             // shown. This relies on the value already being committed by CommitDataGridViewEdits.
-            if (e.RowIndex > 0 && dataGrid1.Columns[e.ColumnIndex].Name == "LayerDisplay")
+            if (RowLayer(e.RowIndex) > 0 && dataGrid1.Columns[e.ColumnIndex].Name == "LayerDisplay")
                if (!(bool)dataGrid1.Rows[e.RowIndex].Cells["LayerDisplay"].Value)
                   dataGrid1.Rows[e.RowIndex].Cells["LayerEdit"].Value = false;   //  But can still display when edit enabled
-            if (e.RowIndex > 0 && dataGrid1.Columns[e.ColumnIndex].Name == "LayerEdit")
+            if (RowLayer(e.RowIndex) > 0 && dataGrid1.Columns[e.ColumnIndex].Name == "LayerEdit")
                if ((bool)dataGrid1.Rows[e.RowIndex].Cells["LayerEdit"].Value)
                   dataGrid1.Rows[e.RowIndex].Cells["LayerDisplay"].Value = true;
          }
@@ -321,7 +323,7 @@ namespace EvviVan
       {
          try
          {
-            if ((e.RowIndex == 0) && (dataGrid1.Columns[e.ColumnIndex].Name == "LayerEdit"))
+            if ((RowLayer(e.RowIndex) == 0) && (dataGrid1.Columns[e.ColumnIndex].Name == "LayerEdit"))
             {
                DataGridViewCheckBoxCellEx chk_cell = (DataGridViewCheckBoxCellEx)dataGrid1.Rows[e.RowIndex].Cells["LayerEdit"];
                // Layer zero's edit cell becomes read-only when it is disabled, so clicks cannot
@@ -330,6 +332,14 @@ namespace EvviVan
             }
          }
          catch { }
+      }
+      /// <summary>
+      /// Layer number of grid row r, -1 for a header; a sorted grid no longer keeps rows in layer
+      /// order.
+      /// </summary>
+      private int RowLayer(int r)
+      {
+         return r < 0 ? -1 : Convert.ToInt32(dataGrid1.Rows[r].Cells["LayerNumber"].Value);
       }
       private void LayoutGrid_Sorting(object sender, DataGridViewSortCompareEventArgs e)
       {
