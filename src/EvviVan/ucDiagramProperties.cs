@@ -359,13 +359,11 @@ namespace EvviVan
             {
                 try
                 {
-                    // The previous preview bitmap is disposed before it is replaced, so repeated
+                    // The previous preview bitmap is disposed once it has been replaced, so repeated
                     // redraws do not keep old images alive.
-                    Bitmap bmp = (Bitmap)pictureBoxPreview.Image;
-                    if (bmp != null)
-                        bmp.Dispose();
+                    Bitmap old_bmp = (Bitmap)pictureBoxPreview.Image;
 
-                    bmp = new Bitmap(pictureBoxPreview.ClientRectangle.Width, pictureBoxPreview.ClientRectangle.Height);
+                    Bitmap bmp = new Bitmap(pictureBoxPreview.ClientRectangle.Width, pictureBoxPreview.ClientRectangle.Height);
 
                     using (Graphics bmpg = Graphics.FromImage(bmp))
                     {
@@ -391,6 +389,8 @@ namespace EvviVan
                         doc._f12df_(bmpg, new GalriVia._s17_(0, 0), 1.0, false, true, null);
                     }
                     pictureBoxPreview.Image = bmp;
+                    if (old_bmp != null)
+                        old_bmp.Dispose();
 
                 }
                 catch
