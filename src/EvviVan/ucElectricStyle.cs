@@ -12,7 +12,7 @@ namespace EvviVan
     public class _c59_ : System.Windows.Forms.UserControl
     {
         #region Component Designer Generated Code
-        private static bool done;
+        private bool done;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.RadioButton radioButtonSNW;
         private System.Windows.Forms.RadioButton radioButtonNSW;
@@ -375,8 +375,7 @@ namespace EvviVan
         }
 
         /// <summary>
-        /// done is static, so it is shared by every instance of this panel. Loading any instance
-        /// resets it.
+        /// done belongs to this instance of the panel. Loading the panel resets it.
         /// </summary>
         private void ucElectricStyle_Load(object sender, System.EventArgs e)
         {
