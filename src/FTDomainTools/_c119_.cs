@@ -117,6 +117,7 @@ namespace FTDomainTools {
                         // Example: in a group of 3 connectors, only a connection counted 3 times
                         // is checked further.
                         if (cnt[cn.Index] == n) {//usage count of pin== declared number (n) of connectors
+                            Array.Clear(cnt2, 0, cnt2.Length);
                             int n1 = connectors.Count;
                             int n2 = cn._f2103_.Length;
                             // j is not reset for each declared connector, so the search goes on
