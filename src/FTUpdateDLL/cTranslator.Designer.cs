@@ -100,6 +100,8 @@ namespace FTUpdateDLL
                 ToolStripDropDownItem dropDownItem = (ToolStripDropDownItem)obj;
                 if (TagIsEmpty(dropDownItem.Tag)) dropDownItem.Tag = dropDownItem.Text;
                 dropDownItem.Text = GetMessageText(dropDownItem.Tag.ToString());
+                foreach (object item in dropDownItem.DropDownItems)
+                    if (!(item is ToolStripSeparator)) Translate(item, toolTip);
             }
             else if (obj is ToolStripMenuItem)
             {
@@ -276,7 +278,7 @@ namespace FTUpdateDLL
                                 string translation = xr.GetAttribute(languageShortCut);
                                 FTUpdater.ASSERT(!string.IsNullOrEmpty(ident) && translation != null, "GetXMLTranslation: Tildetext or translation is null or empty");
                                 FTUpdater.ASSERT(!dicTranslations.ContainsKey(ident), "Double definition for translation: " + ident);
-                                if (!dicTranslations.ContainsKey(ident)) dicTranslations.Add(ident, translation);
+                                if (translation != null && !dicTranslations.ContainsKey(ident)) dicTranslations.Add(ident, translation);
                             }
                             else if (xr.Name == "translation")
                             {
