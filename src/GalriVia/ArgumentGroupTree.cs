@@ -723,11 +723,12 @@ namespace GalriVia {
 							List<PointD> points = new List<PointD>(values.Count);
 							double min_val = double.MaxValue;
 							double max_val = double.MinValue;
-							for(int i=0; i<values.Count; i++) {
+							for(int i=0; i<=values.Count; i++) {
 								// The first point whose tenth-of-a-second index reaches
 								// (int)(t*10)-1 ends the block. Every point before it goes into
-								// the block and is then dropped from values.
-								if(values[i].t * 10 >= (int)(t*10) - 1) {
+								// the block and is then dropped from values. If no stored point
+								// reaches it, all stored points go into the block.
+								if(i == values.Count || values[i].t * 10 >= (int)(t*10) - 1) {
 				compressed_block.points = null;
 				compressed_block.coefficients = null;
 				compressed_block.start_time = 0;
