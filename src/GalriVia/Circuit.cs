@@ -35,7 +35,7 @@ namespace GalriVia
 				foreach (ConnectionLink FnP in comp)
 				{
 					ConnectionLink fnp1 = FnP;
-					if (fnp1.line != null && fnp1.line.Graphics.point != null)
+					if (fnp1.connection != null && fnp1.line != null && fnp1.line.Graphics.point != null)
 					{
 						PointD p1 = FnP.Position;
 						ConnectionLink fnp2 = fnp1.connection;
