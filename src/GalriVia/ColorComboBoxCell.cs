@@ -67,11 +67,11 @@ namespace GalriVia {
             // leaves room for the drop-down button.
             if (cellBounds.Width > 16) {
                 try {
-                    if (this.Value.ToString().StartsWith("~")) {
+                    if (value.ToString().StartsWith("~")) {
                         int num = cellBounds.Y + cellBounds.Height / 2;
                         StringFormat stringFormat = new StringFormat();
                         stringFormat.LineAlignment = StringAlignment.Center;
-                        graphics.DrawString(_c81_._f14bb_(this.Value.ToString()), cellStyle.Font, new SolidBrush(cellStyle.ForeColor), cellBounds.X + 2, num, stringFormat);
+                        graphics.DrawString(_c81_._f14bb_(value.ToString()), cellStyle.Font, new SolidBrush(cellStyle.ForeColor), cellBounds.X + 2, num, stringFormat);
                     }
                     else {
                         SolidBrush solidBrush = new SolidBrush(Color.FromArgb(int.Parse(value.ToString(), System.Globalization.NumberStyles.HexNumber)));
