@@ -117,6 +117,7 @@ namespace GalriVia
                     case "ET.Interface.MultiPin": return ComponentKind.MultiPin;
                     case "Pneu.Interface.MultiPin": return ComponentKind.MultiPin;
                     case "Hyd.Interface.MultiPin": return ComponentKind.MultiPin;
+                    case "Mech.Interface.MultiPin": return ComponentKind.MultiPin;
                 }
             }
 
