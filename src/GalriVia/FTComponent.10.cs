@@ -716,10 +716,9 @@ namespace GalriVia
                                     y = num14;
                                 }
                                 snapPoints.Add(new PointD(num9 + x, num10 + y));
-                                // The tolerance test compares the raw cursor with the unrotated
-                                // corner, while the stored snap offset is the rotated one. The two
-                                // agree only when the shape rotation is below 0.01 radian.
-                                if (Global.Dist(point, new PointD(num9 + num11, num10 + num12)) < tolerance)
+                                // The tolerance test compares the un-rotated cursor with the
+                                // unrotated corner, while the stored snap offset is the rotated one.
+                                if (Global.Dist(new PointD(d, d2), new PointD(num9 + num11, num10 + num12)) < tolerance)
                                 {
                                     num21 = x;
                                     num22 = y;
@@ -735,7 +734,7 @@ namespace GalriVia
                                     y = num16;
                                 }
                                 snapPoints.Add(new PointD(num9 + x, num10 + y));
-                                if (Global.Dist(point, new PointD(num9 + num11, num10 - num12)) < tolerance)
+                                if (Global.Dist(new PointD(d, d2), new PointD(num9 + num11, num10 - num12)) < tolerance)
                                 {
                                     num21 = x;
                                     num22 = y;
@@ -751,7 +750,7 @@ namespace GalriVia
                                     y = num18;
                                 }
                                 snapPoints.Add(new PointD(num9 + x, num10 + y));
-                                if (Global.Dist(point, new PointD(num9 - num11, num10 + num12)) < tolerance)
+                                if (Global.Dist(new PointD(d, d2), new PointD(num9 - num11, num10 + num12)) < tolerance)
                                 {
                                     num21 = x;
                                     num22 = y;
@@ -767,7 +766,7 @@ namespace GalriVia
                                     y = num20;
                                 }
                                 snapPoints.Add(new PointD(num9 + x, num10 + y));
-                                if (Global.Dist(point, new PointD(num9 - num11, num10 - num12)) < tolerance)
+                                if (Global.Dist(new PointD(d, d2), new PointD(num9 - num11, num10 - num12)) < tolerance)
                                 {
                                     num21 = x;
                                     num22 = y;
