@@ -201,23 +201,23 @@ namespace GalriVia
                                     pointY = ellRotatedY;
                                 }
 
-                                // The shape's own Rotation is undone about its unscaled anchor
-                                // (pref + Start + offset). Both point and origin are moved into
+                                // The shape's own Rotation is undone about its scaled centre
+                                // (pref + scaled Start + offset). Both point and origin are moved into
                                 // the ellipse's axis-aligned frame, and the maths below assumes
                                 // that.
                                 if ((int)(Rotation * 100) != 0)
                                 {
-                                    var localX = ComponentType.RotateCoord(1, -Rotation, pointX - refX - StartX - dx, pointY - refY - StartY - dy) + refX + StartX + dx;
+                                    var localX = ComponentType.RotateCoord(1, -Rotation, pointX - refX - StartX * sx - dx, pointY - refY - StartY * sy - dy) + refX + StartX * sx + dx;
                                     
-                                    var localY = ComponentType.RotateCoord(0, -Rotation, pointX - refX - StartX - dx, pointY - refY - StartY - dy) + refY + StartY + dy;
+                                    var localY = ComponentType.RotateCoord(0, -Rotation, pointX - refX - StartX * sx - dx, pointY - refY - StartY * sy - dy) + refY + StartY * sy + dy;
 
                                     pointX = localX;
                                     
                                     pointY = localY;
 
-                                    var localOriginX = ComponentType.RotateCoord(1, -Rotation, origin.X - refX - StartX - dx, origin.Y - refY - StartY - dy) + refX + StartX + dx;
+                                    var localOriginX = ComponentType.RotateCoord(1, -Rotation, origin.X - refX - StartX * sx - dx, origin.Y - refY - StartY * sy - dy) + refX + StartX * sx + dx;
                                     
-                                    var localOriginY = ComponentType.RotateCoord(0, -Rotation, origin.X - refX - StartX - dx, origin.Y - refY - StartY - dy) + refY + StartY + dy;
+                                    var localOriginY = ComponentType.RotateCoord(0, -Rotation, origin.X - refX - StartX * sx - dx, origin.Y - refY - StartY * sy - dy) + refY + StartY * sy + dy;
 
                                     origin.X = localOriginX;
                                     
