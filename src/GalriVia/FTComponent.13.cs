@@ -253,10 +253,10 @@ namespace GalriVia
                                     // from the end points, which are offsets from the center.
                                     if (StartAngle <= EndAngle)
                                     {
-                                        if (StartAngle <= 180.0 && EndAngle >= 180.0) left = cx - rx; else left = cx + Math.Min(startPoint.X, endPoint.X);
-                                        right = cx + Math.Max(startPoint.X, endPoint.X);
-                                        if (StartAngle <= 90.0 && EndAngle >= 90.0) top = cy - ry; else top = cy + Math.Min(startPoint.Y, endPoint.Y);
-                                        if (StartAngle <= 270.0 && EndAngle >= 270.0) bottom = cy + ry; else bottom = cy + Math.Max(startPoint.Y, endPoint.Y);
+                                        if (StartAngle <= 180.0 && EndAngle >= 180.0) left = cx - rx; else left = cx + Math.Min(startPoint.X, endPoint.X) * scaleX;
+                                        right = cx + Math.Max(startPoint.X, endPoint.X) * scaleX;
+                                        if (StartAngle <= 90.0 && EndAngle >= 90.0) top = cy - ry; else top = cy + Math.Min(startPoint.Y, endPoint.Y) * scaleY;
+                                        if (StartAngle <= 270.0 && EndAngle >= 270.0) bottom = cy + ry; else bottom = cy + Math.Max(startPoint.Y, endPoint.Y) * scaleY;
                                     }
                                     else
                                     {
@@ -265,10 +265,10 @@ namespace GalriVia
                                         // covers 90, 180 or 270 when either end lies past that
                                         // angle on its side. For example, 300 to 30 covers none of
                                         // them and takes left, top and bottom from its end points.
-                                        if (StartAngle <= 180.0 || EndAngle >= 180.0) left = cx - rx; else left = cx + Math.Min(startPoint.X, endPoint.X);
+                                        if (StartAngle <= 180.0 || EndAngle >= 180.0) left = cx - rx; else left = cx + Math.Min(startPoint.X, endPoint.X) * scaleX;
                                         right = cx + rx;
-                                        if (StartAngle <= 90.0 || EndAngle >= 90.0) top = cy - ry; else top = cy + Math.Min(startPoint.Y, endPoint.Y);
-                                        if (StartAngle <= 270.0 || EndAngle >= 270.0) bottom = cy + ry; else bottom = cy + Math.Max(startPoint.Y, endPoint.Y);
+                                        if (StartAngle <= 90.0 || EndAngle >= 90.0) top = cy - ry; else top = cy + Math.Min(startPoint.Y, endPoint.Y) * scaleY;
+                                        if (StartAngle <= 270.0 || EndAngle >= 270.0) bottom = cy + ry; else bottom = cy + Math.Max(startPoint.Y, endPoint.Y) * scaleY;
                                     }
                                     // A filled pie also covers its center, which a short sweep may
                                     // leave outside the box.
