@@ -49,16 +49,16 @@ namespace GalriVia
 			double dy = cy - ccy;
 			// The sign pattern maps this item's centre offset into c's frame by using the negative
 			// of this item's rotation. After c's rotation changes by dr, c is placed so that its
-			// centre sits at that offset from this centre. The change then cascades to this item's
-			// own referenced children.
+			// centre sits at that offset from this centre. The change then cascades to c's own
+			// referenced children.
 			double dxx = rotCoord(1, -_f1539_.rotation, dx, dy);
 			double dyy = rotCoord(0, -_f1539_.rotation, dx, dy);
 			c._f1539_.rotation += dr;
 			c._f1539_.origin.X = cx - dxx - c._f1539_.extent.Width / 2.0;
 			c._f1539_.origin.Y = cy - dyy - c._f1539_.extent.Height / 2.0;
-			if (_f17bd_ != null)
-				foreach (FTComponent comp in _f17bd_)
-					comp.transformRefItems(this, dr);
+			if (c._f17bd_ != null)
+				foreach (FTComponent comp in c._f17bd_)
+					c.transformRefItems(comp, dr);
 		}
 		public void refTransform(FTComponent comp, double _sx, double _sy, double _dr, double ox, double oy, bool scale_object, bool rotate_object)
 		{
@@ -455,7 +455,7 @@ namespace GalriVia
 		{
 			// When the chain is cyclic, the component's own stored value is returned instead of
 			// being inherited, so the lookup does not recurse forever.
-			if (isExtFuncCyclic(circuit, prj))
+			if (isExtFuncCyclic(circuit, prj) || isSourceCyclic(circuit, prj))
 				return _f17f6_.plant_id;
 			try
 			{
@@ -489,7 +489,7 @@ namespace GalriVia
 
 		public string GetCircuitId(FTCircuit circuit, ProjectClass prj)
 		{
-			if (isExtFuncCyclic(circuit, prj))
+			if (isExtFuncCyclic(circuit, prj) || isSourceCyclic(circuit, prj))
 				return _f17f6_.circuit_id;
 			try
 			{
@@ -516,7 +516,7 @@ namespace GalriVia
 
 		public string GetLocationId(FTCircuit circuit, ProjectClass prj)
 		{
-			if (isExtFuncCyclic(circuit, prj))
+			if (isExtFuncCyclic(circuit, prj) || isSourceCyclic(circuit, prj))
 				return _f17f6_.location_id;
 			try
 			{
