@@ -246,6 +246,9 @@ namespace GalriVia
 										g.DrawImage(bitmap, (int)((left + box_width / 2d - outer_width / 2d) * zoom + offset.X), (int)((top + box_height / 2d - outer_height / 2d) * zoom + offset.Y));
 									}
 								}
+								// Without a cache to own it, the bitmap is disposed after its
+								// Graphics.
+								if (_f131_ == null) bitmap.Dispose();
 							}
 						}
 					}
@@ -482,9 +485,9 @@ namespace GalriVia
 				/// </summary>
 				public bool SetPrimitives(FTPrimitive[] prims, int add_count)
 				{
-					// The array is reused when it is large enough. Slots past add_count keep their
-					// earlier primitives and are not cleared.
-					if (primitives == null || primitives.Length < add_count) primitives = new FTPrimitive[add_count];
+					// The array is reused when its length equals add_count, so no earlier
+					// primitives remain past add_count.
+					if (primitives == null || primitives.Length != add_count) primitives = new FTPrimitive[add_count];
 					for (int i = 0; i < add_count; i++) primitives[i] = prims[i];
 					extent_valid = false;
 					return true;
@@ -720,7 +723,7 @@ namespace GalriVia
 					{
 						// The primitives are redrawn only when the cache is stale. The cached
 						// bitmap is pasted afterwards in either case.
-						if (!IsCacheValid(zoom, c_scale_x, c_scale_y, c_rotation))
+						if (!IsCacheValid(zoom, c_scale_x, c_scale_y, c_rotation) || _f131_ != null && !UtilityHelper.ColorEquals(_f131_.color, draw_color))
 						{
 							if (_f131_ != null)
 							{
