@@ -239,10 +239,10 @@ namespace GalriVia
 										if((int)(c_rotation*100d)!=0)
 										{
 											double tx=cx[n],ty=cy[n];
-											// Unlike the other branches, this layer rotation
-											// pivots on the origin, not on layer_ref.
-											cx[n]=_c8a_._f157e_(1,c_rotation,tx,ty);
-											cy[n]=_c8a_._f157e_(0,c_rotation,tx,ty);
+											// As in the other branches, this layer rotation
+											// pivots on layer_ref.
+											cx[n]=_c8a_._f157e_(1,c_rotation,tx+layer_ref.X,ty+layer_ref.Y)-layer_ref.X;
+											cy[n]=_c8a_._f157e_(0,c_rotation,tx+layer_ref.X,ty+layer_ref.Y)-layer_ref.Y;
 										}
 									}
 									System.Drawing.PointF[] corners=new System.Drawing.PointF[5];
@@ -288,8 +288,8 @@ namespace GalriVia
 												// Negative combined scale means mirroring. The flip
 												// is kept as a flag and the magnitude is used for
 												// sizing.
-												double fx=scale_x*layer_scale_x;
-												double fy=scale_y*layer_scale_y;
+												double fx=obj_scale_x*layer_scale_x;
+												double fy=obj_scale_y*layer_scale_y;
 												bool flip_x=false,flip_y=false;
 												if(fx<0d)
 												{
@@ -329,7 +329,13 @@ namespace GalriVia
 												// An alternate output target receives the canvas
 												// when one is set. Otherwise the canvas DPI is
 												// matched to g so DrawImage does not rescale it.
-												if(_c81_._f1478_!=null)	_c81_._f1478_._f18d1_(canvas,left,top);
+												// The cache takes the canvas over and disposes it
+												// on Clear.
+												if(_c81_._f1478_!=null)
+												{
+													_c81_._f1478_._f18d1_(canvas,left,top);
+													canvas=null;
+												}
 												else
 												{
 													canvas.SetResolution(g.DpiX,g.DpiY);
@@ -361,10 +367,11 @@ namespace GalriVia
 												DrawLine(g,pen,corners[1],corners[3]);
 											}
 										}
+										if(canvas!=null)	canvas.Dispose();
 										return true;
 									}
-									double factor_x=scale_x*layer_scale_x;
-									double factor_y=scale_y*layer_scale_y;
+									double factor_x=obj_scale_x*layer_scale_x;
+									double factor_y=obj_scale_y*layer_scale_y;
 									box_width=Math.Abs(x2-x1)*zoom;
 									box_height=Math.Abs(y2-y1)*zoom;
 									// Large screen path: the picture is drawn straight onto g.
