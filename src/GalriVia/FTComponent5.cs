@@ -577,11 +577,11 @@ namespace GalriVia
 														//楕円弧で、なおかつスタートからエンドのあいだの角度条件を満たしていない場合
 														//スタートとエンド角度の近い方を採用する
 														PointD _hoge1 = PolarPoint(StartAngle, tmp_prefxscale, tmp_prefyscale, false);
-														double sss = _hoge1.X * tmp_prefxscale;
-														double sse = _hoge1.Y * tmp_prefyscale;
+														double sss = _hoge1.X;
+														double sse = _hoge1.Y;
 														PointD _hoge2 = PolarPoint(EndAngle, tmp_prefxscale, tmp_prefyscale, false);
-														double ese = _hoge2.X * tmp_prefxscale;
-														double ees = _hoge2.Y * tmp_prefyscale;
+														double ese = _hoge2.X;
+														double ees = _hoge2.Y;
 														if (ColorComparer.Distance(new PointD(sss + _a11111, sse + _b11111), new PointD(ttx, tty)) < ColorComparer.Distance(new PointD(ese + _a11111, ees + _b11111), new PointD(ttx, tty))) {
 															x0 = sss;
 															y0 = sse;
@@ -712,8 +712,8 @@ namespace GalriVia
 										//垂直のとき
 										hoge1 = _x11111;
 										if (tty <= Math.Min(_y11111, _y3))
-											hoge2 = _y11111; else if (tty >= Math.Max(_y11111, _y3))
-											hoge2 = _y3; else
+											hoge2 = Math.Min(_y11111, _y3); else if (tty >= Math.Max(_y11111, _y3))
+											hoge2 = Math.Max(_y11111, _y3); else
 											hoge2 = tty;
 									}
 									else {
@@ -768,8 +768,8 @@ namespace GalriVia
 											hoge4 = tty;
 									}
 									else {
-										double _w3 = ColorComparer.Distance(point, new PointD(hoge3, _y0_21));
-										double _h3 = ColorComparer.Distance(point, new PointD(hoge3, _y3_21));
+										double _w3 = ColorComparer.Distance(new PointD(ttx, tty), new PointD(hoge3, _y0_21));
+										double _h3 = ColorComparer.Distance(new PointD(ttx, tty), new PointD(hoge3, _y3_21));
 										if (_w3 < _h3) hoge4 = _y0_21; else
 											hoge4 = _y3_21;
 									}
@@ -811,11 +811,11 @@ namespace GalriVia
 										// then picks whichever half is nearer the cursor.
 										h2 = Math.Sqrt(r1_21 * r1_21 * (1 - w2 * w2 / (r1_21 * r1_21)));
 										//---どちらかに接しているはずなので。
-										double hogez1 = w2 - point.X + _x112;
-										double hogez2 = h2 - point.Y + _y112;
-										double hoge1111 = w2 - point.X + _x112;
-										double hoge1112 = -h2 - point.Y + _y112;
-										if (ColorComparer.Distance(new PointD(hoge1111 + _x112, hoge1112 + _y112), point) < ColorComparer.Distance(new PointD(hogez1 + _x112, hogez2 + _y112), point)) {
+										double hogez1 = w2 - ttx + _x112;
+										double hogez2 = h2 - tty + _y112;
+										double hoge1111 = w2 - ttx + _x112;
+										double hoge1112 = -h2 - tty + _y112;
+										if (ColorComparer.Distance(new PointD(hoge1111 + _x112, hoge1112 + _y112), new PointD(ttx, tty)) < ColorComparer.Distance(new PointD(hogez1 + _x112, hogez2 + _y112), new PointD(ttx, tty))) {
 											hogez1 = hoge1111;
 											h2 = -h2;
 										}
