@@ -325,14 +325,14 @@ namespace GalriVia
                                                     else if (elementLHS == element &&
                                                         !element._f17c4_)
                                                     {
-                                                        // This reads index 0 without a length check. An
-                                                        // empty label array throws and ends the whole pass
-                                                        // through the outer catch.
+                                                        // An empty or missing label array gives an empty
+                                                        // target.
                                                         newTarget =
-                                                            elementLHS._f1539_._f172f_._f12fc_[0];
+                                                            FirstPartnerLabel(elementLHS);
                                                         lhs._f1521_("Target", newTarget, "");
                                                     }
-                                                    else if (elementLHS._f1539_._f172f_._f1600_)
+                                                    else if (elementLHS._f1539_._f172f_ != null &&
+                                                        elementLHS._f1539_._f172f_._f1600_)
                                                     {
                                                         newTarget =
                                                             elementLHS.
@@ -353,7 +353,7 @@ namespace GalriVia
                                                     else
                                                     {
                                                         newTarget =
-                                                            elementLHS._f1539_._f172f_._f12fc_[0];
+                                                            FirstPartnerLabel(elementLHS);
                                                         lhs._f1521_("Target", newTarget, "");
                                                     }
 
@@ -373,7 +373,8 @@ namespace GalriVia
                                                             new string[] {
                                                             _f13a5_(prj, currentDoc, elementLHS, false)
                                                             };
-                                                    else if (elementLHS._f1539_._f172f_._f1600_)
+                                                    else if (elementLHS._f1539_._f172f_ != null &&
+                                                        elementLHS._f1539_._f172f_._f1600_)
                                                         lhs._f1539_._f172f_._f12fc_ =
                                                             new string[] {
                                  elementLHS._f12ef_("Reference")
@@ -381,7 +382,7 @@ namespace GalriVia
                                                     else
                                                         lhs._f1539_._f172f_._f12fc_ =
                                                             new string[] {
-                            elementLHS._f1539_._f172f_._f12fc_[0] };
+                            FirstPartnerLabel(elementLHS) };
                                                     // Only the first partner that has a resolved LHS is
                                                     // used. Both break paths leave the pair loop after
                                                     // one match.
@@ -1224,11 +1225,19 @@ namespace GalriVia
                 }
             }
 
-            // labelsChanged is always false on a normal return, whatever the passes above set.
-            // Only changed and renumChanged carry results, and renumChanged is never set in this
-            // body.
-            labelsChanged = false;
+            // labelsChanged carries whatever the passes above set. renumChanged is never set in
+            // this body.
             return comps;
+        }
+
+        private static string FirstPartnerLabel(FTComponent partner)
+        {
+            if (partner == null || partner._f1539_ == null || partner._f1539_._f172f_ == null)
+                return "";
+            string[] partnerLabels = partner._f1539_._f172f_._f12fc_;
+            if (partnerLabels == null || partnerLabels.Length < 1)
+                return "";
+            return partnerLabels[0];
         }
     }
 }
