@@ -189,7 +189,7 @@ namespace GalriVia
                 {
                     zreal[ie] = zimag[ie] = 0.0;
                     ie++;
-                    if (ie == (n - 1)) break;
+                    if (ie >= (n - 1)) break;
                 }
                 // When one coefficient is left the polynomial is linear, and its root
                 // -zreal[n-1]/a0 is rescaled by sj.
@@ -230,8 +230,8 @@ namespace GalriVia
                 {
                     if (AbsSum(y, yi) < ett1 || AbsSum(fpr, fpi) < ett1)
                     {
-                        pr = r1; pi = r2;
-                        fxr = y; fxi = yi;
+                        if (AbsSum(y, yi) < ett1) { xr = r1; xi = r2; fxr = y; fxi = yi; }
+                        else { xr = pr; xi = pi; fxr = fpr; fxi = fpi; }
                         break;
                     }
                     double den = w2 * w2 + f2 * f2;
@@ -355,7 +355,9 @@ namespace GalriVia
                     double b2 = line2.p1.Y - line2.p1.X * slope2;
 
                     // Double division by zero yields Infinity or NaN rather than throwing, so
-                    // equal slopes produce non-finite coordinates here.
+                    // equal slopes are handled before dividing.
+                    if (FTDouble.IsEqual(slope1, slope2))
+                        return default(PointD);
                     double x = (b2 - b1) / (slope1 - slope2);
 
                     return new PointD(x, x * slope1 + b1);
