@@ -89,9 +89,9 @@ namespace GalriVia
             try
             {
                 System.IntPtr affinity = System.Diagnostics.Process.GetCurrentProcess().ProcessorAffinity;
-                // Counts the set bits of the affinity mask. Any exception, including an
-                // overflowing ToInt32, leaves count at 0, which the next check raises to 1.
-                for (int mask = affinity.ToInt32(); mask > 0; mask >>= 1)
+                // Counts the set bits of the affinity mask. Any exception leaves count at 0,
+                // which the next check raises to 1.
+                for (ulong mask = System.IntPtr.Size == 4 ? (uint)affinity.ToInt32() : (ulong)affinity.ToInt64(); mask != 0; mask >>= 1)
                     if ((mask & 0x0001) == 1)
                         count++;
             }
