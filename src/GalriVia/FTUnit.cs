@@ -205,7 +205,7 @@ namespace GalriVia
         {
             if (unit == DrawingAreaUnit.Millimeter) return value;
             if (unit == DrawingAreaUnit.Centimeter) return value * 10;
-            if (unit == DrawingAreaUnit.Meter) return value * 100;
+            if (unit == DrawingAreaUnit.Meter) return value * 1000;
             if (unit == DrawingAreaUnit.Inch) return value * 25.4;
             if (unit == DrawingAreaUnit.Foot) return value * 25.4 * 12;
 
@@ -220,7 +220,7 @@ namespace GalriVia
         {
             if (unit == DrawingAreaUnit.Millimeter) return value;
             if (unit == DrawingAreaUnit.Centimeter) return value / 10;
-            if (unit == DrawingAreaUnit.Meter) return value / 100;
+            if (unit == DrawingAreaUnit.Meter) return value / 1000;
             if (unit == DrawingAreaUnit.Inch) return value / 25.4;
             if (unit == DrawingAreaUnit.Foot) return value / 25.4 / 12;
 
@@ -231,7 +231,7 @@ namespace GalriVia
         {
             if (unit == DrawingAreaUnit.Inch) return value;
             if (unit == DrawingAreaUnit.Foot) return value * 12;
-            if (unit == DrawingAreaUnit.Meter) return value / 0.254;
+            if (unit == DrawingAreaUnit.Meter) return value / 0.0254;
             if (unit == DrawingAreaUnit.Centimeter) return value / 2.54;
             if (unit == DrawingAreaUnit.Millimeter) return value / 25.4;
 
@@ -246,7 +246,7 @@ namespace GalriVia
         {
             if (unit == DrawingAreaUnit.Millimeter) return value / 4;
             if (unit == DrawingAreaUnit.Centimeter) return value / 40;
-            if (unit == DrawingAreaUnit.Meter) return value / 400;
+            if (unit == DrawingAreaUnit.Meter) return value / 4000;
             if (unit == DrawingAreaUnit.Inch) return value / 4 / 25.4;
             if (unit == DrawingAreaUnit.Foot) return value / 4 / 25.4 / 12;
 
@@ -257,7 +257,7 @@ namespace GalriVia
         {
             if (unit == DrawingAreaUnit.Millimeter) return value * 4;
             if (unit == DrawingAreaUnit.Centimeter) return value * 40;
-            if (unit == DrawingAreaUnit.Meter) return value * 400;
+            if (unit == DrawingAreaUnit.Meter) return value * 4000;
             if (unit == DrawingAreaUnit.Inch) return value * 4 * 25.4;
             if (unit == DrawingAreaUnit.Foot) return value * 4 * 25.4 * 12;
             // Only Module uses scale. For example, value 2 with scale 1.0 gives 2 * 1.0 * 1.5 * 4
@@ -426,8 +426,7 @@ namespace GalriVia
             // Replacements run one after another on the accumulated result. Text produced by an
             // earlier step is scanned again by the later ones, so the order of these lines affects
             // the output.
-            string ret = str.Replace("%1", "%");
-            ret = ret.Replace("%2", "'");
+            string ret = str.Replace("%2", "'");
             ret = ret.Replace("%3", "\"");
             ret = ret.Replace("%4", "<");
             ret = ret.Replace("%5", ">");
@@ -435,6 +434,7 @@ namespace GalriVia
             ret = ret.Replace("%7", ";");
             ret = ret.Replace("%8", "=");
             ret = ret.Replace("%9", ",");
+            ret = ret.Replace("%1", "%");
 
             return ret;
         }
@@ -444,13 +444,13 @@ namespace GalriVia
         public static string HtmlDecode(string str)
         {
             // Only these five hexadecimal forms are decoded, and case-sensitively: "&#x3c;" or
-            // "&lt;" stay as they are. "&" is decoded first, so the later patterns also match text
+            // "&lt;" stay as they are. "&" is decoded last, so the earlier patterns never match text
             // it produced.
-            string ret = str.Replace("&#x26;", "&");
-            ret = ret.Replace("&#x22;", "\"");
+            string ret = str.Replace("&#x22;", "\"");
             ret = ret.Replace("&#x27;", "'");
             ret = ret.Replace("&#x3C;", "<");
             ret = ret.Replace("&#x3E;", ">");
+            ret = ret.Replace("&#x26;", "&");
 
             return ret;
         }
