@@ -330,7 +330,7 @@ namespace GalriVia
 				}
 				if(vbuff == null)
 				{
-					byte [] ouff = new byte[readCount - readPos];
+					byte [] ouff = new byte[Math.Max(readCount - readPos, 0+6)];
 					System.Buffer.BlockCopy(readBuffer,
 						readPos,
 						ouff,
