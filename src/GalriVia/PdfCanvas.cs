@@ -941,6 +941,9 @@ namespace GalriVia
 		[DllImport("pdf.dll",CallingConvention=CallingConvention.Cdecl)]
 		static extern void FTPDFwriteText(IntPtr pdf, double x, double y, [MarshalAs(UnmanagedType.LPWStr)] string text, int valign, int halign);
 
+		[DllImport("gdi32.dll")]
+		static extern bool DeleteObject(IntPtr hObject);
+
 		// Opening and closing the document that Workspace.PDF holds while a drawing is exported:
 		// the page is width x height points, one drawing unit per point; closing writes the file.
 		[DllImport("pdf.dll",CallingConvention=CallingConvention.Cdecl)]
@@ -1112,10 +1115,11 @@ namespace GalriVia
 
 								// A filled rectangle is sent as a 4-point polygon in the order
 								// top-left, top-right, bottom-right, bottom-left.
-								double[] points={xx+r.x1,yy+r.y1,
-													xx+r.x2,yy+r.y1,
-													xx+r.x2,yy+r.y2,
-													xx+r.x1,yy+r.y2};
+								int ox=m==null?xx:0,oy=m==null?yy:0;
+								double[] points={ox+r.x1,oy+r.y1,
+													ox+r.x2,oy+r.y1,
+													ox+r.x2,oy+r.y2,
+													ox+r.x1,oy+r.y2};
 								FTPDFdrawPolygon(pdf,points,4);
 								FTPDFresetGraphicsState(pdf);
 							}
@@ -1235,8 +1239,9 @@ namespace GalriVia
 								FTPDFsetLineWidth(pdf,r.pen.Width);
 								ApplyDashPattern(pdf,r.pen);
 
-								FTPDFdrawLine(pdf,xx+r.x1,yy+r.y1,
-									xx+r.x2,yy+r.y2);
+								int ox=m==null?xx:0,oy=m==null?yy:0;
+								FTPDFdrawLine(pdf,ox+r.x1,oy+r.y1,
+									ox+r.x2,oy+r.y2);
 								FTPDFsetLineDash(pdf,"[] 0");
 								FTPDFresetGraphicsState(pdf);
 							}
@@ -1378,6 +1383,8 @@ namespace GalriVia
 								IntPtr ptr=t.bmp.GetHbitmap();
 
 								FTPDFdrawImage(pdf,ptr, xx+t.x,yy+t.y, t.w,t.h);
+								// Mono's libgdiplus has no DeleteObject, and its handle needs none.
+								try{DeleteObject(ptr);}catch(EntryPointNotFoundException){}
 
 								t.bmp.SetResolution(r,v);
 							}
