@@ -427,7 +427,7 @@ namespace GalriVia
                 }
                 return 0;
             }
-            else if (!_cd2_._f1b01_(l._f189_.X, l.p2.X))// horizontal line
+            else if (_cd2_._f1b01_(l._f189_.Y, l.p2.Y))// horizontal line
             {
                 if (l._f189_.Y > Y && l._f189_.Y < Y + Height)
                 {
