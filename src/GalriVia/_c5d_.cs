@@ -901,7 +901,7 @@ namespace GalriVia
 				if (read_user_prices)
 					{
 					sql = "SELECT [PARTNO_], [VK_], [XVK_] FROM U_PROPR";
-					_f1169_(part_table, sql, @"data\tables\ado\QUATEREX3UserPrices_2K.mdb", "QUATEREX3UserPrices_2K", new int[] { 0, 4, 9 });
+					_f1169_(part_table, sql, @"data\tables\ado\QUATEREX3UserPrices_2K.mdb", "QUATEREX3UserPrices_2K", new int[] { 0, 3, 4 });
 					}
 
 				// Read part symbol.
