@@ -819,7 +819,7 @@ namespace GalriVia
 
 								try
 								{
-									if (!prj._f1bf4_._f1202_(_fa9e_))
+									if (prj == null || prj._f1bf4_ == null || !prj._f1bf4_._f1202_(_fa9e_))
 										if (comp._f1539_._f172f_._f1244_._f11fe_.Contains(_fa9e_._f123d_) || comp._f1539_._f172f_._f1244_._f11fe_.Contains(_fa9e_.description))
 											comp._f1539_._f172f_._f1244_._f11ff_.Add(_fa9e_.ID);
 								}
