@@ -14,7 +14,7 @@ namespace GalriVia
         public static _c5f_._c60_<FTComponent> _f1312_(_c5f_._c60_<FTComponent> comps, _c5f_ circuit, _ce9_ prj, out bool changed, Dictionary<string, string> translations, double contact_image_font_size, BackgroundWorker worker)
         {
             changed = false;
-            Hashtable idTable = prj._f124f_(circuit);
+            Hashtable idTable = prj != null ? prj._f124f_(circuit) : circuit._f124f_();
             // The whole update runs under a lock on the circuit. Any exception inside ends the
             // steps silently and returns comps as it was at that point.
             lock (circuit)
@@ -161,7 +161,7 @@ namespace GalriVia
                                 // a padded number, so "X10" sorts after "X9". A designation that
                                 // does not match keeps its raw text.
                                 System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(comp.designation, @"^(?<pre>[^\d]*)(?<d>\d+)(?<post>[^\d]*)$");
-                                if (match.Groups.Count == 4)
+                                if (match.Success)
                                     key = match.Groups[1] + _f132b_(match.Groups[2].ToString()) + match.Groups[3];
                             }
                             catch { key = comp.designation; }
