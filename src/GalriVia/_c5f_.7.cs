@@ -28,7 +28,7 @@ public partial class _c5f_
             try
             {
                 if (objects == null)
-                    objects = prj._f124f_(circuit);
+                    objects = prj != null ? prj._f124f_(circuit) : circuit._f124f_();
 
                 // Maps each referencing component to {format, prefix, suffix, tag format} of the
                 // circuit it lives in. The second branch only sees the given comps, with this
