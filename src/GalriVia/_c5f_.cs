@@ -406,7 +406,7 @@ namespace GalriVia {
 		public static _ca3_[] _f11c2_(FTComponent comp, _ca3_ con, FTDomainTools._c118_ kb) {
 			// The connector's own component is added, so its connectors can be resolved even when
 			// it is not on comp.
-			FTComponent[] comps = new FTComponent[] { comp, con.component };
+			FTComponent[] comps = con.component == comp ? new FTComponent[] { comp } : new FTComponent[] { comp, con.component };
 			return _c5f_._f11c2_(comps, con.ID, kb);
 		}
 
