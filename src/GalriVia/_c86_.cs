@@ -640,6 +640,7 @@ namespace GalriVia
     public bool _f154d_()
     {
       //mark the path as changed if it has a different number of segments or any point has changed
+      if(_f1539_._f152b_ == null) return true;
       if(_f1539_.point.Count != _f1539_._f152b_.Length) return true;
       for(int j = 0; j < _f1539_._f152b_.Length; j++)
         if(!_cd2_._f1b01_(Point(j), _f1539_._f152b_[j]))
