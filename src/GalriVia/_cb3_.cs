@@ -52,12 +52,12 @@ namespace GalriVia
                     if (points == null || points.Count < 3) return null;
 
                     double sp = 0;
-                    // Shoelace sum over the consecutive edges. The closing edge from last to first
-                    // is not included. For the square (0,0),(1,0),(1,1),(0,1), this gives 0+1+1 =
-                    // 2.
-                    for (int i = 0; i<points.Count-1; i++)
+                    // Shoelace sum over all edges, including the closing edge from last to first.
+                    // For the square (0,0),(1,0),(1,1),(0,1), this gives 0+1+1+0 = 2.
+                    for (int i = 0; i<points.Count; i++)
                     {
-                       sp += points[i].X * points[i + 1].Y - points[i + 1].X * points[i].Y;
+                       int n = (i + 1) % points.Count;
+                       sp += points[i].X * points[n].Y - points[n].X * points[i].Y;
                     }
                     if (_cd2_._f1b02_(sp)) return null;
 
@@ -1628,6 +1628,11 @@ namespace GalriVia
                 cur_block.itemCount++;
                 entity.obj = obj;
 
+                // Without an explicit line type, layer records and entities on unknown layers are
+                // drawn solid.
+                if (style == LineStyle.STY_NOLINE && (obj == DxfObjectType.OBJ_LAYER || FindLayer(layer) == null))
+                    style = LineStyle.STY_STDLINE;
+
                 // Group 67 (paper space) bit 1 marks the entity hidden for import.
                 if ((flags[7] & 1) == 1)
                     entity.hidden = true;
@@ -2228,10 +2233,10 @@ namespace GalriVia
                     if (insert)
                     {
                         DxfBlock childBlock = FindBlock(prim.name);
-                        // Skips an INSERT that names its own block or a block still being read
-                        // higher up the chain. This stops endless recursion on cyclic block
-                        // references.
-                        if (childBlock != null && (childBlock == block || openBlocks.Contains(childBlock)))
+                        // Skips an INSERT that names an undefined block, its own block or a block
+                        // still being read higher up the chain. This stops endless recursion on
+                        // cyclic block references.
+                        if (childBlock == null || childBlock == block || openBlocks.Contains(childBlock))
                             continue; //block refers to itself
 
                         // The transform is cloned so this insert's move, mirror, rotate and scale
@@ -2644,10 +2649,9 @@ namespace GalriVia
                             angle = new double[16];
                             r = new double[16];
                             flags = new int[16];
-                            // After the first object, the default style is the solid line rather
-                            // than "no line", so layer styles are only inherited by the first
-                            // entity.
-                            style = LineStyle.STY_STDLINE;
+                            // The default style is "no line", so every entity without an explicit
+                            // line type can inherit its layer's style.
+                            style = LineStyle.STY_NOLINE;
                             color = Color.Black;
                             fontName = "";
 
