@@ -68,6 +68,7 @@ namespace GalriVia
                 foreach (_ce6_ child in _f1bba_)
                 {
                     _ce6_ new_node = child.Clone(new_id);
+                    new_node.Parent = node;
                     node._f1bba_.Add(new_node);
                 }
             }
