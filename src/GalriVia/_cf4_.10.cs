@@ -269,7 +269,7 @@ namespace GalriVia
 										// or one the comparison treats as the same file, reuses
 										// the existing numeric id instead of adding the bytes
 										// again.
-										if (!imageIds.ContainsKey(imagePath)) {
+										if (imagePath != null && !imageIds.ContainsKey(imagePath)) {
 											foreach (string knownPath in imageIds.Keys)
 												if (_cd2_._f1afc_(knownPath, imagePath)) {
 													imageIds.Add(imagePath, imageIds[knownPath]);
