@@ -727,18 +727,19 @@ namespace GalriVia
                 System.IO.Compression.GZipStream infl
                    = new System.IO.Compression.GZipStream(fs, System.IO.Compression.CompressionMode.Decompress);
 
-                // The output buffer is sized at ten times the compressed length and the loop stops
-                // when it is full, so any data that inflates beyond that ratio is cut off without
-                // an error and the file is still reported as written.
+                // The output buffer starts at ten times the compressed length and is doubled
+                // whenever it fills up, so data that inflates beyond that ratio is kept in full.
                 byte[] enbuf = new byte[fs.Length * 10];
 
                 int n = 0;
                 int read;
                 // GZipStream.Read may return fewer bytes than requested, so the loop keeps reading
-                // until it returns zero or the buffer is full; n ends as the total decompressed
-                // byte count.
-                while (n < enbuf.Length && (read = infl.Read(enbuf, n, enbuf.Length - n)) > 0)
+                // until it returns zero; n ends as the total decompressed byte count.
+                while ((read = infl.Read(enbuf, n, enbuf.Length - n)) > 0)
+                {
                     n += read;
+                    if (n == enbuf.Length) Array.Resize(ref enbuf, enbuf.Length * 2);
+                }
 
                 fs.Close();
                 infl.Close();
