@@ -120,12 +120,12 @@ namespace GalriVia
                                         string val = _f1e88_(_f1d72_, "");
                                         string val_start = _f1e88_(_f1d10_, "");
                                         // If the default value names no member of the enumeration,
-                                        // the break leaves the read loop, so the rest of this
-                                        // class's children are not read.
-                                        if (!enumerations[type].ContainsKey(val)) break;
-                                        // With a start attribute, the start text must also name a
-                                        // member of the enumeration, or the indexer throws.
-                                        if (start) cs._f17ab_(id, name_par, (int)enumerations[type][val], 0, 0, (int)enumerations[type][val_start]);
+                                        // this parameter is skipped and reading goes on with the
+                                        // next child.
+                                        if (!enumerations[type].ContainsKey(val)) continue;
+                                        // A start text that names no member of the enumeration is
+                                        // treated as if no start value were given.
+                                        if (start && enumerations[type].ContainsKey(val_start)) cs._f17ab_(id, name_par, (int)enumerations[type][val], 0, 0, (int)enumerations[type][val_start]);
                                         else cs._f17ab_(id, name_par, (int)enumerations[type][val], 0, 0);
                                         // Add throws if the same id appears twice with an
                                         // enumeration type in one class.
@@ -292,7 +292,7 @@ namespace GalriVia
                     // The cache is used only when it is at least as large as the request, so that
                     // the image is only ever scaled down. The cached bitmap is disposed whether or
                     // not it is used.
-                    if (cached.Width >= w && cached.Height >= h)
+                    if (w > 0 && h > 0 && cached.Width >= w && cached.Height >= h)
                     {
                         Bitmap bitmap = new Bitmap(cached, w, h);
                         cached.Dispose();
@@ -527,9 +527,9 @@ namespace GalriVia
                     keyText = value;
                     keyUpper = value.ToUpperInvariant();
                     // The compact copy is set only when the text contains '-' or '/'. Otherwise it
-                    // keeps its old value, which is null on a new entry, so callers must handle
+                    // is null, so callers must handle
                     // null. Assigning null throws on ToUpperInvariant.
-                    if (keyUpper.IndexOfAny("-/".ToCharArray()) >= 0) keyCompact = keyUpper.Replace("-", "").Replace("/", "");
+                    keyCompact = keyUpper.IndexOfAny("-/".ToCharArray()) >= 0 ? keyUpper.Replace("-", "").Replace("/", "") : null;
                 }
             }
             public string _f1ed8_
@@ -551,7 +551,7 @@ namespace GalriVia
                 {
                     symText = value;
                     symUpper = value.ToUpperInvariant();
-                    if (symUpper.IndexOfAny("-/".ToCharArray()) >= 0) symCompact = symUpper.Replace("-", "").Replace("/", "");
+                    symCompact = symUpper.IndexOfAny("-/".ToCharArray()) >= 0 ? symUpper.Replace("-", "").Replace("/", "") : null;
                 }
             }
             public string _fc15_
@@ -570,7 +570,7 @@ namespace GalriVia
                 {
                     typeText = value;
                     typeUpper = value.ToUpperInvariant();
-                    if (typeUpper.IndexOfAny("-/".ToCharArray()) >= 0) typeCompact = typeUpper.Replace("-", "").Replace("/", "");
+                    typeCompact = typeUpper.IndexOfAny("-/".ToCharArray()) >= 0 ? typeUpper.Replace("-", "").Replace("/", "") : null;
                 }
             }
             public string _f1ee8_
@@ -605,7 +605,7 @@ namespace GalriVia
                 {
                     firstText = value;
                     firstUpper = value.ToUpperInvariant();
-                    if (firstUpper.IndexOfAny("-/".ToCharArray()) >= 0) firstCompact = firstUpper.Replace("-", "").Replace("/", "");
+                    firstCompact = firstUpper.IndexOfAny("-/".ToCharArray()) >= 0 ? firstUpper.Replace("-", "").Replace("/", "") : null;
                 } 
             }
             public string _f1ef0_
@@ -624,7 +624,7 @@ namespace GalriVia
                 {
                     secondText = value;
                     secondUpper = value.ToUpperInvariant();
-                    if (secondUpper.IndexOfAny("-/".ToCharArray()) >= 0) secondCompact = secondUpper.Replace("-", "").Replace("/", "");
+                    secondCompact = secondUpper.IndexOfAny("-/".ToCharArray()) >= 0 ? secondUpper.Replace("-", "").Replace("/", "") : null;
                 }
             }
             public string _f1ef5_
@@ -638,7 +638,7 @@ namespace GalriVia
             public void _f6fd_()
             {
                 // This resets the entry to defaults. Assigning "" through the setters clears the
-                // upper-case copies but leaves the compact copies unchanged.
+                // upper-case copies and sets the compact copies to null.
                 _f1ed6_ = sym = _f1ee1_ = _f1ee2_ = _f1ee6_ = type = _fc2c_ = _fc2d_ = _fc2e_ = _f878_ = _fc24_ = _fc25_ = _f1efd_ = info_id_s = "";
                 _f75c_ = null;
                 _fc26_ = true;
