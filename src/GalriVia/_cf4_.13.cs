@@ -256,7 +256,7 @@ namespace GalriVia
 
 													  string picture = slot._f1a00_("PICTURE_" + state);
 													  if (!String.IsNullOrEmpty(picture))
-														  pictures.Add(stateName, picture);
+														  pictures[stateName] = picture;
 													  }
 											  }
 										  }
