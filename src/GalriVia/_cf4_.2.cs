@@ -829,7 +829,7 @@ namespace GalriVia
                                 var py = _f1f3d_(data, count, count);
                                 // A two-point polyline with identical points is dropped. Three or
                                 // more points are always kept.
-                                if (count > 2 || !_cd2_._f1b01_(px[0], px[1]) || !_cd2_._f1b01_(py[0], py[1]))
+                                if (count > 2 || (count == 2 && (!_cd2_._f1b01_(px[0], px[1]) || !_cd2_._f1b01_(py[0], py[1]))))
                                   fgi._f1628_(px, py, lw, color, fillcolor, style, capbeg, capend);
                               }
                             }
