@@ -362,7 +362,7 @@ namespace GalriVia
                         }
                         // The style ID is only remapped in the first reader mode. elemStyle.ID is
                         // passed as the default, so a missing reference keeps the current ID.
-                        if (_f1e45_)
+                        if (_f1e45_ && elemStyle != null)
                             elemStyle.ID = ReadIDRef(ns4_styleIDref, elemStyle.ID);
 
                         // Unlike the designation link above, this link carries the style, so one
@@ -682,7 +682,7 @@ namespace GalriVia
                         }
                     }
                     // Sets the name definition. Note that the fs4-name read further down replaces
-                    // this value, with null when that attribute is missing.
+                    // this value when that attribute is present.
                     if (_f1e49_)
                     {
                         string c1 = readAttributes(ns4_namedefinition_ref, null);
@@ -766,7 +766,7 @@ namespace GalriVia
                         component._f1584_ = ReadBoolAttr(ns4_conIn);
                         component._f17c5_ = ReadBoolAttr(ns4_implicit_uniq_name);
                     }
-                    component._f1576_ = readAttributes("fs4-name", null);
+                    component._f1576_ = readAttributes("fs4-name", component._f1576_);
 
                     string moNameAttr = readAttributes(ns4_primitivename, "");
                     if (moNameAttr != null && moNameAttr.Length > 0)
@@ -800,7 +800,7 @@ namespace GalriVia
                                         // An empty or repeated group id is replaced by the next
                                         // generated id. Because of this, the key that is added
                                         // next is never already present.
-                                        while (groupId.Length < 1 || ids.ContainsKey(groupId) )
+                                        while (string.IsNullOrEmpty(groupId) || ids.ContainsKey(groupId) )
                                         {
                                             groupId = "tmp" + (id++).ToString();
                                         }
@@ -855,10 +855,12 @@ namespace GalriVia
                                 {
                                     // Each table kind is only kept for a matching component type:
                                     // letter tables for texts, the other kinds for tables. For any
-                                    // other type the element is not read here.
+                                    // other type the element is skipped.
                                     if (!input.IsEmptyElement)
                                         if (component._f1579_ == _c8a_._f1577_._e53_)
                                             letterTable = _f1f07_();
+                                        else
+                                            XMLElementUnknown();
 
                                 }
                                 else if (input.Name == ns4_symbolletter && readAttributes(ns4_subtype, "") == ns4_subtype_switching)
@@ -866,6 +868,8 @@ namespace GalriVia
                                     if (!input.IsEmptyElement)
                                     if (component._f1579_ == _c8a_._f1577_.Table)
                                         switchingTable = _f1f10_(_f1e45_ || _f1e46_);
+                                    else
+                                        XMLElementUnknown();
 
                                 }
                                 else if (input.Name == ns4_symbolletter && readAttributes(ns4_subtype, "") == ns4_subtype_ordered)
@@ -873,18 +877,24 @@ namespace GalriVia
                                     if (!input.IsEmptyElement)
                                         if (component._f1579_ == _c8a_._f1577_.Table)
                                             orderedTable = _f1f0c_(_f1e45_ || _f1e46_);
+                                        else
+                                            XMLElementUnknown();
                                 }
                                 else if (input.Name == ns4_symbolletter && readAttributes(ns4_subtype, "") == ns4_subtype_unordered)
                                 {
                                     if (!input.IsEmptyElement)
                                         if (component._f1579_ == _c8a_._f1577_.Table)
                                             unorderedTable = _f1f0d_(_f1e45_ || _f1e46_);
+                                        else
+                                            XMLElementUnknown();
                                 }
                                 else if (input.Name == ns4_symbolletter && readAttributes(ns4_subtype, "") == ns4_subtype_topology)
                                 {
                                     if (!input.IsEmptyElement)
                                         if (component._f1579_ == _c8a_._f1577_.Table)
                                             topologyTable = _f1f0e_(_f1e45_ || _f1e46_);
+                                        else
+                                            XMLElementUnknown();
                                 }
                                 else if (input.Name == ns4_terminal || input.Name == ns4_terminal_com_def || input.Name == ns4_conductordefinition_pin  || input.Name == ns4_cable_pin_definition)
                                     {
