@@ -45,9 +45,10 @@ namespace GalriVia
 							}
 
 							// Once the mode attribute selects _e4e_, any child file entries are
-							// not read, and the element's content is left to the outer loop to
-							// pass over.
-							if (!input.IsEmptyElement && c._f11fd_ != _c5f_._c6e_._f11fc_._e4e_)
+							// not read, and the element's content is passed over unread.
+							if (!input.IsEmptyElement && c._f11fd_ == _c5f_._c6e_._f11fc_._e4e_)
+								_f1f2c_();
+							else if (!input.IsEmptyElement && c._f11fd_ != _c5f_._c6e_._f11fc_._e4e_)
 							{
 								// Any other or missing mode with content switches to _e4f_, even
 								// when no valid child entry follows, so an element with only empty
@@ -277,7 +278,9 @@ namespace GalriVia
 
 							// Same mode handling as in the b part, but the state lives in the
 							// nested _f120e_ object of type _c68_.
-							if (!input.IsEmptyElement && a._f120e_._f11fd_ != _c5f_._c68_._f11fc_._e4e_)
+							if (!input.IsEmptyElement && a._f120e_._f11fd_ == _c5f_._c68_._f11fc_._e4e_)
+								_f1f2c_();
+							else if (!input.IsEmptyElement && a._f120e_._f11fd_ != _c5f_._c68_._f11fc_._e4e_)
 							{
 								a._f120e_._f11fd_ = _c5f_._c68_._f11fc_._e4f_;
                                 while (input.Read())
