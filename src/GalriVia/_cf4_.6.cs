@@ -1333,6 +1333,7 @@ namespace GalriVia
 			{
 				foreach (FTComponent comp in drawing._f336_)
 				{
+					if (comp._f1539_.Layers == null) continue;
 					foreach (FTComponent._c8e_._c90_ comp_layer in comp._f1539_.Layers)
 					{
 						comp_layer.reference_x *= drawing._f1190_;
