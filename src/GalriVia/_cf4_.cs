@@ -712,7 +712,10 @@ namespace GalriVia
 									{
 										buffer = new byte[bufsize];
 
-										bytes_read = gz.Read(buffer, 0, buffer.Length);
+										bytes_read = 0;
+										int chunk;
+										while (bytes_read < buffer.Length && (chunk = gz.Read(buffer, bytes_read, buffer.Length - bytes_read)) > 0)
+											bytes_read += chunk;
 
 										if (bytes_read > 0)
 										{
