@@ -22,7 +22,7 @@ namespace GalriVia
 
 				BitmapData srcData = srcImage.LockBits(new Rectangle(0, 0, width, height),
 					ImageLockMode.ReadOnly, srcImage.PixelFormat);
-				IntPtr srcPtr = new IntPtr(Convert.ToInt32(srcData.Scan0.ToInt32()));
+				IntPtr srcPtr = srcData.Scan0;
 				int stride = srcData.Stride; // note that Stride>Width if the picture's width is the not 32-bit integral multiple (32/3)
 				// The copy keeps the row padding, e.g. width 5 at 3 bytes per pixel is 15 bytes,
 				// padded to a stride of 16.
@@ -46,14 +46,17 @@ namespace GalriVia
 		{
 			try
 			{
-				// validate buffer length
-				if (data.Length * 8 == width * height * _c81_._f14ba_(pixel_format))
+				// validate buffer length: rows either packed or padded to 4 bytes
+				int rowLen = (width * _c81_._f14ba_(pixel_format) + 7) / 8;
+				if (data.Length == rowLen * height || data.Length == (rowLen + 3) / 4 * 4 * height)
 				{
 					Bitmap srcImage = new Bitmap(width, height, pixel_format);
 					BitmapData srcData = srcImage.LockBits(new Rectangle(0, 0, width, height),
 						ImageLockMode.ReadWrite, srcImage.PixelFormat);
-					IntPtr srcPtr = new IntPtr(Convert.ToInt32(srcData.Scan0.ToInt32()));
-					Marshal.Copy(data, 0, srcPtr, data.Length);
+					IntPtr srcPtr = srcData.Scan0;
+					int dataStride = data.Length / height;
+					for (int y = 0; y < height; y++)
+						Marshal.Copy(data, y * dataStride, IntPtr.Add(srcPtr, y * srcData.Stride), rowLen);
 					srcImage.UnlockBits(srcData);
 					return srcImage;
 				}
@@ -78,7 +81,7 @@ namespace GalriVia
 			int height = srcImage.Height;
 			BitmapData data = srcImage.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadOnly, srcImage.PixelFormat);
-			IntPtr ptr = new IntPtr(Convert.ToInt32(data.Scan0.ToInt32()));
+			IntPtr ptr = data.Scan0;
 			int stride = data.Stride;
 			int scrLen = data.Stride * height;
 			byte[] value = new byte[scrLen];
@@ -546,7 +549,7 @@ namespace GalriVia
 			Bitmap dstImage = new Bitmap(width, height, format);
 			BitmapData dstData = dstImage.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadWrite, dstImage.PixelFormat);
-			IntPtr dstPtr = new IntPtr(Convert.ToInt32(dstData.Scan0.ToInt32()));
+			IntPtr dstPtr = dstData.Scan0;
 			// Index used for dark pixels in a 1 bit/pixel image
 			ColorPalette palette = dstImage.Palette;
 			// Whichever index the palette keeps for black becomes the dark index, so dark pixels
@@ -558,7 +561,7 @@ namespace GalriVia
 			byte[] dstValue = new byte[dstLen];
 			BitmapData srcData = srcImage.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadOnly, srcImage.PixelFormat);
-			IntPtr srcPtr = new IntPtr(Convert.ToInt32(srcData.Scan0.ToInt32()));
+			IntPtr srcPtr = srcData.Scan0;
 			int srcStride = srcData.Stride;
 			int srcLen = srcData.Stride * height;
 			byte[] srcValue = new byte[srcLen];
@@ -574,9 +577,9 @@ namespace GalriVia
 					byte g = srcValue[index + 1];
 					byte b = srcValue[index];
 					Color color = Color.FromArgb(r, g, b);
-					// SetPixel shifts by destDepth, not by the chosen format's bit count.
+					// SetPixel shifts by the chosen format's bit count.
 					byte cindex = destDepth > 1 ? GetPaletteIndex(palette, color) : GetMonochromeIndex(c1, color);
-					SetPixel(x, y, cindex, dstValue, stride, width, destDepth);
+					SetPixel(x, y, cindex, dstValue, stride, width, Image.GetPixelFormatSize(format));
 				}
 			}
 			Marshal.Copy(dstValue, 0, dstPtr, dstValue.Length);
@@ -604,7 +607,7 @@ namespace GalriVia
 			Bitmap dstImage = new Bitmap(width, height, format);
 			BitmapData dstData = dstImage.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadWrite, dstImage.PixelFormat);
-			IntPtr dstPtr = new IntPtr(Convert.ToInt32(dstData.Scan0.ToInt32()));
+			IntPtr dstPtr = dstData.Scan0;
 
 			int stride = dstData.Stride;
 			int dstLen = stride * height;
@@ -612,7 +615,7 @@ namespace GalriVia
 
 			BitmapData srcData = srcImage.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadOnly, srcImage.PixelFormat);
-			IntPtr srcPtr = new IntPtr(Convert.ToInt32(srcData.Scan0.ToInt32()));
+			IntPtr srcPtr = srcData.Scan0;
 			int srcStride = srcData.Stride;
 			int srcLen = srcData.Stride * height;
 			byte[] srcValue = new byte[srcLen];
@@ -667,7 +670,7 @@ namespace GalriVia
 			Bitmap dstImage = new Bitmap(width, height, format);
 			BitmapData dstData = dstImage.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadWrite, dstImage.PixelFormat);
-			IntPtr dstPtr = new IntPtr(Convert.ToInt32(dstData.Scan0.ToInt32()));
+			IntPtr dstPtr = dstData.Scan0;
 
 			int stride = dstData.Stride;
 			int dstLen = stride * height;
@@ -675,7 +678,7 @@ namespace GalriVia
 
 			BitmapData srcData = srcImage.LockBits(new Rectangle(0, 0, width, height),
 				ImageLockMode.ReadOnly, srcImage.PixelFormat);
-			IntPtr srcPtr = new IntPtr(Convert.ToInt32(srcData.Scan0.ToInt32()));
+			IntPtr srcPtr = srcData.Scan0;
 			int srcStride = srcData.Stride;
 			int srcLen = srcData.Stride * height;
 			byte[] srcValue = new byte[srcLen];
