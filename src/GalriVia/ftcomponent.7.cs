@@ -421,7 +421,8 @@ namespace GalriVia
                         {
                             // Loads the file on every call; a missing or unreadable file is logged
                             // and nothing is drawn.
-                            e.DrawImage(System.Drawing.Image.FromFile(file), (float)x, (float)y, (float)width, (float)height);
+                            using (System.Drawing.Image img = System.Drawing.Image.FromFile(file))
+                                e.DrawImage(img, (float)x, (float)y, (float)width, (float)height);
                         }
                         catch { Log.Error("e.DrawImage"); }
                     }
