@@ -105,6 +105,7 @@ namespace PartsListCtrl
         {
             if (circ._f1242_.lines != null)
             {
+                bool prevUpdating = updating;
                 try
                 {
                     // Setup already holds the guard; setting it here keeps the grid's
@@ -269,17 +270,16 @@ namespace PartsListCtrl
                 catch
                 {
                 }
-                // Cleared on return, also after an exception; Setup sets the guard again only at
-                // its own end, so grid events after this point and before Setup finishes are
-                // handled.
-                updating = false;
+                // Restored on return, also after an exception, so a caller that already holds the
+                // guard keeps it until its own end.
+                updating = prevUpdating;
             }
         }
 
         /// <summary>
         /// Rebuilds columns and rows from dpl and the circuit, then restores the scroll position,
         /// sort, current cell and its highlight the user had before. Returns the number of rows, or
-        /// 0 when a rebuild is already running or both circuit and project are null.
+        /// 0 when a rebuild is already running or the circuit is null.
         /// </summary>
         public int Setup(_c5f_._c6e_ dpl, GalriVia._c5f_ circuit, GalriVia._ce9_ project, List<GalriVia._cf4_._cf8_> partNrMappings, 
             System.Collections.Generic.Dictionary<string, string> translations)
@@ -290,9 +290,8 @@ namespace PartsListCtrl
             rootCircuit = circuit;
             listSettings = dpl;
             prj = project;
-            // Only the case where both are null returns early; a null circuit with a project set
-            // fails on the next line.
-            if (prj == null && rootCircuit == null)
+            // A null circuit returns early, whether or not a project is set.
+            if (rootCircuit == null)
             {
                 updating = false;
                 return 0;
@@ -1163,7 +1162,7 @@ namespace PartsListCtrl
             }
             // The lists are only rebuilt when this list belongs to a drawn component.
             FTComponent cc = rootCircuit._f1bc_(partsListObjectId);
-            if (cc != null)
+            if (cc != null && !updating)
             {
                 updating = true;
                 resetPartsListsCallBack(rootCircuit, true);
@@ -1379,7 +1378,7 @@ namespace PartsListCtrl
                                     {
                                         break;
                                     }
-                                    last_col = k - 1;
+                                    last_col = Math.Max(k - 1, startColumn);
                                     break;
                                 }
                             }
