@@ -957,6 +957,13 @@ namespace PritaTo
                 return state;    
             }
 
+            m_xvariantsOfVarID = new Dictionary<string, List<List<XVARIANT>>>(1000);
+            m_initialXvariants = new List<XVARIANT>();
+            m_maxPosW = 0;
+            m_maxPosA = 0;
+            m_minY = int.MaxValue;
+            m_maxY = int.MinValue;
+
             XmlReader reader = null;
 
             try
@@ -3563,7 +3570,7 @@ namespace PritaTo
                 else if (coordStr != null)
                     str = coordStr;
                 else if (val != null)
-                    str = identscan.m_s[val.no];
+                    str = identscan.m_s[val.no - 1];
                 else
                 {
                     ZAEHLER r = new ZAEHLER(symbol.actPositionZ, markerNumber);
