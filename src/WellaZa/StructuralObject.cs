@@ -238,6 +238,7 @@ public class _cfb_ {
 			writer.WriteAttributeString("cy", Tools._f2017_(m_cy+offsetY));
 			writer.WriteAttributeString("rx", Tools._f2017_(m_rx));
 			writer.WriteAttributeString("ry", Tools._f2017_(m_ry));
+			if (m_style != DashStyle.Solid) writer.WriteAttributeString("style", Tools._f201d_(m_style));
 			if (m_color != Color.Black) writer.WriteAttributeString("color", Tools._f201c_(m_color));
 			if (m_fillColor != Color.Transparent) writer.WriteAttributeString("fill-color", Tools._f201c_(m_fillColor));
 			writer.WriteEndElement();
@@ -265,6 +266,7 @@ public class _cfb_ {
 			writer.WriteAttributeString("y1", Tools._f2017_(m_y+offsetY));
 			writer.WriteAttributeString("width", Tools._f2017_(m_width));
 			writer.WriteAttributeString("height", Tools._f2017_(m_height));
+			if (m_style != DashStyle.Solid) writer.WriteAttributeString("style", Tools._f201d_(m_style));
 			if (m_color != Color.Black) writer.WriteAttributeString("color", Tools._f201c_(m_color));
 			if (m_fillColor != Color.Transparent) writer.WriteAttributeString("fill-color", Tools._f201c_(m_fillColor));
 			writer.WriteEndElement();
