@@ -227,8 +227,8 @@ namespace WellaZa
         {
             FontStyle result = FontStyle.Regular;
             // Entries are split on dot, comma or space and matched case-sensitively; unknown words
-            // are ignored and an empty string gives Regular.
-            foreach (string s in str.Split(STRING2FONTSTYLE_DELIMITERS, StringSplitOptions.RemoveEmptyEntries))
+            // are ignored and a null or empty string gives Regular.
+            foreach (string s in (str ?? "").Split(STRING2FONTSTYLE_DELIMITERS, StringSplitOptions.RemoveEmptyEntries))
             {
                 if (s == "bold")
                     result |= FontStyle.Bold;
