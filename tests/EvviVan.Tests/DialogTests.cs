@@ -207,6 +207,43 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void AnAttributeRenamedInThePagePropertiesKeepsItsIdAndItsReferences()
+        {
+            // The page "Main" has the attribute OLD, and a component's attribute refers to it.
+            _c5f_ circuit = SmallCircuit();
+            circuit.description = "Main";
+            var attrib = new FTComponent._c97_("OLD", "24V", "");
+            circuit._f1838_ = new List<FTComponent._c97_> { attrib };
+            FTComponent comp = circuit._f336_[0];
+            comp._f1838_ = new List<FTComponent._c97_> { new FTComponent._c97_("Supply", "Main.OLD", "") };
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                EventHandler answer = null;
+                answer = (s, e) =>
+                {
+                    _c58_ dlg = Application.OpenForms.OfType<_c58_>().FirstOrDefault(d => d.Visible);
+                    if (dlg == null) return;
+                    Application.Idle -= answer;
+                    // The user types the new name into the attribute's name cell.
+                    DataGridView grid = Find<DataGridView>(dlg, "dataGridViewAttributes");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "OLD").Cells[0];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "NEW";
+                    grid.EndEdit();
+                    dlg.ButtonOK.PerformClick();
+                };
+                Application.Idle += answer;
+                main._fbb2_(circuit, _c58_._f109c_._e40_, "OLD", null);
+            }
+
+            FTComponent._c97_ renamed = Assert.Single(circuit._f1838_);
+            Assert.Equal("NEW", renamed.name);
+            Assert.Equal(attrib.ID, renamed.ID);
+            Assert.Equal("Main.NEW", comp._f1838_[0].value);
+        }
+
+        [Fact]
         public void ThePartsListPropertiesChangeTheList()
         {
             // A new page (editable) holding the small circuit's components; Draw > Parts list and
