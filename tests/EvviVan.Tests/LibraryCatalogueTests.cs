@@ -98,6 +98,33 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void AProductWhoseDetailsAreCancelledStaysOutOfTheSelection()
+        {
+            int selected = -1;
+            InsertFromCatalogue((dlg, grid) =>
+            {
+                // A product sold by length asks for its length when it is added; that is cancelled.
+                _cf4_._cf8_ item = Select(grid, "100004");
+                item._f1ee3_ = 100;
+                item._f1ee4_ = 1000;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    DetailDialog details = Application.OpenForms.OfType<DetailDialog>().FirstOrDefault(d => d.Visible);
+                    if (details == null) return;
+                    timer.Stop();
+                    details.ButtonCancel.PerformClick();
+                };
+                timer.Start();
+                Find<Button>(dlg, "buttonOne").PerformClick();
+                selected = Find<DataGridView>(dlg, "dataGridView2").Rows.Count;
+                Find<Button>(dlg, "ButtonCancel").PerformClick();
+            });
+
+            Assert.Equal(0, selected);
+        }
+
+        [Fact]
         public void AProductsIdentCodeGivesItsSymbolWhenInserted()
         {
             main._f4fa_._f42e_(Path.Combine(Root, "sym", "sym.lib"));

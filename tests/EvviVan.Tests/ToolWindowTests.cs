@@ -245,6 +245,26 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void TheDrawingLayersDialogHidesTheLayerOfTheRowAfterSorting()
+        {
+            _c8_ view = OpenSmallCircuit();
+            int shown = view._f9f_.Layers.Count(l => l != null && l.visible);
+
+            // View > Drawing layers, sorted by layer number from the highest, then layer 1 hidden
+            WhenShown<_c2a_>(dialog =>
+            {
+                DataGridView grid = Find<DataGridView>(dialog, "dataGrid1");
+                grid.Sort(grid.Columns["LayerNumber"], System.ComponentModel.ListSortDirection.Descending);
+                grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["LayerNumber"].Value == "1").Cells["LayerDisplay"].Value = false;
+                dialog.ButtonOK.PerformClick();
+            });
+            Call(main, "_fbbc_", null, EventArgs.Empty);
+
+            Assert.False(view._f9f_.Layers[1].visible);
+            Assert.Equal(shown - 1, view._f9f_.Layers.Count(l => l.visible));
+        }
+
+        [Fact]
         public void AClickIntoTheNavigationPaneScrollsTheDrawing()
         {
             _c8_ view = OpenSmallCircuit();
