@@ -181,6 +181,30 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void RemovingADrawingFromAnArchivingProjectKeepsItsExportedCopy()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            string prj = Path.Combine(dir, "small.prj");
+            File.Copy(SmallProject, prj);
+            File.Copy(Path.Combine(Path.GetDirectoryName(SmallProject), "small.circ"), Path.Combine(dir, "small.circ"));
+            using (_c2d_ main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                typeof(_c2d_).GetMethod("_fb9d_", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { prj });
+                // archiving on, then Remove from project: the drawing is exported beside the
+                // project (small.circ is taken, so small_1.circ) and leaves the project
+                main._fc35_();
+                main._fb8b_(main.Project._f1bf4_.Cast<_c5f_>().Single().file_name);
+
+                Assert.Empty(main.Project._f1bf4_.Cast<_c5f_>());
+                Assert.True(File.Exists(Path.Combine(dir, "small_1.circ")));
+            }
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void AProjectFileThatIsNoProjectIsRefused()
         {
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
