@@ -246,6 +246,23 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void ClickingASmallShapeInsideALargerOneSelectsTheSmallOne()
+        {
+            DrawMenu("_fc9f_", "MenuItemDrawRectangle");
+            Drag(100, 100, 300, 300);
+            DrawMenu("_fc9f_", "MenuItemDrawRectangle");
+            Drag(180, 180, 260, 260);
+
+            // inside the small one, nearer the large one's centre than its own
+            Click(400, 400);
+            Click(190, 190);
+
+            var boxes = view._f9f_._f336_.Where(c => c._f1579_ == _c8a_._f1577_._e6b_).OrderBy(c => c._f1539_.extent.Width).ToArray();
+            Assert.Equal(FTComponent._c8e_.State.Selected, boxes[0]._f1539_.state);
+            Assert.NotEqual(FTComponent._c8e_.State.Selected, boxes[1]._f1539_.state);
+        }
+
+        [Fact]
         public void PastedObjectsKeepTheirCopiedLayout()
         {
             var before = view._f9f_._f336_.ToList();
