@@ -128,6 +128,55 @@ namespace EvviVan.Tests
             Assert.Equal(first.ID, comp._f183a_("~DimensionUnit"));
         }
 
+        [Fact]
+        public void AMechanicalMultiPinNameReadsBackAsMultiPin()
+        {
+            string name = _c8a_._f157c_(_c8a_._f1577_.MultiPin, _c8a_._f1578_.Kinematic);
+            Assert.Equal(_c8a_._f1577_.MultiPin, _c8a_._f157d_(name));
+        }
+
+        [Fact]
+        public void CornerSnapOfATurnedEllipseFindsTheVisibleCorner()
+        {
+            var ellipse = new Prim();
+            ellipse._f162c_(new PointD(0, 0), 10, 5, 90, 1, Color.Black, Color.Transparent, LineStyle.STY_STDLINE);
+            var corners = new System.Collections.Generic.List<PointD>();
+
+            // turned by 90 degrees the corner (10, 5) of the box shows at (5, -10)
+            Assert.True(ellipse._f16a4_(new PointD(5, -10), new PointD(0, 0), 0, 0, 0, 1, 1, out var snap, corners, 0, 1, FTComponent._c8e_._c90_.DefaultOptions));
+            Assert.Equal(5, snap.X, 9);
+            Assert.Equal(-10, snap.Y, 9);
+        }
+
+        [Fact]
+        public void APictureTurnsWithItsLayerAboutTheLayerReference()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evvivan-picture-test.png");
+            using (var red = new Bitmap(10, 10))
+            {
+                using (var g = Graphics.FromImage(red)) g.Clear(Color.Red);
+                red.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            var picture = new Prim();
+            picture._f162a_(file, new PointD(0, 0), new _s17_(10, 10), false);
+            try
+            {
+                using (var target = new Bitmap(40, 40))
+                {
+                    using (var g = Graphics.FromImage(target))
+                    {
+                        g.Clear(Color.White);
+                        // a quarter turn about the layer reference (10, 0) puts the 10 by 10
+                        // picture at x 0..10, y -20..-10, shown 30 pixels lower
+                        picture.Draw(g, new PointD(0, 0), new PointD(0, 0), new PointD(10, 0), 1, 1, 1, 1, 90, 0, 1, new PointF(0, 30), FTComponent._c8e_._c90_.DefaultOptions);
+                    }
+                    Assert.Equal(Color.Red.ToArgb(), target.GetPixel(5, 15).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), target.GetPixel(15, 25).ToArgb());
+                }
+            }
+            finally { File.Delete(file); }
+        }
+
         static Kb LoadKb()
         {
             using (var stream = File.OpenRead(Data("domain-kb.xml")))
