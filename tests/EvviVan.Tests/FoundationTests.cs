@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using GalriVia;
 using Xunit;
@@ -23,6 +25,14 @@ namespace EvviVan.Tests
         {
             Assert.Equal(50.8, _cd4_._f1b25_(2, _f14f9_._e59_, "mm"), 9);
             Assert.Equal(2.54, _cd4_._f1b25_(1, _f14f9_._e59_, "cm"), 9);
+        }
+
+        [Fact]
+        public void AMetreIsAThousandMillimetresAndFourThousandDrawingUnits()
+        {
+            Assert.Equal(1000, _cd4_._f1b25_(1, _f14f9_._e58_, "mm"), 9);
+            // four drawing units to the millimetre, as the measure readout shows them in metres
+            Assert.Equal(1, _cd4_._f1b31_(4000, _f14f9_._e58_), 9);
         }
 
         [Fact]
@@ -57,6 +67,25 @@ namespace EvviVan.Tests
                 _c81_.language_list = saved;
                 _c81_._f9d2_ = lang;
                 _c81_._f149e_ = fallback;
+            }
+        }
+
+        [Fact]
+        public void APictureWithPaddedRowsComesBackFromItsBytes()
+        {
+            // 5 pixels of 3 bytes make rows of 15 bytes, stored padded to 16
+            using (Bitmap picture = new Bitmap(5, 2, PixelFormat.Format24bppRgb))
+            {
+                for (int x = 0; x < 5; x++)
+                    for (int y = 0; y < 2; y++)
+                        picture.SetPixel(x, y, Color.FromArgb(40 * x, 100 * y, 7));
+                using (Bitmap copy = _cb8_._f1116_(_cb8_._f1972_(picture), 5, 2, PixelFormat.Format24bppRgb))
+                {
+                    Assert.NotNull(copy);
+                    for (int x = 0; x < 5; x++)
+                        for (int y = 0; y < 2; y++)
+                            Assert.Equal(picture.GetPixel(x, y), copy.GetPixel(x, y));
+                }
             }
         }
 
