@@ -64,6 +64,39 @@ namespace EvviVan.Tests
             Assert.Equal("Pump station", text._f1539_._f172f_._f12fc_[0]);
         }
 
+        static List<FTComponent._c8e_._c90_._s20_> DxfShapes(params string[] groups)
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evvivan-fileio-test.dxf");
+            File.WriteAllLines(file, groups);
+            _c5f_ circuit = new _cb3_(null, null)._f1952_(file, null, 4.0);
+            Assert.NotNull(circuit);
+            return circuit._f336_.SelectMany(c => c._f1539_.Layers).Where(l => l._f16f1_ != null).SelectMany(l => l._f16f1_).ToList();
+        }
+
+        [Fact]
+        public void DxfInsertOfAnUndefinedBlockLeavesTheOtherEntities()
+        {
+            var shapes = DxfShapes("0", "SECTION", "2", "ENTITIES",
+                "0", "INSERT", "8", "0", "2", "NOSUCHBLOCK", "10", "0.0", "20", "0.0",
+                "0", "LINE", "8", "0", "10", "0.0", "20", "0.0", "11", "100.0", "21", "0.0",
+                "0", "ENDSEC", "0", "EOF");
+
+            Assert.Equal(FTComponent._c8e_._c90_._s20_._f1619_.Line, shapes.Single()._f1620_);
+        }
+
+        [Fact]
+        public void DxfLinesWithoutALineTypeAreDrawnWithTheirLayers()
+        {
+            var shapes = DxfShapes("0", "SECTION", "2", "TABLES", "0", "TABLE", "2", "LAYER",
+                "0", "LAYER", "2", "HIDDENEDGES", "70", "0", "6", "DASHED", "0", "ENDTAB", "0", "ENDSEC",
+                "0", "SECTION", "2", "ENTITIES",
+                "0", "LINE", "8", "HIDDENEDGES", "10", "0.0", "20", "0.0", "11", "100.0", "21", "0.0",
+                "0", "LINE", "8", "HIDDENEDGES", "10", "100.0", "20", "0.0", "11", "100.0", "21", "50.0",
+                "0", "ENDSEC", "0", "EOF");
+
+            Assert.Equal(2, shapes.Count(s => s.style == GalriVia.LineStyle.STY_DASH));
+        }
+
         [Fact]
         public void FileThatDoesNotStartWithAGroupCodeIsNoDxf()
         {
