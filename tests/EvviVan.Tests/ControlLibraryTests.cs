@@ -113,6 +113,22 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void PartsListPrintingOnANarrowPageEnds()
+        {
+            _c5f_._c6e_ settings = new _c5f_._c6e_();
+            settings._f1213_ = _c5f_._c6e_._f1212_._e50_;
+            PartsListCtrl._c10d_ list = new PartsListCtrl._c10d_(null, null, null, null, null, null, null, "test", -1, null);
+            list.Setup(settings, SmallCircuit(), null, null, null);
+            // The page is narrower than the first column's texts; every page still draws a column.
+            int column = 0, row = 0, pages = 1;
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(100, 100))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+                while (pages < 20 && list.DrawPartsList(settings, null, g, ref column, ref row, new System.Drawing.Rectangle(0, 0, 5, 500), 1, false))
+                    pages++;
+            Assert.True(pages < 20);
+        }
+
+        [Fact]
         public void PartsListWithoutGroupingKeepsOneRowPerPart()
         {
             int partNr, count;

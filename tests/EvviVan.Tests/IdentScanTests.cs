@@ -22,6 +22,16 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void PositionRuleTakesTheTextOfItsOwnPosition()
+        {
+            // The end symbol's name gets the text of position 3 ("A") appended.
+            string rules = Path.Combine(Path.GetTempPath(), "X_VARIANTS_rule.xml");
+            File.WriteAllText(rules, File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(IdentScanTests).Assembly.Location), "data", "X_VARIANTS.xml"))
+                .Replace("<SYM_NAME_>END1</SYM_NAME_>", "<SYM_NAME_>END1</SYM_NAME_><POSW_RULE_>SYM_NAME_ := SYM_NAME_ &amp; VALUE[3]</POSW_RULE_>"));
+            Assert.Equal("0:0099CYL1#2  ____  END1A#1", new IdentScan(rules, "ZalleviaSymbols", false).scan("DSN-A"));
+        }
+
+        [Fact]
         public void UnknownFirstPositionGivesNoLayout()
         {
             Assert.Null(Scanner().scan("XYZ-A"));
