@@ -1684,7 +1684,7 @@ static double IntersectsWith(_s18_ rect,double x1,double y1,double x2,double y2)
 	else if (_cd2_._f1b01_(x1,x2) && x1>rect.X && x1<rect.X+rect.Width
 		&& y1>rect.Y && y1<rect.Y+rect.Height)
 		return 1;
-	else if (y1>rect.Y && y1<rect.Y+rect.Height)
+	else if (_cd2_._f1b01_(y1,y2) && y1>rect.Y && y1<rect.Y+rect.Height)
 	{
 		double min=Math.Min(x1,x2);
 		double max=Math.Max(x1,x2);
