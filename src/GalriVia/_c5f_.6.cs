@@ -689,7 +689,7 @@ namespace GalriVia
 			{
 				// Without a supplied table one is built from the project for this circuit.
 				if (_fb9e_ == null)
-					_fb9e_ = prj._f124f_(_fa9e_);
+					_fb9e_ = prj != null ? prj._f124f_(_fa9e_) : _fa9e_._f124f_();
 
 				Hashtable circular_table = new Hashtable();
 
