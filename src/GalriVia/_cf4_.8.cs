@@ -243,7 +243,7 @@ namespace GalriVia
                     // image_index. If the name is not in the index, an error is logged and neither
                     // attribute is written, but the element is still closed.
                     if (prim._f56a_) _f1e7f_(_f1d4d_, prim._f161f_);
-                    else if (image_index != null && image_index.ContainsKey(prim._f161f_)) _f1e7f_(_f1df3_, _f1df5_ + image_index[prim._f161f_].ToString());
+                    else if (image_index != null && prim._f161f_ != null && image_index.ContainsKey(prim._f161f_)) _f1e7f_(_f1df3_, _f1df5_ + image_index[prim._f161f_].ToString());
                     else _cd5_.Error("!_f1fb7_.ContainsKey(prim._f161f_)");
                     output.WriteEndElement();
                     return;
