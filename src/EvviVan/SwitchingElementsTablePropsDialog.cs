@@ -309,12 +309,10 @@ void UpdatePreview(GalriVia.FTComponent comp)
 	{
 		try
 		{
-			// The old bitmap is disposed before a new one of the box's current client size is
-			// made, so repeated previews do not pile up GDI handles.
-			Bitmap bm = (Bitmap)pictureBoxPreview.Image;
-			if (bm != null)
-				bm.Dispose();
-			bm = new Bitmap(pictureBoxPreview.ClientRectangle.Width, pictureBoxPreview.ClientRectangle.Height);
+			// The old bitmap is disposed once a new one of the box's current client size has
+			// replaced it, so repeated previews do not pile up GDI handles.
+			Bitmap old_bm = (Bitmap)pictureBoxPreview.Image;
+			Bitmap bm = new Bitmap(pictureBoxPreview.ClientRectangle.Width, pictureBoxPreview.ClientRectangle.Height);
 			using (Graphics g2 = Graphics.FromImage((Image)bm))
 			{
 				g2.Clear(Color.FromKnownColor(KnownColor.Window));
@@ -338,6 +336,8 @@ void UpdatePreview(GalriVia.FTComponent comp)
 				tmp_circ._f12df_(g2, new GalriVia._s17_(0.0, 0.0), 1.0, false, true, null);
 			}
 			pictureBoxPreview.Image = (Image)bm;
+			if (old_bm != null)
+				old_bm.Dispose();
 		}
 		catch {}
 	}
