@@ -57,7 +57,7 @@ namespace EvviVan {
 			// ButtonApply
 			// 
 			this.ButtonApply.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.ButtonApply.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.ButtonApply.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.ButtonApply.Location = new System.Drawing.Point(201, 277);
 			this.ButtonApply.Name = "ButtonApply";
 			this.ButtonApply.Size = new System.Drawing.Size(90, 23);
