@@ -143,5 +143,23 @@ namespace EvviVan.Tests
                 Assert.True(p.X >= min.X - 0.01 && p.X <= max.X + 0.01 && p.Y >= min.Y - 0.01 && p.Y <= max.Y + 0.01, p + " outside " + min + " - " + max);
             }
         }
+
+        [Fact]
+        public void ExportDialogTakesAPixelWidthAfterAResolutionOfZero()
+        {
+            using (ExportDialog dlg = new ExportDialog(Path.Combine(Path.GetTempPath(), "evvivan-export-test.png"), "ExportTests", 1000, 500, false))
+            {
+                dlg.Show();
+                Application.DoEvents();
+                Func<string, Control> field = n => (Control)typeof(ExportDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+                ((RadioButton)field("radioAbsPixel")).Checked = true;
+                foreach (var box in new[] { Tuple.Create("textResolution", "0"), Tuple.Create("textPixelWidth", "500") })
+                {
+                    field(box.Item1).Focus();
+                    field(box.Item1).Text = box.Item2;
+                }
+                Assert.Equal("250", field("textPixelHeight").Text);
+            }
+        }
     }
 }
