@@ -527,8 +527,8 @@ namespace GalriVia
                     keyText = value;
                     keyUpper = value.ToUpperInvariant();
                     // The compact copy is set only when the text contains '-' or '/'. Otherwise it
-                    // is null, so callers must handle
-                    // null. Assigning null throws on ToUpperInvariant.
+                    // is null, so callers must handle null. Assigning null throws on
+                    // ToUpperInvariant.
                     keyCompact = keyUpper.IndexOfAny("-/".ToCharArray()) >= 0 ? keyUpper.Replace("-", "").Replace("/", "") : null;
                 }
             }
