@@ -367,6 +367,7 @@ namespace GalriVia
 												DrawLine(g,pen,corners[1],corners[3]);
 											}
 										}
+										canvas_g.Dispose();
 										if(canvas!=null)	canvas.Dispose();
 										return true;
 									}
