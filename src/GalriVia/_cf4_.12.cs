@@ -333,6 +333,10 @@ namespace GalriVia
                     {
                         if (bitmap != null && bitmap.Width > 0 && bitmap.Height > 0)
                         {
+                            // With w or h <= 0, as in the overload that passes -1, the size is
+                            // taken from the visible clip of g, as for a drawing.
+                            if (w <= 0) w = (int)g.VisibleClipBounds.Width;
+                            if (h <= 0) h = (int)g.VisibleClipBounds.Height;
                             if (w > 0 && h > 0)
                             {
                                 // The image is fitted inside w×h with its aspect ratio kept. For
@@ -342,9 +346,6 @@ namespace GalriVia
                                     h = bitmap.Height * w / bitmap.Width;
                                 else w = bitmap.Width * h / bitmap.Height;
                             }
-                            // With w or h <= 0, as in the overload that passes -1, the size is not
-                            // fitted and the Bitmap constructor throws. The catch then returns
-                            // null.
                             return new Bitmap(bitmap, w, h);
                         }
                     }

@@ -131,6 +131,20 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void PreviewOfAPictureForAGraphicsFitsItsVisibleArea()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evvivan-fileio-test.png");
+            using (Bitmap picture = new Bitmap(80, 40)) picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            using (Bitmap canvas = new Bitmap(200, 200))
+            using (Graphics g = Graphics.FromImage(canvas))
+            using (Bitmap preview = new _cf4_(null)._f196f_(file, g))
+            {
+                Assert.NotNull(preview);
+                Assert.Equal(new Size(200, 100), preview.Size);
+            }
+        }
+
+        [Fact]
         public void PdfExportOfADrawingHoldsTheDrawnLine()
         {
             string file = Path.Combine(Path.GetTempPath(), "evvivan-fileio-test.pdf");
