@@ -20,7 +20,7 @@ namespace GalriVia {
 					rotation = 0;
 					_f17b_ = 1;
 					_f17c_ = 1;
-					foreach (FTComponent._c8e_._c90_ layer in Layers) layer._f15f1_();
+					foreach (FTComponent._c8e_._c90_ layer in Layers) if (layer != null) layer._f15f1_();
 					_s18_ bounds = _f1290_();
 					_f17b_ = oldsx;
 					_f17c_ = oldsy;
@@ -47,9 +47,9 @@ namespace GalriVia {
 					// below compares it with the center before the change.
 					oldcenter = center;
 					extent = bounds._f1454_;
-					// Only the first layer is moved; callers are expected to keep the other layers
-					// positioned relative to it.
-					Layers[0]._f16be_((oldx_offy + oldx_offh) / 2, (oldy_offy + oldy_offh) / 2);
+					// Every layer is moved by the same amount, so the layers keep their positions
+					// relative to each other.
+					foreach (FTComponent._c8e_._c90_ layer in Layers) if (layer != null) layer._f16be_((oldx_offy + oldx_offh) / 2, (oldy_offy + oldy_offh) / 2);
 					origin = new PointD(bounds.X + offset_x, bounds.Y + offset_y);
 					// With a rotation, changing the extent moves the pivot; the center offset is
 					// rotated and the origin corrected so the drawing stays still on screen.

@@ -177,6 +177,32 @@ namespace EvviVan.Tests
             finally { File.Delete(file); }
         }
 
+        static Prim Line(double x1, double x2)
+        {
+            var line = new Prim();
+            line.AddLine(new PointD(x1, 0), new PointD(x2, 0), 1, Color.Black, LineStyle.STY_STDLINE, _f1a25_.CAP_NONE, _f1a25_.CAP_NONE);
+            return line;
+        }
+
+        [Fact]
+        public void RecentringMovesEveryLayerAndKeepsTheTurn()
+        {
+            var comp = new FTComponent(_c8a_._f1577_._c117_);
+            comp._f1539_.origin = new PointD(0, 0);
+            comp._f1539_.extent = new _s17_(20, 10);
+            comp._f1539_._f16f6_(new[] { Line(0, 20) }, 0);
+            // layer 1 stays an empty slot
+            comp._f1539_._f16f6_(new[] { Line(0, 10) }, 2);
+            comp._f1539_.rotation = 30;
+
+            comp._f1539_._f15dd_();
+
+            Assert.Equal(30, comp._f1539_.rotation, 9);
+            // the content spans x 0..20, so every layer moves 10 to the left
+            Assert.Equal(-10, comp._f1539_.Layers[0]._f1290_().X, 6);
+            Assert.Equal(-10, comp._f1539_.Layers[2]._f1290_().X, 6);
+        }
+
         static Kb LoadKb()
         {
             using (var stream = File.OpenRead(Data("domain-kb.xml")))
