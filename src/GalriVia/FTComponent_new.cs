@@ -71,9 +71,9 @@ namespace GalriVia {
 			/// <param name="add_count"></param> if not prims.Length, will mask some of the new prims
 			/// 
 			public bool _f16f6_(_c90_._s20_[] _f170f_, string _f11df_, int add_count) {
-				// A null layer array or the name "default0" always targets index 0.
-				if (Layers == null || _f11df_ == "default0") return _f16f6_(_f170f_, 0, add_count);
-				for (int i = 0; i < Layers.Length; i++) if (Layers[i].name == _f11df_) return _f16f6_(_f170f_, i, add_count);
+				// A null layer array, a null name or the name "default0" always targets index 0.
+				if (Layers == null || _f11df_ == null || _f11df_ == "default0") return _f16f6_(_f170f_, 0, add_count);
+				for (int i = 0; i < Layers.Length; i++) if (Layers[i] != null && Layers[i].name == _f11df_) return _f16f6_(_f170f_, i, add_count);
 				// An unmatched name appends a new layer, which is assumed to land at the last
 				// index.
 				this._f15d0_(_f11df_);
@@ -118,7 +118,7 @@ namespace GalriVia {
 			public bool _f16f5_(_c90_._s20_[] _f170f_, int num) {
 				// Clearing first lets the add below pass its non-empty check, so this call
 				// replaces the layer contents.
-				if (Layers.Length > num && Layers[num]._f16ef_ > 0) Layers[num]._f16f2_();
+				if (Layers.Length > num && Layers[num] != null && Layers[num]._f16ef_ > 0) Layers[num]._f16f2_();
 				return _f16f6_(_f170f_, num, _f170f_.Length);
 			}
 			public bool _f16f5_(_c90_._s20_[] _f170f_, int num, Color col, double thickness) {
@@ -131,7 +131,7 @@ namespace GalriVia {
 					copy.thickness = thickness;
 					recoloured.Add(copy);
 				}
-				if (Layers.Length > num && Layers[num]._f16ef_ > 0) Layers[num]._f16f2_();
+				if (Layers.Length > num && Layers[num] != null && Layers[num]._f16ef_ > 0) Layers[num]._f16f2_();
 				// The count is the input length, so every recoloured copy is added.
 				return _f16f6_(recoloured.ToArray(), num, _f170f_.Length);
 			}

@@ -203,6 +203,22 @@ namespace EvviVan.Tests
             Assert.Equal(-10, comp._f1539_.Layers[2]._f1290_().X, 6);
         }
 
+        [Fact]
+        public void AddingByNameFindsTheFirstLayerAndSkipsEmptySlots()
+        {
+            var comp = new FTComponent(_c8a_._f1577_._c117_);
+            comp._f1539_._f15d0_("default");
+            // a null name fills the first layer, as "default0" does
+            Assert.True(comp._f1539_._f16f6_(new[] { Line(0, 10) }, null, 1));
+            Assert.Single(comp._f1539_.Layers);
+            Assert.Equal(1, comp._f1539_.Layers[0]._f16ef_);
+
+            // an add by index leaves slot 1 empty; a later add by name appends after it
+            comp._f1539_._f16f6_(new[] { Line(0, 10) }, 2);
+            Assert.True(comp._f1539_._f16f6_(new[] { Line(0, 10) }, "pins", 1));
+            Assert.Equal("pins", comp._f1539_.Layers[3].name);
+        }
+
         static Kb LoadKb()
         {
             using (var stream = File.OpenRead(Data("domain-kb.xml")))
