@@ -524,8 +524,11 @@ namespace GalriVia {
 				public _c8f_ Clone(bool copy_text_strings) {
 					_c8f_ copy = (_c8f_)MemberwiseClone();
 					if (copy_text_strings) {
-						// Assigning through the text properties below rebuilds arrays and resets
-						// state, so the copy gets its own caches.
+						// New cache objects stop the copy from sharing parse state with the
+						// source; they are set first, so assigning the text below cannot dispose
+						// the source's cached object.
+						copy._f131_ = _c81_._f1475_ ? new _cab_() : null;
+						copy._f1606_ = new _s1f_();
 						copy.font_name = font_name;
 						if (_f12fc_ != null) {
 							copy._f12fc_ = new string[_f12fc_.Length];
@@ -547,10 +550,6 @@ namespace GalriVia {
 						if (_f15f9_ != null) copy._f15f9_ = _f15f9_.Clone();
 						if (_f15fa_ != null) copy._f15fa_ = _f15fa_.Clone();
 						if (SwitchingElementsTable != null) copy.SwitchingElementsTable = SwitchingElementsTable.Clone();
-						// New cache objects stop the copy from sharing parse state with the
-						// source.
-						copy._f131_ = _c81_._f1475_ ? new _cab_() : null;
-						copy._f1606_ = new _s1f_();
 					}
 					return copy;
 				}

@@ -219,6 +219,30 @@ namespace EvviVan.Tests
             Assert.Equal("pins", comp._f1539_.Layers[3].name);
         }
 
+        sealed class Tracked : IDisposable
+        {
+            public bool Disposed;
+            public void Dispose() { Disposed = true; }
+        }
+
+        [Fact]
+        public void CopyingTextKeepsTheCachedObjectOfTheSource()
+        {
+            var text = new FTComponent._c8e_._c8f_(new[] { "P1" }, "Arial", 12, FontStyle.Regular, 0, Color.Black,
+                FTComponent._c8e_._f15b8_.Left, FTComponent._c8e_._f15b9_.Top, FTComponent._c8e_._c8f_._f15fe_.Normal);
+            var field = typeof(FTComponent._c8e_._c8f_).GetField("_f1606_", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var cache = (FTComponent._c8e_._c8f_._s1f_)field.GetValue(text);
+            var cached = new Tracked();
+            cache._f15ee_ = cached;
+            field.SetValue(text, cache);
+
+            var copy = text.Clone(true);
+
+            Assert.False(cached.Disposed);
+            Assert.Same(cached, ((FTComponent._c8e_._c8f_._s1f_)field.GetValue(text))._f15ee_);
+            Assert.Null(((FTComponent._c8e_._c8f_._s1f_)field.GetValue(copy))._f15ee_);
+        }
+
         static Kb LoadKb()
         {
             using (var stream = File.OpenRead(Data("domain-kb.xml")))
