@@ -67,15 +67,15 @@ namespace EvviVan
                 // The strip stops a scrollbar's width short of the right edge.
                 panelPageList.Width = this.ClientRectangle.Width - xL - SystemInformation.VerticalScrollBarWidth;
                 Fluid._SetFont(panelPageList);
-                UpdatePageSelectionButtons();
                 panelPageList.Visible = true;
+                UpdatePageSelectionButtons();
             } else  panelPageList.Visible = false;
             DrawPanel.Size = new Size(this.ClientRectangle.Width - xL, this.ClientRectangle.Height - yT - panelPageListHeight);
         }
 
         void UpdatePageSelectionButtons()
         {
-            // Does nothing while the strip is hidden, so SetViewMode sets Visible only after this
+            // Does nothing while the strip is hidden, so SetViewMode sets Visible before this
             // call.
             if (panelPageList.Visible)
             {
@@ -133,15 +133,15 @@ namespace EvviVan
         public void _f14b_(bool delay)
         {
             // A non-delayed call primes the counter above 10 so queued notifications are cleared
-            // at once; Invalidate runs only on delayed calls, after more than ten calls with items
-            // queued.
+            // and the form invalidated at once; a delayed call does so after more than ten calls
+            // with items queued.
             if (!delay) _f14a_ = 1000;
             if (_fa9_.Count > 0 || _faa_.Count > 0)
             {
                 if (_f14a_++ <= 10) return;
                 _fa9_.Clear();
                 _faa_.Clear();
-                if (delay) this.Invalidate();
+                this.Invalidate();
                 _f14a_ = 0;
                 return;
             }

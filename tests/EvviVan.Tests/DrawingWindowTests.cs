@@ -327,6 +327,20 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void ClearingQueuedPinHighlightsAtOnceRepaintsTheWindow()
+        {
+            var queued = (System.Collections.ArrayList)typeof(_c8_).GetField("_fa9_", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            queued.Add(new _s16_(new PointD(10, 10), new PointD(60, 10)));
+            bool invalidated = false;
+            view.Invalidated += (s, e) => invalidated = true;
+
+            view._f14b_(false);
+
+            Assert.Empty(queued);
+            Assert.True(invalidated);
+        }
+
+        [Fact]
         public void TheContextMenuShowsACaptionOnEveryItem()
         {
             ContextMenuStrip menu = view.ContextMenuStrip;
