@@ -62,6 +62,9 @@ namespace EvviVan
             }
             catch
             {
+                // A delegate that fails ends the run as cancelled, so the caller gets null and
+                // never the delegate that is still in Args[0].
+                e.Cancel = true;
             }
         }
 

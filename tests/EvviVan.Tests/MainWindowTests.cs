@@ -151,5 +151,27 @@ namespace EvviVan.Tests
                 Assert.Single(main._f99f_);
             }
         }
+
+        static bool FailsToAddFiles(string[] files, GalriVia._ce6_ node, int insert_before, bool select)
+        {
+            throw new IOException("unreadable");
+        }
+
+        [Fact]
+        public void WorkThatFailsBehindTheWaitDialogReturnsNull()
+        {
+            using (_c2d_ main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                Type add_project = typeof(_c2d_).GetNestedType("AddProjectDelegate", BindingFlags.NonPublic);
+                Delegate work = Delegate.CreateDelegate(add_project, typeof(MainWindowTests).GetMethod("FailsToAddFiles", BindingFlags.NonPublic | BindingFlags.Static));
+
+                object result = typeof(_c2d_).GetMethod("_fc55_", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(main, new object[] { new object[] { work, new string[0], null, -1, false }, false, "~TitleWaitWhileLoading" });
+
+                Assert.Null(result);
+            }
+        }
     }
 }
