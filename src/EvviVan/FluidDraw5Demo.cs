@@ -311,7 +311,9 @@ namespace EvviVan
                             {
                                 _article[i]._fc6b_ = sessli[0];
                                 _article[i].descr = sessli[2];
-                                _article[i]._fc6c_ = sessli[4];
+                                // The date in field 4 may be missing; the session is then
+                                // listed with an empty date.
+                                _article[i]._fc6c_ = (sessli.Length > 4) ? sessli[4] : "";
                                 // The first database line is the header. Each column name maps to
                                 // its index, and for a duplicated name the first column wins.
                                 string[] header = ((string)dbLines[0]).Split(new char[] { '\t' });
