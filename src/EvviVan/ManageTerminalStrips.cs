@@ -370,7 +370,7 @@ namespace EvviVan
                                 string newDesignation = (string)cell.Value;
                                 // Looks for the same designation in any other row. If the user
                                 // declines to keep a duplicate, the component's stored designation
-                                // is restored. Only the first match asks the question.
+                                // is restored in the cell. Only the first match asks the question.
                                 for (int n = 0; n < dataGridView.Rows.Count; n++)
                                 {
                                     DataGridViewTextBoxCell otherCell = (DataGridViewTextBoxCell)(dataGridView.Rows[n].Cells[0] as DataGridViewCell);
@@ -379,7 +379,7 @@ namespace EvviVan
                                         isBusy = true;
                                         DialogResult res = MessageBox.Show(GalriVia._c81_._f14bb_("~QuestionAcceptDuplicatedIdentificationLabel"), "FluidDraw Demo", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                                         if (res != DialogResult.Yes)
-                                            newDesignation = comp.designation;
+                                            cell.Value = newDesignation = comp.designation;
                                         isBusy = false;
                                         break;
                                     }
@@ -466,7 +466,11 @@ namespace EvviVan
             // strip name may be renamed differently in different circuits.
             Dictionary<string, Dictionary<long, string>> renamed = new Dictionary<string, Dictionary<long, string>>();
 
-            if (componentMap == null || componentMap.Keys.Count < 1) return;
+            if (componentMap == null || componentMap.Keys.Count < 1)
+            {
+                foreach (GalriVia._c5f_ circuit in circuits) circuit._f127e_();
+                return;
+            }
             try
             {
                 // Holds the circuits whose undo state was saved. Each circuit saves its undo state

@@ -227,6 +227,55 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void ADuplicateDesignationDeclinedInTheTerminalStripsManagerIsNotApplied()
+        {
+            _c5f_ page = main._fb56_(null);
+            Application.DoEvents();
+            var strip = new FTComponent(_c8a_._f1577_._e69_) { designation = "XT2", _e69_ = new FTComponent._c9c_() };
+            page._f336_.Add(new FTComponent(_c8a_._f1577_._e69_) { designation = "XT1", _e69_ = new FTComponent._c9c_() });
+            page._f336_.Add(strip);
+            Call(main, "_fd02_", null, EventArgs.Empty);
+            ManageTerminalStrips window = main._f9bd_.OfType<ManageTerminalStrips>().Single();
+
+            // XT1 typed into the row of XT2, No to keeping the duplicate, then Apply
+            EventHandler answer = (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box != null && box.DialogResult == DialogResult.None)
+                    box.DialogResult = DialogResult.No;
+            };
+            Application.Idle += answer;
+            window.dataGridView.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "XT2").Cells[0].Value = "XT1";
+            Application.Idle -= answer;
+            window.ButtonApply.PerformClick();
+
+            Assert.Equal("XT2", strip.designation);
+        }
+
+        [Fact]
+        public void ApplyInTheTerminalStripsManagerOfAPageWithoutStripsEndsItsEditSession()
+        {
+            _c5f_ page = main._fb56_(null);
+            Application.DoEvents();
+            Call(main, "_fd02_", null, EventArgs.Empty);
+            ManageTerminalStrips window = main._f9bd_.OfType<ManageTerminalStrips>().Single();
+
+            window.ButtonApply.PerformClick();
+
+            Assert.False(page._f127d_);
+        }
+
+        [Fact]
+        public void ApplyInTheCrossReferencesManagerWithoutAProjectDoesNotThrow()
+        {
+            var window = new ManageCrossReferences(null, main);
+            window.Show();
+
+            window.ButtonApply.PerformClick();
+            window.Close();
+        }
+
+        [Fact]
         public void TheDrawingLayersDialogHidesALayer()
         {
             _c8_ view = OpenSmallCircuit();
