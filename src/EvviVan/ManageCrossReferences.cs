@@ -383,7 +383,8 @@ namespace EvviVan
 
             RefreshInterface();
 
-            prj._f127f_();
+            if (null != prj)
+                prj._f127f_();
         }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
