@@ -173,6 +173,13 @@ namespace EvviVan
                 this.Close ();
                 return;
             }
+            // Commas are turned into points and parsed with en-US rules, so "1,5" and "1.5" both
+            // give 1.5. A thousands separator such as "1,000.5" ends up with two points and throws
+            // a FormatException that is not caught here, before the bracket below is opened and
+            // before anything is written.
+            double x = System.Double.Parse (this.TextBoxWidth.Text.Replace (',', '.'), numberFormat);
+            double y = System.Double.Parse (this.TextBoxHeight.Text.Replace (',', '.'), numberFormat);
+            double n = System.Double.Parse (this.EditBoxRotation.Text.Replace (',', '.'), numberFormat);
             // The calls on circ run in a set order: _f127c_ first, then _f127f_ and _f12c6_, all
             // field writes, then _f12e9_ with the "~ActionEditProperties" key, and _f127e_ last.
             // UpdateDialog uses the same _f127c_ / _f127e_ pair around its reads. Keep the writes
@@ -186,13 +193,6 @@ namespace EvviVan
             int i = this.ComboBoxLayer.SelectedIndex + 1;
             component._f1539_.layer = i;
 
-            // Commas are turned into points and parsed with en-US rules, so "1,5" and "1.5" both
-            // give 1.5. A thousands separator such as "1,000.5" ends up with two points and throws
-            // a FormatException that is not caught here, and by then the layer and the calls above
-            // have already run.
-            double x = System.Double.Parse (this.TextBoxWidth.Text.Replace (',', '.'), numberFormat);
-            double y = System.Double.Parse (this.TextBoxHeight.Text.Replace (',', '.'), numberFormat);
-            double n = System.Double.Parse (this.EditBoxRotation.Text.Replace (',', '.'), numberFormat);
             component._f1539_._f17b_ = x;
             component._f1539_._f17c_ = y;
             component._f1539_.rotation = n;

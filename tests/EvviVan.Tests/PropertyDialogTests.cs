@@ -277,6 +277,31 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void ApplyInTheLabelPropertiesWithAThousandsSeparatorWritesNothingAndLeavesNoEditOpen()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = Page();
+                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+                v1._f1782_(circuit, false, 3.5);
+                FTComponent label = v1._f150e_;
+                int layer = label._f1539_.layer;
+
+                main._f281_(circuit, label);
+                _c1a_ dialog = main._f9bd_.OfType<_c1a_>().Single();
+                Field<ComboBox>(dialog, "ComboBoxLayer").SelectedIndex = layer + 1;
+                Field<TextBox>(dialog, "TextBoxWidth").Text = "1,000.5";
+                var e = Assert.Throws<TargetInvocationException>(() => Press(dialog, "ButtonApply_Click"));
+
+                Assert.IsType<FormatException>(e.InnerException);
+                Assert.False(circuit._f127d_);
+                Assert.Equal(layer, label._f1539_.layer);
+                dialog.Close();
+            }
+        }
+
+        [Fact]
         public void OkInTheTerminalPropertiesNamesTheTerminalAndShowsItsArrow()
         {
             using (var main = new _c2d_(new string[0]))
