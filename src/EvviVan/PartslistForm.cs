@@ -413,20 +413,23 @@ string[] old_footer = partsList._fed1_;
 				partsList._fed0_ = this.print_footer;
 				partsList._fed1_ = this.chkAdoptDescription.Checked ? null : this.table_footer;
 				partsList._f1217_ = this.radioAccumulatedPartsList.Checked;
-				// If DrawPartsList throws, the restore steps below are skipped and partsList keeps
-				// the preview values. The catch only swallows the exception.
-				plCtrl.DrawPartsList(  partsList,circuit.file_name,myGraphics,ref x,ref y,this.previewBox.ClientRectangle,1d,false );
-				partsList.font_name = font;
-				partsList._f6e3_ = font_size;
-				partsList._f6e4_ = font_style;
-				partsList._f6e5_ = cc;
-				partsList._fecd_ = c;
-				partsList._fecc_ = t;
-				partsList._fece_ = box;
-				partsList._f1085_ = circ;
-				partsList._fed0_ = print;
-				partsList._fed1_ = old_footer;
-				partsList._f1217_ = attr2;
+				// The restore steps run even if DrawPartsList throws, so partsList never keeps the
+				// preview values. The catch below only swallows the exception.
+				try {
+					plCtrl.DrawPartsList(  partsList,circuit.file_name,myGraphics,ref x,ref y,this.previewBox.ClientRectangle,1d,false );
+				} finally {
+					partsList.font_name = font;
+					partsList._f6e3_ = font_size;
+					partsList._f6e4_ = font_style;
+					partsList._f6e5_ = cc;
+					partsList._fecd_ = c;
+					partsList._fecc_ = t;
+					partsList._fece_ = box;
+					partsList._f1085_ = circ;
+					partsList._fed0_ = print;
+					partsList._fed1_ = old_footer;
+					partsList._f1217_ = attr2;
+				}
 
 				myGraphics.Dispose();
 				this.previewBox.Image = trawBitmap;

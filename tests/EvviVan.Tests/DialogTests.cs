@@ -295,6 +295,22 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void APreviewThatFailsToDrawLeavesThePartsListSettingsAlone()
+        {
+            _c5f_ circuit = SmallCircuit();
+            _c5f_._c6e_ settings = circuit._f1244_;
+            double spacing = settings._fecd_;
+            // Without a parts-list control to draw with, every preview throws.
+            var dlg = new _c3e_(settings, circuit, null, null, null, null);
+            dlg.Show();
+            Find<TextBox>(dlg, "textBoxcell").Text = "37";
+
+            Assert.Equal(0.37, dlg._fecd_);
+            Assert.Equal(spacing, settings._fecd_);
+            dlg.Close();
+        }
+
+        [Fact]
         public void CrossReferencesOfTheProjectAreListed()
         {
             using (var main = new _c2d_(new string[0]))
