@@ -3744,15 +3744,16 @@ namespace PritaTo
             {
                 string[] valueStrings = identscan.m_s;
                 failed = false;
-                if (value.no > valueStrings.Length)
+                if (value != null && value.no > valueStrings.Length)
                 {
                     failed = true;
                     errorString = errorString +
                         "Function 'EXPR.eval' failed at #1." + Environment.NewLine;
                     return false;
                 }
-                // VALUE[n] refers to the text that matched at position n, counted from 1.
-                string valueStr = valueStrings[value.no - 1];
+                // VALUE[n] refers to the text that matched at position n, counted from 1. M[n] has
+                // no text here: markers are set only when symbols are placed, after selection.
+                string valueStr = (value == null) ? null : valueStrings[value.no - 1];
                 if (valueStr == null)
                 {
                     failed = true;

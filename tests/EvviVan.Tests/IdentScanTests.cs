@@ -32,6 +32,18 @@ namespace EvviVan.Tests
         }
 
         [Fact]
+        public void AttributeRuleOnAMarkerFailsWithAReasonInsteadOfThrowing()
+        {
+            // No marker is set yet when symbols are selected, so M[1] has no text to compare.
+            string rules = Path.Combine(Path.GetTempPath(), "X_VARIANTS_marker.xml");
+            File.WriteAllText(rules, File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(IdentScanTests).Assembly.Location), "data", "X_VARIANTS.xml"))
+                .Replace("<SYM_NAME_>END1</SYM_NAME_>", "<SYM_NAME_>END1</SYM_NAME_><ATT_RULE_>M[1] = 'A'</ATT_RULE_>"));
+            IdentScan scanner = new IdentScan(rules, "ZalleviaSymbols", false);
+            Assert.Null(scanner.decomposeIdentCode("DSN-A", "P", false));
+            Assert.Contains("EXPR.eval", scanner.getRuleErrorString());
+        }
+
+        [Fact]
         public void UnknownFirstPositionGivesNoLayout()
         {
             Assert.Null(Scanner().scan("XYZ-A"));
