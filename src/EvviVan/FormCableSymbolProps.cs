@@ -789,7 +789,7 @@ namespace EvviVan
 				foreach (FTComponent._c9e_._c9f_ W in CC._e6f_.wires)
 				{
 					FTTerminator FCom = circ._f1c6_(W._f8dc_);
-					if (FCom == null)
+					if (FCom == null || FCom._f151b_ == null)
 						continue;
 					
 					// Reversing swaps every from and to field as one set, together with the
@@ -1081,17 +1081,20 @@ namespace EvviVan
 						FC.designation = designation;
 					W._f1813_ = FC.designation;
 
-					long from_cable = ChosenCable(row.Cells[2], FC._f151b_._f1510_);
-					if (from_cable != FC._f151b_._f1510_)
+					if (FC._f151b_ != null)
 					{
-						FC._f151b_._f1510_ = from_cable;
-						FC._f151b_._f150f_ = CableConnectionDesignation(from_cable);
-					}
-					long to_cable = ChosenCable(row.Cells[3], FC._f151b_._f1516_);
-					if (to_cable != FC._f151b_._f1516_)
-					{
-						FC._f151b_._f1516_ = to_cable;
-						FC._f151b_._f1515_ = CableConnectionDesignation(to_cable);
+						long from_cable = ChosenCable(row.Cells[2], FC._f151b_._f1510_);
+						if (from_cable != FC._f151b_._f1510_)
+						{
+							FC._f151b_._f1510_ = from_cable;
+							FC._f151b_._f150f_ = CableConnectionDesignation(from_cable);
+						}
+						long to_cable = ChosenCable(row.Cells[3], FC._f151b_._f1516_);
+						if (to_cable != FC._f151b_._f1516_)
+						{
+							FC._f151b_._f1516_ = to_cable;
+							FC._f151b_._f1515_ = CableConnectionDesignation(to_cable);
+						}
 					}
 
 					if (FC._f150e_ != null && row.Cells[4].Value is bool)

@@ -84,5 +84,31 @@ namespace EvviVan.Tests
                 Assert.Empty(main._f9bd_.OfType<_c5_>());
             }
         }
+
+        [Fact]
+        public void ReverseAndApplyPassOverAWireWithoutCableDataAndUnlockTheCircuit()
+        {
+            using (var main = new _c2d_(new string[0]))
+            {
+                main.Show();
+                _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
+                _c86_ wire = circuit._f336_.SelectMany(c => c.Cast<_ca3_>()).First(con => con.line != null).line;
+                var symbol = new FTComponent(_c8a_._f1577_._e6f_);
+                symbol._e6f_ = new FTComponent._c9e_();
+                symbol._e6f_.wires.Add(new FTComponent._c9e_._c9f_ { _f8dc_ = wire.ID });
+                circuit._f336_.Add(symbol);
+
+                main._f281_(circuit, symbol);
+                Application.DoEvents();
+                _c5_ dialog = main._f9bd_.OfType<_c5_>().Single(d => d._f48_ == symbol.ID);
+                wire._f151b_ = null;
+                circuit._f1280_();
+                Field<Button>(dialog, "buttonCableReverse").PerformClick();
+
+                Assert.False(circuit._f127d_);
+                Assert.True(circuit.Changed);
+                dialog.Close();
+            }
+        }
     }
 }
