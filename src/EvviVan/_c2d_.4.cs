@@ -485,7 +485,7 @@ namespace EvviVan
 			param[3] = insert_before;
 			param[4] = update;
 
-			if ((bool)_fc55_(param, false, "~TitleWaitWhileLoading"))
+			if (_fc55_(param, false, "~TitleWaitWhileLoading") as bool? == true)
 			{
 				Project._f1281_ = true;
 				prj_wnd._fb83_(Project);
