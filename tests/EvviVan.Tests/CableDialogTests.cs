@@ -59,22 +59,29 @@ namespace EvviVan.Tests
             }
         }
 
+        // Opens the properties of a cable symbol on small.circ that holds the circuit's first wire.
+        static _c5_ OpenCableSymbolDialog(_c2d_ main, out _c5f_ circuit, out _c86_ wire, out FTComponent symbol)
+        {
+            main.Show();
+            circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
+            wire = circuit._f336_.SelectMany(c => c.Cast<_ca3_>()).First(con => con.line != null).line;
+            symbol = new FTComponent(_c8a_._f1577_._e6f_);
+            symbol._e6f_ = new FTComponent._c9e_();
+            symbol._e6f_.wires.Add(new FTComponent._c9e_._c9f_ { _f8dc_ = wire.ID });
+            circuit._f336_.Add(symbol);
+
+            main._f281_(circuit, symbol);
+            Application.DoEvents();
+            FTComponent opened = symbol;
+            return main._f9bd_.OfType<_c5_>().Single(d => d._f48_ == opened.ID);
+        }
+
         [Fact]
         public void OkInTheCableSymbolDialogWritesTheRenumberedWiresToTheSymbolAndItsLines()
         {
             using (var main = new _c2d_(new string[0]))
             {
-                main.Show();
-                _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
-                _c86_ wire = circuit._f336_.SelectMany(c => c.Cast<_ca3_>()).First(con => con.line != null).line;
-                var symbol = new FTComponent(_c8a_._f1577_._e6f_);
-                symbol._e6f_ = new FTComponent._c9e_();
-                symbol._e6f_.wires.Add(new FTComponent._c9e_._c9f_ { _f8dc_ = wire.ID });
-                circuit._f336_.Add(symbol);
-
-                main._f281_(circuit, symbol);
-                Application.DoEvents();
-                _c5_ dialog = main._f9bd_.OfType<_c5_>().Single(d => d._f48_ == symbol.ID);
+                _c5_ dialog = OpenCableSymbolDialog(main, out _c5f_ circuit, out _c86_ wire, out FTComponent symbol);
                 Field<NumericUpDown>(dialog, "numericUpDownStartNum").Value = 5;
                 Field<Button>(dialog, "buttonCableRenumber").PerformClick();
                 Field<Button>(dialog, "ButtonOK").PerformClick();
@@ -90,17 +97,7 @@ namespace EvviVan.Tests
         {
             using (var main = new _c2d_(new string[0]))
             {
-                main.Show();
-                _c5f_ circuit = new _cf4_(null)._f1f13_(Data("small.circ"), null);
-                _c86_ wire = circuit._f336_.SelectMany(c => c.Cast<_ca3_>()).First(con => con.line != null).line;
-                var symbol = new FTComponent(_c8a_._f1577_._e6f_);
-                symbol._e6f_ = new FTComponent._c9e_();
-                symbol._e6f_.wires.Add(new FTComponent._c9e_._c9f_ { _f8dc_ = wire.ID });
-                circuit._f336_.Add(symbol);
-
-                main._f281_(circuit, symbol);
-                Application.DoEvents();
-                _c5_ dialog = main._f9bd_.OfType<_c5_>().Single(d => d._f48_ == symbol.ID);
+                _c5_ dialog = OpenCableSymbolDialog(main, out _c5f_ circuit, out _c86_ wire, out FTComponent symbol);
                 wire._f151b_ = null;
                 circuit._f1280_();
                 Field<Button>(dialog, "buttonCableReverse").PerformClick();

@@ -253,19 +253,25 @@ namespace EvviVan.Tests
             }
         }
 
+        // Opens the properties of the designation label that V1 of the page shows.
+        static _c1a_ OpenLabelDialog(_c2d_ main, out _c5f_ circuit, out FTComponent label)
+        {
+            main.Show();
+            circuit = Page();
+            FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
+            v1._f1782_(circuit, false, 3.5);
+            label = v1._f150e_;
+
+            main._f281_(circuit, label);
+            return main._f9bd_.OfType<_c1a_>().Single();
+        }
+
         [Fact]
         public void OkInTheLabelPropertiesTurnsAndAlignsTheLabel()
         {
             using (var main = new _c2d_(new string[0]))
             {
-                main.Show();
-                _c5f_ circuit = Page();
-                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
-                v1._f1782_(circuit, false, 3.5);
-                FTComponent label = v1._f150e_;
-
-                main._f281_(circuit, label);
-                _c1a_ dialog = main._f9bd_.OfType<_c1a_>().Single();
+                _c1a_ dialog = OpenLabelDialog(main, out _c5f_ circuit, out FTComponent label);
                 Field<TextBox>(dialog, "EditBoxRotation").Text = "90";
                 Field<RadioButton>(dialog, "RadioButtonHorizontalRight").Checked = true;
                 Field<Button>(dialog, "ButtonOK").PerformClick();
@@ -281,15 +287,8 @@ namespace EvviVan.Tests
         {
             using (var main = new _c2d_(new string[0]))
             {
-                main.Show();
-                _c5f_ circuit = Page();
-                FTComponent v1 = circuit._f336_.Single(c => c.designation == "V1");
-                v1._f1782_(circuit, false, 3.5);
-                FTComponent label = v1._f150e_;
+                _c1a_ dialog = OpenLabelDialog(main, out _c5f_ circuit, out FTComponent label);
                 int layer = label._f1539_.layer;
-
-                main._f281_(circuit, label);
-                _c1a_ dialog = main._f9bd_.OfType<_c1a_>().Single();
                 Field<ComboBox>(dialog, "ComboBoxLayer").SelectedIndex = layer + 1;
                 Field<TextBox>(dialog, "TextBoxWidth").Text = "1,000.5";
                 var e = Assert.Throws<TargetInvocationException>(() => Press(dialog, "ButtonApply_Click"));
